@@ -1,0 +1,18 @@
+namespace DataModel.Directory
+{
+    /// <summary>
+    /// Модель запроса для добавления или удаления избранного
+    /// </summary>
+    public class FavoriteModel
+    {
+        /// <summary>
+        /// Login
+        /// </summary>
+        public string Login { get; set; }
+
+        /// <summary>
+        /// Избранный пользователь 
+        /// </summary>
+        public string Favorite { get; set; }
+    }
+}

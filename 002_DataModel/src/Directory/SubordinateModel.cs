@@ -1,0 +1,38 @@
+namespace DataModel.Directory
+{
+    /// <summary>
+    /// Модель подчиненных
+    /// </summary>
+    public class SubordinateModel
+    {
+        /// <summary>
+        /// Фамилия Имя Отчество
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Должность
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// Логин
+        /// </summary>
+        public string Login { get; set; }
+
+        /// <summary>
+        /// Подразделение
+        /// </summary>
+        public string DepartmentName { get; set; }
+
+        /// <summary>
+        /// Количество подчиненных
+        /// </summary>
+        public int Count { get; set; }
+
+        /// <summary>
+        /// Фотография
+        /// </summary>
+        public string Image { get; set; }
+    }
+}

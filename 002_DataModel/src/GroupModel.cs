@@ -1,0 +1,14 @@
+namespace DataModel
+{
+    /// <summary>
+    /// Directory group entry; Count is taken as delivered and not checked against any member list.
+    /// </summary>
+    public class GroupModel
+    {
+        public string Name { get; set; }
+
+        public string AdsPath { get; set; }
+
+        public int Count { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataModel.Requests.HelpDesk
+{
+    /// <summary>
+    /// The addressee of an activity, identified by id and display name.
+    /// </summary>
+    public class Recipient
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+    }
+}

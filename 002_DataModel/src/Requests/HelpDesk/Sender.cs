@@ -1,0 +1,11 @@
+namespace DataModel.Requests.HelpDesk
+{
+    /// <summary>
+    /// The author of an activity. It travels under the JSON name "from".
+    /// </summary>
+    public class Sender
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace DataModel.Requests.HelpDesk
+{
+    /// <summary>
+    /// A wrapper holding the quick-reply actions attached to an activity.
+    /// </summary>
+    public class SuggestedActions
+    {
+        public IEnumerable<CardAction> Actions { get; set; }
+    }
+}

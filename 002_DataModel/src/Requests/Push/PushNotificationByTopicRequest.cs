@@ -1,0 +1,22 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DataModel.Requests.Push
+{
+    /// <summary>
+    /// Входная модель для отправки Push-уведомлений адресатам,
+    /// которые определяются по тематике.
+    /// </summary>
+    public class PushNotificationByTopicRequest : PushNotificationRequest
+    {
+        /// <summary>
+        /// Уникальное именование тематики сообщений.
+        /// </summary>
+        [Required(AllowEmptyStrings = false)]
+        public override string Topic { get; set; }
+
+        /// <summary>
+        /// Optional. The code attaches no validation to it, unlike Topic.
+        /// </summary>
+        public string OebsOrgId { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DataModel.Requests.Rating;
+
+/// <summary>
+/// Модель запроса создания оценки
+/// </summary>
+public class RatingCreateRequest
+{
+    /// <summary>
+    /// Оценка
+    /// </summary>
+    [Required]
+    [Range(1, 5, ErrorMessage = "{0} must be between {1} and {2}")]
+    public int Rating { get; set; }
+
+    /// <summary>
+    /// Комментарий
+    /// </summary>
+    [StringLength(500, MinimumLength = 0, ErrorMessage = "{0} field maximum length is {1} letters")]
+    public string Comment { get; set; }
+}

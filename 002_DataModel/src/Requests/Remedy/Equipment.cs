@@ -1,0 +1,23 @@
+namespace DataModel.Requests.Remedy
+{
+    /// <summary>
+    /// Модель техники
+    /// </summary>
+    public class Equipment
+    {
+        /// <summary>
+        /// Серийный номер
+        /// </summary>
+        public string SerialNumber { get; set; }
+
+        /// <summary>
+        /// Новый ли
+        /// </summary>
+        public bool IsNew { get; set; }
+
+        /// <summary>
+        /// ВДИ ли
+        /// </summary>
+        public bool IsVdi { get; set; }
+    }
+}

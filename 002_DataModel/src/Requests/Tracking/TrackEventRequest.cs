@@ -1,0 +1,52 @@
+using System;
+using Newtonsoft.Json;
+
+namespace DataModel.Requests.Tracking;
+
+/// <summary>
+/// Tracking event payload; Params is an untyped object, so Newtonsoft.Json serializes whatever
+/// shape the caller assigns. Device is obsolete; DeviceInfo carries the structured device data.
+/// </summary>
+public class TrackEventRequest
+{
+    /// <summary> Логин пользователя </summary>
+    [JsonProperty("login")]
+    public string Login { get; set; }
+
+    /// <summary>
+    /// Модель устройства
+    /// </summary>
+    [Obsolete]
+    [JsonProperty("device")]
+    public string Device { get; set; }
+
+    /// <summary>
+    /// Информация об устройстве пользователя
+    /// </summary>
+    [JsonProperty("deviceInfo")]
+    public TrackEventRequestDeviceInfo DeviceInfo { get; set; }
+
+    /// <summary>
+    /// Дата события в формате ISO 8601
+    /// </summary>
+    [JsonProperty("eventDate")]
+    public DateTime? EventDate { get; set; }
+
+    /// <summary>
+    /// Тип подключения
+    /// </summary>
+    [JsonProperty("networkAccess")]
+    public string NetworkAccess { get; set; }
+
+    /// <summary>
+    /// Сборка приложения
+    /// </summary>
+    [JsonProperty("appVersion")]
+    public string AppVersion { get; set; }
+
+    /// <summary>
+    /// Параметры
+    /// </summary>
+    [JsonProperty("params")]
+    public object Params { get; set; }
+}

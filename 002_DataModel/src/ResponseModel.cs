@@ -1,0 +1,10 @@
+namespace DataModel
+{
+    /// <summary>
+    /// Wraps a single string result for clients that expect an object.
+    /// </summary>
+    public class ResponseModel
+    {
+        public string Response { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+namespace DataModel.Responses.Ads;
+
+/// <summary>
+/// Информация о рекламных объявлениях
+/// </summary>
+public class AdsResponse
+{
+    /// <summary>
+    /// Html рекламные объявления
+    /// </summary>
+    public IEnumerable<AdHtmlItemResponse> HtmlAds { get; set; }
+
+    /// <summary>
+    /// Рекламные объявления телеграм каналов
+    /// </summary>
+    [Obsolete("Use UrlAds instead")]
+    public IEnumerable<AdTelegramItemResponse> TelegramAds { get; set; }
+
+    /// <summary>
+    /// Рекламные объявления url
+    /// </summary>
+    public IEnumerable<AdUrlItemResponse> UrlAds { get; set; }
+}

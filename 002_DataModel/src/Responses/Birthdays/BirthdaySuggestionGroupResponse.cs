@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace DataModel.Responses.Birthdays
+{
+    /// <summary>
+    /// Группы пользователей, от лица которых можно поздравить того, у кого день рождения
+    /// </summary>
+    public class BirthdaySuggestionGroupResponse
+    {
+        /// <summary>
+        /// Название группы
+        /// </summary>
+        [JsonProperty("name")]
+        public string GroupName { get; set; }
+
+        /// <summary>
+        /// Логины сотрудников
+        /// </summary>
+        [JsonProperty("employeeLogins")]
+        public IEnumerable<string> EmployeeLogins { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using Newtonsoft.Json;
+
+namespace DataModel.Responses.Blink
+{
+    /// <summary>
+    /// Информация о платеже
+    /// </summary>
+    public class BlinkOrderPaymentInformation
+    {
+        /// <summary>
+        /// Отель
+        /// </summary>
+        [JsonProperty("hotel_name")]
+        public string HotelName { get; set; }
+
+        /// <summary>
+        /// Суммарная стоимость
+        /// </summary>
+        [JsonProperty("price")]
+        public string Price { get; set; }
+
+        /// <summary>
+        /// Комментарий для бухгалтерии
+        /// </summary>
+        [JsonProperty("comment")]
+        public string Comment { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+
+namespace DataModel.Responses.Blink;
+
+/// <summary>
+/// Детали билета
+/// </summary>
+public class BlinkOrderTicket
+{
+    /// <summary>
+    /// Информация о билете
+    /// </summary>
+    [JsonProperty("info")]
+    public BlinkOrderTicketInfo Info { get; set; }
+}

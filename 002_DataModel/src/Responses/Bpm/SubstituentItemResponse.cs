@@ -1,0 +1,18 @@
+namespace DataModel.Responses.Bpm
+{
+	/// <summary>
+	///     Замещающий для пользователя
+	/// </summary>
+	public class SubstituentItemResponse
+	{
+		/// <summary>
+		///     ФИО
+		/// </summary>
+		public string FullName { get; set; } = null!;
+
+		/// <summary>
+		///     Функциональные обязанности
+		/// </summary>
+		public string FunctionalResponsibilities { get; set; } = null!;
+	}
+}

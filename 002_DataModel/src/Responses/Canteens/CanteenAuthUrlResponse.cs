@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+
+namespace DataModel.Responses.Canteens
+{
+	/// <summary>
+	///     Ссылка на авторизацию
+	/// </summary>
+	public class CanteenAuthUrlResponse
+	{
+		/// <summary>
+		/// Address the client opens to authorize with the canteen service.
+		/// </summary>
+		[JsonProperty("url")]
+		public string Url { get; set; } = null!;
+	}
+}

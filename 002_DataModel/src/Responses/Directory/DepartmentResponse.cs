@@ -1,0 +1,35 @@
+using DataModel.Directory2;
+
+namespace DataModel.Responses.Directory
+{
+	/// <summary>
+	///     Подразделение
+	/// </summary>
+	public class DepartmentResponse
+	{
+		/// <summary>
+		///     ID
+		/// </summary>
+		public int Id { get; set; }
+
+		/// <summary>
+		///     Родительский department
+		/// </summary>
+		public int ParentId { get; set; }
+
+		/// <summary>
+		///     Название
+		/// </summary>
+		public string? Name { get; set; }
+
+		/// <summary>
+		///     Руководитель
+		/// </summary>
+		public BaseUserModel? Manager { get; set; }
+
+		/// <summary>
+		///     Родитель из другого бизнеса
+		/// </summary>
+		public DepartmentResponse? AltParent { get; set; }
+	}
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using DataModel.Directory2;
+using DataModel.Enums;
+
+namespace DataModel.Responses.Directory
+{
+	/// <summary>
+	///     Модель пользователя
+	/// </summary>
+	public class UserModelResponse : UserModel
+	{
+		/// <summary>
+		///     Аккаунты
+		/// </summary>
+		public List<string>? Accounts { get; set; }
+
+		/// <summary>
+		///     Соотнесение департаментов
+		/// </summary>
+		public List<Department>? Departments { get; set; }
+
+		/// <summary>
+		///     Руководитель
+		/// </summary>
+		public BaseUserModel? Manager { get; set; }
+	}
+}

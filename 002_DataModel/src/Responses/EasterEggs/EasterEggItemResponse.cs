@@ -1,0 +1,24 @@
+using DataModel.Enums.EasterEggs;
+using System;
+
+namespace DataModel.Responses.EasterEggs
+{
+	/// <summary>
+	/// List entry for an item shown between StartDate and EndDate.
+	/// </summary>
+	public class EasterEggItemResponse
+	{
+		public int Id { get; set; }
+
+		public EasterEggActivationType ActivationType { get; set; }
+
+		public DateTime StartDate { get; set; }
+
+		public DateTime EndDate { get; set; }
+
+		/// <summary>
+		/// Lets clients tell when cached details are stale.
+		/// </summary>
+		public DateTime UpdatedAt { get; set; }
+	}
+}

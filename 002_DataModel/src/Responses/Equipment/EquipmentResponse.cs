@@ -1,0 +1,64 @@
+using DataModel.Directory2;
+using DataModel.Enums.Equipment;
+
+namespace DataModel.Responses.Equipment
+{
+	/// <summary>
+	///     Модель оборудования
+	/// </summary>
+	public class EquipmentResponse
+	{
+		/// <summary>
+		///     Наименование
+		/// </summary>
+		public string Title { get; set; } = null!;
+
+		/// <summary>
+		///     Пользователь
+		/// </summary>
+		public BaseUserModel User { get; set; } = null!;
+
+		/// <summary>
+		///     Владелец
+		/// </summary>
+		public BaseUserModel Owner { get; set; } = null!;
+
+		/// <summary>
+		///     Серийный номер
+		/// </summary>
+		public string? SerialNumber { get; set; }
+
+		/// <summary>
+		///     Инвентарный номер
+		/// </summary>
+		public string? InventoryNumber { get; set; }
+
+		/// <summary>
+		///     Код ЭНС
+		/// </summary>
+		public string? EnsCode { get; set; }
+
+		/// <summary>
+		///     Код СА
+		/// </summary>
+		public string? SaCode { get; set; }
+
+		/// <summary>
+		///     Тип
+		/// </summary>
+		public EquipmentType Type { get; set; }
+
+		/// <summary>
+		/// Identity rests only on the SA code, serial number and ENS code; title, user, owner and
+		/// type are ignored, so two records differing only there compare equal.
+		/// </summary>
+		public override bool Equals(object obj) =>
+			obj is EquipmentResponse w && SaCode == w.SaCode && SerialNumber == w.SerialNumber && EnsCode == w.EnsCode;
+
+		/// <summary>
+		/// Concatenation means different splits hash alike, e.g. "A"+"BC" and "AB"+"C"; that is
+		/// allowed because equal objects still share a hash.
+		/// </summary>
+		public override int GetHashCode() => (SaCode + SerialNumber + EnsCode).GetHashCode();
+	}
+}

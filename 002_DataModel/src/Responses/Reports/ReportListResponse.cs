@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using DataModel.Directory2;
+
+namespace DataModel.Responses.Reports
+{
+    /// <summary>
+    /// Список отчетов
+    /// </summary>
+    public class ReportListResponse
+    {
+        /// <summary>
+        /// Список моих отчетов
+        /// </summary>
+        public List<ReportItem> MyReports { get; set; }
+        
+        /// <summary>
+        /// Список отчетов подчиненных
+        /// </summary>
+        public List<SubordinateReportItem> SubordinatesReports { get; set; }
+    }
+}

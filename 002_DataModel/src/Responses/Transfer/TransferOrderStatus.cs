@@ -1,0 +1,23 @@
+using DataModel.Enums.Transfer;
+using Newtonsoft.Json;
+
+namespace DataModel.Responses.Transfer
+{
+    /// <summary>
+    /// Модель текущего статуса заявки
+    /// </summary>
+    public class TransferOrderStatus
+    {
+        /// <summary>
+        /// Описание статуса в форме, понятной человеку
+        /// </summary>
+        [JsonProperty("human")]
+        public string Description { get; set; }
+
+        /// <summary>
+        /// Тип статуса
+        /// </summary>
+        [JsonProperty("type")]
+        public TransferHumanOrderStatus? Type { get; set; }
+    }
+}

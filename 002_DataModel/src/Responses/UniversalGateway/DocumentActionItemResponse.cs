@@ -1,0 +1,16 @@
+using System;
+
+namespace DataModel.Responses.UniversalGateway
+{
+    /// <summary>
+    /// Action taken on a document; HasBlockHistory tells whether history can be requested.
+    /// </summary>
+    public class DocumentActionItemResponse
+    {
+        public string Name { get; set; }
+
+        public DateTime Date { get; set; }
+
+        public bool HasBlockHistory { get; set; }
+    }
+}

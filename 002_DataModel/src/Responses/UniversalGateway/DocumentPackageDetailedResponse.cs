@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace DataModel.Responses.UniversalGateway
+{
+    /// <summary>
+    /// Details of one package; both lists may be null.
+    /// </summary>
+    public class DocumentPackageDetailedResponse
+    {
+        public IEnumerable<BlockHistoryItemResponse> BlockHistoryItems { get; set; }
+
+        public IEnumerable<DocumentActionItemResponse> DocumentActions { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace DataModel.Responses.UniversalGateway
+{
+    /// <summary>
+    /// Employee lookup item.
+    /// </summary>
+    public class EmployeeResponse
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public string Login { get; set; }
+    }
+}

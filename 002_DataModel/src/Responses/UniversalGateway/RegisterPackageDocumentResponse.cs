@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+
+namespace DataModel.Responses.UniversalGateway
+{
+    /// <summary>
+    /// Registration result; Id is the created document.
+    /// </summary>
+    public class RegisterPackageDocumentResponse
+    {
+        [JsonProperty("packageDocumentId")]
+        public int PackageDocumentId { get; set; }
+
+        [JsonProperty("result")]
+        public string Result { get; set; }
+    }
+}

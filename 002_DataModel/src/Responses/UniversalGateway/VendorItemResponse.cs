@@ -1,0 +1,16 @@
+namespace DataModel.Responses.UniversalGateway
+{
+    /// <summary>
+    /// Vendor lookup item.
+    /// </summary>
+    public class VendorItemResponse
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public string Number { get; set; }
+
+        public string Inn { get; set; }
+    }
+}

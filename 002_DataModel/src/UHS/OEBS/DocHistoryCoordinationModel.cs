@@ -1,0 +1,20 @@
+namespace DataModel.UHS.OEBS
+{
+    /// <summary>
+    /// Document history entry; Original_Recepient keeps its spelling for binding.
+    /// </summary>
+    public class DocHistoryCoordinationModel
+    {
+        public string Action { get; set; }
+
+        public string Action_Date { get; set; }
+
+        public string From_User { get; set; }
+
+        public string To_User { get; set; }
+
+        public string Original_Recepient { get; set; }
+
+        public string Comments { get; set; }
+    }
+}

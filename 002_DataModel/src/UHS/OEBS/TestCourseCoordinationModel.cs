@@ -1,0 +1,22 @@
+namespace DataModel.UHS.OEBS
+{
+    /// <summary>
+    /// Coordination step row; its dates and terms are text.
+    /// </summary>
+    public class TestCourseCoordinationModel
+    {
+        public string Role_Shown { get; set; }
+
+        public string Name_Shown { get; set; }
+
+        public string Position_Shown { get; set; }
+
+        public string Event_Date { get; set; }
+
+        public string Status { get; set; }
+
+        public string Term { get; set; }
+
+        public string Comments { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DataModel.Requests.Rating
+{
+    public class RatingCreateRequest
+    {
+        /// <summary>
+        /// Range bounds are inclusive: 1 through 5.
+        /// </summary>
+        [Required]
+        [Range(1, 5, ErrorMessage = "{0} must be between {1} and {2}")]
+        public int Rating { get; set; }
+
+        /// <summary>
+        /// Null passes; only strings longer than 500 characters fail.
+        /// </summary>
+        [StringLength(500, MinimumLength = 0, ErrorMessage = "{0} field maximum length is {1} letters")]
+        public string Comment { get; set; }
+    }
+}

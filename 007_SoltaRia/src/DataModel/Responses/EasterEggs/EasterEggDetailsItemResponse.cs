@@ -1,0 +1,14 @@
+using DataModel.Enums.EasterEggs;
+
+namespace DataModel.Responses.EasterEggs
+{
+    /// <summary>
+    /// Full surprise details: the list item plus its animation and content.
+    /// </summary>
+    public class EasterEggDetailsItemResponse : EasterEggItemResponse
+    {
+        public string Animation { get; set; }
+        public EasterEggContentType ContentType { get; set; }
+        public string Content { get; set; }
+    }
+}

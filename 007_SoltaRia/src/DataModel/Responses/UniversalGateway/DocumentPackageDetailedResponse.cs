@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace DataModel.Responses.UniversalGateway
+{
+    /// <summary>
+    /// Block history and document actions of one package.
+    /// </summary>
+    public class DocumentPackageDetailedResponse
+    {
+        public IEnumerable<BlockHistoryItemResponse> BlockHistoryItems { get; set; }
+        public IEnumerable<DocumentActionItemResponse> DocumentActions { get; set; }
+    }
+}

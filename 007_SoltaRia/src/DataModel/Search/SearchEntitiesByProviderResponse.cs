@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using DataModel.Common;
+using Newtonsoft.Json;
+
+namespace DataModel.Search
+{
+    /// <summary>
+    /// Search category listing the providers that feed it.
+    /// </summary>
+    public class SearchCategory
+    {
+        [JsonProperty("id")]
+        public string Id { get; set; }
+
+        [JsonProperty("name")]
+        public string Name { get; set; }
+
+        [JsonProperty("providers")]
+        public IEnumerable<SearchCategoryProvider> Providers { get; set; }
+    }
+
+    /// <summary>
+    /// DisplayOrder is non-nullable, so a missing value reads as 0 and sorts first.
+    /// </summary>
+    public class SearchCategoryProvider
+    {
+        [JsonProperty("id")]
+        public string Id { get; set; }
+
+        [JsonProperty("displayOrder")]
+        public int DisplayOrder { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataModel.UHS
+{
+    /// <summary>
+    /// One named field of a request, kept as a name and value pair of strings.
+    /// </summary>
+    public class RequestDetails
+    {
+        public string Field_Name { get; set; }
+        public string Field_Value { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using Xamarin.Essentials;
+
+namespace SoltaRia
+{
+    /// <summary>
+    /// Each value is chosen once, when the class is first used, from the platform the app is
+    /// running on.
+    /// </summary>
+    public static class AppFontFamily
+    {
+        /// <summary>
+        /// iOS takes the bare font name. Other platforms take "file.otf#family", naming the bundled
+        /// font file and the family inside it.
+        /// </summary>
+        public static readonly string OBMENOWideMedium = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOWide-Medium" : "OBMENOWide-Medium.otf#OBMENOWide-Medium";
+        public static readonly string OBMENOSansBold = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOCompact-Bold" : "OBMENOCompact-Bold.otf#OBMENOCompact-Bold";
+        public static readonly string OBMENOSansMedium = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOCompact-Medium" : "OBMENOCompact-Medium.otf#OBMENOCompact-Medium";
+        public static readonly string OBMENOSansRegular = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOCompact-Regular" : "OBMENOCompact-Regular.otf#OBMENOCompact-Regular";
+        public static readonly string OBMENOTextRegular = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOText-Regular" : "OBMENOText-Regular.otf#OBMENOText-Regular";
+    }
+}

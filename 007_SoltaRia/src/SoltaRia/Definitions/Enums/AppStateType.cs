@@ -1,0 +1,12 @@
+namespace SoltaRia.Definitions.Enums
+{
+    /// <summary>
+    /// App life-cycle state.
+    /// </summary>
+    public enum AppStateType
+    {
+        Resumed,
+
+        Stopped
+    }
+}

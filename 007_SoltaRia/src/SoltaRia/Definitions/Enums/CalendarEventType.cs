@@ -1,0 +1,12 @@
+namespace SoltaRia.Definitions.Enums
+{
+    /// <summary>
+    /// Kinds of calendar entries.
+    /// </summary>
+    public enum CalendarEventType
+    {
+        Event,
+
+        Reminder
+    }
+}

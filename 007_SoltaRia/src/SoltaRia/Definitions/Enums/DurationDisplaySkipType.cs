@@ -1,0 +1,14 @@
+namespace SoltaRia.Definitions.Enums
+{
+    /// <summary>
+    /// Units a duration display can leave out.
+    /// </summary>
+    public enum DurationDisplaySkipType
+    {
+        Days,
+
+        Hours,
+
+        Minutes
+    }
+}

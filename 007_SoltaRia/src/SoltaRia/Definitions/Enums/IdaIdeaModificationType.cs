@@ -1,0 +1,12 @@
+namespace SoltaRia.Definitions.Enums
+{
+    /// <summary>
+    /// Create or edit.
+    /// </summary>
+    public enum IdaIdeaModificationType
+    {
+        Create,
+        
+        Editing,
+    }
+}

@@ -1,0 +1,12 @@
+namespace SoltaRia.Definitions.Enums
+{
+    /// <summary>
+    /// Static or searchable picker options.
+    /// </summary>
+    public enum ModernPickerOptionType
+    {
+        Static,
+
+        Searchable
+    }
+}

@@ -1,0 +1,32 @@
+namespace SoltaRia.Definitions.Extensions
+{
+    using TalvoNex.Extensions;
+
+    using SoltaRia.Definitions.DalModels;
+    using SoltaRia.Services.Interfaces;
+
+    /// <summary>
+    /// Указывает расширяющие методы для <see cref="PushNotificationDalModel"/>.
+    /// </summary>
+    public static class PushNotificationDalModelExtension
+    {
+        /// <summary>
+        /// Получить строку для отображения даты события.
+        /// </summary>
+        /// <param name="model">Модель данных <see cref="PushNotificationDalModel"/>.</param>
+        /// <param name="dateTimeService">Сервис для работы с датами <see cref="IDateTimeService"/>.</param>
+        /// <returns>Дата в текстовом формате.</returns>
+        public static string DisplayDate(this PushNotificationDalModel model, IDateTimeService dateTimeService)
+        {
+            // The stored offset is dropped and the clock time is treated as local or unspecified
+            // before converting, so the result depends on the Kind of that DateTime.
+            var date = model.Created.DateTime.ToLocalTime();
+            // A non-null description, such as a relative day name, switches to the "<description>
+            // в H:mm" format; otherwise the day and the short month name are shown.
+            var subtemplateDate = date.GetDateDescription(dateTimeService.Now, true);
+            // The text built from the description is used as a format string, so letters in it
+            // that are format specifiers would be replaced by date parts.
+            return date.ToString(subtemplateDate != null ? $"{subtemplateDate} в H:mm" : $"d {date.GetMonthShortName(false)} H:mm", DefaultSettings.CurrentCultureInfo);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace SoltaRia.ViewModels.Services.Coworking
+{
+    /// <summary>
+    /// Таблетка со свойствами ресурса
+    /// </summary>
+    public class CoworkingSearchResultItemBadgeViewModel
+    {
+        /// <summary>
+        /// Текст таблетки
+        /// </summary>
+        public string Title { get; set; }
+    }
+}

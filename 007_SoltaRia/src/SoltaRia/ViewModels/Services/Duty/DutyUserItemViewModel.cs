@@ -1,0 +1,21 @@
+using DataModel.Responses.Duty;
+using TalvoNex.Extensions;
+using SoltaRia.ViewModels.Directory;
+
+namespace SoltaRia.ViewModels.Services.Duty
+{
+    public class DutyUserItemViewModel : EmployeeItemViewModel
+    {
+        /// <summary>
+        /// Builds on the base employee item from the user inside the response; item must not be
+        /// null.
+        /// </summary>
+        public DutyUserItemViewModel(DutyUserItemResponse item) : base(item.User)
+        {
+            // The visible position text comes from the enum's description.
+            Position = item.PositionType.GetEnumDescription();
+        }
+
+        public string Position { get; }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Linq;
+using DataModel.Responses.PpInfo;
+using SoltaRia.Definitions.Enums;
+using ReactiveUI.Fody.Helpers;
+
+namespace SoltaRia.ViewModels.Services.PpInfo
+{
+    public class PpInfoProductAttributeItemViewModel : BaseViewModel
+    {
+        public PpInfoProductAttributeItemViewModel(PpInfoProductAttribute attribute)
+        {
+            Attribute = attribute;
+        }
+
+        public PpInfoProductAttribute Attribute { get; }
+
+        public String AttributeValue
+        {
+            get
+            {
+                switch(Attribute.GroupType)
+                {
+                    // Relation attributes show the login, all others the name. With no values the
+                    // result is null.
+                    case GroupType.Relation   : return Attribute.Values.FirstOrDefault()?.Login;
+                    default                   : return Attribute.Values.FirstOrDefault()?.Name;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Windows.Input;
+using SoltaRia.DataModel.Requests.Remedy;
+using SoltaRia.ViewModels.Services.Common;
+
+namespace SoltaRia.ViewModels.Services.Remedy
+{
+    public class EquipmentViewModel : BaseViewModel
+    {
+        public string Label { get; }
+
+        public Equipment Data { get; }
+
+        public ICommand RemoveTapCommand { get; }
+
+        /// <summary>
+        /// Each entry creates its own Equipment carrying only the IsNew flag. The remove command is
+        /// shared from the caller, so the caller decides what removal does.
+        /// </summary>
+        public EquipmentViewModel(string label, bool isNew, ICommand removeTapCommand)
+        {
+            Label = label;
+            Data = new Equipment {IsNew = isNew};
+            RemoveTapCommand = removeTapCommand;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using SoltaRia.ViewControls.Base;
+using Xamarin.Forms.Xaml;
+
+namespace SoltaRia.Views.Common
+{
+    [XamlFilePath("Views/Common/RequestCreatedSuccessPage.xaml")]
+    public partial class RequestCreatedSuccessPage : BasePage
+    {
+        public RequestCreatedSuccessPage()
+        {
+            // Loads the paired XAML, whose compiled bindings expect a
+            // RequestCreatedSuccessViewModel.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using SoltaRia.Clients.Interfaces;
+using SoltaRia.Extensions;
+using SoltaRia.Services.Navigation;
+using SoltaRia.Utilities.Interfaces;
+using SoltaRia.ViewModels.Common;
+using SoltaRia.ViewModels.Base;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SoltaRia.Views.Common
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TitleDescriptionPage : Base.BasePage
+    {
+        public TitleDescriptionPage()
+        {
+            // Bindings are compiled against TitleDescriptionViewModel, so the BindingContext must
+            // be that type to fill Title and Description.
+            InitializeComponent();
+        }
+    }
+}

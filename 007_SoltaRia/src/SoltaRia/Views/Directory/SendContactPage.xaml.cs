@@ -1,0 +1,23 @@
+namespace SoltaRia.Views.Directory
+{
+    using SoltaRia.Converters;
+    using SoltaRia.Definitions.Enums;
+    using SoltaRia.ViewControls.Base;
+    using SoltaRia.ViewModels.Directory;
+    using SoltaRia.ViewModels.Directory.EmployeeDetails;
+    using SoltaRia.Views.Directory.View;
+    using TalvoNex.Core.Components.ViewControls.Base;
+    using XamEffects;
+
+    public partial class SendContactPage : SoltaRia.ViewControls.Base.BasePage
+    {
+        /// <summary>
+        /// Sets no BindingContext here; the compiled XAML bindings expect a SendContactViewModel.
+        /// </summary>
+        public SendContactPage()
+        {
+            // Named controls such as directorySearchBar exist only after this call.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+
+namespace SoltaRia.Views.EasterEggs
+{
+    public partial class HtmlContentTemplate : ContentView
+    {
+        public HtmlContentTemplate()
+        {
+            // Builds the XAML, where the spinner shows until webView.IsPageLoaded turns true.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using SoltaRia.Models.Common.ViewModel;
+
+namespace SoltaRia.Views.Profile.Views
+{
+  [XamlCompilation(XamlCompilationOptions.Compile)]
+  public partial class SettingsItemView : ContentView
+  {
+    /// <summary>
+    /// LabelText, IsToggled and TapCommand bind against the inherited BindingContext.
+    /// </summary>
+    public SettingsItemView()
+    {
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,25 @@
+using System.Reactive;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using SoltaRia.ViewControls.Base;
+using SoltaRia.Views.Directory;
+using TalvoNex.Core.Components.ViewControls.Base;
+using TalvoNex.Core.Components.ViewControls.Extended;
+using ReactiveUI;
+using SoltaRia.ViewModels.Directory;
+using SoltaRia.ViewModels.Reports;
+using SoltaRia.Resources.Strings;
+using SoltaRia.ViewControls.Extensions;
+
+namespace SoltaRia.Views.Reports
+{
+    public partial class ReportsPage : BasePage
+    {
+        public ReportsPage()
+        {
+            // Loads the XAML; DataTriggers show the reports or staff panel when SelectedSegment is
+            // 0 or 1.
+            InitializeComponent();
+        }
+    }
+}

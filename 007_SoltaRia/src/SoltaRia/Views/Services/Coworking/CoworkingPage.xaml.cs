@@ -1,0 +1,13 @@
+using Xamarin.Forms;
+
+namespace SoltaRia.Views.Services.Coworking
+{
+    public partial class CoworkingPage : SoltaRia.ViewControls.Base.BasePage
+    {
+        public CoworkingPage()
+        {
+            // Builds the XAML layout; named controls like segmentedControl exist only after this.
+            InitializeComponent();
+        }
+    }
+}

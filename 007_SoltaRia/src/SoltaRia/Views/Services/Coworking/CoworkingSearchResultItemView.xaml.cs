@@ -1,0 +1,15 @@
+using Xamarin.CommunityToolkit.Effects;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
+
+namespace SoltaRia.Views.Services.Coworking
+{
+    public partial class CoworkingSearchResultItemView : StackLayout
+    {
+        public CoworkingSearchResultItemView()
+        {
+            // Slot buttons stay tappable; other children pass taps to the whole entry.
+            InitializeComponent();
+        }
+    }
+}

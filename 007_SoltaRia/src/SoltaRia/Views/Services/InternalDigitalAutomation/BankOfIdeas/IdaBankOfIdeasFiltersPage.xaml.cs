@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SoltaRia.Views.Services.InternalDigitalAutomation.BankOfIdeas
+{
+    [XamlFilePath("Views/Services/InternalDigitalAutomation/BankOfIdeas/IdaBankOfIdeasFiltersPage.xaml")]
+    public partial class IdaBankOfIdeasFiltersPage : SoltaRia.ViewControls.Base.BasePage
+    {
+        public IdaBankOfIdeasFiltersPage()
+        {
+            // Builds the controls declared in the paired XAML; bindings resolve only once
+            // BindingContext is set.
+            InitializeComponent();
+        }
+    }
+}

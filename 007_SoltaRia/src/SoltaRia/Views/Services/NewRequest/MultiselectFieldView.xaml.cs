@@ -1,0 +1,17 @@
+using TalvoNex.Core.Common.Forms;
+using TalvoNex.Core.Components.ViewControls;
+using TalvoNex.Core.Screens.NewRequest;
+
+using Xamarin.Forms;
+
+namespace SoltaRia.Views.Services.NewRequest
+{
+    public partial class MultiselectFieldView : ContentView
+    {
+        public MultiselectFieldView()
+        {
+            // No BindingContext is set here; bindings use the inherited one.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using TalvoNex.Extensions.Mobile;
+using Xamarin.Forms;
+
+namespace SoltaRia.Views.Services.Remedy.Actions
+{
+    public partial class EquipmentView : ContentView
+    {
+        public EquipmentView()
+        {
+            InitializeComponent();
+            // Tint must follow InitializeComponent, which creates the icClear element.
+            icClear.SetTintColor(AppColor.PaleBlue);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using SoltaRia.ViewControls.Base;
+
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.CommunityToolkit.Helpers;
+using Xamarin.CommunityToolkit.ObjectModel;
+using Xamarin.CommunityToolkit.UI.Views;
+using Xamarin.Essentials;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SoltaRia.Views.StupidityChampionship
+{
+    public partial class StupidityChampionshipProblemsPage : BasePage
+    {
+        public StupidityChampionshipProblemsPage(
+            )
+        {
+            // Builds the XAML tree; no BindingContext is set here, yet bindings expect
+            // StupidityChampionshipProblemsViewModel.
+            InitializeComponent();
+        }
+	}
+}

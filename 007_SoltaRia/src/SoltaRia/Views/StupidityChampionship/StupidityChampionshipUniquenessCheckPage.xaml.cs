@@ -1,0 +1,33 @@
+using SoltaRia.Definitions.Constants;
+using SoltaRia.ViewControls.Base;
+using SoltaRia.ViewModels.StupidityChampionship;
+using SoltaRia.Views.StupidityChampionship;
+using Xamarin.CommunityToolkit.UI.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using static SoltaRia.Definitions.Constants.AppFontFamily;
+using static SoltaRia.Definitions.Constants.AppSvgImage;
+using static SoltaRia.Definitions.Constants.AppStyle;
+using static TalvoNex.Extensions.Mobile.FFImageLoadingExtension;
+using TalvoNex.Core.Components.ViewControls.Extended;
+
+namespace SoltaRia.Views.StupidityChampionship
+{
+    [XamlFilePath("Views/StupidityChampionship/StupidityChampionshipUniquenessCheckPage.xaml")]
+    public partial class StupidityChampionshipUniquenessCheckPage : BasePage
+    {
+        /// <summary>
+        /// Page for step one of reporting a problem; its data type in XAML is
+        /// StupidityChampionshipUniquenessCheckViewModel.
+        /// </summary>
+        public StupidityChampionshipUniquenessCheckPage()
+        {
+            InitializeComponent();
+
+            // Runs after InitializeComponent because uniqueCheckboxImage is only assigned there;
+            // earlier it would be null. The tint applies to the checked-checkbox icon in the list
+            // footer, shown when no similar problems are found.
+            uniqueCheckboxImage.SetTintColor(AppColor.LightGreenBlue);
+        }
+    }
+}

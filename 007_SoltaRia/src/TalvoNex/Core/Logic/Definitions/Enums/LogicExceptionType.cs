@@ -1,0 +1,17 @@
+namespace TalvoNex.Core.Logic.Definitions.Enums {
+    /// <summary>
+    /// Unknown is first and therefore 0, so a default value of this type reads as Unknown.
+    /// </summary>
+    public enum LogicExceptionType {
+        Unknown,
+        BadRequest,
+        Forbidden,
+        NoContent,
+        NotFound,
+        TooManyRequests,
+        Unauthorized,
+        Timeout,
+        NoInternet,
+        CustomAppError
+    }
+}

@@ -1,0 +1,18 @@
+using System.Threading.Tasks;
+using TalvoNex.Core.DataModel.Requests.Tracking;
+
+namespace TalvoNex.Core.Logic.Interfaces
+{
+    /// <summary>
+    /// Sends one analytics event; it takes no cancellation token.
+    /// </summary>
+    public interface ITrackingLogic
+    {
+        Task TrackEventAsync(
+            string eventName,
+            string eventType,
+            string message, 
+            TrackEventRequest eventRequest
+            );
+    }
+}
