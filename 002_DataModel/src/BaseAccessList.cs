@@ -1,8 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using DataModel.Enums.Approval;
+using DataModel.Enums.Hr;
+using DataModel.Profile;
 
 namespace DataModel
 {
     /// <summary>
+    /// Per-user switches that decide which features the app shows; a missing flag reads as false
+    /// unless it has a default.
     /// Base set of per-section switches; every flag defaults to false except the four about-app and
     /// feedback items, which default to true.
     /// </summary>
@@ -127,6 +134,7 @@ namespace DataModel
         public bool NewsBannersEnabled { get; set; }
 
         /// <summary>
+        /// These items default to true, so they stay visible when the server leaves them out.
         /// Included in AnyServiceEnabled, unlike the Nordavo and Teleport flags below, which are
         /// not.
         /// </summary>

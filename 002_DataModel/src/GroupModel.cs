@@ -1,6 +1,7 @@
 namespace DataModel
 {
     /// <summary>
+    /// Count is carried as received with the group.
     /// Directory group entry; Count is taken as delivered and not checked against any member list.
     /// </summary>
     public class GroupModel

@@ -3,6 +3,8 @@ using System;
 namespace DataModel
 {
     /// <summary>
+    /// One log record per app request, with who made it, when, which action and section, and how it
+    /// ended.
     /// One entry in the request log.
     /// </summary>
     public class RequestLoggerModel
@@ -29,6 +31,8 @@ namespace DataModel
             get => _parameters;
             set
             {
+                // Parameters are cut to their first 64 characters, so a 100-character string keeps
+                // 64; null is stored as is.
                 // Null passes through unchanged; longer text is cut to its first 64 characters, so
                 // a 100-character string keeps only 64.
                 if (value?.Length > 64)

@@ -11,6 +11,7 @@ namespace DataModel
         public string Name { get; set; }
         public string Image { get; set; }
         /// <summary>
+        /// A user may belong to several department groups.
         /// Departments as a list of groups; null and empty must both be handled by readers.
         /// </summary>
         public List<GroupModel> Department { get; set; }
@@ -23,6 +24,7 @@ namespace DataModel
         public string Login { get; set; }
         public string Address { get; set; }
         /// <summary>
+        /// Stored as a string, so no date format is enforced.
         /// Birthday kept as text and never parsed here.
         /// </summary>
         public string BithDay { get; set; }

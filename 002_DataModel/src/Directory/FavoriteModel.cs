@@ -1,6 +1,7 @@
 namespace DataModel.Directory
 {
     /// <summary>
+    /// Pair of a user login and a favorite entry.
     /// Модель запроса для добавления или удаления избранного
     /// </summary>
     public class FavoriteModel
@@ -11,7 +12,7 @@ namespace DataModel.Directory
         public string Login { get; set; }
 
         /// <summary>
-        /// Избранный пользователь 
+        /// Избранный пользователь
         /// </summary>
         public string Favorite { get; set; }
     }

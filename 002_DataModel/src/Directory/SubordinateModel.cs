@@ -1,6 +1,7 @@
 namespace DataModel.Directory
 {
     /// <summary>
+    /// Subordinate summary; Count is a plain integer with no meaning given here.
     /// Модель подчиненных
     /// </summary>
     public class SubordinateModel

@@ -3,6 +3,7 @@ using System;
 namespace DataModel.Directory
 {
     /// <summary>
+    /// A vacation period with its type id and category.
     /// Модель отпуска
     /// </summary>
     public class Vacation

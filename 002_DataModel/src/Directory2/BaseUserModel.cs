@@ -3,11 +3,13 @@ using System;
 namespace DataModel.Directory2
 {
     /// <summary>
+    /// Basic user card shared by ideas and comments.
     /// Base user model with image
     /// </summary>
     public class BaseUserModel
     {
         /// <summary>
+        /// Image is kept for old clients; new code reads ImageUrl.
         /// User identifier
         /// </summary>
         public int Id { get; set; }
@@ -32,7 +34,7 @@ namespace DataModel.Directory2
         /// Profile picture Url (preferably in jpeg format)
         /// </summary>
         public string ImageUrl { get; set; }
-        
+
         /// <summary>
         /// User name
         /// </summary>

@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 namespace DataModel.Directory2
 {
     /// <summary>
+    /// Department with an optional alternative parent and a manager.
     /// Модель представления подразделения
     /// </summary>
     public class DepartmentModel
@@ -23,6 +24,7 @@ namespace DataModel.Directory2
         public string Name { get; set; }
 
         /// <summary>
+        /// Only this property has an explicit JSON name.
         /// Логин руководителя подразделения
         /// </summary>
         [JsonProperty("managerLogin")]

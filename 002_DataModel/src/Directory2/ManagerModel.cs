@@ -1,6 +1,9 @@
+using Newtonsoft.Json;
+
 namespace DataModel.Directory2
 {
     /// <summary>
+    /// Manager contact card.
     /// Модель руководителя
     /// </summary>
     public class ManagerModel

@@ -4,11 +4,13 @@ using Newtonsoft.Json;
 namespace DataModel.Directory2
 {
     /// <summary>
+    /// Полная модель сотрудника
     /// Модель пользователя
     /// </summary>
     public class UserModel : BaseUserModel
     {
         /// <summary>
+        /// Underscored names such as Department_Id bind to the same JSON names without attributes.
         /// Полное имя
         /// </summary>
         public string FullName { get; set; }
@@ -54,6 +56,7 @@ namespace DataModel.Directory2
         public string Address { get; set; }
 
         /// <summary>
+        /// Birthday is kept as the raw string from the server.
         /// День рождения
         /// </summary>
         public string Birthday { get; set; }
@@ -79,6 +82,7 @@ namespace DataModel.Directory2
         public string Proxy_Addresses { get; set; }
 
         /// <summary>
+        /// Functional manager, separate from Manager_Name and Manager_Login.
         /// Функциональный руководитель
         /// </summary>
         public BaseUserModel FuncManager { get; set; }
@@ -89,17 +93,20 @@ namespace DataModel.Directory2
         public string ProductMember { get; set; }
 
         /// <summary>
+        /// Assistants as short user models.
         /// Помощники
         /// </summary>
         public IEnumerable<BaseUserModel> Assistants { get; set; }
     }
 
     /// <summary>
+    /// Короткая модель сотрудника
     /// Model of the user (lite version)
     /// </summary>
     public class UserModelLite : ISearchResult
     {
         /// <summary>
+        /// Short employee model for search result lists, mapped to camelCase JSON.
         /// User identifier
         /// </summary>
         [JsonProperty("id")]

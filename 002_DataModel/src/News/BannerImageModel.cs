@@ -1,6 +1,7 @@
 namespace DataModel.News
 {
     /// <summary>
+    /// A news banner, given as an image type and a url to load it from.
     /// Данные изображения баннера
     /// </summary>
     public class BannerImageModel

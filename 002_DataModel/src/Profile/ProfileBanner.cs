@@ -3,6 +3,7 @@ using DataModel.Enums.Banners;
 namespace DataModel.Profile
 {
     /// <summary>
+    /// Banner shown on the profile screen, picked by its type.
     /// Баннер из профиля
     /// </summary>
     public class ProfileBanner

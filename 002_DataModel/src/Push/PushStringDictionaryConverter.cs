@@ -17,8 +17,8 @@ namespace DataModel.Push
         /// example, "{\"k\":\"v\"}" and {"k":"v"} both yield one entry, k → v.
         /// </summary>
         public override Dictionary<string, string> ReadJson(
-            JsonReader reader, 
-            Type objectType, 
+            JsonReader reader,
+            Type objectType,
             Dictionary<string, string> existingValue,
             bool hasExistingValue,
             JsonSerializer serializer)
@@ -36,8 +36,8 @@ namespace DataModel.Push
         }
 
         public override void WriteJson(
-            JsonWriter writer, 
-            Dictionary<string, string> value, 
+            JsonWriter writer,
+            Dictionary<string, string> value,
             JsonSerializer serializer)
         {
             // Output is always a plain JSON object, never the string-wrapped form, so a round trip

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace DataModel.Remedy
 {
     /// <summary>
+    /// SubmitDate is never null, and Files may be null. Each file can carry its full bytes.
     /// One work-log entry of a ticket. WorkLogType is kept as a string rather than an enum.
     /// </summary>
     public class WorkDetails

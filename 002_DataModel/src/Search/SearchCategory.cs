@@ -1,9 +1,11 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using DataModel.Common;
 
 namespace DataModel.Search
 {
     /// <summary>
+    /// Search category listing the providers that feed it.
     /// Search category; Providers may be null.
     /// </summary>
     public class SearchCategory
@@ -18,6 +20,9 @@ namespace DataModel.Search
         public IEnumerable<SearchCategoryProvider> Providers { get; set; }
     }
 
+    /// <summary>
+    /// DisplayOrder is non-nullable, so a missing value reads as 0 and sorts first.
+    /// </summary>
     public class SearchCategoryProvider
     {
         [JsonProperty("id")]

@@ -1,8 +1,11 @@
 using Newtonsoft.Json;
+using DataModel.Common;
 
 namespace DataModel.Search
 {
     /// <summary>
+    /// One search hit. A nullable EntityType lets values outside the enum, or absent ones, be kept
+    /// as null.
     /// A single search hit.
     /// </summary>
     public class SearchEntity

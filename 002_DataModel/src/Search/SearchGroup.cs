@@ -1,9 +1,12 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using DataModel.Common;
 
 namespace DataModel.Search
 {
     /// <summary>
+    /// Results of one category. CollapsedLimit null means no collapse limit is given; DisplayOrder
+    /// orders the groups.
     /// A group of search results within one category.
     /// </summary>
     public class SearchGroup

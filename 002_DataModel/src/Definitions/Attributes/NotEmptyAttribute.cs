@@ -13,7 +13,11 @@ namespace DataModel.Definitions.Attributes
         /// </summary>
         public override bool IsValid(object value)
         {
-            return value is IEnumerable<object> handleList && !handleList.IsNullOrEmpty();
+            // A null value, or a sequence of value types such as IEnumerable<int>, fails the
+            // pattern and is reported invalid even when it has items.
+            if (value is not IEnumerable<object> enumerable) return false;
+
+            return !enumerable.IsNullOrEmpty();
         }
     }
 }

@@ -20,7 +20,7 @@ namespace DataModel.Definitions.Attributes
 
             // A null property skips the check, which leaves the value optional.
             var propertyValue = property.GetValue(validationContext.ObjectInstance)?.ToString();
-            
+
             if (propertyValue?.StartsWith("RA", StringComparison.OrdinalIgnoreCase) == true)
             {
                 return base.IsValid(value, validationContext);

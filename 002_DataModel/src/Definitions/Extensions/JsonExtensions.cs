@@ -12,6 +12,8 @@ namespace DataModel.Definitions.Extensions
         public static bool TryDeserializeObject<TOut>(this string json, out TOut result)
         {
             result = default;
+            // Null or empty input returns false with a default result, without calling the
+            // serializer.
 
             if (json.IsNullOrEmpty())
             {
@@ -20,10 +22,14 @@ namespace DataModel.Definitions.Extensions
 
             var success = true;
 
+            // Errors are marked handled so deserialization continues, and the flag records that
+            // one happened. The result may then be a partly filled object while the method returns
+            // false.
             var settings = new JsonSerializerSettings
             {
                 Error = (_, args) =>
                 {
+                    //ошибка при переборе элементов внутри массива не дает ошибку на весь массив
                     success = false;
                     // Marking each error handled lets deserialization continue instead of
                     // throwing, and the flag records the failure.

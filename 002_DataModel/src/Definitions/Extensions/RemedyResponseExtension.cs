@@ -4,6 +4,9 @@ using DataModel.Responses.Remedy;
 
 namespace DataModel.Definitions.Extensions
 {
+    /// <summary>
+    /// Infers a Remedy entity kind from the first three letters of its id.
+    /// </summary>
     public static class RemedyResponseExtension
     {
         public static RemedyEntityType GetEntityType(this RemedyResponse remedyResponse)
@@ -17,6 +20,9 @@ namespace DataModel.Definitions.Extensions
         /// </summary>
         public static RemedyEntityType GetEntityType(string remedyEntityId)
         {
+            // Case-insensitive prefix match. A null id reaches default and throws
+            // NotSupportedException; an id shorter than three characters makes Substring throw
+            // ArgumentOutOfRangeException.
             switch (remedyEntityId?.ToUpper().Substring(0, 3))
             {
                 case "TAS":
@@ -24,6 +30,7 @@ namespace DataModel.Definitions.Extensions
 
                 case "INC":
                     return RemedyEntityType.Incident;
+                // Any other prefix also throws, so callers must pass only TAS or INC ids.
 
                 default:
                     throw new NotSupportedException("Not supported type of RemedyEntityType.");

@@ -1,6 +1,7 @@
 namespace DataModel.Requests.Bpm
 {
     /// <summary>
+    /// Body for approving or rejecting a vacation plan.
     /// Модель запроса на согласования плана отпусков
     /// </summary>
     public class ApproveVacationPlanRequest

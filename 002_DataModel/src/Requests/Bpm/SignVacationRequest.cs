@@ -6,6 +6,7 @@ namespace DataModel.Requests.Bpm
     public class SignVacationRequest
     {
         /// <summary>
+        /// Sign request flag; the server decides what forcing overrides.
         /// Признак разбиения отпуска на части если оно оформлено неполными
         /// (или не совпадают даты основного руководителя и тимлида)
         /// </summary>

@@ -8,6 +8,7 @@ namespace DataModel.Requests.Common
         public string Text { get; set; }
 
         /// <summary>
+        /// Lets a string be passed wherever a TextRequest is expected.
         /// Lets a plain string stand in for a TextRequest. A null string yields a request whose
         /// Text fails [Required].
         /// </summary>

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace DataModel.Requests.Covid
 {
     /// <summary>
+    /// Health profile data; every field is required.
     /// Данные заявления на выезд тестовой бригады
     /// </summary>
     public class CovidProfileCreateRequest
@@ -22,6 +23,7 @@ namespace DataModel.Requests.Covid
         public string Email { get; set; }
 
         /// <summary>
+        /// Digits only, exactly ten of them; the pattern alone would also match an empty string.
         /// Телефон заявителя
         /// </summary>
         [RegularExpression(@"^[0-9]*$", ErrorMessage = "Номер телефона должен быть в формате 9151234567")]
@@ -30,6 +32,7 @@ namespace DataModel.Requests.Covid
         public string Phone { get; set; }
 
         /// <summary>
+        /// Required on a value type does not catch an omitted enum, since it defaults to zero.
         /// Пол сотрудника
         /// </summary>
         [Required]

@@ -1,8 +1,11 @@
 using System.ComponentModel.DataAnnotations;
+using DataModel.Enums.User;
+using System;
 
 namespace DataModel.Requests.Covid
 {
     /// <summary>
+    /// Update adds the login to the creation fields.
     /// Inherits all validation from the create request and adds a required Login.
     /// </summary>
     public class CovidProfileUpdateRequest : CovidProfileCreateRequest

@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+using DataModel.Enums.HelpDesk;
+using System;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.HelpDesk
 {
     /// <summary>
+    /// A card with its type, version and list of body elements.
     /// Adaptive card payload with a type, a version and a list of body elements.
     /// </summary>
     public class AdaptiveCardsRequest
@@ -13,6 +17,7 @@ namespace DataModel.Requests.HelpDesk
     }
 
     /// <summary>
+    /// One element of an adaptive card body, with its type, id and title.
     /// One body element of an adaptive card.
     /// </summary>
     public class AdaptiveCard

@@ -1,3 +1,8 @@
+using DataModel.Enums.HelpDesk;
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
 namespace DataModel.Requests.HelpDesk
 {
     /// <summary>

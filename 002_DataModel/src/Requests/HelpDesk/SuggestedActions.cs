@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using DataModel.Enums.HelpDesk;
+using System;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.HelpDesk
 {

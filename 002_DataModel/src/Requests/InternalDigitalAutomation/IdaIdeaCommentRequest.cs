@@ -10,6 +10,7 @@ namespace DataModel.Requests.InternalDigitalAutomation
     public class IdaIdeaCommentRequest
     {
         /// <summary>
+        /// Data annotations reject a request without a comment during model validation.
         /// Признак, что комментаорий может видеть только автор
         /// </summary>
         public bool IsPrivate { get; set; }

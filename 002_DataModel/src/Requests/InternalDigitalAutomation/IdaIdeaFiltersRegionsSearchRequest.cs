@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace DataModel.Requests.InternalDigitalAutomation
 {
     /// <summary>
+    /// Same filters as the idea search minus regions, used to get the regions matching them.
     /// Модель запроса для получения списка регионов в фильтрах идей
     /// </summary>
     public class IdaIdeaFiltersRegionsSearchRequest

@@ -5,11 +5,14 @@ using System.Collections.Generic;
 namespace DataModel.Requests.InternalDigitalAutomation
 {
     /// <summary>
+    /// Update payload for an idea; files are added and removed in the same request, by content in
+    /// FilesToAdd and by id in FileIdsToDelete.
     /// Модель для запроса на создание/редактирование Идеи
     /// </summary>
     public class IdaIdeaModificationRequest
     {
         /// <summary>
+        /// Nullable so a request can change other fields without sending a status.
         /// Статус идеи
         /// </summary>
         public IdaIdeaStatusType? Status { get; set; }

@@ -4,11 +4,13 @@ using System.Collections.Generic;
 namespace DataModel.Requests.InternalDigitalAutomation
 {
     /// <summary>
+    /// Idea search filters; unset collections and query mean no filter on that field.
     /// Модель данных запроса на поиск Идей-ТОП
     /// </summary>
     public class IdaIdeaSearchRequest
     {
         /// <summary>
+        /// Defaults give the first page of ten ideas; page numbering starts at one.
         /// The defaults are page 1 with 10 records. Page and PerPage are not range-checked, so zero
         /// or negative values pass through unchanged.
         /// </summary>
@@ -19,6 +21,7 @@ namespace DataModel.Requests.InternalDigitalAutomation
         }
 
         /// <summary>
+        /// Null kind leaves the search unfiltered by kind.
         /// Filters for the search. A null Kind or a null collection means no value was sent for
         /// that filter.
         /// </summary>

@@ -1,6 +1,7 @@
 namespace DataModel.Requests.InternalDigitalAutomation
 {
     /// <summary>
+    /// Body for creating a problem, carrying a single hashtag.
     /// Модель для запроса на создание Проблемы
     /// </summary>
     public class StupidityChampionshipProblemCreateRequest

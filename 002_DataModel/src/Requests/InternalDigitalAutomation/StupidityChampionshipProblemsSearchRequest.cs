@@ -4,11 +4,13 @@ using System.Collections.Generic;
 namespace DataModel.Requests.InternalDigitalAutomation
 {
     /// <summary>
+    /// Problem search request with sort, paging and optional filters.
     /// Модель данных запроса на получение списка проблем ЧД
     /// </summary>
     public class StupidityChampionshipProblemsSearchRequest
     {
         /// <summary>
+        /// Defaults sort by likes and return the first page of ten.
         /// The defaults sort ByLikes on page 1 with 10 records per page. Nothing validates the
         /// range of Page or PerPage, so callers must supply sensible values.
         /// </summary>

@@ -1,6 +1,7 @@
 namespace DataModel.Requests.Notifications
 {
     /// <summary>
+    /// Immutable subscription of one topic on one channel.
     /// Запрос на создание/удаление/вывод подписки на канал/тему получения уведомлений
     /// </summary>
     public class NotificationSubscriptionRequest

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using DataModel.Push;
 
 namespace DataModel.Requests.Push
 {
@@ -8,6 +9,7 @@ namespace DataModel.Requests.Push
     public class PushNotificationByLoginRequest : PushNotificationRequest
     {
         /// <summary>
+        /// Validation rejects a null or empty login.
         /// Логин сотрудника
         /// </summary>
         [Required(AllowEmptyStrings = false)]

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 namespace DataModel.Requests.Push
 {
     /// <summary>
+    /// Push to several users; the NotEmpty attribute guards the logins list.
     /// Входная модель для отправки Push-уведомлений адресатам,
     /// определённым только по логинам OEBS.
     /// </summary>

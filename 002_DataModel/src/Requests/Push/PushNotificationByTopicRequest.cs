@@ -9,6 +9,7 @@ namespace DataModel.Requests.Push
     public class PushNotificationByTopicRequest : PushNotificationRequest
     {
         /// <summary>
+        /// Overridden only to add Required, so a push by topic needs a non-empty topic.
         /// Уникальное именование тематики сообщений.
         /// </summary>
         [Required(AllowEmptyStrings = false)]

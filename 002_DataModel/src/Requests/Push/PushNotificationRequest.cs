@@ -1,8 +1,10 @@
 using DataModel.Push;
+using System.ComponentModel.DataAnnotations;
 
 namespace DataModel.Requests.Push
 {
     /// <summary>
+    /// Base push payload; Topic is virtual so the topic request can mark it as required.
     /// Базовая входная модель для отправки Push-уведомлений.
     /// </summary>
     public class PushNotificationRequest

@@ -8,6 +8,7 @@ namespace DataModel.Requests.Rating;
 public class RatingCreateRequest
 {
     /// <summary>
+    /// Range bounds are inclusive: 1 through 5.
     /// Оценка
     /// </summary>
     [Required]
@@ -15,6 +16,7 @@ public class RatingCreateRequest
     public int Rating { get; set; }
 
     /// <summary>
+    /// Null passes; only strings longer than 500 characters fail.
     /// Комментарий
     /// </summary>
     [StringLength(500, MinimumLength = 0, ErrorMessage = "{0} field maximum length is {1} letters")]

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 namespace DataModel.Requests.Remedy
 {
     /// <summary>
+    /// No member carries a validation attribute, so this passes validation even with every field
+    /// null.
     /// Модель запроса перевода в состояние Отклонено
     /// </summary>
     public class ChangeStateToRejectRequest

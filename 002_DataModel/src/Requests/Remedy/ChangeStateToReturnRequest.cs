@@ -5,6 +5,7 @@ using DataModel.Enums.Remedy;
 namespace DataModel.Requests.Remedy
 {
     /// <summary>
+    /// Id and Comment must be non-blank. ResolutionCategory2 and ParentId may be null.
     /// Модель запроса перевода в состояние Возвращено
     /// </summary>
     public class ChangeStateToReturnRequest

@@ -4,10 +4,13 @@ using System.ComponentModel.DataAnnotations;
 using DataModel.Common;
 using DataModel.Enums.Remedy;
 using DataModel.Remedy;
+using DataModel.Definitions.Attributes;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.Remedy
 {
     /// <summary>
+    /// Id and Solution must be non-blank strings. StatusReason is an int, so it is 0 when unset.
     /// Модель запроса перевода в состояние Выполнено
     /// </summary>
     public class ChangeStateToSolveRequest
@@ -54,6 +57,9 @@ namespace DataModel.Requests.Remedy
         public int StatusReason { get; set; }
 
         /// <summary>
+        /// The Required rules inside ClassifierRequest and ProductCauseRequest run only when those
+        /// objects are validated themselves. Validator does not descend into nested objects by
+        /// default.
         /// Модель классификатора
         /// </summary>
         public ClassifierRequest ClassifierRequest { get; set; }

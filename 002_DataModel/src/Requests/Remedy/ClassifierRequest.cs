@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using DataModel.Definitions.Attributes;
 using DataModel.Enums.Remedy;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.Remedy
 {
@@ -13,12 +14,15 @@ namespace DataModel.Requests.Remedy
     public class ClassifierRequest
     {
         /// <summary>
+        /// Required also rejects empty and whitespace-only strings by default.
         /// Тип РМ
         /// </summary>
         [Required(ErrorMessage = "Тип РМ не указан")]
         public string WorkPlace { get; set; }
 
         /// <summary>
+        /// Required catches null, and NotEmpty rejects an empty sequence. Both use the same
+        /// message, so the user sees one text either way.
         /// Тип сервиса
         /// </summary>
         [NotEmpty(ErrorMessage = "Тип сервиса не выбран")]

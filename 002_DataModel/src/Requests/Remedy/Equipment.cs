@@ -1,6 +1,7 @@
 namespace DataModel.Requests.Remedy
 {
     /// <summary>
+    /// IsNew and IsVdi are independent flags, and both are false when omitted.
     /// Модель техники
     /// </summary>
     public class Equipment

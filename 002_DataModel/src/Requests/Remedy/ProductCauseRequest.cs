@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.Remedy
 {
@@ -8,6 +9,7 @@ namespace DataModel.Requests.Remedy
     public class ProductCauseRequest
     {
         /// <summary>
+        /// Both fields share one message, so missing either one reports the same text.
         /// Код продукта
         /// </summary>
         [Required(ErrorMessage = "Продукт-причина не выбран")]

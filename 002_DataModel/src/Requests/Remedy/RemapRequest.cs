@@ -1,5 +1,6 @@
 using System;
 using DataModel.Enums.Remedy;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.Remedy
 {
@@ -9,6 +10,8 @@ namespace DataModel.Requests.Remedy
     public class RemapRequest
     {
         /// <summary>
+        /// RemapType is not nullable, so it takes the enum's zero value when omitted. No member
+        /// here is validated.
         /// No validation attributes; RemapType as a non-nullable enum defaults to its zero value
         /// when omitted.
         /// </summary>

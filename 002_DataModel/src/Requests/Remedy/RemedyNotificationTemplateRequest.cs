@@ -3,6 +3,8 @@ using System.ComponentModel.DataAnnotations;
 namespace DataModel.Requests.Remedy
 {
     /// <summary>
+    /// Theme and Subject must be non-blank. StatusReason is a string here, unlike the int in
+    /// ChangeStateToSolveRequest.
     /// Модель шаблона уведомления
     /// </summary>
     public class RemedyNotificationTemplateRequest

@@ -6,6 +6,8 @@ using Newtonsoft.Json;
 namespace DataModel.Requests.Remedy
 {
     /// <summary>
+    /// Offset and Limit are ints, which are never null, so Required passes for any value, including
+    /// 0. No range is checked here.
     /// Запрос поиска заявок Remedy
     /// </summary>
     public class RemedySearchRequest
@@ -31,6 +33,7 @@ namespace DataModel.Requests.Remedy
         public string SearchText { get; set; }
 
         /// <summary>
+        /// The nullable filters serialize as JSON null when unset.
         /// Статус заявки
         /// </summary>
         [JsonProperty("status")]

@@ -22,6 +22,10 @@ namespace DataModel.Requests.Remedy
         public string Sendto { get; set; }
         public string ExtFio { get; set; }
 
+        /// <summary>
+        /// ExtEmail is required only when Sendto starts with "external", ignoring case.
+        /// EmailAddress accepts null, so an empty ExtEmail passes whenever Sendto does not match.
+        /// </summary>
         [RequiredFor(PropertyName = nameof(Sendto), PropertyValue = "external")]
         [EmailAddress(ErrorMessage = "Невалидный Email")]
         public string ExtEmail { get; set; }

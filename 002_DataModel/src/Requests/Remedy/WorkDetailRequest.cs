@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using DataModel.Remedy;
+using Newtonsoft.Json;
 
 namespace DataModel.Requests.Remedy
 {
@@ -23,11 +24,13 @@ namespace DataModel.Requests.Remedy
         public string Comment { get; set; }
 
         /// <summary>
+        /// Files is optional.
         /// Прикрепленные файлы
         /// </summary>
         public IEnumerable<WorkDetailFile> Files { get; set; }
 
         /// <summary>
+        /// A DateTime is never null, so Required accepts any Date, including default(DateTime).
         /// Дата
         /// </summary>
         [Required]

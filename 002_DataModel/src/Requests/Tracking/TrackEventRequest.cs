@@ -14,6 +14,7 @@ public class TrackEventRequest
     public string Login { get; set; }
 
     /// <summary>
+    /// Superseded by DeviceInfo but still serialized when set.
     /// Модель устройства
     /// </summary>
     [Obsolete]
@@ -27,6 +28,7 @@ public class TrackEventRequest
     public TrackEventRequestDeviceInfo DeviceInfo { get; set; }
 
     /// <summary>
+    /// Nullable so the event time can be left unsent.
     /// Дата события в формате ISO 8601
     /// </summary>
     [JsonProperty("eventDate")]
@@ -45,6 +47,8 @@ public class TrackEventRequest
     public string AppVersion { get; set; }
 
     /// <summary>
+    /// Params serializes as whatever runtime object is assigned, so its shape is set by the
+    /// caller.
     /// Параметры
     /// </summary>
     [JsonProperty("params")]

@@ -8,6 +8,7 @@ namespace DataModel.Requests.UniversalGateway
     public class SearchDocumentPackagesAdvancedRequest
     {
         /// <summary>
+        /// Defaults give the first page of twenty packages.
         /// Конструктор с параметрами
         /// </summary>
         public SearchDocumentPackagesAdvancedRequest(int page = 1, int perPage = 20)
@@ -21,6 +22,7 @@ namespace DataModel.Requests.UniversalGateway
         }
 
         /// <summary>
+        /// Every nullable filter left null is not applied.
         /// ID договора в карточку которого попал пакет
         /// </summary>
         public int? ContractId { get; set; }
@@ -36,6 +38,7 @@ namespace DataModel.Requests.UniversalGateway
         public string UcmPackageId { get; set; }
 
         /// <summary>
+        /// Scan date range; either end may be left open.
         /// От какой даты смотреть
         /// </summary>
         public DateTime? ScanFrom { get; set; }

@@ -1,6 +1,7 @@
 namespace DataModel.Responses.Ads;
 
 /// <summary>
+/// An ad whose body is HTML, shown with an optional banner.
 /// Расширенное описание рекламного объявления
 /// </summary>
 public class AdHtmlItemResponse : BaseAdItemResponse

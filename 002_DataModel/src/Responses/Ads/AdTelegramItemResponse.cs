@@ -3,6 +3,7 @@ using System;
 namespace DataModel.Responses.Ads;
 
 /// <summary>
+/// Marked Obsolete; its link is now carried by AdUrlItemResponse.
 /// Информация о рекламном объявлении
 /// </summary>
 [Obsolete("Use AdUrlItemResponse instead")]

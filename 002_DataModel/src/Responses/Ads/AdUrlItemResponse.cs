@@ -1,6 +1,7 @@
 namespace DataModel.Responses.Ads;
 
 /// <summary>
+/// An ad that opens the given Url.
 /// Информация о рекламном объявлении
 /// </summary>
 public class AdUrlItemResponse : BaseAdItemResponse

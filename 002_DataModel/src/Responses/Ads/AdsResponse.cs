@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace DataModel.Responses.Ads;
 
 /// <summary>
+/// All ads for the screen, grouped by kind.
 /// Информация о рекламных объявлениях
 /// </summary>
 public class AdsResponse
@@ -14,6 +15,7 @@ public class AdsResponse
     public IEnumerable<AdHtmlItemResponse> HtmlAds { get; set; }
 
     /// <summary>
+    /// Marked Obsolete; new ads should use UrlAds.
     /// Рекламные объявления телеграм каналов
     /// </summary>
     [Obsolete("Use UrlAds instead")]

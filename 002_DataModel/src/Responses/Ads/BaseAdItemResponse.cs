@@ -1,6 +1,7 @@
 namespace DataModel.Responses.Ads;
 
 /// <summary>
+/// Fields shared by every ad kind; Order sets display position and images travel as raw bytes.
 /// Информация о рекламном объявлении
 /// </summary>
 public abstract class BaseAdItemResponse

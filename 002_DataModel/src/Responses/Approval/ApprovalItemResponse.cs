@@ -6,6 +6,7 @@ using DataModel.Enums.Approval;
 namespace DataModel.Responses.Approval;
 
 /// <summary>
+/// One approval item from any source system; System tells which system it came from.
 /// Заявка на согласование.
 /// </summary>
 public class ApprovalItemResponse
@@ -41,6 +42,7 @@ public class ApprovalItemResponse
     public string Description { get; set; }
 
     /// <summary>
+    /// Non-nullable, so an item with no deadline reads as DateTime.MinValue.
     /// Крайний срок согласования заявки.
     /// </summary>
     public DateTime Deadline { get; set; }
@@ -56,6 +58,7 @@ public class ApprovalItemResponse
     public IEnumerable<DataModel.Approval.Action> Actions { get; set; }
 
     /// <summary>
+    /// Extra details keyed by integer; duplicate keys in the input cannot both be kept.
     /// Подробная информация о заказе для отображения.
     /// <see cref="ApprovalDetailTypes"/>
     /// </summary>

@@ -3,6 +3,7 @@ using DataModel.Enums.Auth;
 namespace DataModel.Responses.Auth;
 
 /// <summary>
+/// Result of a sign-in, with the role granted and a message when Success is false.
 /// Результат авторизации
 /// </summary>
 public class AuthResultResponse

@@ -3,6 +3,8 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Base;
 
 /// <summary>
+/// Describes an app-state screen received as JSON. CanRefresh defaults to true when the field
+/// is missing.
 /// Состояния приложения
 /// </summary>
 public class AppStateResponse

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Birthdays
 {
     /// <summary>
+    /// Birthday shown as an event that starts on the next birthday and has no end.
     /// Информация о сотруднике, у которого день рождения
     /// </summary>
     public class BirthdayResponse : IEvent
@@ -16,6 +17,7 @@ namespace DataModel.Responses.Birthdays
         public string EmployeeLogin { get; set; }
 
         /// <summary>
+        /// Day and Month are obsolete; NextBirthday carries the date.
         /// День рождения
         /// </summary>
         [Obsolete]
@@ -35,9 +37,15 @@ namespace DataModel.Responses.Birthdays
         [JsonProperty("nextBirthday")]
         public DateTime NextBirthday { get; set; }
 
+        /// <summary>
+        /// Always has a value.
+        /// </summary>
         /// <inheritdoc/>
         DateTime? IEvent.Start => NextBirthday;
 
+        /// <summary>
+        /// Always null.
+        /// </summary>
         /// <inheritdoc/>
         DateTime? IEvent.End => null;
     }

@@ -9,6 +9,7 @@ namespace DataModel.Responses.Birthdays
     public class BirthdaySuggestionGroupResponse
     {
         /// <summary>
+        /// "name" maps to GroupName; renaming the member keeps the JSON key.
         /// Название группы
         /// </summary>
         [JsonProperty("name")]

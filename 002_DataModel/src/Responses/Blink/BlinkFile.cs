@@ -1,5 +1,7 @@
 using System;
 using Newtonsoft.Json;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {
@@ -18,6 +20,7 @@ namespace DataModel.Responses.Blink
 		public DateTime? CreatedAt { get; set; }
 
 		/// <summary>
+		/// Size is exposed as Length; null when the server omits it.
 		/// Size in bytes is mapped from "size"; null when the service omits it.
 		/// </summary>
 		[JsonProperty("size")]

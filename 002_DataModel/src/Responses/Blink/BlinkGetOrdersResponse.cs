@@ -4,6 +4,8 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Blink
 {
 	/// <summary>
+	/// One page of orders; Count, Limit and Offset come with it, so the next page starts at Offset
+	/// plus Limit.
 	///     Ответ на запрос получения списка командировок
 	/// </summary>
 	public class BlinkGetOrdersResponse

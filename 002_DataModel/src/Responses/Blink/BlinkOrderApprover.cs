@@ -1,5 +1,7 @@
 using System;
 using Newtonsoft.Json;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {
@@ -45,6 +47,7 @@ namespace DataModel.Responses.Blink
 		public string? FioTo { get; set; }
 
 		/// <summary>
+		/// Non-nullable, so a missing position reads as 0.
 		///     Порядок согласования
 		/// </summary>
 		[JsonProperty("position")]

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using System;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {

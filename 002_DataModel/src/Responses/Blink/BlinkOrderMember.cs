@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using System;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {
@@ -9,21 +11,20 @@ namespace DataModel.Responses.Blink
 	public class BlinkOrderMember
 	{
 		[JsonProperty("user")]
-		public BlinkOrderPerson User { get; set; } = null!;
-
+		public BlinkOrderPerson User { get; set; }
 		[JsonProperty("movements")]
-		public IEnumerable<BlinkOrderMovement>? Movements { get; set; }
-
+		public IEnumerable<BlinkOrderMovement> Movements { get; set; }
 		/// <remarks>
 		///     Old version
 		/// </remarks>
-		[JsonProperty("residence"), System.Obsolete("Please, use `Hotels`")]
-		public BlinkOrderResidence? Residence { get; set; }
-
 		/// <summary>
 		/// List replacing the single Residence; both may arrive, and null means none was sent.
+		/// Single residence kept for older payloads; Hotels carries the list.
 		/// </summary>
+		[Obsolete("Please, use `Hotels`")]
+		[JsonProperty("residence")]
+		public BlinkOrderResidence Residence { get; set; }
 		[JsonProperty("hotels")]
-		public IEnumerable<BlinkOrderResidence>? Hotels { get; set; }
+		public IEnumerable<BlinkOrderResidence> Hotels { get; set; }
 	}
 }

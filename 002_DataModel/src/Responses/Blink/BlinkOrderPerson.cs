@@ -1,5 +1,7 @@
 using System;
 using Newtonsoft.Json;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {
@@ -21,6 +23,7 @@ namespace DataModel.Responses.Blink
         public string Login { get; set; }
 
         /// <summary>
+        /// Non-nullable int: an absent "employee_id" reads as 0; prefer the string EmployeeId.
         /// Id в oebs (устаревшее)
         /// </summary>
         [Obsolete("Please, use `EmployeeId`")]

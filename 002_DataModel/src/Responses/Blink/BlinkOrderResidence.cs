@@ -1,5 +1,7 @@
 using System;
 using Newtonsoft.Json;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {

@@ -1,4 +1,7 @@
 using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {

@@ -1,4 +1,7 @@
 using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink
 {
@@ -20,6 +23,7 @@ namespace DataModel.Responses.Blink
         public string Title { get; set; }
 
         /// <summary>
+        /// Nullable so an unknown or missing type does not fail where the raw value maps to null.
         /// Тип статуса
         /// </summary>
         [JsonProperty("type")]

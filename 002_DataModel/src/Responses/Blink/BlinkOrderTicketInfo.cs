@@ -1,5 +1,7 @@
 using System;
 using Newtonsoft.Json;
+using System.Collections.Generic;
+using DataModel.Definitions.Interfaces;
 
 namespace DataModel.Responses.Blink;
 
@@ -15,6 +17,7 @@ public class BlinkOrderTicketInfo
     public string Carrier { get; set; }
 
     /// <summary>
+    /// Older combined number; FlightNumber and TrainNumber carry the split values.
     /// Номер рейса/поезда (устаревшее, для обратной совместимости)
     /// </summary>
     [Obsolete("For backward compatibility")]
@@ -52,6 +55,7 @@ public class BlinkOrderTicketInfo
     public string Comment { get; set; }
 
     /// <summary>
+    /// Price stays a string, so no numeric parsing or currency handling happens here.
     /// Цена
     /// </summary>
     [JsonProperty("price")]

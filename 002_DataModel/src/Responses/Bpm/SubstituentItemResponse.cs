@@ -1,6 +1,7 @@
 namespace DataModel.Responses.Bpm
 {
 	/// <summary>
+	/// Person who stands in for the user, with the duties covered.
 	///     Замещающий для пользователя
 	/// </summary>
 	public class SubstituentItemResponse

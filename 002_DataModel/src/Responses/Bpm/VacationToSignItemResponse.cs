@@ -5,6 +5,7 @@ using DataModel.Enums.Bpm;
 namespace DataModel.Responses.Bpm
 {
 	/// <summary>
+	/// Vacation awaiting signature, exposed as a calendar event through IEvent.
 	///     Объект к отпускам, подлежачих к подписанию
 	/// </summary>
 	public class VacationToSignItemResponse : IEvent
@@ -35,6 +36,7 @@ namespace DataModel.Responses.Bpm
 		public string? SignDescription { get; set; }
 
 		/// <summary>
+		/// DateTime drops the offset, so the event uses the wall-clock time as sent, not UTC.
 		/// DateTime drops the offset, keeping the local clock time of each value; entries with
 		/// different offsets may not compare correctly.
 		/// </summary>

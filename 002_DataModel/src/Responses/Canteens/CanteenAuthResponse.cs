@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Canteens
 {
 	/// <summary>
+	/// Token and its scheme name, kept as separate values.
 	///     Модель токена
 	/// </summary>
 	public class CanteenAuthResponse

@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Canteens
 {
 	/// <summary>
+	/// Reply holding the url the canteen sign-in opens, bound to the json field url.
 	///     Ссылка на авторизацию
 	/// </summary>
 	public class CanteenAuthUrlResponse

@@ -20,6 +20,8 @@ namespace DataModel.Responses.Canteens
 		public string Place { get; set; } = null!;
 
 		/// <summary>
+		/// Both a stream url and an iframe url are sent, so the client can pick how to show the
+		/// canteen.
 		/// Two playback forms: a direct stream and an embeddable page.
 		/// </summary>
 		[JsonProperty("stream_url")]

@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Canteens
 {
 	/// <summary>
+	/// Canteen envelope; TokenExpired signals that the caller must log in again.
 	///     API responsible
 	/// </summary>
 	/// <typeparam name="TValue"></typeparam>

@@ -3,6 +3,7 @@ using System;
 namespace DataModel.Responses.ChatBot
 {
 	/// <summary>
+	/// The reply to creating a chatbot session.
 	///     Представляет информацию по сообщению в диалогах
 	/// </summary>
 	public class DialogMessageResponse
@@ -18,6 +19,7 @@ namespace DataModel.Responses.ChatBot
 		public string? Message { get; set; }
 
 		/// <summary>
+		/// Muid is an identifier of the message.
 		///     Идентификатор
 		/// </summary>
 		public Guid Muid { get; set; }

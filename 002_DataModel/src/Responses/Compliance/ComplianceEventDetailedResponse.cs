@@ -1,6 +1,7 @@
 namespace DataModel.Responses.Compliance
 {
 	/// <summary>
+	/// Adds the image bytes and description to the base compliance event.
 	///     Информация о мероприятии
 	/// </summary>
 	public class ComplianceEventDetailedResponse : ComplianceEventResponse

@@ -13,7 +13,7 @@ namespace DataModel.Responses.Covid
 		public bool IsAgreed { get; set; }
 
 		/// <summary>
-		///     Тип площадки 
+		///     Тип площадки
 		/// </summary>
 		public TestingSiteType TestingSiteType { get; set; }
 	}

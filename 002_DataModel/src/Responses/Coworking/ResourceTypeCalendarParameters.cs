@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Coworking
 {
 	/// <summary>
+	/// Availability for one calendar date; null bounds leave that bound unset for the day.
 	///     Параметры ресурса для дней
 	/// </summary>
 	public class ResourceTypeCalendarParameters

@@ -3,6 +3,7 @@ using DataModel.Directory2;
 namespace DataModel.Responses.Directory
 {
 	/// <summary>
+	/// ParentId is an int, so a missing parent shows up as 0 rather than null.
 	///     Подразделение
 	/// </summary>
 	public class DepartmentResponse
@@ -28,6 +29,7 @@ namespace DataModel.Responses.Directory
 		public BaseUserModel? Manager { get; set; }
 
 		/// <summary>
+		/// Second parent link, kept apart from ParentId.
 		///     Родитель из другого бизнеса
 		/// </summary>
 		public DepartmentResponse? AltParent { get; set; }

@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Directory
 {
 	/// <summary>
+	/// Department hit in a directory search, exposed through ISearchResult.
 	///     Результат поиска подразделения
 	/// </summary>
 	public class DepartmentSearchResponse : ISearchResult
@@ -14,6 +15,7 @@ namespace DataModel.Responses.Directory
 		public int Order { get; set; }
 
 		/// <summary>
+		/// Ignored so the explicit interface members are not serialized alongside the public ones.
 		///     Name
 		/// </summary>
 		public string Name { get; set; } = null!;

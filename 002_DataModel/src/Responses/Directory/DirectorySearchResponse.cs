@@ -1,9 +1,11 @@
 using DataModel.Directory2;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace DataModel.Responses.Directory
 {
 	/// <summary>
+	/// Search result with employees and departments found together.
 	///     Результат поиска в директории
 	/// </summary>
 	public class DirectorySearchResponse

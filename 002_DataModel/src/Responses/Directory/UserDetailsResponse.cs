@@ -8,6 +8,8 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Directory
 {
 	/// <summary>
+	/// Full directory profile; fields without JsonProperty bind by Newtonsoft's case-insensitive
+	/// name match.
 	///     Подробная информация о пользователе
 	/// </summary>
 	public class UserDetailsResponse: BaseUserModel
@@ -142,11 +144,14 @@ namespace DataModel.Responses.Directory
 		public IEnumerable<BaseUserModel>? FavouriteUsers { get; set; }
 
 		/// <summary>
+		/// Other accounts of the same person, shaped the same way, so entries can nest further
+		/// profiles.
 		///     Аккаунты
 		/// </summary>
 		public IEnumerable<UserDetailsResponse>? Accounts { get; set; }
 
 		/// <summary>
+		/// Chain of departments, each entry carrying its own ParentId.
 		///     Дерево подразделений
 		/// </summary>
 		public IEnumerable<DepartmentResponse>? DepartmentsTree { get; set; }

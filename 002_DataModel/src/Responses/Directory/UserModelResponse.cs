@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using DataModel.Directory2;
 using DataModel.Enums;
+using Newtonsoft.Json;
 
 namespace DataModel.Responses.Directory
 {
 	/// <summary>
+	/// Full user model extended with accounts, departments and the manager as an object.
 	///     Модель пользователя
 	/// </summary>
 	public class UserModelResponse : UserModel

@@ -4,6 +4,7 @@ using System;
 namespace DataModel.Responses.EasterEggs
 {
 	/// <summary>
+	/// Summary of a seasonal surprise. StartDate and EndDate bound when it applies.
 	/// List entry for an item shown between StartDate and EndDate.
 	/// </summary>
 	public class EasterEggItemResponse

@@ -3,6 +3,7 @@ using System;
 namespace DataModel.Responses.Feed
 {
 	/// <summary>
+	/// One item of the news feed. Banner holds the raw image bytes from the JSON response.
 	///     Модель объекта ленты
 	/// </summary>
 	public class FeedItemResponse
@@ -33,6 +34,8 @@ namespace DataModel.Responses.Feed
 		public string? Content { get; set; }
 
 		/// <summary>
+		/// Date and PostDate are separate fields, and either one can be used for sorting or
+		/// display.
 		///     Дата события
 		/// </summary>
 		public DateTime Date { get; set; }

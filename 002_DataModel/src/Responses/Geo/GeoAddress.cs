@@ -5,6 +5,8 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Geo
 {
 	/// <summary>
+	/// Immutable geocoded address built only through the validating constructor, also used by
+	/// Json.NET.
 	///     Модель адреса
 	/// </summary>
 	public class GeoAddress
@@ -19,10 +21,12 @@ namespace DataModel.Responses.Geo
 						  string?                 street = null,
 						  string?                 house = null)
 		{
+			// Rejects null, empty or whitespace-only address text.
 			// Rejects null, empty and whitespace-only values, so an address deserialized through
 			// this constructor always has readable text.
 			if (string.IsNullOrWhiteSpace(value))
 				throw new ArgumentException("Address value should be specified");
+			// At least one of city or settlement must be present; both missing throws.
 			// At least one locality is required; either city or settlement alone passes, and both
 			// empty throws even when coordinates are present.
 			if (string.IsNullOrWhiteSpace(city) && string.IsNullOrWhiteSpace(settlement))
@@ -41,6 +45,8 @@ namespace DataModel.Responses.Geo
 		}
 
 		/// <summary>
+		/// JsonRequired makes deserialization fail when the key is absent, before the constructor
+		/// runs.
 		///     Адрес, на русском языке
 		/// </summary>
 		[JsonProperty("value"), JsonRequired, Required]
@@ -89,6 +95,7 @@ namespace DataModel.Responses.Geo
 		public string? Region { get; }
 
 		/// <summary>
+		/// Always the same fixed text and never serialized.
 		///     Название страны, на русском языке
 		/// </summary>
 		[JsonIgnore]

@@ -1,4 +1,6 @@
 using Newtonsoft.Json;
+using System;
+using System.ComponentModel.DataAnnotations;
 
 namespace DataModel.Responses.Geo
 {

@@ -20,13 +20,13 @@ namespace DataModel.Responses.PpInfo
         /// </summary>
         [JsonProperty("status")]
         public BaseEnumType Status { get; set; }
-        
+
         /// <summary>
         /// Цвет статуса в формате HEX
         /// </summary>
         [JsonProperty("statusColor")]
         public string StatusColor { get; set; }
-        
+
         /// <summary>
         /// Цвет текста в формате HEX
         /// </summary>

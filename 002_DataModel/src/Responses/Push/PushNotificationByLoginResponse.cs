@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Push
 {
     /// <summary>
+    /// Reply to a push sent to one login; the results field holds one string per delivery outcome.
     /// Модель-ответ сервиса по отправке Push уведомлений по логину.
     /// </summary>
     public class PushNotificationByLoginResponse

@@ -10,6 +10,7 @@ namespace DataModel.Responses.Remedy
     public class RemedyActualProductCauseResponse
     {
         /// <summary>
+        /// JSON keys are "current" and "recommended", not the C# names.
         /// Текущая причина в ремеди. MAY be <c>null</c> если в ремеди не установлена/не может быть получена причина.
         /// </summary>
         [JsonProperty("current")]

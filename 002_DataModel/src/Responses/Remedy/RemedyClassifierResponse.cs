@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace DataModel.Responses.Remedy
 {
     /// <summary>
+    /// Names match ClassifierRequest's fields. Any list may be null if absent from the JSON.
     /// Classifier value lists. Сomplexities starts with a Cyrillic letter, so a search typed with a
     /// Latin C misses it.
     /// </summary>

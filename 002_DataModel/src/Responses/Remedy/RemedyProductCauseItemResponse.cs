@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Remedy
 {
     /// <summary>
+    /// Same two fields as ProductCauseRequest, under explicit camelCase JSON names.
     /// Ответ с информацией о причине аварии.
     /// </summary>
     public class RemedyProductCauseItemResponse
@@ -12,7 +13,7 @@ namespace DataModel.Responses.Remedy
         /// </summary>
         [JsonProperty("productCode")]
         public string ProductCode { get; set; }
-    
+
         /// <summary>
         /// Наименование причины аварии.
         /// </summary>

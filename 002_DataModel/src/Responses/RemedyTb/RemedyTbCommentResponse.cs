@@ -24,7 +24,7 @@ namespace DataModel.Responses.RemedyTb
         /// Автор.
         /// </summary>
         [JsonProperty("author")]
-        public string Author { get; set; }       
+        public string Author { get; set; }
 
         /// <summary>
         /// Создавший заявку.

@@ -19,7 +19,7 @@ namespace DataModel.Responses.RemedyTb
 
         [JsonProperty("regions")]
         public IEnumerable<string> Regions { get; set; }
-        
+
         [JsonProperty("clientType")]
         public IEnumerable<string> ClientType { get; set; }
     }

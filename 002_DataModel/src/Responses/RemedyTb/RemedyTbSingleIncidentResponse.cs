@@ -127,7 +127,7 @@ namespace DataModel.Responses.RemedyTb
         /// </summary>
         [JsonProperty("performerFullName")]
         public string PerformerFullName { get; set; }
-       
+
         /// <summary>
         /// Группа контролёров.
         /// </summary>

@@ -4,6 +4,7 @@ using DataModel.Directory2;
 namespace DataModel.Responses.Reports
 {
     /// <summary>
+    /// The user's own reports with subordinates' reports grouped per person.
     /// Список отчетов
     /// </summary>
     public class ReportListResponse
@@ -12,7 +13,7 @@ namespace DataModel.Responses.Reports
         /// Список моих отчетов
         /// </summary>
         public List<ReportItem> MyReports { get; set; }
-        
+
         /// <summary>
         /// Список отчетов подчиненных
         /// </summary>

@@ -11,7 +11,7 @@ namespace DataModel.Responses.Reports
         /// ФИО автора текущего мобильного отчета
         /// </summary>
         public string AuthorFullName { get; set; }
-        
+
         /// <summary>
         /// Файл прикрепленный к отчету
         /// </summary>

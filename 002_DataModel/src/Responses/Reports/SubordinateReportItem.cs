@@ -4,6 +4,7 @@ using DataModel.Directory2;
 namespace DataModel.Responses.Reports
 {
     /// <summary>
+    /// Reports of one subordinate.
     /// One subordinate together with the list of that subordinate's reports.
     /// </summary>
     public class SubordinateReportItem
@@ -12,7 +13,7 @@ namespace DataModel.Responses.Reports
         /// Подчиненный
         /// </summary>
         public BaseUserModel Subordinate { get; set; }
-        
+
         /// <summary>
         /// Список отчетов этого подчиненного
         /// </summary>

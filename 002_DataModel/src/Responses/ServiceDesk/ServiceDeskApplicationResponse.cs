@@ -16,7 +16,7 @@ namespace DataModel.Responses.ServiceDesk
         /// Список наблюдателей заявки.
         /// </summary>
         public IEnumerable<string> ReceiversLogins { get; set; }
-        
+
         /// <summary>
         /// Тип заявки.
         /// </summary>
@@ -28,27 +28,27 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("actions")]
         public IEnumerable<ServiceDeskApplicationAction> Actions { get; set; }
-        
+
         /// <summary>
         /// Комментарий к статусу заявки.
         /// </summary>
         public string StatusDescription { get; set; }
-        
+
         /// <summary>
         /// Описание заявки.
         /// </summary>
         public string StartDescription { get; set; }
-        
+
         /// <summary>
         /// Логин пользователя создавшего заявку.
         /// </summary>
         public string InitiatorLogin { get; set; }
-        
+
         /// <summary>
         /// Подписчики на заявку.
         /// </summary>
         public IEnumerable<ServiceDeskSubscriber> Subscribers { get; set; }
-        
+
         /// <summary>
         /// Комментарий прикрепленный к заявке.
         /// </summary>
@@ -64,18 +64,18 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("attachments")]
         public ServiceDeskAttachmentResponse Attachments { get; set; }
-        
+
         /// <summary>
         /// Только контроллер может смотреть вложения.
         /// </summary>
         public bool IsRestricted { get; set; }
-        
+
         /// <summary>
         /// Согласующие по заявке.
         /// </summary>
         [JsonProperty("approvement")]
         public IEnumerable<ServiceDeskApplicationApprovementStage> ApprovementStages { get; set; }
-        
+
         /// <summary>
         /// Список заданий на заявке.
         /// </summary>

@@ -12,22 +12,22 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("statusId")]
         public string StatusId { get; set; }
-        
+
         /// <summary>
         /// Наименовение статуса.
         /// </summary>
         public string Name { get;set; }
-        
+
         /// <summary>
         /// Цвет статуса.
         /// </summary>
         public string Color { get;set; }
-        
+
         /// <summary>
         /// Это финальный статус?
         /// </summary>
         public bool IsFinal { get; set; }
-        
+
         /// <summary>
         /// Тип статуса.
         /// </summary>

@@ -13,7 +13,7 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("taskID")]
         public string Id { get; set; }
-        
+
         /// <summary>
         /// Наименование задания.
         /// </summary>
@@ -37,7 +37,7 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("worklog")]
         public IReadOnlyCollection<ServiceDeskApplicationTaskWorklogItem> Worklog { get; set; }
-        
+
         /// <summary>
         /// Нужен ответ на комментарий.
         /// </summary>

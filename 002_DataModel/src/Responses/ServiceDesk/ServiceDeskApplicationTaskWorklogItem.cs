@@ -13,13 +13,13 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("id")]
         public string Id { get; set; }
-        
+
         /// <summary>
         /// Логин пользователя создавшего комментарий.
         /// </summary>
         [JsonProperty("authorLogin")]
         public string AuthorLogin { get; set; }
-        
+
         /// <summary>
         /// Текст комментария.
         /// </summary>
@@ -31,7 +31,7 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("description")]
         public string Description { get; set; }
-        
+
         /// <summary>
         /// Время создания комментария.
         /// </summary>

@@ -14,25 +14,25 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("name")]
         public string Name { get; set; }
-        
+
         /// <summary>
         /// Размер.
         /// </summary>
         [JsonProperty("size")]
         public long Size { get; set; }
-        
+
         /// <summary>
         /// Порядковый номер.
         /// </summary>
         [JsonProperty("number")]
         public int Number { get; set; }
-        
+
         /// <summary>
         /// Идентификатор для скачивания.
         /// </summary>
         [JsonProperty("downloadId")]
         public string DownloadId { get; set; }
-        
+
         /// <summary>
         /// Идентификатор комментария.
         /// </summary>
@@ -40,5 +40,5 @@ namespace DataModel.Responses.ServiceDesk
         public string WorklogId { get; set; }
 
         #endregion
-	}
+    }
 }

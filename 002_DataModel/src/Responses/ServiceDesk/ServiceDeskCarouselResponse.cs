@@ -14,13 +14,13 @@ namespace DataModel.Responses.ServiceDesk
         [JsonProperty("applications")]
         [System.Obsolete("Please, use `CarouselApplications`")]
         public IEnumerable<ServiceDeskApplicationResponse> Applications { get; set; }
-        
+
         /// <summary>
         /// Список заявок.
         /// </summary>
         [JsonProperty("carousel-applications")]
         public IEnumerable<ServiceDeskApplicationSimpleResponse> CarouselApplications { get; set; }
-        
+
         /// <summary>
         /// Количество активных заявок.
         /// </summary>

@@ -19,13 +19,13 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("name")]
         public string Name { get; set; }
-        
+
         /// <summary>
         /// Всего видимых сервисов в разделе.
         /// </summary>
         [JsonProperty("totalServices")]
         public int TotalServices { get; set; }
-        
+
         /// <summary>
         /// Serialized as "background", not "backgroundColor", so renaming the JSON name breaks
         /// clients that read it. Holds the section's background colour as a string. The section
@@ -33,7 +33,7 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("background")]
         public string BackgroundColor { get; set; }
-        
+
         /// <summary>
         /// Список категорий.
         /// </summary>

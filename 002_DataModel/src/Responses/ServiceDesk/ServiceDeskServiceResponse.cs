@@ -19,7 +19,7 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("name")]
         public string Name { get; set; }
-        
+
         /// <summary>
         /// Идентификатор раздела.
         /// </summary>
@@ -31,7 +31,7 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("categoryId")]
         public string CategoryId { get; set; }
-        
+
         /// <summary>
         /// Список назначений сервиса.
         /// </summary>

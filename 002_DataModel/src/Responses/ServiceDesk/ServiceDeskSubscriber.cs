@@ -15,19 +15,19 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("login")]
         public string Login { get; set; }
-        
+
         /// <summary>
         /// Телефонный номер.
         /// </summary>
         [JsonProperty("phoneNumber")]
         public string PhoneNumber { get; set; }
-        
+
         /// <summary>
         /// Email.
         /// </summary>
         [JsonProperty("email")]
         public string Email { get; set; }
-        
+
         /// <summary>
         /// Тип нотификации.
         /// </summary>

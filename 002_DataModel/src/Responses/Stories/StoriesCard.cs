@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Stories
 {
     /// <summary>
+    /// Stories card holding its views; Priority is kept on the card and on each view.
     /// Story card. PublishDate is not nullable, so a missing value becomes DateTime.MinValue.
     /// </summary>
     public class StoriesCard
@@ -27,11 +28,15 @@ namespace DataModel.Responses.Stories
         [JsonProperty("updateDate")]
         public DateTime? UpdateDate { get; set; }
 
+        /// <summary>
+        /// Views of this card; each view also carries StoriesCardId.
+        /// </summary>
         [JsonProperty("storiesViews")]
         public IList<StoriesView> StoriesViews { get; set; }
     }
 
     /// <summary>
+    /// One view inside a stories card, with its publish window and display time.
     /// Showing of a card, linked to it by StoriesCardId; FinishDate null means no end is set.
     /// </summary>
     public class StoriesView
@@ -58,7 +63,11 @@ namespace DataModel.Responses.Stories
         public int StoriesCardId { get; set; }
 
         /// <summary>
+        /// Null means the view has no finish date.
         /// TimeSpan is written in Newtonsoft's default "hh:mm:ss" text form.
+        /// </summary>
+        /// <summary>
+        /// How long the view is shown.
         /// </summary>
         [JsonProperty("storiesViewTime")]
         public TimeSpan StoriesViewTime { get; set; }

@@ -18,12 +18,15 @@ namespace DataModel.Responses.ToDoList
     }
 
     /// <summary>
+    /// Kept only for callers of the old shape; marked Obsolete, so using it raises a compiler
+    /// warning.
     /// Использовать <see cref="ReportItemResponse"/>
     /// </summary>
     [Obsolete("Use ReportItemResponse instead")]
     public class ReportItemResponseObsolete
     {
         /// <summary>
+        /// A list of issue texts; may be null when the payload omits it.
         /// Here Issues holds only text, not task objects.
         /// </summary>
         public int Id { get; set; }

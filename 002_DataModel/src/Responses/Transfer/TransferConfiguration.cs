@@ -5,17 +5,20 @@ using System.Collections.Generic;
 namespace DataModel.Responses.Transfer
 {
     /// <summary>
+    /// Модель возможной конфигурации машины
     /// Order limits and options for transfers.
     /// </summary>
     public class TransferConfiguration
     {
         /// <summary>
+        /// Passenger limit and waiting times per route point for this car setup.
         /// Max passengers allowed for order. Nullable
         /// </summary>
         [JsonProperty("maxPassengers")]
         public int? MaxPassengers { get; set; }
 
         /// <summary>
+        /// Waiting options arrive as TimeSpan values per point.
         /// Available waiting options
         /// </summary>
         [JsonProperty("waitingOptions")]

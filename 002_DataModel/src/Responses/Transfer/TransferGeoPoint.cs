@@ -1,8 +1,10 @@
 using Newtonsoft.Json;
+using System;
 
 namespace DataModel.Responses.Transfer
 {
     /// <summary>
+    /// Immutable latitude and longitude pair serialized as lat and lon.
     /// Immutable point; the JSON names lat and lon bind to the constructor parameters.
     /// </summary>
     public class TransferGeoPoint

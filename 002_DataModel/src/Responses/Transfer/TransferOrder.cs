@@ -6,17 +6,20 @@ using System;
 namespace DataModel.Responses.Transfer
 {
     /// <summary>
+    /// Transfer order, shown as a calendar event through IEvent.
     /// Модель заявки на трансфер
     /// </summary>
     public class TransferOrder : IEvent
     {
         /// <summary>
+        /// Nullable so a new unsaved order has no id.
         /// Id заявки или null
         /// </summary>
         [JsonProperty("id")]
         public int? Id { get; set; }
 
         /// <summary>
+        /// Readable order number, separate from the numeric id.
         /// Номер заявки или null
         /// </summary>
         [JsonProperty("human_id")]
@@ -35,12 +38,14 @@ namespace DataModel.Responses.Transfer
         public string CreatedByEmployeeLogin { get; set; }
 
         /// <summary>
+        /// Login the order is placed for, which can differ from its creator.
         /// Логин сотрудника, от которого была подана заявка или null
         /// </summary>
         [JsonProperty("ordered_as_employee_login")]
         public string OrderedAsEmployeeLogin { get; set; }
 
         /// <summary>
+        /// Should not exceed MaxAllowedPassengers.
         /// Количество выбранных пассажиров или null.
         /// Количество выбранных пассажиров может отличаться от количества Passengers
         /// для многоместных заявок
@@ -85,6 +90,7 @@ namespace DataModel.Responses.Transfer
         public TransferOrderStatus Status { get; set; }
 
         /// <summary>
+        /// Ordered route points, from start to destination.
         /// Маршрут
         /// </summary>
         [JsonProperty("route")]
@@ -97,6 +103,7 @@ namespace DataModel.Responses.Transfer
         public TransferOrderCost Cost { get; set; }
 
         /// <summary>
+        /// JSON name is freight, the property IsFreight.
         /// True marks the order as freight instead of passengers.
         /// </summary>
         [JsonProperty("freight")]
@@ -109,6 +116,7 @@ namespace DataModel.Responses.Transfer
         public string Comment { get; set; }
 
         /// <summary>
+        /// Vendor and tariff ids are sent when ordering; Vendor holds the returned details.
         /// Id компании доставки
         /// </summary>
         [JsonProperty("vendor_id")]
@@ -133,6 +141,8 @@ namespace DataModel.Responses.Transfer
         public TransferOrderAction? Action { get; set; }
 
         /// <summary>
+        /// Calendar start is the expected start; the end stays open since ExpectedFinish is not
+        /// used.
         /// IEvent start maps to the expected pickup time, so it is null when that is unknown.
         /// </summary>
         public DateTime? Start => ExpectedStart;

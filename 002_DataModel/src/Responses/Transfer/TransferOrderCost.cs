@@ -1,4 +1,7 @@
 using Newtonsoft.Json;
+using DataModel.Definitions.Interfaces;
+using DataModel.Enums.Transfer;
+using System;
 
 namespace DataModel.Responses.Transfer
 {
@@ -7,6 +10,9 @@ namespace DataModel.Responses.Transfer
     /// </summary>
     public class TransferOrderCost
     {
+        /// <summary>
+        /// Estimated cost as the server's string, not a number.
+        /// </summary>
         [JsonProperty("estimated")]
         public string Estimated { get; set; }
     }

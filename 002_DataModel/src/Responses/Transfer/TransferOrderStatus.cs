@@ -1,9 +1,12 @@
 using DataModel.Enums.Transfer;
 using Newtonsoft.Json;
+using DataModel.Definitions.Interfaces;
+using System;
 
 namespace DataModel.Responses.Transfer
 {
     /// <summary>
+    /// Server text of the status plus an optional typed value.
     /// Модель текущего статуса заявки
     /// </summary>
     public class TransferOrderStatus

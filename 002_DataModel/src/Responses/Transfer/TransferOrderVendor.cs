@@ -1,5 +1,7 @@
 using DataModel.Enums.Transfer;
 using Newtonsoft.Json;
+using DataModel.Definitions.Interfaces;
+using System;
 
 namespace DataModel.Responses.Transfer
 {

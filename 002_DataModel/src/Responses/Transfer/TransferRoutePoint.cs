@@ -4,12 +4,15 @@ using Newtonsoft.Json;
 namespace DataModel.Responses.Transfer
 {
     /// <summary>
+    /// Stop on a transfer route; the location fields are fixed at construction while Index and
+    /// WaitingTime stay settable.
     /// Point of a route; address and coordinates are set once through a constructor and cannot
     /// change afterwards.
     /// </summary>
     public class TransferRoutePoint
     {
         /// <summary>
+        /// Convenience overload that wraps the coordinates in a TransferGeoPoint.
         /// Convenience overload that wraps raw latitude and longitude into a geo point before
         /// delegating.
         /// </summary>
@@ -19,6 +22,7 @@ namespace DataModel.Responses.Transfer
         }
 
         /// <summary>
+        /// Json.NET uses this overload and matches the "geopoint" key to the geopoint parameter.
         /// Newtonsoft matches these parameter names to the JSON keys, so "geopoint" must keep its
         /// spelling for deserialization to fill GeoPoint.
         /// </summary>
@@ -34,6 +38,7 @@ namespace DataModel.Responses.Transfer
         }
 
         /// <summary>
+        /// Position in the route, null until assigned.
         /// Index and WaitingTime stay settable because the constructor does not take them;
         /// Newtonsoft assigns them after construction.
         /// </summary>
@@ -58,6 +63,9 @@ namespace DataModel.Responses.Transfer
         [JsonProperty("country")]
         public string Country { get; }
 
+        /// <summary>
+        /// Null when no waiting time is expected at this point.
+        /// </summary>
         [JsonProperty("expected_waiting_time")]
         public TimeSpan? WaitingTime { get; set; }
     }

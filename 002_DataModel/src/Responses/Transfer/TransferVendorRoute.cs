@@ -1,4 +1,3 @@
-using DataModel.Enums.Transfer;
 using Newtonsoft.Json;
 
 namespace DataModel.Responses.Transfer

@@ -3,6 +3,7 @@ using System;
 namespace DataModel.Responses.UniversalGateway
 {
     /// <summary>
+    /// One block or unblock event of a package.
     /// A single block history entry of a package.
     /// </summary>
     public class BlockHistoryItemResponse

@@ -1,6 +1,7 @@
 namespace DataModel.Responses.UniversalGateway
 {
     /// <summary>
+    /// Contract choice for the package search.
     /// Contract lookup item.
     /// </summary>
     public class ContractItemResponse

@@ -4,6 +4,7 @@ using System;
 namespace DataModel.Responses.UniversalGateway
 {
     /// <summary>
+    /// Summary row of a scanned document package.
     /// Scanned package list item.
     /// </summary>
     public class DocumentPackageItemResponse
@@ -12,6 +13,9 @@ namespace DataModel.Responses.UniversalGateway
 
         public string UcmPackageId { get; set; }
 
+        /// <summary>
+        /// ScannedAt is never null, unlike PaidAt.
+        /// </summary>
         public DateTime ScannedAt { get; set; }
 
         public BaseUserModel Operator { get; set; }
@@ -25,12 +29,16 @@ namespace DataModel.Responses.UniversalGateway
         public BaseUserModel Responsible { get; set; }
 
         /// <summary>
+        /// Receipt and payment numbers are not nullable and read zero when absent.
         /// Receipt and payment numbers read as 0 when absent, unlike PaidAt and PaymentSum, which
         /// can be null.
         /// </summary>
         public int ReceiptNumber { get; set; }
 
         public int PaymentNumber { get; set; }
+        /// <summary>
+        /// Payment date and sum are null until the package is paid.
+        /// </summary>
 
         public DateTime? PaidAt { get; set; }
 
@@ -40,6 +48,7 @@ namespace DataModel.Responses.UniversalGateway
         public double? PaymentSum { get; set; }
 
         /// <summary>
+        /// Set by the server for the current user; the client only reads it.
         /// Server-side permission; the client only shows the delete option when this is true.
         /// </summary>
         public bool CanDelete { get; set; }

@@ -1,6 +1,7 @@
 namespace DataModel.Responses.UniversalGateway
 {
     /// <summary>
+    /// Employee choice for the responsible filter.
     /// Employee lookup item.
     /// </summary>
     public class EmployeeResponse

@@ -4,6 +4,7 @@ using System;
 namespace DataModel.Responses.UniversalGateway
 {
     /// <summary>
+    /// Registered package document; creation date may be absent.
     /// Package document summary; CreationDate may be null.
     /// </summary>
     public class PackageDocumentResponse

@@ -1,6 +1,7 @@
 namespace DataModel.Responses.UniversalGateway
 {
     /// <summary>
+    /// Vendor choice for the package search.
     /// Vendor lookup item.
     /// </summary>
     public class VendorItemResponse

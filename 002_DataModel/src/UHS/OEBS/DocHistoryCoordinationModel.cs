@@ -1,6 +1,10 @@
+using System;
+
 namespace DataModel.UHS.OEBS
 {
     /// <summary>
+    /// One forwarding step of a document, from one user to another, with the first recipient kept
+    /// separately.
     /// Document history entry; Original_Recepient keeps its spelling for binding.
     /// </summary>
     public class DocHistoryCoordinationModel

@@ -1,11 +1,17 @@
+using System;
+
 namespace DataModel.UHS.OEBS
 {
     /// <summary>
+    /// One OEBS document or task, with its type, initiator, deadline and the ids needed to act on
+    /// it.
     /// OEBS approval document row; names follow the source columns.
     /// </summary>
     public class OEBSModel
     {
         /// <summary>
+        /// Carries a password alongside the login, so instances should not be logged or cached as
+        /// they are.
         /// Actions is a single string, not a list.
         /// </summary>
         public string Actions { get; set; }
@@ -30,6 +36,9 @@ namespace DataModel.UHS.OEBS
         /// Password is carried in this model, so instances should not be logged.
         /// </summary>
         public string Password { get; set; }
+        /// <summary>
+        /// Create and limitation dates are strings while the ids are Int32.
+        /// </summary>
 
         public string Create_Date { get; set; }
 
@@ -53,6 +62,7 @@ namespace DataModel.UHS.OEBS
     }
 
     /// <summary>
+    /// Wraps a single actions string for an OEBS call.
     /// Available actions returned on their own.
     /// </summary>
     public class OEBSActions

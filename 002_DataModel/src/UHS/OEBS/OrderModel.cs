@@ -1,6 +1,8 @@
 namespace DataModel.UHS.OEBS
 {
     /// <summary>
+    /// One order line, keyed by LINE_NUMBER, with its classification, project, account, period and
+    /// task codes.
     /// Order line; upper-case names follow the source columns and must stay unchanged for binding.
     /// </summary>
     public class OrderModel

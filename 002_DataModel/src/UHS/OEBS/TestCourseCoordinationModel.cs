@@ -1,6 +1,8 @@
 namespace DataModel.UHS.OEBS
 {
     /// <summary>
+    /// One row of a document's approval route, holding role, name, position, date, status, term and
+    /// comment as display text.
     /// Coordination step row; its dates and terms are text.
     /// </summary>
     public class TestCourseCoordinationModel

@@ -1,6 +1,10 @@
+using System;
+
 namespace DataModel.UHS.OEBS
 {
     /// <summary>
+    /// One event in a document's approval history, naming who acted on whom and at which agreement
+    /// level.
     /// Coordination history event; Event_Date is text.
     /// </summary>
     public class TestHistoryCoordinationModel

@@ -1,6 +1,8 @@
 namespace DataModel.UHS.Remedy
 {
     /// <summary>
+    /// A change request shown for approval. Every field, dates included, is a string, so values
+    /// arrive already formatted for display.
     /// Change request card; every value, dates included, arrives as display text.
     /// </summary>
     public class CRQModel
@@ -11,6 +13,8 @@ namespace DataModel.UHS.Remedy
         public string Coordinator { get; set; }
         public string Location { get; set; }
         /// <summary>
+        /// DeadLine, PlannedStart and PlannedFinish are plain text, so they cannot be compared as
+        /// dates without parsing.
         /// Deadline comes as text, so sorting it compares strings, not dates.
         /// </summary>
         public string DeadLine { get; set; }

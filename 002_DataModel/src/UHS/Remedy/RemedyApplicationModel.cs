@@ -3,6 +3,8 @@ using System;
 namespace DataModel.UHS.Remedy
 {
     /// <summary>
+    /// One Remedy item awaiting a signature, with its initiator, approvers and change-request
+    /// schedule.
     /// Raw Remedy approval row; the property names follow the source column names and must not be
     /// renamed.
     /// </summary>
@@ -26,6 +28,7 @@ namespace DataModel.UHS.Remedy
         public DateTime CreationDate { get; set; }
 
         /// <summary>
+        /// Approver logins and names are single strings, so several approvers share one field.
         /// Approver logins are joined into one string.
         /// </summary>
         public string Login_Approvers { get; set; }
@@ -39,6 +42,9 @@ namespace DataModel.UHS.Remedy
         public DateTime ModDate { get; set; }
 
         public string Login_Approved { get; set; }
+        /// <summary>
+        /// A non-nullable DateTime, so a missing start date reads as DateTime.MinValue.
+        /// </summary>
 
         public DateTime CRQ_Scheduled_Start_Date { get; set; }
 

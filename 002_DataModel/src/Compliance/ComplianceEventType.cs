@@ -1,0 +1,9 @@
+namespace DataModel.Compliance
+{
+    /// <summary>
+    /// Тип события комплаенс.
+    /// </summary>
+    public enum ComplianceEventType
+    {
+    }
+}

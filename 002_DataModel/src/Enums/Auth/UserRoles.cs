@@ -1,0 +1,9 @@
+namespace DataModel.Enums.Auth
+{
+    /// <summary>
+    /// Роль пользователя.
+    /// </summary>
+    public enum UserRoles
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Enums.Banners
+{
+    /// <summary>
+    /// Тип баннера профиля.
+    /// </summary>
+    public enum ProfileBannerType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Enums.Bpm
+{
+    /// <summary>
+    /// Статус плана отпусков, ожидающего подтверждения.
+    /// </summary>
+    public enum VacationPlanToApproveStatus
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Enums.Duty
+{
+    /// <summary>
+    /// Позиция дежурного.
+    /// </summary>
+    public enum DutyPositionType
+    {
+    }
+}

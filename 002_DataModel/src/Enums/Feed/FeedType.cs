@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace DataModel.Enums.Feed
+{
+    /// <summary>
+    /// Вид ленты.
+    /// </summary>
+    public enum FeedType
+    {
+        [Description("Подкасты")]
+        Podcasts,
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Enums.HelpDesk
+{
+    /// <summary>
+    /// Тип активности чат-бота.
+    /// </summary>
+    public enum ActivityType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Enums.Remedy
+{
+    /// <summary>
+    /// Тип события Remedy для push-уведомления.
+    /// </summary>
+    public enum RemedyEventType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Enums.ServiceDesk
+{
+    /// <summary>
+    /// Тип сортировки заявок Service Desk.
+    /// </summary>
+    public enum ServiceDeskOrderType
+    {
+    }
+}

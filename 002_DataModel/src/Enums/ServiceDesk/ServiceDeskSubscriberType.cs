@@ -1,0 +1,16 @@
+using DataModel.JsonConverters;
+using Newtonsoft.Json;
+
+namespace DataModel.Enums.ServiceDesk
+{
+    /// <summary>
+    /// Вид подписчика заявки Service Desk.
+    /// </summary>
+    [JsonConverter(typeof(NullableEnumConverter))]
+    public enum ServiceDeskSubscriberType
+    {
+        Employee,
+        Phone,
+        Email,
+    }
+}

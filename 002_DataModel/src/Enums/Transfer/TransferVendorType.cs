@@ -1,0 +1,9 @@
+namespace DataModel.Enums.Transfer
+{
+    /// <summary>
+    /// Тип поставщика трансфера.
+    /// </summary>
+    public enum TransferVendorType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Responses.Blink
+{
+    /// <summary>
+    /// Тип статуса командировки.
+    /// </summary>
+    public enum BlinkOrderStatusType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Responses.Blink
+{
+    /// <summary>
+    /// Тип транспорта в командировке.
+    /// </summary>
+    public enum BlinkTransportType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataModel.Responses.Print
+{
+    /// <summary>
+    /// Статус задания печати.
+    /// </summary>
+    public enum PrintJobStatusType
+    {
+    }
+}

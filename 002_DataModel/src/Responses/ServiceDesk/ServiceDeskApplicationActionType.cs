@@ -1,0 +1,9 @@
+namespace DataModel.Responses.ServiceDesk
+{
+    /// <summary>
+    /// Тип действия над заявкой.
+    /// </summary>
+    public enum ServiceDeskApplicationActionType
+    {
+    }
+}

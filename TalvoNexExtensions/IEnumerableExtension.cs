@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TalvoNex.Extensions
+{
+    public static class IEnumerableExtension
+    {
+        #region -- Public methods --
+
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> source)
+        {
+            return source == null || !source.Any();
+        }
+
+        /// <summary>
+        /// Skips the null items.
+        /// </summary>
+        public static IEnumerable<T> NotNull<T>(this IEnumerable<T> source)
+        {
+            return source.Where(item => item != null);
+        }
+
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+
+        #endregion
+    }
+}

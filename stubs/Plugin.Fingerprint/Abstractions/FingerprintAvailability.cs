@@ -1,0 +1,11 @@
+// Stand-in for the Plugin.Fingerprint package (not served here).
+namespace Plugin.Fingerprint.Abstractions
+{
+    public enum FingerprintAvailability
+    {
+        Available,
+        NoSensor,
+        NoFingerprint,
+        Unknown
+    }
+}

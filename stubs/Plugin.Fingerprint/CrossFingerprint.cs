@@ -1,0 +1,8 @@
+// Stand-in for the Plugin.Fingerprint package (not served here).
+namespace Plugin.Fingerprint
+{
+    public static class CrossFingerprint
+    {
+        public static FingerprintImplementation Current { get; } = new FingerprintImplementation();
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Plugin.Permissions package (not served here).
+namespace Plugin.Permissions.Abstractions
+{
+    public enum PermissionStatus
+    {
+        Unknown,
+        Denied,
+        Granted
+    }
+}

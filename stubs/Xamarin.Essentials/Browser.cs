@@ -1,0 +1,14 @@
+// Stand-in for Xamarin.Essentials Browser (package not used off the phone): there is no browser here, so the address is logged.
+using System.Threading.Tasks;
+
+namespace Xamarin.Essentials
+{
+    public static class Browser
+    {
+        public static Task OpenAsync(string uri, BrowserLaunchOptions options)
+        {
+            DeviceLog.Write($"Browser.OpenAsync {uri} mode={options?.LaunchMode}");
+            return Task.CompletedTask;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Xamarin.Essentials PhoneDialer (package not used off the phone): there is no dialer here, so the number is logged.
+namespace Xamarin.Essentials
+{
+    public static class PhoneDialer
+    {
+        public static void Open(string number) => DeviceLog.Write($"PhoneDialer.Open {number}");
+    }
+}
