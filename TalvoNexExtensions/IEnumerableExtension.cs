@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -19,14 +18,6 @@ namespace TalvoNex.Extensions
         public static IEnumerable<T> NotNull<T>(this IEnumerable<T> source)
         {
             return source.Where(item => item != null);
-        }
-
-        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
-        {
-            foreach (var item in source)
-            {
-                action(item);
-            }
         }
 
         #endregion
