@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using Autofac;
 using AutoMapper;
 using FFImageLoading;
-using FFImageLoading.Config;
 using Newtonsoft.Json;
 using TalvoNex.Core.Definitions.Constants;
 using TalvoNex.Core.Interfaces;

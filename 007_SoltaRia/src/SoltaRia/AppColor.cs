@@ -90,6 +90,10 @@ namespace SoltaRia
             Black = Color.FromHex("#000000");
             Shimmer = Color.FromHex("#80DDE1E9");
             LightSkyBlue = Color.FromHex("#0070E5");
+            // Named only by the transfer summary XAML: plain white, and the secondary-text grey of
+            // BattleshipGrey.
+            PureWhite = Color.FromHex("#FFFFFF");
+            SlateGray = Color.FromHex("#6E7782");
         }
     }
 }

@@ -1,4 +1,3 @@
-using FFImageLoading.Forms.Args;
 using FFImageLoading.Svg.Forms;
 
 namespace SoltaRia

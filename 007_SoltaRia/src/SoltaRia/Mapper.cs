@@ -11,7 +11,6 @@ namespace SoltaRia
     using DataModel.Directory;
     using DataModel.Directory2;
     using DataModel.HelpDesk;
-    using DataModel.InternalDigitalAutomation;
     using DataModel.Requests.Covid;
     using DataModel.Requests.InternalDigitalAutomation;
     using DataModel.Requests.Notifications;
@@ -43,9 +42,7 @@ namespace SoltaRia
     using SoltaRia.ViewModels.Services.ToDoList;
     using SoltaRia.ViewModels.StupidityChampionship;
     using DataModel.Responses.Coworking;
-    using SoltaRia.Definitions.Models.Services.Coworking;
     using DataModel.Common;
-    using DataModel.Enums.InternalDigitalAutomation;
 
     /// <summary>
     /// Central AutoMapper setup; Build compiles the configuration once into the mapper used across

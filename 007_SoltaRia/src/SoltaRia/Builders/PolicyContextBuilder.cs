@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using Polly;
 using SoltaRia.Definitions.Enums;
 using DataModel.Compliance;
+using TalvoNex.Core.Logic.Interfaces;
+using SoltaRia.DependencyServices.Interfaces;
+using SoltaRia.Services.Interfaces;
 
 namespace SoltaRia.Builders
 {

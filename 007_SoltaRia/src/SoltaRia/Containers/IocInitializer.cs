@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
@@ -109,9 +109,9 @@ using SoltaRia.Views.Services.NewRequest;
 using Polly.Registry;
 using ReactiveUI;
 using RestSharp;
-using RestSharp.Serializers.NewtonsoftJson;
 using Xamarin.Forms;
 using Xamarin.Essentials;
+using PageStacks = SoltaRia.Definitions.PageStacks;
 
 namespace SoltaRia.Containers
 {

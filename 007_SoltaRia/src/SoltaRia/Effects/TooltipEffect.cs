@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Theme;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using Xamarin.Essentials;
 using SoltaRia.Definitions.Enums;
-using DataModel.Enums.EasterEggs;
 using TalvoNex.Core.Logic;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.DataProvider.Interfaces;

@@ -6,7 +6,6 @@ using MediaManager.Player;
 using SoltaRia.Definitions.EventArguments;
 using SoltaRia.Definitions.Interfaces;
 using SoltaRia.Services.Interfaces;
-using SoltaRia.Toolkit;
 using ReactiveUI;
 using TalvoNex.Core.Services.Interfaces;
 

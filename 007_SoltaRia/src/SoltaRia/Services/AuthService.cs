@@ -1,6 +1,4 @@
 using DataModel.Auth;
-using DataModel.Enums.Auth;
-using DataModel.Enums.Tracking;
 using IdentityModel.OidcClient;
 using IdentityModel.OidcClient.Results;
 using Newtonsoft.Json;
@@ -8,7 +6,6 @@ using TalvoNex.Core.Definitions;
 using TalvoNex.Core.Definitions.Models;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;

@@ -10,7 +10,6 @@ using SoltaRia.Resources;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels;
 using SoltaRia.Views.Dialogs;
-using Plugin.Permissions.Abstractions;
 using System;
 using System.Collections.Generic;
 using System.Security.Authentication;

@@ -8,13 +8,11 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.Runtime.CompilerServices;
 using DataModel.Enums.News;
-using DataModel.Enums.Tracking;
 using RestSharp;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Definitions.ViewModels;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.Views;
 

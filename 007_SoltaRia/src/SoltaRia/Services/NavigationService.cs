@@ -6,7 +6,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewControls.Extended;
 using SoltaRia.ViewModels;
 using SoltaRia.ViewModels.Common;
-using Rg.Plugins.Popup.Contracts;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;

@@ -1,5 +1,4 @@
 using Autofac;
-using DataModel.Enums.Tracking;
 using DataModel.Requests.Tracking;
 using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Interfaces;

@@ -1,4 +1,3 @@
-using TalvoNex.Core.Exceptions;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 

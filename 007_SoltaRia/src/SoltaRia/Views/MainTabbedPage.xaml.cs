@@ -1,11 +1,8 @@
-using TalvoNex.Core.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
-using TalvoNex.Extensions;
-using SoltaRia.Controllers;
 using SoltaRia.ViewControls.Base;
 
 namespace SoltaRia.Views

@@ -10,7 +10,6 @@ namespace SoltaRia.Dal.Repositories
     using System.Threading.Tasks;
     using Nito.AsyncEx;
     using Realms;
-    using Realms.Exceptions;
     using Xamarin.Essentials;
 
     /// <summary>

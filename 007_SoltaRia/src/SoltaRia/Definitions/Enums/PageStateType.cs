@@ -23,6 +23,36 @@ namespace SoltaRia.Definitions.Enums
 
         TooManyRequests,
 
-        Forbidden
+        Forbidden,
+
+        // Other names the view models use for the states above; each has the value of the state
+        // it means, so a page shows the same view for both.
+        Empty = NoData,
+
+        NoResults = NoData,
+
+        Data = Default,
+
+        Normal = Default,
+
+        Content = Default,
+
+        Success = Default,
+
+        Error = AppError,
+
+        NoConnection = NoInternet,
+
+        NoAccess = Forbidden,
+
+        MajorLoading = Loading,
+
+        FullLoading = Loading,
+
+        Pull = MinorLoading,
+
+        PullToRefreshLoading = MinorLoading,
+
+        ContentRefreshing = MinorLoading
     }
 }

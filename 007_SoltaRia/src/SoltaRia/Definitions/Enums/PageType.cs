@@ -235,5 +235,42 @@ namespace SoltaRia.Definitions.Enums
         /// it.
         /// </summary>
         TeleportOrderDetailsPage,
+
+        // Other names the view models use for the pages above; each has the value of the page it
+        // opens, so it reaches the page registered under that key.
+
+        ShowAll = ShowAllListPage,
+
+        ShowAllPage = ShowAllListPage,
+
+        ShowAllFromFirstToSecond = ShowAllListPage,
+
+        ApprovalDetails = ApprovalsDetailPage,
+
+        VacationScheduleApproveDetails = BpmVacationsPlanApprovalPage,
+
+        IdaCreateIdeaAttachedFilesPage = IdaAttachFilesToIdeaPage,
+
+        IdaCreateIdeaCommonForAllActivitiesPage = IdaIdeaCreatePage,
+
+        KarmaPollOrEditPage = KarmaPoll,
+
+        LikePopupDialog = LikePopupDialogPage,
+
+        NewRequest = NewRequestPage,
+
+        NewsNotificationsSettings = NewsNotificationsSettingsPage,
+
+        ToDoListNotificationsSettings = ToDoListNotificationsSettingsPage,
+
+        ToDoListIssuePage = ToDoListEditIssuePage,
+
+        ToDoListClosedIssuePage = ToDoListViewIssuePage,
+
+        ToDoListColleagueIssuePage = ToDoListEditIssuePage,
+
+        ToDoListColleagueViewIssuePage = ToDoListViewIssuePage,
+
+        TransferSummaryOrderPage = TransferSummaryOrder,
     }
 }

@@ -1,5 +1,4 @@
 using Autofac;
-using DataModel.Enums.Tracking;
 using SoltaRia.Containers;
 using SoltaRia.Services.Interfaces;
 using System;

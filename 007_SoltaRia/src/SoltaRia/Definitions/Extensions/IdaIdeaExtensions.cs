@@ -5,7 +5,6 @@ namespace SoltaRia.Definitions.Extensions
 
     using DataModel.Enums.InternalDigitalAutomation;
 
-    using TalvoNex.Extensions;
 
     /// <summary>
     /// Расширение для идей iDA.

@@ -10,7 +10,6 @@ using SoltaRia.Definitions;
 using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.ObraNex;
-using SoltaRia.ViewModels.ObraNex.Base;
 using TalvoNex.Core.Services.Interfaces;
 
 namespace SoltaRia.DependencyServices.Base

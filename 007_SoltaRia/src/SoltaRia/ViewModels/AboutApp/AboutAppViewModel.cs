@@ -2,7 +2,6 @@ using System.Windows.Input;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Services.Implementations.Core;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Services.Implementations.Core;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 

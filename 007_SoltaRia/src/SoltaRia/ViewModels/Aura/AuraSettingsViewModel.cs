@@ -5,7 +5,6 @@ using System.Windows.Input;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.DependencyServices.Interfaces;
-using SoltaRia.Services.Implementations.Core;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using ReactiveUI.Fody.Helpers;

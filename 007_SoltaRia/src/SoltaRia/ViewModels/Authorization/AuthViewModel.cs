@@ -12,7 +12,6 @@ using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
-using DataModel.Enums.Tracking;
 
 namespace SoltaRia.ViewModels.Authorization
 {

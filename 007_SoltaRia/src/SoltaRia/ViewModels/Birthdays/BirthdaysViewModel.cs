@@ -8,8 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Responses.Birthdays;
 using DataModel.Responses.Directory;
-using FFImageLoading.Svg.Forms;
-using GraphQL.Query.Builder;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;

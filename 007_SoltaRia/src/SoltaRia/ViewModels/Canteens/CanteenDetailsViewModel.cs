@@ -4,19 +4,13 @@ using System.Reactive.Linq;
 using DynamicData;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using SoltaRia.Definitions.Constants.StringKeys;
-using SoltaRia.Definitions.Constants.StringKeys.Canteen;
-using SoltaRia.Definitions.Constants.StringKeys.Input;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.DependencyInjection;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Interfaces;
-using ReactiveUI.Fody.Helpers;
 using DataModel.Responses.Canteens;
 using System.Windows.Input;
 using Xamarin.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
-using TalvoNex.Core.Components.ViewControls.Buttons;
 
 namespace SoltaRia.ViewModels.Canteens
 {

@@ -1,5 +1,4 @@
 using DynamicData;
-using SoltaRia.Definitions.Constants.StringKeys.Catalogue;
 using DataModel.Responses.Canteens;
 using Xamarin.Forms;
 

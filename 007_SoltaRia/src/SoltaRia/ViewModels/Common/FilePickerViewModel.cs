@@ -1,4 +1,3 @@
-using TalvoNex.Core.Helpers;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;

@@ -1,7 +1,6 @@
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.Views.Common;
-using Rg.Plugins.Popup.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms.Internals;
 
 namespace SoltaRia.ViewModels.Common

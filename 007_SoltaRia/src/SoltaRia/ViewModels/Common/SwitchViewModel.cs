@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using SoltaRia.Definitions.Commands;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -8,7 +8,6 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
-using SoltaRia.ViewModels.Employees;
 using SoltaRia.ViewModels.Widgets;
 using System;
 using System.Collections.Generic;

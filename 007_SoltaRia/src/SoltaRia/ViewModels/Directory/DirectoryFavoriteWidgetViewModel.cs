@@ -8,7 +8,6 @@ using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Widgets;
-using SoltaRia.Views.Popups;
 using SoltaRia.Views.Widgets;
 using Polly.Registry;
 using System;

@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using TalvoNex.Extensions;
-using SoltaRia.DataModel.Directory;
-using SoltaRia.DataModel.Directory2;
-using SoltaRia.DataModel.Karma;
-using SoltaRia.DataModel.Responses.Directory;
-using SoltaRia.DataModel.Responses.Karma;
+using DataModel.Directory;
+using DataModel.Directory2;
+using DataModel.Responses.Directory;
+using DataModel.Responses.Karma;
 using SoltaRia.Definitions.Extensions;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;

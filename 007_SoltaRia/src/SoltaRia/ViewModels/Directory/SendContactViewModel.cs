@@ -21,7 +21,6 @@ using SoltaRia.ViewModels.Directory.EmployeeDetails;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
-using INavigationService = SoltaRia.Definitions.Services.INavigationService;
 
 namespace SoltaRia.ViewModels.Directory
 {

@@ -1,7 +1,6 @@
 using DataModel.Directory2;
 using DataModel.Responses.Directory;
 using TalvoNex.Core.Services.Interfaces;
-using SoltaRia.CustomControls;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models;

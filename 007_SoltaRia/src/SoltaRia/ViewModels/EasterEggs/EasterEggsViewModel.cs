@@ -16,7 +16,6 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
-using PerformableAction = SoltaRia.Definitions.PerformableAction;
 using ViewModelPerformableAction = SoltaRia.Definitions.ViewModelPerformableAction;
 
 namespace SoltaRia.ViewModels.EasterEggs

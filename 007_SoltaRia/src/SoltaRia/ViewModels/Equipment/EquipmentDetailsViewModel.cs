@@ -4,7 +4,6 @@ using System.Windows.Input;
 using DataModel.Responses.Equipment;
 using FFImageLoading.Svg.Forms;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;

@@ -10,7 +10,6 @@ using TalvoNex.Core.Logic.Definitions.Enums;
 using TalvoNex.Core.Logic.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;

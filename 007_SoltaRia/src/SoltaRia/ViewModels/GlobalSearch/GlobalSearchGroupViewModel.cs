@@ -1,5 +1,4 @@
 using DataModel.Search;
-using TalvoNex.Extensions;
 using ReactiveUI.Fody.Helpers;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using DataModel.HelpDesk;
 using TalvoNex.Core.Logic.Interfaces;
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Base;
@@ -18,7 +17,6 @@ using Xamarin.Essentials;
 
 using TalvoNex.Core.Components.ViewControls.Base;
 using SoltaRia.ViewModels.Interfaces;
-using SoltaRia.Definitions.Types;
 using System.Threading;
 using TalvoNex.Core.Logic.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Definitions.Enums;

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Logic.Interfaces;
-using TalvoNex.Core.Utilities.Models;
 using TalvoNex.Core.Services.Interfaces;
 using DataModel.HelpDesk;
 using Xamarin.Forms;

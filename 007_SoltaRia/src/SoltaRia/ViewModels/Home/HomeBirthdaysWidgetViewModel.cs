@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Responses.Birthdays;
 using TalvoNex.Core.Logic;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Widgets;

@@ -1,8 +1,6 @@
 using System;
 using DataModel.Responses.Karma;
 using FFImageLoading.Svg.Forms;
-using SoltaRia.Services.ImageProvider;
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Karma

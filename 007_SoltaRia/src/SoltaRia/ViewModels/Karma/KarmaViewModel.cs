@@ -1,5 +1,4 @@
 using DataModel.Responses.Karma;
-using Sharpnado.CollectionView;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
@@ -20,7 +19,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using GraphQL.Client.Helpers;
 using TalvoNex.Core.Components;
 using TalvoNex.Core.Components.ItemsViewControls.Spec;
 using SoltaRia.Views.Directory.View;

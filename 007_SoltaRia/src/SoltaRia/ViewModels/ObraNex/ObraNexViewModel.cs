@@ -6,7 +6,6 @@ using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Definitions;
-using SoltaRia.Definitions.ViewModelActions;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Interfaces;
 using ReactiveUI.Fody.Helpers;

@@ -4,16 +4,12 @@ namespace SoltaRia.ViewModels.Profile
     using System.Collections.ObjectModel;
     using System.Threading.Tasks;
     using System.Windows.Input;
-    using DataModel.Entities;
     using DataModel.Entities.Media;
     using DataModel.Enums;
-    using DataModel.Enums.Tracking;
     using Definitions;
     using Definitions.Enums;
-    using Definitions.Events;
     using Definitions.ViewModelLinking;
     using DependencyServices.Interfaces;
-    using Extensions;
     using TalvoNex.Core.Classes;
     using TalvoNex.Core.Components.ViewControls.Base;
     using TalvoNex.Core.Logic.Interfaces;

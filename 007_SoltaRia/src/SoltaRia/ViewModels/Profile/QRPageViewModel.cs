@@ -8,13 +8,10 @@ namespace SoltaRia.ViewModels.Profile
     using System.Threading.Tasks;
     using System.Windows.Input;
     using Builders;
-    using DataModel.Entities;
     using DataModel.Enums;
     using Definitions;
     using Definitions.Enums;
-    using Definitions.Events;
     using Definitions.ViewModelLinking;
-    using Extensions;
     using GoogleVisionBarCodeScanner;
     using TalvoNex.Core.Logic.Interfaces;
     using TalvoNex.Core.Services.Interfaces;
@@ -22,7 +19,6 @@ namespace SoltaRia.ViewModels.Profile
     using Polly;
     using Polly.Registry;
     using ReactiveUI.Fody.Helpers;
-    using Services.Interfaces;
     using Xamarin.Essentials;
     using Xamarin.Forms;
     using ViewModels.Common;

@@ -7,11 +7,9 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Extensions;
 using SoltaRia.Services.DataProvider.Interfaces;
 using SoltaRia.Services.Interfaces;
 using DataModel.Directory2;
-using Realms;
 using Xamarin.Forms;
 using TalvoNex.Core.Services.Interfaces;
 

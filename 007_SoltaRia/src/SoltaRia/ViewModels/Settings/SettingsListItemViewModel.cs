@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.Models;
-using SoltaRia.Definitions.Utility;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Settings

@@ -1,4 +1,3 @@
-using DataModel.Employee;
 
 namespace SoltaRia.ViewModels.Widgets
 {

@@ -1,18 +1,8 @@
 using Autofac;
 using DataModel.Definitions;
 using DataModel.Definitions.Extensions;
-using DataModel.Definitions.Interfaces;
-using DataModel.Delivery;
-using DataModel.Documents;
-using DataModel.Employee;
 using DataModel.Home;
-using DataModel.Meeting;
-using DataModel.Settings;
-using DataModel.Troubles;
-using SoltaRia.Clients;
 using SoltaRia.Definitions.Extensions;
-using SoltaRia.Settings.Interfaces;
-using SoltaRia.Troubles;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
 

@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SoltaRia.Language;
-using SoltaRia.Utils.Extensions;
 using SoltaRia.ViewControls.Base;
 
 namespace SoltaRia.Views.BusinessTrips

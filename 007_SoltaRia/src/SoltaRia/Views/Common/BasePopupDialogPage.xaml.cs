@@ -1,6 +1,5 @@
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common;
-using Rg.Plugins.Popup.Animations;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,5 +1,4 @@
 using SoltaRia.Definitions;
-using SoltaRia.Definitions.Constant;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
 
 namespace SoltaRia.Views.Common

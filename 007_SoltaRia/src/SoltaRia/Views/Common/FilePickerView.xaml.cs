@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 
 namespace SoltaRia.Views.Common

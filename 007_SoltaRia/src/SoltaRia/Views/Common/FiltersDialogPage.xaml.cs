@@ -1,8 +1,6 @@
 using SoltaRia.Converters;
 using SoltaRia.Services;
 using SoltaRia.ViewControls.Base;
-using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

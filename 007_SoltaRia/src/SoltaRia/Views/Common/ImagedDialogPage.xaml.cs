@@ -1,9 +1,5 @@
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common;
-using Rg.Plugins.Popup.Animations;
-using Rg.Plugins.Popup.Converters;
-using Rg.Plugins.Popup.Enums;
-using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

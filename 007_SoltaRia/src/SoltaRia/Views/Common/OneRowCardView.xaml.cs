@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using FFImageLoading.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

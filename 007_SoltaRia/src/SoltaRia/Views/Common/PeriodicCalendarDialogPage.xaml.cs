@@ -1,5 +1,4 @@
 using System;
-using Rg.Plugins.Popup.Animations;
 using SoltaRia.Containers;
 using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.ViewControls.Base;

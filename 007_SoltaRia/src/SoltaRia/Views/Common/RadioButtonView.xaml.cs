@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using FFImageLoading.Svg.Forms;
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

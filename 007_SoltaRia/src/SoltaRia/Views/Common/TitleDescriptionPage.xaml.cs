@@ -1,10 +1,5 @@
-using SoltaRia.Clients.Interfaces;
-using SoltaRia.Extensions;
-using SoltaRia.Services.Navigation;
-using SoltaRia.Utilities.Interfaces;
 using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Base;
-using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

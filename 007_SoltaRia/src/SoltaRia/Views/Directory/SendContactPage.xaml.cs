@@ -4,10 +4,8 @@ namespace SoltaRia.Views.Directory
     using SoltaRia.Definitions.Enums;
     using SoltaRia.ViewControls.Base;
     using SoltaRia.ViewModels.Directory;
-    using SoltaRia.ViewModels.Directory.EmployeeDetails;
     using SoltaRia.Views.Directory.View;
     using TalvoNex.Core.Components.ViewControls.Base;
-    using XamEffects;
 
     public partial class SendContactPage : SoltaRia.ViewControls.Base.BasePage
     {

@@ -1,4 +1,3 @@
-using FFImageLoading.Forms;
 using SoltaRia.ViewModels.GlobalSearch;
 using TalvoNex.Core.Components.ViewControls.Base;
 

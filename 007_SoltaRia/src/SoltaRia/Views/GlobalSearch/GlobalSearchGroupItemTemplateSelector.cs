@@ -1,7 +1,6 @@
 using System;
 using System.Reactive.Subjects;
 using DataModel.Search;
-using SoltaRia.Languages;
 using SoltaRia.ViewModels.GlobalSearch;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,5 +1,4 @@
 using SoltaRia.Definitions.Constants;
-using SoltaRia.Pages.HelpDesk;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Base;
 using SoltaRia.ViewModels.HelpDesk;

@@ -2,7 +2,6 @@ using SoltaRia.ViewModels.Home;
 using SoltaRia.ViewModels.Widgets;
 using SoltaRia.ViewControls.Base;
 
-using ReorderableCollectionView.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,9 +1,7 @@
 using TalvoNex.Core.Components.ViewControls.Base;
-using TalvoNex.Core.Components.ViewControls.Extended;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewControls.State;
-using SoltaRia.ViewControls.TabBar;
 using SoltaRia.ViewModels.Karma;
 using SoltaRia.Views.Common;
 using SoltaRia.Views.Directory.View;

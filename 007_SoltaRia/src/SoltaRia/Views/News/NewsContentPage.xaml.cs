@@ -3,10 +3,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.News;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using AppPNGImage = SoltaRia.ViewControls.Base.PNGAssetNames;
-using AppColor = SoltaRia.ViewControls.Base.BaseColorNames;
-using AppFontSize = SoltaRia.ViewControls.Base.PageFontSize;
-using AppFontFamily = SoltaRia.ViewControls.Base.FontNames;
 using SoltaRia.Definitions.Interfaces;
 
 

@@ -1,5 +1,4 @@
 using Autofac;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SoltaRia.Definitions.Enums;

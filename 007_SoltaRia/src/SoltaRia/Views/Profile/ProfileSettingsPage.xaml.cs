@@ -1,5 +1,4 @@
 using SoltaRia.ViewControls.Base;
-using SoltaRia.ViewControls.Cells;
 using SoltaRia.ViewModels.Profile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.ViewModels.Reports;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;

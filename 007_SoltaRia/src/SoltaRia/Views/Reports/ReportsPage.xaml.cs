@@ -4,12 +4,9 @@ using Xamarin.Forms.Xaml;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.Views.Directory;
 using TalvoNex.Core.Components.ViewControls.Base;
-using TalvoNex.Core.Components.ViewControls.Extended;
 using ReactiveUI;
 using SoltaRia.ViewModels.Directory;
 using SoltaRia.ViewModels.Reports;
-using SoltaRia.Resources.Strings;
-using SoltaRia.ViewControls.Extensions;
 
 namespace SoltaRia.Views.Reports
 {

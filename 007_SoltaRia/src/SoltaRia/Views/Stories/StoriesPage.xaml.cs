@@ -2,7 +2,6 @@ using TalvoNex.Core.Components.ViewControls.Extended;
 using SoltaRia.Effects;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Stories;
-using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

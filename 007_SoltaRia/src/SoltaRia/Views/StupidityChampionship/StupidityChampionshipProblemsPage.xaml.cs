@@ -1,9 +1,5 @@
 using SoltaRia.ViewControls.Base;
 
-using Xamarin.CommunityToolkit.Extensions;
-using Xamarin.CommunityToolkit.Helpers;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Essentials;
 
 using Xamarin.Forms;

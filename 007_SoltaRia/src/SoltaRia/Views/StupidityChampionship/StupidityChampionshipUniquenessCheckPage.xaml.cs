@@ -2,14 +2,8 @@ using SoltaRia.Definitions.Constants;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.StupidityChampionship;
 using SoltaRia.Views.StupidityChampionship;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static SoltaRia.Definitions.Constants.AppFontFamily;
-using static SoltaRia.Definitions.Constants.AppSvgImage;
-using static SoltaRia.Definitions.Constants.AppStyle;
-using static TalvoNex.Extensions.Mobile.FFImageLoadingExtension;
-using TalvoNex.Core.Components.ViewControls.Extended;
 
 namespace SoltaRia.Views.StupidityChampionship
 {

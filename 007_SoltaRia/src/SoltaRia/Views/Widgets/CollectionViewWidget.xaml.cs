@@ -1,6 +1,4 @@
 using SoltaRia.ViewModels.Widgets;
-using Xamarin.CommunityToolkit.Helpers;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using LabelHtml.Forms.Plugin.Abstractions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services;
 using System;
@@ -7,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using SoltaRia.Containers;
-using Plugin.Permissions.Abstractions;
 using Xamarin.Forms.Internals;
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy

@@ -1,6 +1,5 @@
 using DataModel.Enums.MobileApplicationConfig;
 using DataModel.Responses.MobileApplicationConfig;
-using LabelHtml.Forms.Plugin.Abstractions;
 using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Interfaces;
 using SoltaRia.Builders;

@@ -1,4 +1,3 @@
-using LabelHtml.Forms.Plugin.Abstractions;
 using TalvoNex.Core.Logic.Interfaces;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
@@ -11,7 +10,6 @@ using System.Web;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-using static TalvoNex.Extensions.StringExtension;
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy
 {

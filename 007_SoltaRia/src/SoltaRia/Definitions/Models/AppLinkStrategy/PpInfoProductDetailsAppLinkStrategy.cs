@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-using static TalvoNex.Extensions.StringExtension;
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy
 {

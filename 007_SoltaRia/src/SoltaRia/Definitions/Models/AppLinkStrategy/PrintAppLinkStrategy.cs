@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-using static TalvoNex.Extensions.IEnumerableExtension;
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy
 {

@@ -1,4 +1,3 @@
-using SoltaRia.DataModel.Enums.Push;
 using SoltaRia.Services.DataProvider.Interfaces;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;

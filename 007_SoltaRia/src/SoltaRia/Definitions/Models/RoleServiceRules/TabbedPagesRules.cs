@@ -1,5 +1,4 @@
 using TalvoNex.Core.Definitions.Interfaces;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.PageStacks;
 using SoltaRia.Services.Interfaces;

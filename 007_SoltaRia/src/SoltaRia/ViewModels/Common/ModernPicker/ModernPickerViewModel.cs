@@ -6,7 +6,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions;
 using SoltaRia.Views.Common.ModernPicker.ModernPickerOptions;
 using ReactiveUI.Fody.Helpers;
-using Swordfish.NET.Collections.Auxiliary;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -9,7 +9,6 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models;
 using TalvoNex.Core.Services.Interfaces;
 using DataModel.HelpDesk;
-using TalvoNex.Extensions;
 using Xamarin.Forms;
 
 

@@ -2,7 +2,6 @@ using System.Windows.Input;
 using DataModel.Requests.Common;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;

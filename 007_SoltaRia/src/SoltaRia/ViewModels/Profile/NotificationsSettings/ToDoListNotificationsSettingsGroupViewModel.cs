@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DataModel.Enums.Notifications;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.ViewModels.Common;
 

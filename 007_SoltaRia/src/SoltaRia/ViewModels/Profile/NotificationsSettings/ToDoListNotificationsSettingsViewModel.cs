@@ -10,7 +10,6 @@ using DataModel.Responses.Notifications;
 using TalvoNex.Core.Logic.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Comparers;
 using SoltaRia.Definitions.Enums;

@@ -1,6 +1,4 @@
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Resources.Langs.ComplianceAndDuty;
-using SoltaRia.Services.Compliance;
 using SoltaRia.ViewModels.Services.Compliance.ItemsViewModels;
 using System.Windows.Input;
 using Xamarin.Forms;

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Builders;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Extensions;
 using SoltaRia.ViewModels.Interfaces;
 using TalvoNex.Extensions;
 using Xamarin.Essentials;

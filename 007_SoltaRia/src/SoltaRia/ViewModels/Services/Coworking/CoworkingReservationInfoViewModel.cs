@@ -1,4 +1,4 @@
-using SoltaRia.DataModel.Coworking;
+using DataModel.Coworking;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;

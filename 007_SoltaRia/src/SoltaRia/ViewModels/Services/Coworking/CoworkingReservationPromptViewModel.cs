@@ -1,4 +1,4 @@
-using SoltaRia.DataModel.Coworking;
+using DataModel.Coworking;
 using System;
 using System.Collections.Generic;
 using SoltaRia.Services;

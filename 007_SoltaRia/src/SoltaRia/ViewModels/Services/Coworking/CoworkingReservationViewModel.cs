@@ -9,7 +9,7 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using SoltaRia.Builders;
-using SoltaRia.DataModel.Coworking;
+using DataModel.Coworking;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;

@@ -1,5 +1,4 @@
 using DataModel.Responses.Duty;
-using TalvoNex.Extensions;
 using SoltaRia.ViewModels.Directory;
 
 namespace SoltaRia.ViewModels.Services.Duty

@@ -36,7 +36,6 @@ using Polly;
 using Polly.Registry;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using XamEffects;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Input;
 using DataModel.Responses.HelpDesk;
-using TalvoNex.Extensions;
 using SoltaRia.Definitions.Interfaces;
 using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Services.HelpDeskChatBot.HelpDeskChatMessageItems;

@@ -1,4 +1,3 @@
-using TalvoNex.Extensions.Mobile;
 using System.Collections.Generic;
 using System.Windows.Input;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Input;
-using TalvoNex.Core.Definitions.Contracts;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
-using SoltaRia.Services.Attributes;
 using SoltaRia.Definitions.Enums;
 
 namespace SoltaRia.ViewModels.Services.NewRequest

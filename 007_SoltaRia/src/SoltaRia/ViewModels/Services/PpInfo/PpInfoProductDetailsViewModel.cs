@@ -1,7 +1,4 @@
 using DataModel.Responses.PpInfo;
-using FFImageLoading.Svg.Forms;
-using TalvoNex.Extensions;
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;

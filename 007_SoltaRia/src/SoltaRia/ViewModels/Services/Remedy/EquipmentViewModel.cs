@@ -1,6 +1,4 @@
 using System.Windows.Input;
-using SoltaRia.DataModel.Requests.Remedy;
-using SoltaRia.ViewModels.Services.Common;
 
 namespace SoltaRia.ViewModels.Services.Remedy
 {

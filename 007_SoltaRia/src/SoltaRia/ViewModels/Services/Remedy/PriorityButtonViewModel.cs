@@ -1,6 +1,3 @@
-using TalvoNex.Extensions;
-using SoltaRia.DataModel.Enums.Remedy;
-using SoltaRia.ViewModels.Services.Common;
 using System.Windows.Input;
 using Xamarin.Forms;
 

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using SoltaRia.ViewModels.Services.Common;
 
 namespace SoltaRia.ViewModels.Services.Remedy
 {

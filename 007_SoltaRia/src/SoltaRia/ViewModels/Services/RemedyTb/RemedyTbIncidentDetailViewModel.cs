@@ -1,20 +1,29 @@
-using System.Collections.Generic;
-using System.Reactive.Linq;
-using System.Windows.Input;
-using DataModel.Requests.RemedyTb;
+using DataModel.Enums;
 using DataModel.Responses.Remedy;
 using DataModel.Responses.RemedyTb;
-using TalvoNex.Core.Constants.Services;
-using TalvoNex.Core.Constants.Share;
-using TalvoNex.Core.Enums.OurService;
+using Polly;
+using Polly.Registry;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using SoltaRia.Definitions;
+using SoltaRia.Definitions.Enums;
+using SoltaRia.Definitions.ViewModelLinking;
+using SoltaRia.Services.Interfaces;
+using TalvoNex.Core.Logic.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
+using TalvoNex.Extensions;
+using Xamarin.Forms;
+using System.Collections.Generic;
+using System.Reactive.Linq;
 using TalvoNex.Core.Interfaces.Common.API;
 using SoltaRia.Services;
 using SoltaRia.Services.RemedyTb.Abstractions;
-using SoltaRia.ViewControls.ViewModels.Base;
 using SoltaRia.Views.Common.Dialogs.Dialog;
 using SoltaRia.Views.Services.RemedyTb.Dialogs;
-using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
 using Xamarin.Essentials;
 
 namespace SoltaRia.ViewModels.Services.RemedyTb
@@ -23,20 +32,112 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
     /// Holds the state of one incident detail screen. Each [Reactive] property raises change
     /// notification through ReactiveUI.Fody, so bound labels refresh when it is set.
     /// </summary>
-    public class RemedyTbIncidentDetailViewModel : BaseViewModel
+    public class RemedyTbIncidentDetailViewModel : PageVM
     {
-        /// <summary>
-        /// These fields are readonly, so they can be assigned only at declaration or in a
-        /// constructor and stay fixed for the life of the view model.
-        /// </summary>
-        private readonly string incidentNumber;
-        private readonly RemedyTbIncidentType incidentType;
-        private readonly GetRemedyTbIncidentDetailRequest remedyTbIncidentDetailRequest;
-        private readonly GetRemedyTbMassIncidentDetailRequest remedyTbMassIncidentDetailRequest;
+        public RemedyTbIncidentDetailViewModel(INavigationService navigationService, IDialogService dialogService, 
+            IDebuggerService debuggerService, IAnalyticsService analyticsService, 
+            IReadOnlyPolicyRegistry<string> policyRegistries, IRemedyTbLogic remedyTbLogic)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            State = PageStateType.Default;
+            _remedyTbLogic = remedyTbLogic;
+            _policyRegistries = policyRegistries;
 
-        private readonly GetRemedyTbCommentsRequest remedyTbCommentsRequest;
-        private readonly IRemedyTbIncidentDetailService remedyTbIncidentDetailService;
-        private readonly IRemedyTbWorkService remedyTbWorkService;
+            // The command is enabled only for a login that is not blank.
+            EmployeeTapCommand = this.BuildPageVmCommand<string>(login => ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(
+                    () => navigationService.NavigateAsync(PageType.EmployeeDetailsPage, login)).IfShowSnackbar(true).IfChangePageState(false)),
+                login => !string.IsNullOrWhiteSpace(login));
+
+            ExpandLatestCommentCommand = new Command(() => { IsLatestCommentExpanded = !IsLatestCommentExpanded; });
+            ShowWorkDetailsCommand = new AwaitableCommand(() => ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(
+                    () => navigationService.NavigateAsync(PageType.RemedyTbComments, new RemedyTbCommentsVmLink(Incident?.IncidentNumber))).IfShowSnackbar(true).IfChangePageState(false)));
+        }
+
+        private readonly IRemedyTbLogic _remedyTbLogic;
+        private readonly IReadOnlyPolicyRegistry<string> _policyRegistries;
+
+        public ICommand EmployeeTapCommand { get; set; }
+        public ICommand ExpandLatestCommentCommand { get; }
+        public ICommand ShowWorkDetailsCommand { get; }
+
+        /// <summary>
+        /// The view binds Incident.* paths through this object, so replacing it refreshes all of
+        /// those labels at once.
+        /// </summary>
+        [Reactive] public RemedyTbMassIncidentResponse Incident { get; set; }
+
+        /// <summary>
+        /// Converted to local time, and shown as "–" when there is no value.
+        /// </summary>
+        public string EventDate => Incident.EventDate.HasValue
+            ? Incident.EventDate.Value.ToLocalTime().ToString("dd.MM.yyyy, HH:mm", DefaultSettings.CurrentCultureInfo) 
+            : "–";
+
+        public string Deadline => Incident.Deadline.HasValue
+            ? Incident.Deadline.Value.ToLocalTime().ToString("dd.MM.yyyy, HH:mm", DefaultSettings.CurrentCultureInfo)
+            : "–";
+
+        public string ResolutionTime => Incident.ResolutionTime.HasValue
+            ? Incident.ResolutionTime.Value.ToLocalTime().ToString("dd.MM.yyyy, HH:mm", DefaultSettings.CurrentCultureInfo)
+            : "–";
+
+        public string TimeLeft => string.IsNullOrWhiteSpace(Incident.TimeLeftSLA) ? "–" : Incident.TimeLeftSLA;
+
+        [Reactive] public bool IsCommentUpdating { get; private set; }
+
+        [Reactive] public bool IsLatestCommentExpanded { get; private set; }
+
+        [Reactive] public RemedyTbCommentResponse LatestComment { get; private set; }
+
+        [Reactive] public bool IsLatestCommentVisible { get; private set; }
+
+        #region --Overrided methods--
+
+        public override void Prepare(object parameter)
+        {
+            base.Prepare(parameter);
+
+            // Only a RemedyTbIncidentDetailVmLink is accepted, and Incident must be set here
+            // before the date properties are read.
+            if (!(parameter is RemedyTbIncidentDetailVmLink link))
+                throw new ArgumentException();
+
+            Incident = link.Model;
+        }
+
+        public override Task OnAppearing()
+        {
+            // Started on every appearance, including a return from the comment list, so the newest
+            // comment is refreshed each time. It is not awaited, so the page appears without
+            // waiting for the request.
+            UpdateCommentsAsync();
+
+            // The base appearing logic runs only on the first appearance.
+            if (PageDidAppear)
+                return Task.CompletedTask;
+
+            return base.OnAppearing();
+        }
+
+        #endregion
+
+        private async Task UpdateCommentsAsync()
+        {
+            IsCommentUpdating = true;
+            // Shown while loading so the loading state is visible, then hidden at the end if there
+            // is no comment.
+            IsLatestCommentVisible = true;
+            // Asks for page 0 with size 1 in descending order, which is just the newest comment.
+            // The registry policy retries the call, and an empty result leaves LatestComment null.
+            await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(
+                async () => LatestComment = (await _policyRegistries.Get<IAsyncPolicy>("WaitAndRetry3TimesExp")
+                    .ExecuteAsync(cancel => _remedyTbLogic.GetCommentsAsync(Incident.IncidentNumber, cancel, 0, 1, OrderType.Descending), CancellationToken)).FirstOrDefault()).IfChangePageState(false).IfShowSnackbar(true));
+
+            // If the request fails, LatestComment keeps its previous value, so an earlier comment
+            // stays shown.
+            IsLatestCommentVisible = LatestComment != null;
+            IsCommentUpdating = false;
+        }
 
         #region Properties
 
@@ -56,16 +157,10 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
         public bool IsCaseCommentsValid { get; set; }
 
         [Reactive]
-        public bool IsLatestCommentVisible { get; set; }
-
-        [Reactive]
         public bool IsRelatedCaseInfoLoading { get; set; }
 
         [Reactive]
         public bool IsUpdatingCase { get; set; }
-
-        [Reactive]
-        public bool IsCommentUpdating { get; set; }
 
         [Reactive]
         public bool IsCommentFieldFocused { get; set; }
@@ -73,39 +168,11 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
         [Reactive]
         public string IncidentNumber { get; set; }
 
-        /// <summary>
-        /// The view binds Incident.* paths through this object, so replacing it refreshes all of
-        /// those labels at once.
-        /// </summary>
-        [Reactive]
-        public RemedyTbMassIncidentResponse Incident { get; set; }
-
-        [Reactive]
-        public RemedyTbCommentResponse LatestComment { get; set; }
-
-        [Reactive]
-        public bool IsLatestCommentExpanded { get; set; }
-
         [Reactive]
         public string CommentText { get; set; }
 
         [Reactive]
         public string CommentTextValidationMessage { get; set; }
-
-        /// <summary>
-        /// Preformatted text that the view's TimeLeft label shows as it is.
-        /// </summary>
-        [Reactive]
-        public string TimeLeft { get; set; }
-
-        [Reactive]
-        public string ResolutionTime { get; set; }
-
-        [Reactive]
-        public string EventDate { get; set; }
-
-        [Reactive]
-        public string Deadline { get; set; }
 
         /// <summary>
         /// Starts as an empty list, so readers never see null unless something assigns it.
@@ -115,15 +182,11 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
 
         public ICommand ShowIncidentHistoryCommand { get; set; }
 
-        public ICommand ShowWorkDetailsCommand { get; set; }
-
         public ICommand SearchByRegionCommand { get; set; }
 
         public ICommand SearchByNetworkSegmentCommand { get; set; }
 
         public ICommand SearchByServiceImpactCommand { get; set; }
-
-        public ICommand EmployeeTapCommand { get; set; }
 
         public ICommand ShowCaseCommentsCommand { get; set; }
 
@@ -132,8 +195,6 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
         public ICommand SubmitCommentCommand { get; set; }
 
         public ICommand EditCommentCommand { get; set; }
-
-        public ICommand ExpandLatestCommentCommand { get; set; }
 
         public ICommand RefreshPageCommand { get; set; }
 

@@ -19,7 +19,6 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using DateExtensions = SoltaRia.Extensions.DateExtensions;
 
 namespace SoltaRia.ViewModels.Services.RemedyTb
 {

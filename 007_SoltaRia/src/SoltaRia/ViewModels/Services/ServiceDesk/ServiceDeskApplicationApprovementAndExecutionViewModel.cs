@@ -7,7 +7,6 @@ using DataModel.Responses.ServiceDesk;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;

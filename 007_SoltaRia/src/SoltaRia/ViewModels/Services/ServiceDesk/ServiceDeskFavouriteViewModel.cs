@@ -11,7 +11,6 @@ using SoltaRia.ViewModels.Services.ServiceDesk.Items;
 using Polly.Registry;
 using Xamarin.Forms;
 using SoltaRia.Services;
-using PageVM = SoltaRia.ViewModels.Base.PageViewModel;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk
 {

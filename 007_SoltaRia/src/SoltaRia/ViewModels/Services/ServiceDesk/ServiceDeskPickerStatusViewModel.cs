@@ -11,7 +11,6 @@ using SoltaRia.Views.Services.ServiceDesk;
 using DataModel.Responses.ServiceDesk;
 using Xamarin.Forms;
 using TalvoNex.Extensions;
-using PageVM = SoltaRia.ViewModels.Base.PageViewModel;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk
 {

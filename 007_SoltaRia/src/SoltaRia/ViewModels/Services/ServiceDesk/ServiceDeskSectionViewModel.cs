@@ -9,7 +9,6 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Services.ServiceDesk.Base;
 using SoltaRia.ViewModels.Services.ServiceDesk.Items;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using Polly.Registry;
 using Xamarin.Forms;
 using SoltaRia.Services;

@@ -6,12 +6,10 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Services.ServiceDesk.Base;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.ViewModels.Services.ServiceDesk.Items;
-using TalvoNex.Extensions;
 using Polly.Registry;
 using Xamarin.Forms;
 using SoltaRia.Services;
 using TalvoNex.Core.Logic.Interfaces;
-using PageVM = SoltaRia.ViewModels.Base.PageViewModel;
 namespace SoltaRia.ViewModels.Services.ServiceDesk
 {
     #region ViewModel

@@ -3,7 +3,6 @@ using System.Linq;
 using DataModel.Responses.ToDoList;
 using System;
 using Xamarin.Forms;
-using SoltaRia.Infrastructure.XamarinConverters;
 using SoltaRia.ViewModels.Reports;
 
 namespace SoltaRia.ViewModels.Services.ToDoList

@@ -1,4 +1,3 @@
-using SoltaRia.Utility;
 using SoltaRia.Definitions.Models;
 using System;
 using System.ComponentModel.DataAnnotations;

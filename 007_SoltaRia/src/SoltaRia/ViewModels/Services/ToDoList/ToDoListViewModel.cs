@@ -22,7 +22,6 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Directory;
 using SoltaRia.ViewModels.Interfaces;
-using PanCardView.Processors;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;

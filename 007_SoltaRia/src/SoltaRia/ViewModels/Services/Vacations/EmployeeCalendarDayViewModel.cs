@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SoltaRia.Definitions.Models;
-using SoltaRia.Extensions;
 using SoltaRia.Views.Services.Vacations;
 using Xamarin.Forms;
 

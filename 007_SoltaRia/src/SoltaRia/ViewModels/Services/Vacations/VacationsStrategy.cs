@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using AutoMapper;
 using DataModel.Requests.Bpm;
-using DataModel.Requests.Directory;
 using DataModel.Responses.Bpm;
 using DataModel.Responses.Directory;
 using DataModel.Responses.Holidays;
@@ -16,7 +15,6 @@ using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Pages.Vacations;
 using SoltaRia.Services.DataProvider.Interfaces;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
@@ -25,7 +23,6 @@ using Polly;
 using Polly.Registry;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using YearModel = DataModel.Responses.Bpm.YearModel;
 
 namespace SoltaRia.ViewModels.Services.Vacations
 {

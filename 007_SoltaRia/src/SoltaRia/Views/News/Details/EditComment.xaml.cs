@@ -1,6 +1,5 @@
 using System;
 using SoltaRia.ViewControls.Base;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms.Xaml;
 
 

@@ -1,5 +1,4 @@
 using SoltaRia.Converters;
-using PanCardView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

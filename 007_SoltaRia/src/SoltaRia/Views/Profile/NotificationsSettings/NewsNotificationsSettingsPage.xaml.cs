@@ -1,4 +1,3 @@
-using SoltaRia.Models.Profile.NotificationsSettings.ViewModel;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

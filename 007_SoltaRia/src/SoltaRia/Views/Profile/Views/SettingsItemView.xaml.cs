@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using SoltaRia.Models.Common.ViewModel;
 
 namespace SoltaRia.Views.Profile.Views
 {

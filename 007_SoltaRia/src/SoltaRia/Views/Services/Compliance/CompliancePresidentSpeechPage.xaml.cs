@@ -1,6 +1,4 @@
 using System.Threading.Tasks;
-using FFImageLoading.Svg.Forms;
-using TalvoNex.Extensions;
 using TalvoNex.Extensions.Mobile;
 using TalvoNex.Extensions.Mobile.Models;
 using SoltaRia.ViewModels.Services.Compliance;

@@ -1,8 +1,5 @@
-using SoltaRia.Infrastructure;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Services.Compliance;
-using Rg.Plugins.Popup.Extensions;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -6,12 +6,12 @@ namespace SoltaRia.Views.Services.Coworking
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CoworkingItemView : StackLayout
-	{
-		public CoworkingItemView ()
-		{
-			// Builds the compiled XAML layout, whose bindings expect a CoworkingItemViewModel as
-			// BindingContext.
-			InitializeComponent ();
-		}
-	}
+    {
+        public CoworkingItemView ()
+        {
+            // Builds the compiled XAML layout, whose bindings expect a CoworkingItemViewModel as
+            // BindingContext.
+            InitializeComponent ();
+        }
+    }
 }

@@ -1,5 +1,4 @@
 using System;
-using FFImageLoading.Forms;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewControls.Extended;
 using SoltaRia.ViewModels.Common;
@@ -8,9 +7,13 @@ using SoltaRia.Views.Directory.View;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
+using XamEffects;
+using Xamarin.Forms.Xaml;
+using SoltaRia.Views.Interfaces;
 
 namespace SoltaRia.Views.Services.Coworking
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CoworkingReservationPage : BasePage
     {
         /// <summary>
@@ -607,6 +610,302 @@ namespace SoltaRia.Views.Services.Coworking
             scrollView.Content = rootLayout;
             pageContent.Content = scrollView;
             Content = pageContent;
+        }
+
+        public CoworkingReservationPage()
+        {
+            // Builds the code-declared layout; named elements stay null until this runs.
+            InitializeComponent();
+
+            // Bindings are built when the context arrives, not in the constructor, and are built
+            // again each time the context is replaced.
+            BindingContextChanged += OnBindingContextChanged;
+        }
+
+        /// <summary>
+        /// This runs on every BindingContext change. vm is null when the context is cleared or is
+        /// not a CoworkingReservationViewModel.
+        /// </summary>
+        private void OnBindingContextChanged(object sender, System.EventArgs e)
+        {
+            var vm = BindingContext as CoworkingReservationViewModel;
+
+            TextBlockTitle.SetDynamicBind(vm,
+                (x => x.CoworkingName));
+            TextBlockTitle.SetDynamicBind(vm,
+               (x => x.Name));
+
+            CollectionViewHeadingBadges.SetDynamicBind(vm,
+               (x => x.HeadingBadges));
+
+            CollectionViewHeadingBadges.SetDynamicBind(vm,
+               (x => x.HeadingBadges));
+
+            GridDateSingle.SetDynamicBind(vm,
+                (x => x.IsPeriod),
+                VisualElement.IsVisibleProperty);
+
+            TextBlockDate.SetDynamicBind(vm,
+                (x => x.Date),
+                TextBlock.TextProperty);
+
+            TextBlockTimeFrom.SetDynamicBind(vm,
+                (x => x.TimeFrom),
+                TextBlock.TextProperty);
+
+            TextBlockTimeTo.SetDynamicBind(vm,
+                (x => x.TimeTo),
+                TextBlock.TextProperty);
+
+            GridDateTimePeriod.SetDynamicBind(vm,
+                (x => x.IsPeriod),
+                VisualElement.IsVisibleProperty);
+
+            LabelDateTimeFrom.SetDynamicBind(vm,
+                (x => x.DateTimeFrom),
+                Label.TextProperty);
+
+            LabelDateTimeTo.SetDynamicBind(vm,
+                (x => x.DateTimeTo),
+                Label.TextProperty);
+
+            TextBlockPlace.SetDynamicBind(vm,
+                (x => x.CoworkingAddress),
+                TextBlock.TextProperty);
+
+            GridAddress.SetDynamicBind(vm,
+                (x => x.AddressTapCommand),
+                Commands.TapProperty);
+            // A tap on the address passes CoworkingAddress to AddressTapCommand.
+            GridAddress.SetDynamicBind(vm,
+                (x => x.CoworkingAddress),
+                Commands.TapParameterProperty);
+
+            BorderMetro.SetDynamicBind(vm,
+                (x => x.AddressTapCommand),
+                Border.CommandProperty);
+            BorderMetro.SetDynamicBind(vm,
+                (x => x.Metro),
+                Border.ContextProperty);
+            // The set lambdas here and below write back through c.Metro, so Metro must be non-null
+            // whenever a value is written back. Color and Station must be a string or null, or the
+            // cast throws.
+            BorderMetro.SetDynamicBind(vm,
+                (x => x.Metro.Color),
+                Border.BackgroundColorProperty,
+                set: (c, v) => c.Metro.Color = (string)v);
+
+            LabelMetroName.SetDynamicBind(vm,
+                (x => x.Metro.Station),
+                set: (c, v) => c.Metro.Station = (string)v);
+            // The duration is written back as int?, so it must be a boxed int or null.
+            LabelMetroTime.SetDynamicBind(vm,
+                (x => x.Metro.Duration),
+                set: (c, v) => c.Metro.Duration = (int?)v);
+
+            LayoutResource.SetDynamicBind(vm,
+                (x => x.HasScheme),
+                StackLayout.IsVisibleProperty);
+
+            LayoutResource.SetDynamicBind(vm,
+                (x => x.OpenSchemeCommand),
+                Commands.TapProperty);
+            // OpenSchemeCommand receives ResourceId as its parameter.
+            LayoutResource.SetDynamicBind(vm,
+                (x => x.ResourceId),
+                Commands.TapParameterProperty);
+
+            LabelResourceFloor.SetDynamicBind(vm,
+                (x => x.Floor),
+                TextBlock.TextProperty);
+
+            LabelResourceOwner.SetDynamicBind(vm,
+                (x => x.Alias),
+                TextBlock.TextProperty);
+
+            LayoutResourceContainer.SetDynamicBind(vm,
+                (x => x.OpenSchemeCommand),
+                Commands.TapProperty);
+
+            CollectionViewDescriptionBadges.SetDynamicBind(vm,
+               (x => x.DescriptionBadges));
+
+            CollectionViewDescriptionBadges.SetDynamicBind(vm,
+               (x => x.DescriptionBadges));
+
+            GridParking.SetDynamicBind(vm,
+               (x => x.IsParking),
+               Grid.IsVisibleProperty);
+
+            CollectionViewParking.SetDynamicBind(vm,
+               (x => x.ParkingDetailsCollection));
+
+            GridParticipants.SetDynamicBind(vm,
+                (x => x.IsParking),
+                Grid.IsVisibleProperty);
+
+            // A count of 0 gives empty text, so no "(0)" appears. A count of 3 gives "(3)".
+            TextBlockParticipantsCount.SetDynamicBind(vm,
+                (x => x.TotalParticipantCount),
+                TextBlock.TextProperty,
+                stringFormat: x => x == 0 ? string.Empty
+                : $"({x})");
+
+            // A blank or whitespace-only login gives null text instead of a lone "@". The login
+            // "abc" shows as "@abc".
+            LabelOwner.SetDynamicBind(vm,
+                (x => x.InitiatorLogin),
+                Label.TextProperty,
+                stringFormat: x => string.IsNullOrWhiteSpace(x)
+                ? null : $"@{x}");
+
+            // A whitespace-only login gives null rather than blank text.
+            TextBlockOwner.SetDynamicBind(vm,
+                (x => x.InitiatorLogin),
+                TextBlock.TextProperty,
+                stringFormat: x => string.IsNullOrWhiteSpace(x)
+                ? null : x);
+
+            GridResourceOwner.SetDynamicBind(vm,
+                (x => x.EmployeeTapCommand),
+                Commands.TapProperty);
+
+            // A tap on the organiser passes the initiator's login to EmployeeTapCommand.
+            GridResourceOwner.SetDynamicBind(vm,
+                (x => x.InitiatorLogin),
+                Commands.TapParameterProperty);
+
+            TextBlockOwner.SetDynamicBind(vm,
+                (x => x.InitiatorLogin));
+
+            CollectionViewAttendees.SetDynamicBind(vm,
+               (x => x.Attendees));
+
+            CollectionViewAttendees.SetDynamicBind(vm,
+               (x => x.Attendees));
+
+            BoxViewAttendees.SetDynamicBind(vm,
+               (x => x.Attendees));
+
+            // The booking actions show only while IsInitiator is true.
+            GridActions.SetDynamicBind(vm,
+                (x => x.IsInitiator),
+                Grid.IsVisibleProperty);
+        }
+
+        protected override void OnBindingContextChanged ()
+        {
+            base.OnBindingContextChanged();
+
+            // Assumes the BindingContext is always a CoworkingReservationViewModel; any other or
+            // null context makes this cast yield null and the next line throws. Enabling
+            // ValidateCanExecute makes the cancel command re-check whether it can run before
+            // executing.
+            var coworkingReservationViewModel = BindingContext as CoworkingReservationViewModel;
+            ((IInputViewController)coworkingReservationViewModel.CancelReservationCommand).ValidateCanExecute = true;
+        }
+
+        /// <summary>
+        /// Title badges are display only and carry no tap effect.
+        /// </summary>
+        private static object CreateTitleBadgeTemplateContent()
+        {
+            var badge = new BaseBadge();
+            var contentView = new ContentView();
+            contentView.Padding = new Thickness(0, 4, 8, 4);
+            badge.SetBinding(BaseBadge.TextProperty, nameof(TitleDescriptionItemViewModel.Title));
+            // Items without a BackgroundColor, or where the binding fails, fall back to
+            // DeepSkyBlue so the badge is never left transparent.
+            badge.SetBinding(VisualElement.BackgroundColorProperty, new Binding(nameof(TitleDescriptionItemViewModel.BackgroundColor))
+            {
+                TargetNullValue = AppColor.DeepSkyBlue,
+                FallbackValue = AppColor.DeepSkyBlue
+            });
+            contentView.Content = badge;
+            return contentView;
+        }
+
+        private static object CreateDescriptionBadgeTemplateContent()
+        {
+            var badge = new BaseBadge();
+            badge.SetValue(TouchEffect.NativeAnimationProperty, true);
+            // Only Android gets the white ripple; other platforms keep the effect's default
+            // animation color.
+            badge.SetValue(TouchEffect.NativeAnimationColorProperty, Device.RuntimePlatform == Device.Android
+                ? AppColor.RippleEffectWhite
+                : (Color)TouchEffect.NativeAnimationColorProperty.DefaultValue);
+            // The badge's own context is the item, so the tap command is taken from the nearest
+            // ancestor whose BindingContext is the page view model, and the item itself is passed
+            // as the parameter.
+            badge.SetBinding(TouchEffect.CommandProperty, new Binding("DescriptionBadgeTapCommand",
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(CoworkingReservationViewModel))));
+            badge.SetBinding(TouchEffect.CommandParameterProperty, ".");
+            badge.SetBinding(BaseBadge.TextProperty, nameof(TitleDescriptionItemViewModel.Title));
+            badge.Margin = new Thickness(0, 4, 8, 4);
+            badge.BackgroundColor = AppColor.PaleGray;
+            badge.SetValue(BaseBadge.TextColorProperty, AppColor.Navy);
+
+            // The trigger compares against the string "True", so it fires only when IsExpanded
+            // converts to that text; lifting MaxLines to int.MaxValue then shows the whole title,
+            // and the badge's normal line limit applies again when it turns false.
+            var expandedTrigger = new DataTrigger(typeof(BaseBadge))
+            {
+                Binding = new Binding("IsExpanded"),
+                Value = "True"
+            };
+            expandedTrigger.Setters.Add(new Setter
+            {
+                Property = BaseBadge.MaxLinesProperty,
+                Value = int.MaxValue
+            });
+            badge.Triggers.Add(expandedTrigger);
+            return badge;
+        }
+
+        private static object CreateTitleDescriptionTemplateContent()
+        {
+            var grid = new Grid();
+            grid.RowSpacing = 4;
+            grid.Margin = new Thickness(0, 8);
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+
+            var titleLabel = new Label();
+            titleLabel.SetBinding(Label.TextProperty, nameof(TitleDescriptionItemViewModel.Title));
+            titleLabel.MaxLines = 1;
+            titleLabel.LineBreakMode = LineBreakMode.TailTruncation;
+            titleLabel.TextColor = AppColor.GreyChateau;
+            titleLabel.FontFamily = AppFontFamily.OBMENOSansRegular;
+            titleLabel.FontSize = AppFontSize.BodySecondary;
+            grid.Children.Add(titleLabel);
+
+            var descriptionLabel = new Label();
+            Grid.SetRow(descriptionLabel, 1);
+            // A null Description shows "-" so the row keeps its second line instead of collapsing.
+            descriptionLabel.SetBinding(Label.TextProperty, new Binding(nameof(TitleDescriptionItemViewModel.Description))
+            {
+                TargetNullValue = "-"
+            });
+            descriptionLabel.TextColor = AppColor.Navy;
+            descriptionLabel.FontFamily = AppFontFamily.OBMENOSansRegular;
+            descriptionLabel.FontSize = AppFontSize.Body;
+            descriptionLabel.VerticalOptions = LayoutOptions.Center;
+            grid.Children.Add(descriptionLabel);
+            return grid;
+        }
+
+        private static object CreateEmployeeTemplateContent()
+        {
+            var employeeView = new EmployeeView();
+            employeeView.SetBinding(EmployeeView.EmployeeLoginProperty, ".");
+            // Like the description badge, the tap command resolves from the ancestor view model
+            // while the item, used as the employee login, is the parameter.
+            employeeView.SetBinding(EmployeeView.TapCommandProperty, new Binding("EmployeeTapCommand",
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(CoworkingReservationViewModel))));
+            employeeView.SetBinding(EmployeeView.TapCommandParameterProperty, ".");
+            employeeView.SetValue(EmployeeView.IsDividerVisibleProperty, false);
+            return employeeView;
         }
     }
 }

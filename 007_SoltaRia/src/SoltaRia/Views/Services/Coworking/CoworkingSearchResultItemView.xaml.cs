@@ -1,5 +1,3 @@
-using Xamarin.CommunityToolkit.Effects;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 
 namespace SoltaRia.Views.Services.Coworking

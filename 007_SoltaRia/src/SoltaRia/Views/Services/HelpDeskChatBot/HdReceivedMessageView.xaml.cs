@@ -1,4 +1,3 @@
-using SoltaRia.Options;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

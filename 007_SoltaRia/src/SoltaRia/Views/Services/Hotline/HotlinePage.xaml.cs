@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using FFImageLoading.Svg.Forms;
-using TalvoNex.Extensions.Mobile;
-using TalvoNex.Extensions.Mobile.Models.Color;
-using SoltaRia.Controls;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.Views.Common;
 using Xamarin.Forms;

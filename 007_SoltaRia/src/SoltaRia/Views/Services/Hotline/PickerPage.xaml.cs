@@ -1,4 +1,3 @@
-using TalvoNex.ViewModels.Hotline;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;

@@ -1,4 +1,3 @@
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using TalvoNex.Core.Components.Behaviors;
 using TalvoNex.Core.Components.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,6 +1,4 @@
-using TalvoNex.Core.Common.Forms;
 using TalvoNex.Core.Components.ViewControls;
-using TalvoNex.Core.Screens.NewRequest;
 
 using Xamarin.Forms;
 

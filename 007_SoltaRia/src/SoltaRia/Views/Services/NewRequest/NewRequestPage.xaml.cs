@@ -1,8 +1,6 @@
 using Autofac;
-using TalvoNex.Core.Components.Behaviors;
 using TalvoNex.Core.Components.ViewControls.Base;
 using SoltaRia.Containers;
-using SoltaRia.Views.ViewModels.Services;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 

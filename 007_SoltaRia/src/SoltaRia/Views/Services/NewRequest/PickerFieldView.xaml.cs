@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using FFImageLoading.Svg.Forms;
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

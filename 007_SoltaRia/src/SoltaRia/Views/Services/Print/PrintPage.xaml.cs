@@ -1,6 +1,3 @@
-using FFImageLoading.Forms;
-using TalvoNex.Core.Components.Behaviors;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

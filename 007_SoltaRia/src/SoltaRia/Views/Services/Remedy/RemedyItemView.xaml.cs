@@ -1,4 +1,3 @@
-using SoltaRia.ViewModels.Services.Flights;
 using SoltaRia.ViewModels.Services.Remedy;
 using Xamarin.Forms;
 using DataModel.Responses.Remedy;

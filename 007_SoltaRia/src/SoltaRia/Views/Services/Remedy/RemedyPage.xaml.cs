@@ -1,7 +1,6 @@
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewControls.State;
 using SoltaRia.ViewModels.Services.Remedy;
-using Plugin.Segmented.Control;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using SoltaRia.Extensions;
 
 namespace SoltaRia.Views.Services.RemedyTb
 {

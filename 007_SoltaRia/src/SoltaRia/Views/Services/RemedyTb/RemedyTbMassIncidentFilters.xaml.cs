@@ -1,5 +1,4 @@
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
 using SoltaRia.ViewModels.Services;
 using SoltaRia.ViewModels.Services.RemedyTb;
 using SoltaRia.ViewModels.Services.RemedyTb.Items;

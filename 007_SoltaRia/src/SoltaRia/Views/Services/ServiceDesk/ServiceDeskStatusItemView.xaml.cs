@@ -1,4 +1,3 @@
-using SoltaRia.Utilities;
 using SoltaRia.ViewModels.Services.ServiceDesk.Items;
 using Xamarin.Forms;
 

@@ -1,6 +1,5 @@
 using SoltaRia.ViewModels.Services.Transfer.Items;
 using SoltaRia.Views.Common;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 
 namespace SoltaRia.Views.Services.Transfer

@@ -1,6 +1,5 @@
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Services.Transfer.Items;
-using Swordfish.NET.Collections;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

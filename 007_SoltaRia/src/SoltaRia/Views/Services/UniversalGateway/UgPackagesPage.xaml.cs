@@ -4,7 +4,6 @@ using SoltaRia.ViewControls.State;
 using SoltaRia.ViewModels.Services.UniversalGateway;
 using SoltaRia.Views.Common;
 using Xamarin.Forms;
-using Xamarin.Forms.PancakeView;
 using SelectionMode = Xamarin.Forms.SelectionMode;
 
 namespace SoltaRia.Views.Services.UniversalGateway {

@@ -1,5 +1,5 @@
-using TalvoNex.Core.DataModel.Responses.Teleport;
-using TalvoNex.Core.DataModel.Requests.Teleport;
+using DataModel.Responses.Teleport;
+using DataModel.Requests.Teleport;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using TalvoNex.Core.DataModel.Requests.ToDoList;
-using TalvoNex.Core.DataModel.Common;
-using TalvoNex.Core.DataModel.Responses.ToDoList;
+using DataModel.Requests.ToDoList;
+using DataModel.Common;
+using DataModel.Responses.ToDoList;
 
 namespace TalvoNex.Core.Logic.Interfaces
 {

@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using TalvoNex.Core.DataModel.Requests.Tracking;
+using DataModel.Requests.Tracking;
 
 namespace TalvoNex.Core.Logic.Interfaces
 {

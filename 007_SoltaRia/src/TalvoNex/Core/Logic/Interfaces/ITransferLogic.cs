@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using TalvoNex.Core.DataModel.Enums.Transfer;
-using TalvoNex.Core.DataModel.Responses.Transfer;
+using DataModel.Enums.Transfer;
+using DataModel.Responses.Transfer;
 
 namespace TalvoNex.Core.Logic.Interfaces
 {

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using TalvoNex.Core.DataModel.Requests.Common;
-using TalvoNex.Core.DataModel.Responses.UniversalGateway;
-using TalvoNex.Core.DataModel.Requests.UniversalGateway;
+using DataModel.Requests.Common;
+using DataModel.Responses.UniversalGateway;
+using DataModel.Requests.UniversalGateway;
 
 namespace TalvoNex.Core.Logic.Interfaces
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using TalvoNex.Core.DataModel.Responses.MobileApplication;
+using DataModel.Responses.MobileApplication;
 
 namespace TalvoNex.Core.Logic.Interfaces
 {

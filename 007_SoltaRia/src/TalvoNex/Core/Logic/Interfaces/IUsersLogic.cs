@@ -1,4 +1,4 @@
-using TalvoNex.Core.DataModel.Responses.Directory;
+using DataModel.Responses.Directory;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -6,11 +6,9 @@ using DataModel;
 using DataModel.Directory;
 using DataModel.Directory2;
 using DataModel.Requests.Common;
-using DataModel.Requests.Directory;
 using DataModel.Responses.Directory;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using RestSharp;
 
 namespace TalvoNex.Core.Logic.Methods

@@ -7,7 +7,6 @@ using AutoMapper;
 using DataModel.Enums.News;
 using DataModel.News;
 using DataModel.Responses.News;
-using DataModel.Responses.Unified;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using RestSharp;

@@ -1,5 +1,4 @@
 using AutoMapper;
-using DataModel.UHS.OEBS.Constants;
 using TalvoNex.Core.Logic.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;

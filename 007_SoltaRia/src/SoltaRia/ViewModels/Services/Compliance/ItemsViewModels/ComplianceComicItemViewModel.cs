@@ -1,8 +1,5 @@
 using DataModel.Responses.Compliance;
 using DynamicData.Binding;
-using SoltaRia.Services.Compliance;
-using SoltaRia.Services.Compliance.Helpers;
-using ReactiveUI.Fody.Helpers;
 using System.Windows.Input;
 
 namespace SoltaRia.ViewModels.Services.Compliance.ItemsViewModels

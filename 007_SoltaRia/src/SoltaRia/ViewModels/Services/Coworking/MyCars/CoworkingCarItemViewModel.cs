@@ -1,10 +1,8 @@
-using TalvoNex.Core.Extensions;
 using SoltaRia.Services;
 using SoltaRia.ViewModels.Common;
 using System.Windows.Input;
 using Xamarin.Forms;
-using DataModelCoworking = TalvoNex.Core.DataModel.Coworking;
-using ResourcesProvider = TalvoNex.Core.Services.ResourcesProvider;
+using DataModelCoworking = DataModel.Coworking;
 
 namespace SoltaRia.ViewModels.Services.Coworking.MyCars
 {

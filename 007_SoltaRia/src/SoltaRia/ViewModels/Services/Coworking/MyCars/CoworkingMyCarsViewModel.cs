@@ -1,8 +1,5 @@
-using TalvoNex.Core.Data.API;
-using TalvoNex.Core.Extensions;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Core.Services.Interfaces.Data;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
@@ -14,14 +11,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using TalvoNex.Core.ViewModels;
-using DataModelCoworking = TalvoNex.Core.DataModel.Coworking;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ReactiveUI;
-using static TalvoNex.Core.Services.ResourcesProvider;
-using AppPNGImage = SoltaRia.Definitions.Constants.AppPNGImage;
-using AppSvgImage = TalvoNex.Core.Definitions.Constants.AppSvgImage;
 
 namespace SoltaRia.ViewModels.Services.Coworking.MyCars
 {

@@ -1,5 +1,5 @@
 using TalvoNex.Extensions;
-using SoltaRia.DataModel.Responses.Covid;
+using DataModel.Responses.Covid;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;

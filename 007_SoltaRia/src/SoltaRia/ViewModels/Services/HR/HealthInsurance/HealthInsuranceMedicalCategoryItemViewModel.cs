@@ -1,6 +1,5 @@
 using System;
 using DataModel.Responses.HR;
-using TalvoNex.Extensions;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Services.HR.HealthInsurance

@@ -19,7 +19,6 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Extensions;
 using DataModel.Enums.InternalDigitalAutomation;
 using SoltaRia.Definitions.Enums;
-using TalvoNex.Extensions;
 using TalvoNex.Core.Services.Interfaces;
 
 namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas

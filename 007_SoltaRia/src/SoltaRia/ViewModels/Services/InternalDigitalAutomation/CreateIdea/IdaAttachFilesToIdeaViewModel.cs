@@ -14,7 +14,6 @@ using SoltaRia.ViewModels.Common;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using CheckBox = SoltaRia.Styles.Controls.CheckBox;
 using NavigationExtensions = SoltaRia.Services.NavigationExtensions;
 
 namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.CreateIdea

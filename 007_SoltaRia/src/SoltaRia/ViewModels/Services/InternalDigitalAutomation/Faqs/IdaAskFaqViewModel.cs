@@ -4,7 +4,6 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Extensions;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
 

@@ -15,7 +15,6 @@ using SoltaRia.Services.Interfaces;
 using Polly;
 using Polly.Registry;
 using Xamarin.Forms.Internals;
-using static TalvoNex.Extensions.ObservableCollectionExtension;
 
 namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.Faqs
 {

@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using DataModel.Responses.InternalDigitalAutomation;
-using SoltaRia.ViewModels.Services.InternalDigitalAutomation.Base.Ideas;
 
 namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.MyIdeas
 {

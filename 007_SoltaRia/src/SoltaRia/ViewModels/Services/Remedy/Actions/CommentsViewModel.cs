@@ -15,7 +15,6 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
-using static SoltaRia.Services.Interfaces.IExceptionHandler;
 namespace SoltaRia.ViewModels.Services.Remedy.Actions
 {
     /// <summary>

@@ -22,11 +22,9 @@ using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Common.ModernPicker.ModernPickerFields;
 using SoltaRia.ViewModels.Services.Remedy.Cards;
 using ReactiveUI.Fody.Helpers;
-using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions;
 using TalvoNex.Extensions;
-using Swordfish.NET.Collections.Auxiliary;
 using AsyncCommand = Xamarin.CommunityToolkit.ObjectModel.AsyncCommand;
 
 namespace SoltaRia.ViewModels.Services.Remedy.Actions

@@ -1,5 +1,4 @@
 using SoltaRia.Definitions.Extensions;
-using SoltaRia.ViewModels.Services.Common;
 
 namespace SoltaRia.ViewModels.Services.RemedyTb.Items
 {

@@ -1,6 +1,5 @@
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Services.Interfaces;
-using SoltaRia.ViewModels.Services.Common;
 
 namespace SoltaRia.ViewModels.Services.RemedyTb.Items
 {

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using SoltaRia.DataModel.Responses.ServiceDesk;
+using DataModel.Responses.ServiceDesk;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;

@@ -11,7 +11,6 @@ using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Services.ServiceDesk.Items;
 using Polly.Registry;
-using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk.Base

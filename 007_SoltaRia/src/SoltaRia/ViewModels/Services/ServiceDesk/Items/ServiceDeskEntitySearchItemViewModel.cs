@@ -1,6 +1,5 @@
 using System;
 using DataModel.Responses.ServiceDesk;
-using TalvoNex.Extensions;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk.Items

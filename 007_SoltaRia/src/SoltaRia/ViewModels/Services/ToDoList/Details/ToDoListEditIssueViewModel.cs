@@ -1,15 +1,11 @@
 using AutoMapper;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Comparers;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
-using SoltaRia.Resources;
-using SoltaRia.Resources.Strings;
 using SoltaRia.Services.Interfaces;
-using Rg.Plugins.Popup.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

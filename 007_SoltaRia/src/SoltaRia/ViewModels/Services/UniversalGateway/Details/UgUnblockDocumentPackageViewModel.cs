@@ -3,11 +3,7 @@ using DataModel.Responses.UniversalGateway;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Resources.Fonts;
 using SoltaRia.Services.Interfaces;
-using SoltaRia.ViewModels.Common.Fields;
-using Plugin.LatestVersion.Abstractions.Base;
-using ReactiveUI.Fody.Helpers;
 using System;
 using System.Windows.Input;
 

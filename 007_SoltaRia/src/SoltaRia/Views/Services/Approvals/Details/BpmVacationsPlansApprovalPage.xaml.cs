@@ -7,8 +7,6 @@ using TalvoNex.Core.Components.ViewControls.Base;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Services.Approvals.Details;
 using SoltaRia.Views.Directory.View;
-using XamEffects;
-using static SoltaRia.Views.Directory.View.EmployeeImage;
 
 namespace SoltaRia.Views.Services.Approvals.Details
 {

@@ -1,6 +1,4 @@
-using FFImageLoading.Svg.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,12 +1,9 @@
-using TalvoNex.Core.Components.ViewControls.Extended;
 using SoltaRia.ViewModels.Services.InternalDigitalAutomation.CreateIdea;
 using SoltaRia.Views.Services.InternalDigitalAutomation;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using TalvoNex.Core.Components.ViewControls.Base;
-using TalvoNex.Extensions.Mobile;
-using AppColor = SoltaRia.Resources.Color;
 
 namespace SoltaRia.Views.Services.InternalDigitalAutomation.CreateIdea
 {

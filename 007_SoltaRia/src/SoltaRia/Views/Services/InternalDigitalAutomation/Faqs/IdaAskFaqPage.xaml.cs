@@ -1,5 +1,4 @@
 using SoltaRia.ViewModels.Services.InternalDigitalAutomation.Faqs;
-using SoltaRia.ViewModels.Services.InternalDigitalAutomation.Info;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.ViewModels.Services.InternalDigitalAutomation.MyIdeas;
 
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using TalvoNex.Extensions.Mobile;
 using Xamarin.Forms;
 
 namespace SoltaRia.Views.Services.Remedy.Actions

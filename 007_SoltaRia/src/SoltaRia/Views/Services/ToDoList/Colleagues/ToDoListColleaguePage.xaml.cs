@@ -1,6 +1,5 @@
 using SoltaRia.Definitions.Enums;
 using SoltaRia.ViewControls.Base;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 
 namespace SoltaRia.Views.Services.ToDoList.Colleagues

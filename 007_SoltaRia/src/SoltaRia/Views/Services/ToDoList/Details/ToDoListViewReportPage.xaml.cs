@@ -1,4 +1,3 @@
-using TalvoNex.Extensions.Mobile;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 

@@ -5,7 +5,6 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using PropertyChanged;
 using System.Windows.Input;
 using DataModel.Approval;

@@ -4,7 +4,6 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 using PropertyChanged;
 using System;
 using System.Linq;

@@ -1,0 +1,8 @@
+
+namespace SoltaRia.DependencyServices.Interfaces
+{
+    public interface IPlatformUnhandledExceptionsService
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+
+namespace SoltaRia.Services.Interfaces
+{
+    public interface IUiService
+    {
+
+    }
+}

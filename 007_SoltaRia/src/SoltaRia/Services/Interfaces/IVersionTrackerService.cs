@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace SoltaRia.Services.Interfaces
+{
+    public interface IVersionTrackerService
+    {
+        Task<bool> IsUsingLatestVersionAsync();
+
+        Task OpenAppInStoreAsync();
+    }
+}

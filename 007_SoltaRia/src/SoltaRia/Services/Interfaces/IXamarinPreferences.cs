@@ -1,0 +1,6 @@
+namespace SoltaRia.Services.Interfaces
+{
+    public interface IXamarinPreferences
+    {
+    }
+}

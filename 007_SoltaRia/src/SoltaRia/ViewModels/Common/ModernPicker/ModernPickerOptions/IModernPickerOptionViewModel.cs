@@ -1,0 +1,11 @@
+using SoltaRia.Definitions.Enums;
+
+namespace SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions
+{
+    public interface IModernPickerOptionViewModel
+    {
+        ModernPickerOptionType OptionType { get; }
+
+        string Title { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using SoltaRia.ViewModels.Widgets;
+
+namespace SoltaRia.ViewModels.Home
+{
+    public interface IHomeWidgetViewModel : IWidgetViewModel
+    {
+        bool IsEnabled { get; }
+    }
+}

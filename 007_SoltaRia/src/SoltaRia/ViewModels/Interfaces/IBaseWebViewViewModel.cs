@@ -1,0 +1,6 @@
+namespace SoltaRia.ViewModels.Interfaces
+{
+    public interface IBaseWebViewViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using DataModel.Enums.Common;
+
+namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
+{
+    public interface IHdContentItem
+    {
+        ChatMessageItemType Type { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SoltaRia.ViewModels.Services.ServiceDesk.Base
+{
+    public interface IServiceDeskSearchableItemViewModel
+    {
+        string Name { get; }
+    }
+}

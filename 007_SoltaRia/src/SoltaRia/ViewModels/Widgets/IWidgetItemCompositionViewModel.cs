@@ -1,0 +1,9 @@
+using System.Collections.ObjectModel;
+
+namespace SoltaRia.ViewModels.Widgets
+{
+    public interface IWidgetItemCompositionViewModel : IWidgetItemViewModel
+    {
+        ObservableCollection<IWidgetItemViewModel> Items { get; set; }
+    }
+}

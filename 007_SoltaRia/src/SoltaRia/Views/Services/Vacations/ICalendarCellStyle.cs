@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace SoltaRia.Views.Services.Vacations
+{
+    public interface ICalendarCellStyle
+    {
+        int Index { get; }
+
+        Color FillColor { get; }
+    }
+}

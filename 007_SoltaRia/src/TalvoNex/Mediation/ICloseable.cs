@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace TalvoNex.Mediation
+{
+    public interface ICloseable
+    {
+        Task CloseAsync();
+    }
+}
