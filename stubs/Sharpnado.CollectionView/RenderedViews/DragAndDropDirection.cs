@@ -1,0 +1,10 @@
+// Stand-in for the Sharpnado.CollectionView package (not served here): only the members this app uses.
+namespace Sharpnado.CollectionView.RenderedViews
+{
+    public enum DragAndDropDirection
+    {
+        Free,
+        VerticalOnly,
+        HorizontalOnly
+    }
+}
