@@ -112,6 +112,8 @@ using RestSharp;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 using PageStacks = SoltaRia.Definitions.PageStacks;
+using System;
+using RestSharp.Serializers.NewtonsoftJson;
 
 namespace SoltaRia.Containers
 {

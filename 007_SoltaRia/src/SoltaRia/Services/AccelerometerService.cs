@@ -8,6 +8,7 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.DataProvider.Interfaces;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
+using DataModel.Enums.EasterEggs;
 
 namespace SoltaRia.Services
 {

@@ -24,6 +24,8 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using LoginRequest = IdentityModel.OidcClient.LoginRequest;
+using DataModel.Enums.Auth;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.Services
 {

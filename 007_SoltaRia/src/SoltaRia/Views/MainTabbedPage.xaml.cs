@@ -4,6 +4,7 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 using SoltaRia.ViewControls.Base;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.Views
 {

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using PropertyChanged;
 using Realms;
 using System;
+using GraphQL;
 
 namespace SoltaRia.Definitions.DalModels
 {

@@ -4,6 +4,7 @@ namespace SoltaRia.Definitions.Extensions
     using System.Linq;
 
     using DataModel.Enums.InternalDigitalAutomation;
+    using TalvoNex.Extensions;
 
 
     /// <summary>

@@ -31,6 +31,8 @@ using ReactiveUI.Fody.Helpers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using FFImageLoading.Svg.Forms;
+using GraphQL.Query.Builder;
 
 namespace SoltaRia.ViewModels.Birthdays
 {

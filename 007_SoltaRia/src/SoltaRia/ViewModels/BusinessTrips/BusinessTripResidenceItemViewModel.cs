@@ -9,6 +9,7 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
 using ReactiveUI;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.BusinessTrips
 {

@@ -9,6 +9,7 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using static SoltaRia.Definitions.Enums;
+using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.ViewModels.Common
 {

@@ -3,6 +3,7 @@ using System.Windows.Input;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using Xamarin.Forms.Internals;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Common
 {

@@ -8,6 +8,7 @@ using DataModel.Responses.Karma;
 using SoltaRia.Definitions.Extensions;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Directory
 {

@@ -13,6 +13,7 @@ using SoltaRia.ViewModels.Directory;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using PageType = SoltaRia.Definitions.Enums.PageType;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Equipment
 {

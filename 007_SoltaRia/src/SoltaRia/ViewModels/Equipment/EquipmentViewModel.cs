@@ -15,6 +15,7 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using Xamarin.Forms;
 using PageType = SoltaRia.Definitions.Enums.PageType;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Equipment
 {

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.GlobalSearch;
 

@@ -21,6 +21,7 @@ using System.Threading;
 using TalvoNex.Core.Logic.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Definitions.Enums;
 using TalvoNex.Core.Services.Interfaces;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.HelpDesk
 {

@@ -29,6 +29,8 @@ using Polly;
 using Polly.Registry;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using DataModel.Definitions.Interfaces;
+using DataModel.Enums.Bpm;
 
 namespace SoltaRia.ViewModels.Home
 {

@@ -15,6 +15,7 @@ using SoltaRia.ViewModels.Widgets;
 using SoltaRia.Views.Widgets;
 using Polly.Registry;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Home
 {

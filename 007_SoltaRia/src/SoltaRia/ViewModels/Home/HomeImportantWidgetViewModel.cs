@@ -31,6 +31,7 @@ using Polly;
 using Polly.Registry;
 using DataModel.Responses.ServiceDesk;
 using SoltaRia.Definitions.ViewModelLinking;
+using DataModel.Enums.Remedy;
 
 namespace SoltaRia.ViewModels.Home
 {

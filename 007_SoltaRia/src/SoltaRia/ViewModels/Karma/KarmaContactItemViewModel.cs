@@ -2,6 +2,7 @@ using System;
 using DataModel.Responses.Karma;
 using FFImageLoading.Svg.Forms;
 using Xamarin.Forms;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Karma
 {

@@ -23,6 +23,7 @@ using TalvoNex.Core.Components;
 using TalvoNex.Core.Components.ItemsViewControls.Spec;
 using SoltaRia.Views.Directory.View;
 using Xamarin.Forms;
+using Sharpnado.CollectionView;
 
 namespace SoltaRia.ViewModels.Karma
 {

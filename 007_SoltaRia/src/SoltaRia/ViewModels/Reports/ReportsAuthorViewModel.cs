@@ -12,6 +12,7 @@ using SoltaRia.Services.Interfaces;
 using DataModel.Directory2;
 using Xamarin.Forms;
 using TalvoNex.Core.Services.Interfaces;
+using Realms;
 
 namespace SoltaRia.ViewModels.Reports
 {

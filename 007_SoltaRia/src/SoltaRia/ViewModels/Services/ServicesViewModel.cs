@@ -19,6 +19,8 @@ using TalvoNex.Core.Services.Interfaces;
 using Splat;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Services
 {

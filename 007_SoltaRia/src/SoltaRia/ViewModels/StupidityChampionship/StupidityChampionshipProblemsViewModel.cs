@@ -7,6 +7,7 @@ using SoltaRia.Services.Interfaces;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.StupidityChampionship
 {

@@ -5,6 +5,7 @@ using DataModel.Home;
 using SoltaRia.Definitions.Extensions;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
+using DataModel.Definitions.Interfaces;
 
 namespace SoltaRia.ViewModels.Widgets
 {

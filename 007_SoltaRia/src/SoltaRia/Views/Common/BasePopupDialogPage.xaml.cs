@@ -2,6 +2,7 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Rg.Plugins.Popup.Animations;
 
 namespace SoltaRia.Views.Common
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.Views.Common
 {

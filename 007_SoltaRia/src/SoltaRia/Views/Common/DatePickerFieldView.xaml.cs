@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Common
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Common
 {

@@ -6,6 +6,7 @@ using SoltaRia.ViewModels.Common.Calendar;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Rg.Plugins.Popup.Animations;
 
 namespace SoltaRia.Views.Common
 {

@@ -2,6 +2,7 @@ using System.Windows.Input;
 using FFImageLoading.Svg.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Common
 {

@@ -15,6 +15,7 @@ using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Essentials;
 using SoltaRia.Definitions;
 using SoltaRia.Views.Directory.View;
+using Rg.Plugins.Popup.Services;
 
 namespace SoltaRia.Views.Directory
 {

@@ -6,6 +6,7 @@ namespace SoltaRia.Views.Directory
     using SoltaRia.ViewModels.Directory;
     using SoltaRia.Views.Directory.View;
     using TalvoNex.Core.Components.ViewControls.Base;
+    using XamEffects;
 
     public partial class SendContactPage : SoltaRia.ViewControls.Base.BasePage
     {

@@ -4,6 +4,7 @@ using TalvoNex.Core.Components.ViewControls.Base;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using FFImageLoading.Forms;
 
 namespace SoltaRia.Views.GlobalSearch
 {

@@ -4,6 +4,7 @@ using SoltaRia.ViewControls.Base;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ReorderableCollectionView.Forms;
 
 namespace SoltaRia.Views.Home
 {

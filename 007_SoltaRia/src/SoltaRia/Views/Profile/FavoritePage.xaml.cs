@@ -8,6 +8,7 @@ using SoltaRia.ViewControls.State;
 using SoltaRia.ViewModels.Profile;
 using SoltaRia.Views.Common;
 using SoltaRia.Views.Directory.View;
+using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Profile
 {

@@ -7,6 +7,7 @@ using TalvoNex.Core.Components.ViewControls.Base;
 using ReactiveUI;
 using SoltaRia.ViewModels.Directory;
 using SoltaRia.ViewModels.Reports;
+using TalvoNex.Core.Components.ViewControls.Extended;
 
 namespace SoltaRia.Views.Reports
 {

@@ -5,6 +5,7 @@ using SoltaRia.ViewModels.Stories;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Xamarin.CommunityToolkit.Converters;
 
 namespace SoltaRia.Views.Stories
 {

@@ -4,6 +4,8 @@ using SoltaRia.ViewModels.StupidityChampionship;
 using SoltaRia.Views.StupidityChampionship;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Xamarin.CommunityToolkit.UI.Views;
+using TalvoNex.Core.Components.ViewControls.Extended;
 
 namespace SoltaRia.Views.StupidityChampionship
 {

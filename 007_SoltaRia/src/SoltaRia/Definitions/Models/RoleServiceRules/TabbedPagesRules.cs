@@ -3,6 +3,7 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.PageStacks;
 using SoltaRia.Services.Interfaces;
 using System.Collections.Generic;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.Definitions.Models.RoleServiceRules
 {

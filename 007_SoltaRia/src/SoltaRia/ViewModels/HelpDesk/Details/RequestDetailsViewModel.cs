@@ -10,6 +10,7 @@ using SoltaRia.Definitions.Models;
 using TalvoNex.Core.Services.Interfaces;
 using DataModel.HelpDesk;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 
 namespace SoltaRia.ViewModels.HelpDesk.Details

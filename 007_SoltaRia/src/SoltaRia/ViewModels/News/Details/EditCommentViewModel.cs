@@ -6,6 +6,7 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.News.Items;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.News.Details
 {

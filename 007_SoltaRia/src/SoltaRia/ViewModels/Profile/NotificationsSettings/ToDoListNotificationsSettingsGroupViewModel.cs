@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using DataModel.Enums.Notifications;
 using SoltaRia.Definitions;
 using SoltaRia.ViewModels.Common;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Profile.NotificationsSettings
 {

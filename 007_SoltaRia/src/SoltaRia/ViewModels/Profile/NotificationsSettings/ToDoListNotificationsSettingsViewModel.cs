@@ -17,6 +17,7 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
 using Xamarin.Forms.Internals;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Profile.NotificationsSettings
 {

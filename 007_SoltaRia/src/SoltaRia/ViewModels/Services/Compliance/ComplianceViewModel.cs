@@ -32,6 +32,9 @@ using Xamarin.Essentials;
 using System.IO;
 using SoltaRia.Handlers.ExceptionHandlers.Interfaces;
 using DataModel.Enums.Compliance;
+using FFImageLoading.Svg.Forms;
+using Rg.Plugins.Popup.Contracts;
+using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.ViewModels.Services.Compliance
 {

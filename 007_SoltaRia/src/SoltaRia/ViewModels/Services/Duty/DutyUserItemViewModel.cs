@@ -1,5 +1,6 @@
 using DataModel.Responses.Duty;
 using SoltaRia.ViewModels.Directory;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.Duty
 {

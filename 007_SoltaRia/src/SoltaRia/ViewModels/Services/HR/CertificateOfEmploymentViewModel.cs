@@ -14,6 +14,7 @@ using DataModel.Enums;
 using DataModel.Requests.HR;
 using FFImageLoading.Svg.Forms;
 using Xamarin.Forms;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Services.HR
 {

@@ -13,6 +13,7 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
+using TalvoNex.Extensions;
 
 
 namespace SoltaRia.ViewModels.Services.HR

@@ -7,6 +7,7 @@ using DataModel.Responses.HelpDesk;
 using SoltaRia.Definitions.Interfaces;
 using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Services.HelpDeskChatBot.HelpDeskChatMessageItems;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Input;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Services.NewRequest
 {

@@ -13,6 +13,9 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using FFImageLoading.Svg.Forms;
+using TalvoNex.Extensions;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.ViewModels.Services.PpInfo
 {

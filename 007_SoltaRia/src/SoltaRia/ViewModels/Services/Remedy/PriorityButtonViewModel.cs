@@ -1,5 +1,6 @@
 using System.Windows.Input;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.Remedy
 {

@@ -18,6 +18,7 @@ using SoltaRia.ViewModels.Services.ServiceDesk.Items;
 using Polly.Registry;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk
 {

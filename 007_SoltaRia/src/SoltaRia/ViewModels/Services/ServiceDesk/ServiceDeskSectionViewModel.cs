@@ -13,6 +13,7 @@ using Polly.Registry;
 using Xamarin.Forms;
 using SoltaRia.Services;
 using TalvoNex.Core.Logic.Interfaces;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk
 {

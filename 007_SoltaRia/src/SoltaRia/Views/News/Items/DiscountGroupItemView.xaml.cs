@@ -1,6 +1,7 @@
 using SoltaRia.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using PanCardView;
 
 namespace SoltaRia.Views.News.Items
 {

@@ -10,6 +10,7 @@ using Xamarin.Forms;
 using XamEffects;
 using Xamarin.Forms.Xaml;
 using SoltaRia.Views.Interfaces;
+using FFImageLoading.Forms;
 
 namespace SoltaRia.Views.Services.Coworking
 {

@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.Coworking
 {

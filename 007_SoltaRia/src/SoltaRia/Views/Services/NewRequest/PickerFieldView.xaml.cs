@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using FFImageLoading.Svg.Forms;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.NewRequest
 {

@@ -1,5 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using FFImageLoading.Forms;
+using TalvoNex.Core.Components.Behaviors;
+using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.Print
 {

@@ -7,6 +7,7 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.Views.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.Views.Services.RemedyTb
 {

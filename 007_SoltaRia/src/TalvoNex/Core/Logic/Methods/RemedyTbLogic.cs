@@ -9,6 +9,7 @@ using RestSharp;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using DataModel.Responses.RemedyTb;
+using TalvoNex.Extensions;
 
 namespace TalvoNex.Core.Logic.Methods
 {

@@ -5,6 +5,7 @@ using DataModel.Responses.Stories;
 using TalvoNex.Core.Logic.Interfaces;
 using RestSharp;
 using TalvoNex.Core.Services.Interfaces;
+using TalvoNex.Extensions;
 
 namespace TalvoNex.Core.Logic.Methods
 {

@@ -1,6 +1,7 @@
 using System;
 using DataModel.Responses.HR;
 using Xamarin.Forms;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.HR.HealthInsurance
 {

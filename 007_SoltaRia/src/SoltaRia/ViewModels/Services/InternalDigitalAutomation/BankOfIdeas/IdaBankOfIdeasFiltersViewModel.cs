@@ -20,6 +20,7 @@ using SoltaRia.Definitions.Extensions;
 using DataModel.Enums.InternalDigitalAutomation;
 using SoltaRia.Definitions.Enums;
 using TalvoNex.Core.Services.Interfaces;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas
 {

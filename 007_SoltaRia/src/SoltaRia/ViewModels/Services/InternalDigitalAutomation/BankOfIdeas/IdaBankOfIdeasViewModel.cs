@@ -21,6 +21,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Command = Xamarin.Forms.Command;
+using TalvoNex.Extensions.Mobile;
 
 
 namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas

@@ -26,6 +26,7 @@ using Xamarin.Forms;
 using SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions;
 using TalvoNex.Extensions;
 using AsyncCommand = Xamarin.CommunityToolkit.ObjectModel.AsyncCommand;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace SoltaRia.ViewModels.Services.Remedy.Actions
 {

@@ -17,6 +17,8 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using TalvoNex.Extensions.Mobile;
+using Rg.Plugins.Popup.Contracts;
 
 namespace SoltaRia.ViewModels.Services.ToDoList.Details
 {

@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using TalvoNex.Core.Logic.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Definitions.Enums;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.UniversalGateway.Details
 {

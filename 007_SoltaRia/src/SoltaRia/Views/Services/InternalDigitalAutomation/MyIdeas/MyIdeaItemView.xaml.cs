@@ -1,6 +1,7 @@
 using SoltaRia.ViewModels.Services.InternalDigitalAutomation.MyIdeas;
 
 using Xamarin.Forms.Xaml;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.InternalDigitalAutomation.MyIdeas
 {

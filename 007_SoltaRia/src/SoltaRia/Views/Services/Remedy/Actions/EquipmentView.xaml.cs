@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.Remedy.Actions
 {

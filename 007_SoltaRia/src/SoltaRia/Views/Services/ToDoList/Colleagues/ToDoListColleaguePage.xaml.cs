@@ -1,6 +1,7 @@
 using SoltaRia.Definitions.Enums;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
+using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.ToDoList.Colleagues
 {

@@ -1,5 +1,6 @@
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.ToDoList.Details
 {

@@ -13,6 +13,7 @@ using DataModel.Enums;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System.Collections.ObjectModel;
+using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.Approvals.Details.DetailInfo
 {
