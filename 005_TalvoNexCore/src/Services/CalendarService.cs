@@ -6,6 +6,7 @@ using Plugin.Permissions.Abstractions;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
 
 namespace TalvoNex.Core.Services
 {

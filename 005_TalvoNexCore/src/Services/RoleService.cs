@@ -24,7 +24,7 @@ namespace TalvoNex.Core.Services
         }
 
         public T ApplyRules<T>(string key, T collection) where T : IEnumerable
-            => (_rules.FirstOrDefault(x => x.Key == key).Value as ICollectionRules<T>)?.Apply(collection) ?? collection;
+            => _rules.FirstOrDefault(x => x.Key == key).Value is ICollectionRules<T> rule ? rule.Apply(collection) ?? collection : collection;
 
         public void AddRule<T>(string key, ICollectionRules<T> rule) where T : IEnumerable
         {

@@ -15,6 +15,11 @@ namespace TalvoNex.Core.Definitions.Models
             Value = value;
         }
 
+        public ContactValue(ContactFieldType fieldType)
+            : this(fieldType, null)
+        {
+        }
+
         public ContactFieldType FieldType { get; }
         public string? Value { get; set; }
 

@@ -1,6 +1,3 @@
-using Android.Content;
-using Android.Provider;
-
 using Xamarin.CommunityToolkit.Helpers;
 
 namespace Xamarin.CommunityToolkit.Initializer
