@@ -151,7 +151,6 @@ namespace SoltaRia.Views.Services.ServiceDesk
                 Children = { actionsLayout, refreshView }
             };
         }
-        }
 
         private DataTemplate CreateTaskItemTemplate()
         {
