@@ -9,7 +9,7 @@ namespace DataModel.Responses.Directory
 	/// Full user model extended with accounts, departments and the manager as an object.
 	///     Модель пользователя
 	/// </summary>
-	public class UserModelResponse : UserModel
+	public class UserModelResponse : Directory2.UserModel
 	{
 		/// <summary>
 		///     Аккаунты

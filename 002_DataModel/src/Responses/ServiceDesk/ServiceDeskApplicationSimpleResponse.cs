@@ -24,5 +24,11 @@ namespace DataModel.Responses.ServiceDesk
         /// </summary>
         [JsonProperty("status")]
         public ServiceDeskApplicationStatusResponse ApplicationStatus { get; set; }
+
+        /// <summary>
+        /// Даты на заявке.
+        /// </summary>
+        [JsonProperty("dates")]
+        public ServiceDeskDatesResponse Dates { get; set; }
     }
 }

@@ -1,0 +1,230 @@
+// Host for the shared app on this machine: the typed commands (the user's fingers on the phone).
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xamarin.Forms;
+
+namespace Host
+{
+    /// <summary>
+    /// Reads commands on its own thread and runs each on the UI thread, then waits for the UI to settle and prints
+    /// the screen. Between commands the screen is printed again whenever it changes and the UI settles.
+    /// </summary>
+    internal sealed class Commands
+    {
+        #region -- Fields --
+
+        public const string Help = @"commands:
+  tap <n|text>            tap a numbered thing (button, tap area, list item, toolbar item, switch, dialog button)
+  type <n|placeholder> <text>   set the text of an entry/editor/search bar (or picker/date/time/slider value);
+                          end the text with \n to send Completed (the keyboard's Done)
+  answer <text>           answer the open alert/action sheet/picker with a button, or a prompt with text
+  back                    the hardware back button
+  tab <name|n>            switch the tab of the TabbedPage on screen
+  refresh                 pull to refresh the first RefreshView/ListView on screen
+  wait <ms>               let the app run for a while, then show the screen
+  sleep | resume          send the app to the background / bring it back
+  show                    print the screen
+  quit                    stop";
+
+        private static readonly TimeSpan MaxSettle = TimeSpan.FromSeconds(10);
+        private readonly HostPlatform _platform;
+        private readonly Screen _screen;
+        private readonly UiLoop _loop;
+        private readonly ManualResetEventSlim _printed = new ManualResetEventSlim();
+        private readonly ManualResetEventSlim _started = new ManualResetEventSlim();
+        private string _last;
+        private bool _forcePrint = true;
+        private bool _awaiting;
+        private int _printCount;
+
+        #endregion
+
+        public Commands(HostPlatform platform, Screen screen, UiLoop loop)
+        {
+            _platform = platform;
+            _screen = screen;
+            _loop = loop;
+        }
+
+        #region -- Public methods --
+
+        /// <summary>On the UI thread when it settles: prints the screen if it changed or a command asked for it.</summary>
+        public void OnSettled()
+        {
+            var text = _screen.Render();
+            if (_forcePrint || text != _last)
+            {
+                Console.Write(text);
+                Console.Out.Flush();
+                _last = text;
+                Interlocked.Increment(ref _printCount);
+            }
+
+            _forcePrint = false;
+            if (_awaiting)
+            {
+                _awaiting = false;
+                _printed.Set();
+            }
+
+            _started.Set();
+        }
+
+        /// <summary>Runs the commands of input one after another on a reader thread; at the end (or quit) calls stop.</summary>
+        public void StartReading(TextReader input, bool echo, Action stop)
+        {
+            var thread = new Thread(() =>
+            {
+                _started.Wait();
+                string line;
+                while ((line = input.ReadLine()) != null)
+                {
+                    line = line.Trim();
+                    if (line.Length == 0 || line.StartsWith("#", StringComparison.Ordinal))
+                        continue;
+                    if (echo)
+                        Console.WriteLine($"> {line}");
+                    if (line == "quit")
+                        break;
+
+                    var (verb, rest) = Split(line);
+                    var printsBefore = Volatile.Read(ref _printCount);
+                    if (verb == "wait")
+                        Thread.Sleep(int.TryParse(rest, out var ms) ? ms : 1000);
+                    _printed.Reset();
+                    _loop.Post(() =>
+                    {
+                        // Shown after every command, unless it already showed itself while waiting.
+                        _forcePrint = verb == "show" || Volatile.Read(ref _printCount) == printsBefore;
+                        _awaiting = true;
+                        try
+                        {
+                            Run(verb, rest);
+                        }
+                        catch (CommandException ex)
+                        {
+                            Console.WriteLine($"! {ex.Message}");
+                        }
+                    });
+                    if (!_printed.Wait(MaxSettle))
+                    {
+                        Console.WriteLine("[host] the UI did not settle; showing it as it is");
+                        _loop.Send(_ => OnSettled(), null);
+                    }
+                }
+
+                stop();
+            }) { IsBackground = true, Name = "commands" };
+            thread.Start();
+        }
+
+        #endregion
+
+        #region -- Private helpers --
+
+        private void Run(string verb, string rest)
+        {
+            var app = Application.Current;
+            switch (verb)
+            {
+                case "tap":
+                    var target = Find(rest, t => t.Tap != null);
+                    if (target.Tap == null)
+                        throw new CommandException($"[{target.Number}] is not tappable; use type");
+                    target.Tap();
+                    break;
+                case "type":
+                    var (key, text) = Split(rest);
+                    var input = Find(key, t => t.Type != null);
+                    if (input.Type == null)
+                        throw new CommandException($"[{input.Number}] takes no text");
+                    var done = text.EndsWith("\\n", StringComparison.Ordinal);
+                    input.Type(done ? text.Substring(0, text.Length - 2) : text, done);
+                    break;
+                case "answer":
+                    var dialog = _platform.Dialogs.LastOrDefault() ?? throw new CommandException("no dialog is open");
+                    var button = dialog.Buttons.FirstOrDefault(b => string.Equals(b, rest, StringComparison.OrdinalIgnoreCase));
+                    if (button == null && dialog.Kind != "prompt")
+                        throw new CommandException($"the {dialog.Kind} has no button \"{rest}\" ({string.Join(", ", dialog.Buttons)})");
+                    _platform.Answer(dialog, button ?? rest);
+                    break;
+                case "back":
+                    _platform.Back();
+                    break;
+                case "tab":
+                    var tabbed = _platform.ShownChain.OfType<TabbedPage>().FirstOrDefault() ?? throw new CommandException("no tabs on screen");
+                    var tab = int.TryParse(rest, out var n) && n >= 1 && n <= tabbed.Children.Count
+                        ? tabbed.Children[n - 1]
+                        : tabbed.Children.FirstOrDefault(p => string.Equals(p.Title, rest, StringComparison.OrdinalIgnoreCase))
+                          ?? throw new CommandException($"no tab \"{rest}\"");
+                    tabbed.CurrentPage = tab;
+                    break;
+                case "refresh":
+                    var refreshable = _platform.ShownChain.LastOrDefault() is Page page
+                        ? HostPlatform.Descendants(page).FirstOrDefault(e => e is RefreshView || e is ListView list && list.IsPullToRefreshEnabled)
+                        : null;
+                    if (refreshable is RefreshView refreshView)
+                        refreshView.IsRefreshing = true;
+                    else if (refreshable is ListView listView)
+                        listView.BeginRefresh();
+                    else
+                        throw new CommandException("nothing to refresh on screen");
+                    break;
+                case "sleep":
+                    _platform.Sleep();
+                    break;
+                case "resume":
+                    _platform.Resume();
+                    break;
+                case "wait":
+                case "show":
+                    break;
+                case "help":
+                    Console.WriteLine(Help);
+                    break;
+                default:
+                    throw new CommandException($"unknown command \"{verb}\"; try help");
+            }
+        }
+
+        /// <summary>A target by its number, else by its text (exact, then contained), preferring those fit for the command; from a fresh look at the screen.</summary>
+        private Target Find(string key, Func<Target, bool> fit)
+        {
+            _screen.Render();
+            var targets = _screen.Targets;
+            if (int.TryParse(key, out var number))
+                return number >= 1 && number <= targets.Count ? targets[number - 1] : throw new CommandException($"no [{number}] on screen");
+
+            var found = targets.Where(fit).FirstOrDefault(t => string.Equals(t.Text, key, StringComparison.OrdinalIgnoreCase))
+                ?? targets.Where(fit).FirstOrDefault(t => t.Text.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0)
+                ?? targets.FirstOrDefault(t => t.Text.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0);
+            return found ?? throw new CommandException($"nothing on screen matches \"{key}\"");
+        }
+
+        /// <summary>The first word (or "quoted words") and the rest of the line.</summary>
+        private static (string Head, string Tail) Split(string line)
+        {
+            line = line.Trim();
+            if (line.StartsWith("\"", StringComparison.Ordinal))
+            {
+                var end = line.IndexOf('"', 1);
+                if (end > 0)
+                    return (line.Substring(1, end - 1), line.Substring(end + 1).Trim());
+            }
+
+            var space = line.IndexOf(' ');
+            return space < 0 ? (line, "") : (line.Substring(0, space), line.Substring(space + 1).Trim());
+        }
+
+        private sealed class CommandException : Exception
+        {
+            public CommandException(string message) : base(message)
+            {
+            }
+        }
+
+        #endregion
+    }
+}
