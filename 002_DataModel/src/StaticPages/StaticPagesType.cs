@@ -11,6 +11,10 @@ namespace DataModel.StaticPages
         // ReSharper disable once InconsistentNaming
         /// <summary>Ценности компании</summary>
         [Description("Ценности Альфатела")]
-        ObmenoValues
+        ObmenoValues,
+
+        /// <summary>Предупреждение о входе</summary>
+        [Description("Вход в приложение")]
+        OauthLoginWarning
     }
 }

@@ -13,7 +13,6 @@ using Autofac;
 using AutoMapper;
 using FFImageLoading;
 using Newtonsoft.Json;
-using TalvoNex.Core.Definitions.Constants;
 using TalvoNex.Core.Interfaces;
 using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Interfaces;

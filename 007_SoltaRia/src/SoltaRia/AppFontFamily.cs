@@ -17,5 +17,9 @@ namespace SoltaRia
         public static readonly string OBMENOSansMedium = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOCompact-Medium" : "OBMENOCompact-Medium.otf#OBMENOCompact-Medium";
         public static readonly string OBMENOSansRegular = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOCompact-Regular" : "OBMENOCompact-Regular.otf#OBMENOCompact-Regular";
         public static readonly string OBMENOTextRegular = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOText-Regular" : "OBMENOText-Regular.otf#OBMENOText-Regular";
+        public static readonly string OBMENOSansSemibold = DeviceInfo.Platform == DevicePlatform.iOS ? "OBMENOCompact-Semibold" : "OBMENOCompact-Semibold.otf#OBMENOCompact-Semibold";
+        public static readonly string SeldaTroBold = DeviceInfo.Platform == DevicePlatform.iOS ? "SeldaTro-Bold" : "SeldaTro-Bold.otf#SeldaTro-Bold";
+        public static readonly string SeldaTroMedium = DeviceInfo.Platform == DevicePlatform.iOS ? "SeldaTro-Medium" : "SeldaTro-Medium.otf#SeldaTro-Medium";
+        public static readonly string SeldaTroRegular = DeviceInfo.Platform == DevicePlatform.iOS ? "SeldaTro-Regular" : "SeldaTro-Regular.otf#SeldaTro-Regular";
     }
 }

@@ -40,7 +40,7 @@ namespace SoltaRia
                         new Setter()
                         {
                             Property = Button.FontSizeProperty,
-                            Value = AppFontSize.Size_18,
+                            Value = AppFontSize.Button,
                         },
                         new Setter()
                         {
@@ -309,7 +309,7 @@ namespace SoltaRia
                         new Setter
                         {
                             Property = Button.FontSizeProperty,
-                            Value = AppFontSize.Size_Default,
+                            Value = AppFontSize.Body,
                         },
                         new Setter
                         {

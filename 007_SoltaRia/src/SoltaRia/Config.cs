@@ -21,11 +21,18 @@ namespace SoltaRia
         /// Only Local, RemotePersonal and RemoteShared use the development authority. Staging,
         /// Production and Secret all use the production authority.
         /// </summary>
-        internal static readonly string Authority =
+        private static readonly string CodeAuthority =
             _primaryAPI == Config.BaseUrl.Local || _primaryAPI == Config.BaseUrl.RemotePersonal ||
             _primaryAPI == Config.BaseUrl.RemoteShared
                 ? "https://auth-dev.example/auth/realms/main"
                 : "https://auth.example/auth/realms/main";
+
+        /// <summary>
+        /// The SOLTARIA_AUTHORITY environment variable, when set, points the sign-in at another authority (for
+        /// example a server on this machine); otherwise the code's own authority above.
+        /// </summary>
+        internal static readonly string Authority =
+            Environment.GetEnvironmentVariable("SOLTARIA_AUTHORITY") is { Length: > 0 } authority ? authority : CodeAuthority;
 
         /// <summary>
         /// When the platform is Unknown, this returns an empty Version (0.0) instead of reading
@@ -37,10 +44,10 @@ namespace SoltaRia
                 : new Version(VersionTracking.CurrentVersion);
 
         /// <summary>
-        /// Keys here must equal the two Authority strings exactly, or the switch throws.
+        /// Keys here must equal the two authority strings of the code exactly, or the switch throws.
         /// </summary>
         internal static string AuthorityScopes =>
-            Config.Authority switch
+            Config.CodeAuthority switch
             {
                 "https://auth-dev.example/auth/realms/main" => "servicedesk-staging jocasta-dev servicedesk-develop-aud",
                 "https://auth.example/auth/realms/main" => "servicedesk",
@@ -52,7 +59,7 @@ namespace SoltaRia
         /// environment shares one blueprint host.
         /// </summary>
         internal static string ServiceDeskBlueprintBaseUrl =>
-            Config.Authority switch
+            Config.CodeAuthority switch
             {
                 "https://auth-dev.example/auth/realms/main" => "http://devhost02.example:8675/",
                 "https://auth.example/auth/realms/main" => "https://service.example:9452/",
@@ -61,8 +68,15 @@ namespace SoltaRia
 
         internal static string DefaultToken { get; } = "YOUR_DEFAULT_TOKEN";
 
+        /// <summary>
+        /// The SOLTARIA_API_URL environment variable, when set, is the API base instead (with its trailing slash,
+        /// e.g. http://127.0.0.1:5080/api/).
+        /// </summary>
         public static string GetApi()
         {
+            if (Environment.GetEnvironmentVariable("SOLTARIA_API_URL") is { Length: > 0 } api)
+                return api;
+
             // Secret and RemotePersonal are mapped explicitly; every other value uses its
             // Description attribute as the URL.
             return Config._primaryAPI switch

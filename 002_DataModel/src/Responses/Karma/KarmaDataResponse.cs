@@ -15,6 +15,15 @@ namespace DataModel.Responses.Karma
         [JsonProperty("periodEnd")]
         public DateTime? PeriodEnd { get; set; }
 
+        [JsonProperty("actualStart")]
+        public DateTime? ActualStart { get; set; }
+
+        [JsonProperty("actualEnd")]
+        public DateTime? ActualEnd { get; set; }
+
+        [JsonProperty("isActual")]
+        public bool IsActual { get; set; }
+
         [JsonProperty("contacts")]
         public IEnumerable<KarmaContact> Contacts { get; set; }
 

@@ -9,6 +9,12 @@ namespace DataModel.Responses.Remedy
    public class RemedyTbMassIncidentResponse
    {
       /// <summary>
+      /// Можно ли изменять инцидент (комментарий); null или false - нельзя.
+      /// </summary>
+      [JsonProperty("canBeUpdated")]
+      public bool? CanBeUpdated { get; set; }
+
+      /// <summary>
       /// Номер заявки.
       /// </summary>
       [JsonProperty("incidentNumber")]

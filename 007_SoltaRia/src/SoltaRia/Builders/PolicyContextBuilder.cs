@@ -77,40 +77,40 @@ namespace SoltaRia.Builders
 		public static Context GetUgLogicContractsAsync(string query, int page, int perPage)
 		{
 			// Query, page and perPage are positional. Query "abc", page 2 and perPage 20 give
-			// GetUgLogicContractsAsync=abc&2&20.
-			return new Context($"{nameof(IUgLogic.GetUgLogicContractsAsync)}={query}&{page}&{perPage}");
+			// GetContractsAsync=abc&2&20.
+			return new Context($"{nameof(IUniversalGatewayLogic.GetContractsAsync)}={query}&{page}&{perPage}");
 		}
 
 		public static Context GetUgLogicVendorsAsync(string query, int page, int perPage)
 		{
-			return new Context($"{nameof(IUgLogic.GetUgLogicVendorsAsync)}={query}&{page}&{perPage}");
+			return new Context($"{nameof(IUniversalGatewayLogic.GetVendorsAsync)}={query}&{page}&{perPage}");
 		}
 		
 		public static Context GetUgLogicEmployeesAsync(string query, int page, int perPage)
 		{
-			return new Context($"{nameof(IUgLogic.GetUgLogicEmployeesAsync)}={query}&{page}&{perPage}");
+			return new Context($"{nameof(IUniversalGatewayLogic.GetEmployeesAsync)}={query}&{page}&{perPage}");
 		}
 
 		public static Context GetIdaFaqsContext()
 		{
-			return new Context($"{nameof(IIdaLogic.GetIdaFaqsAsync)}");
+			return new Context($"{nameof(IIdaLogic.GetFaqsAsync)}");
 		}
 
 		public static Context GetComplianceFileContext(ComplianceDocumentType type, int companyId)
 		{
 			// Enum values render by member name through ToString, so renaming an enum member
 			// changes the key.
-			return new Context($"{nameof(IComplianceLogic.GetFileAsync)}&{nameof(ComplianceDocumentType)}={type}&{nameof(ComplianceRequest.CompanyId)}={companyId}");
+			return new Context($"{nameof(IComplianceLogic.GetFileAsync)}&{nameof(ComplianceDocumentType)}={type}&{nameof(companyId)}={companyId}");
 		}
 
 		public static Context GetComplianceComicFileContext(int comicId)
 		{
-			return new Context($"{nameof(IComplianceLogic.GetComicFileAsync)}&{nameof(ComicRequest.ComicId)}={comicId}");
+			return new Context($"{nameof(IComplianceLogic.GetComicFileAsync)}&{nameof(comicId)}={comicId}");
 		}
 
 		public static Context GetRemedyTeamsContext(string login)
 		{
-			return new Context($"{nameof(IRemedyLogic.GetRemedyTeamsAsync)}&{nameof(RemedyClientRequest.Login)}={login}");
+			return new Context($"{nameof(IRemedyLogic.GetRemedyTeamsAsync)}&{nameof(login)}={login}");
 		}
 
 		public static Context GetRemedySearchAsyncContext(DataModel.Enums.Remedy.RemedyEntityType remedyEntityType, string login)
@@ -120,12 +120,12 @@ namespace SoltaRia.Builders
 
 		public static Context GetDaysOffContext(int firstYear, int lastYear)
 		{
-			return new Context($"{nameof(IFullCalendarLogic.GetDaysOffAsync)}&{nameof(FullCalendarRequest.FirstYear)}={firstYear}&{nameof(FullCalendarRequest.LastYear)}={lastYear}");
+			return new Context($"{nameof(IHolidaysLogic.GetDaysOff)}&{nameof(firstYear)}={firstYear}&{nameof(lastYear)}={lastYear}");
 		}
 
 		public static Context GetCompanyContext(string login)
 		{
-			return new Context($"{nameof(IRemedyLogic.GetCompanyAsync)}&{nameof(UserRequest.Login)}={login}");
+			return new Context($"{nameof(IDirectoryLogic2.GetCompany)}&{nameof(login)}={login}");
 		}
 
 		public static Context GetIdaHashtagsContext()

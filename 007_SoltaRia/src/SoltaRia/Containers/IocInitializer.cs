@@ -14,7 +14,7 @@ using IdentityModel.OidcClient;
 using IdentityModel.OidcClient.Browser;
 using Microsoft.AspNetCore.Http.Connections.Client;
 using Microsoft.AspNetCore.SignalR.Client;
-using TalvoNex.Core.Initializer;
+using static TalvoNex.Core.Initializer;
 using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Definitions.GraphQLResponses;
 using TalvoNex.Core.Logic.Helpers;
@@ -711,7 +711,7 @@ namespace SoltaRia.Containers
             _pageBuilder.Configure(new PageStacks.PageStack(PageType.ComplianceComicsPage,
                 typeof(Views.Services.Compliance.ComplianceComicsPage), typeof(ComplianceComicsViewModel)));
             _pageBuilder.Configure(new PageStacks.PageStack(PageType.EquipmentPage,
-                typeof(Views.Equipment.EquipmentPage), typeof(EquipmentViewModel)));
+                typeof(Views.Equipment.EquipmentPage), typeof(ViewModels.Equipment.EquipmentViewModel)));
             _pageBuilder.Configure(new PageStacks.PageStack(PageType.EquipmentDetailsPage,
                 typeof(Views.Equipment.EquipmentDetailsPage), typeof(EquipmentDetailsViewModel)));
             _pageBuilder.Configure(new PageStacks.PageStack(PageType.ReportsPage,

@@ -18,8 +18,8 @@ namespace SoltaRia.Definitions
         public ViewModelCancelableAction(
             Func<CancellationToken, Task> actionToPerform,
             Func<bool> canExecute = null,
-            bool throwOnError = false)
-            : base((cancel, value) => actionToPerform(cancel), canExecute, throwOnError)
+            bool rethrow = false)
+            : base((cancel, value) => actionToPerform(cancel), canExecute, rethrow)
         {
         }
 
@@ -43,11 +43,11 @@ namespace SoltaRia.Definitions
         public ViewModelCancelableAction(
             Func<CancellationToken, TArgument, Task> actionToPerform,
             Func<bool> canExecute = null,
-            bool throwOnError = false)
+            bool rethrow = false)
         {
             _actionToPerform = actionToPerform;
             _canExecute = canExecute;
-            _throwOnError = throwOnError;
+            _throwOnError = rethrow;
         }
 
         public void CancelTask() => WithLock(() =>
@@ -57,7 +57,7 @@ namespace SoltaRia.Definitions
             _token = null;
         });
 
-        public Task PerformAsync(TArgument argument, Action onExecuted = null) => WithLock(() =>
+        public Task PerformAsync(TArgument argument = default, Action onExecuted = null) => WithLock(() =>
         {
             // Monitor locks are reentrant, so CancelTask can take the same lock here. A run
             // refused by canExecute still cancels the one in progress.

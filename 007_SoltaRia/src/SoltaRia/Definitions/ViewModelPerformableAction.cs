@@ -11,22 +11,36 @@ namespace SoltaRia.Definitions
     {
         public bool ChangePageState { get; private set; } = true;
 
-        public ViewModelPerformableAction(Func<Task> actionToPerform) : base(actionToPerform)
+        public ViewModelPerformableAction(Func<Task> taskFactory) : base(taskFactory)
         {
         }
 
         public bool ShowSnackbar { get; private set; }
 
-        public ViewModelPerformableAction IfChangePageState(bool ifChange)
+        public ViewModelPerformableAction IfChangePageState(bool ifChange = true)
         {
             ChangePageState = ifChange;
 
             return this;
         }
 
-        public ViewModelPerformableAction IfShowSnackbar(bool ifShowSnackbar)
+        public ViewModelPerformableAction IfShowSnackbar(bool ifShowSnackbar = true)
         {
             ShowSnackbar = ifShowSnackbar;
+
+            return this;
+        }
+
+        public new ViewModelPerformableAction OnSuccess(Func<Task> onSuccess)
+        {
+            base.OnSuccess(onSuccess);
+
+            return this;
+        }
+
+        public new ViewModelPerformableAction OnFail(Func<Exception, Task> onFail)
+        {
+            base.OnFail(onFail);
 
             return this;
         }

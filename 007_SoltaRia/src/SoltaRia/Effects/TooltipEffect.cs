@@ -23,6 +23,8 @@ namespace SoltaRia.Effects
         public string ActionText { get; set; }
         public TooltipPosition Position { get; set; }
         public string FontFamily { get; set; }
+        public Color BackgroundColor { get; set; }
+        public Color TextColor { get; set; }
         public Action<bool> OnDismiss { get; set; }
         public Action Dismiss { get; set; }
 

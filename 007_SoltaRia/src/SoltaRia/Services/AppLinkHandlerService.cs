@@ -85,11 +85,11 @@ namespace SoltaRia.Services
                         onFailAction = strategy.OnAppLinkFailAction;
                         onFailParameter = strategy.GetAppLinkFailParameter(uri);
                         var executionResult = await strategy.ExecuteAsync(uri);
-                        // Any status other than Error or Success falls through to the cannot-open
+                        // Any status other than ExecutionError or Success falls through to the cannot-open
                         // dialog below.
                         switch (executionResult.Status)
                         {
-                            case AppLinkStrategyExecutionStatus.Error:
+                            case AppLinkStrategyExecutionStatus.ExecutionError:
                                 _dialogService.ShowSnackbar(executionResult.ErrorMessage, false,
                                     5000);
                                 return;
@@ -161,7 +161,7 @@ namespace SoltaRia.Services
             var executionResult = await strategy.ExecuteAsync(uri);
             switch (executionResult.Status)
             {
-                case AppLinkStrategyExecutionStatus.Error:
+                case AppLinkStrategyExecutionStatus.ExecutionError:
                     _dialogService.ShowSnackbar(executionResult.ErrorMessage, false,
                         5000);
                     return true;
@@ -193,7 +193,7 @@ namespace SoltaRia.Services
                 try
                 {
                     var query = HttpUtility.ParseQueryString(uri.Query ?? string.Empty);
-                    _trackingService.TrackEvent(TrackEventNameType.Deeplink, TrackEventType.Tap, data: new
+                    _trackingService.TrackEvent(TrackEventNameType.Deeplink, TrackEventType.Tap, parameters: new
                     {
                         Uri = uri,
                         Query = query.AllKeys?.ToDictionary(key => key, key => WebUtility.UrlDecode(query[key]))

@@ -36,6 +36,22 @@ namespace SoltaRia.Services
             CrossMediaManager.Current.MediaItemFinished += (s, e) => IsFinished = true;
         }
 
+        #region -- IAudioService implementation --
+
+        public Task PlayPauseAsync() => CrossMediaAction(CrossMediaManager.Current.PlayPause);
+
+        public Task PlayAsync(string url) => CrossMediaAction(CrossMediaManager.Current.Play, url);
+
+        public Task PlayAsync() => CrossMediaAction(CrossMediaManager.Current.Play);
+
+        public Task PauseAsync() => CrossMediaAction(CrossMediaManager.Current.Pause);
+
+        public Task StopAsync() => CrossMediaAction(CrossMediaManager.Current.Stop);
+
+        public Task SeekToAsync(TimeSpan timeSpan) => CrossMediaAction(CrossMediaManager.Current.SeekTo, timeSpan);
+
+        #endregion
+
         void InitIOSCrossMediaManager()
         {
             // PlayNextOnFailed doubles as an "already configured" flag: it is set to false below,

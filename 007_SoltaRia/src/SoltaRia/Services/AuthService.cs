@@ -75,7 +75,7 @@ namespace SoltaRia.Services
                 {
                     // CancellationToken.None keeps the server-side token deletion from being
                     // cancelled together with the logout.
-                    await _pushLogic.DeleteFirebaseToken(DeviceInfo.Platform, savedTokenResult, token: CancellationToken.None);
+                    await _pushLogic.DeleteFirebaseToken(DeviceInfo.Platform, savedTokenResult, cancellationToken: CancellationToken.None);
                     // The stored token is cleared only after the server call succeeds, so a failed
                     // delete leaves it for a later attempt.
                     _propertiesStorageService.SetProperty(new AppStringPropertyTypeModel(AppStringPropertyType.SavedFirebaseToken), null);
@@ -106,7 +106,7 @@ namespace SoltaRia.Services
             }
             catch (Exception e)
             {
-                _trackingService.TrackEvent(TrackEventNameType.Login, TrackEventType.Error, description: e.Message);
+                _trackingService.TrackEvent(TrackEventNameType.Login, TrackEventType.Error, message: e.Message);
                 throw;
             }
 
@@ -121,7 +121,7 @@ namespace SoltaRia.Services
 
             if (result.IsError)
             {
-                _trackingService.TrackEvent(TrackEventNameType.Login, TrackEventType.Error, description: result.ErrorDescription);
+                _trackingService.TrackEvent(TrackEventNameType.Login, TrackEventType.Error, message: result.ErrorDescription);
 
                 throw new AuthenticationException($"Ошибка аутентификации: {result.ErrorDescription}");
             }
@@ -172,7 +172,7 @@ namespace SoltaRia.Services
             }
             catch (Exception e)
             {
-                _trackingService.TrackEvent(TrackEventNameType.RefreshToken, TrackEventType.Error, description: e.Message);
+                _trackingService.TrackEvent(TrackEventNameType.RefreshToken, TrackEventType.Error, message: e.Message);
                 throw;
             }
 
@@ -189,7 +189,7 @@ namespace SoltaRia.Services
 
             if (result.IsError)
             {
-                _trackingService.TrackEvent(TrackEventNameType.RefreshToken, TrackEventType.Error, description: result.ErrorDescription);
+                _trackingService.TrackEvent(TrackEventNameType.RefreshToken, TrackEventType.Error, message: result.ErrorDescription);
 
                 // Context and cookies are cleared before throwing so a rejected refresh token is
                 // not reused.

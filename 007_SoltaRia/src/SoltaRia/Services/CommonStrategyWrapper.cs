@@ -23,7 +23,7 @@ namespace SoltaRia.Services
                 case CommonStrategyExecutionStatus.Success:
                     return actionResult;
 
-                case CommonStrategyExecutionStatus.Failed:
+                case CommonStrategyExecutionStatus.Error:
                     // ErrorMessage from the result becomes the exception message.
                     throw new CommonStrategyException(actionResult.ErrorMessage);
 
@@ -46,7 +46,7 @@ namespace SoltaRia.Services
                 case CommonStrategyExecutionStatus.Success:
                     return actionResult;
 
-                case CommonStrategyExecutionStatus.Failed:
+                case CommonStrategyExecutionStatus.Error:
                     throw new CommonStrategyException(actionResult.ErrorMessage);
 
                 default:

@@ -17,6 +17,6 @@ namespace SoltaRia.Services
 
         public DateTime UtcNow => DateTime.UtcNow;
 
-        public TimeSpan UtcOffset => UtcNow.GetUtcOffset();
+        public TimeSpan UtcOffset => DateTimeExtension.GetUtcOffset(UtcNow);
     }
 }

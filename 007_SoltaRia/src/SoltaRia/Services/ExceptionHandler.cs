@@ -6,10 +6,8 @@ using TalvoNex.Extensions.Mobile;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Exceptions;
 using SoltaRia.DependencyServices.Interfaces;
-using SoltaRia.Resources;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels;
-using SoltaRia.Views.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Security.Authentication;
@@ -82,7 +80,7 @@ namespace SoltaRia.Services
 		/// <param name="pageVm">Контекст вьюмодели</param>
 		/// <param name="customActionOnFail">Кастомный обработчик ошибки. По умолчанию null</param>
 		/// <returns>True - если выполнение действия было успешным, False - в ином случае</returns>
-		public Task<bool> PerformCatchableTask(PerformableAction performableAction, PageVM pageVm, Func<Exception, Task> customActionOnFail = null)
+		public Task<bool> PerformCatchableTask(PerformableAction performableAction, PageVM pageVm = null, Func<Exception, Task> customActionOnFail = null)
 		{
 			return PerformCatchableTaskInternalAsync(performableAction, pageVm, customActionOnFail);
 		}
@@ -94,7 +92,7 @@ namespace SoltaRia.Services
 		/// <param name="pageVm">Контекст вьюмодели</param>
 		/// <param name="customActionOnFail">Кастомный обработчик ошибки. По умолчанию null</param>
 		/// <returns>default(TResult) - при неуспешном выполнении методов</returns>
-		public Task<TResult> PerformCatchableTask<TResult>(PerformableAction<TResult> performableAction, PageVM pageVm, Func<Exception, Task<TResult>> customActionOnFail = null)
+		public Task<TResult> PerformCatchableTask<TResult>(PerformableAction<TResult> performableAction, PageVM pageVm = null, Func<Exception, Task<TResult>> customActionOnFail = null)
 		{
 			return PerformCatchableTaskInternalAsync(performableAction, pageVm, customActionOnFail);
 		}
@@ -173,7 +171,7 @@ namespace SoltaRia.Services
 		{
 			try
 			{
-				await performableAction();
+				await performableAction.Invoke();
 
 				return true;
 			}
@@ -266,7 +264,7 @@ namespace SoltaRia.Services
 			TResult result;
 			try
 			{
-				result = await performableAction();
+				result = await performableAction.Invoke();
 			}
 #region Обработка всех кастомных ошибок приложения
 			catch (LogicException ex)

@@ -175,7 +175,7 @@ namespace SoltaRia.Services
 			};
 
 			// не прокидываем переход на главную страницу, так как её может и не быть в случае исключения. Это исключение пробрасывается в BaseListContinuePageVM.LoadNextPage, где данные об исключении прокидываются в блок подгрузки на них есть кнопка "Повторить"
-			_dialogService.ShowSnackbar(message, showActionButton: false);
+			_dialogService.ShowSnackbar(message);
 		}
 
 		/// <summary>

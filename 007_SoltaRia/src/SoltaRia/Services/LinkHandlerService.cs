@@ -299,7 +299,7 @@ namespace SoltaRia.Services
                         switch (actionAnswer)
                         {
                             case "Написать Email":
-                                await _xamarinEssentialsWrapper.ComposeAsync(new(subject: null, body: null, to: new[] { mail }));
+                                await _xamarinEssentialsWrapper.ComposeAsync(new EmailMessage(subject: null, body: null, to: new[] { mail }));
                                 break;
                             case "Скопировать":
                                 await Clipboard.SetTextAsync(mail);
@@ -359,11 +359,11 @@ namespace SoltaRia.Services
                         }
                     }
                     
-                    await _dialogService.DisplayModernAlertAsync(
+                    await _dialogService.DisplayModernAlertAsync(image: null, title: null,
                         message: "Отправить ссылку на вашу электронную почту?", 
-                        acceptButtonText: "Отправить", 
-                        declineButtonText: "Отмена", 
-                        accept: OnSendEmail);
+                        accept: "Отправить", 
+                        cancel: "Отмена", 
+                        acceptAction: OnSendEmail);
                 }
                 else if (_unreachableUrls.Contains(url) || _blackList.Any(url.StartsWith))
                     throw new NotSupportedException($"{url} unreachable");

@@ -1,5 +1,4 @@
 using DataModel.Enums;
-using DataModel.Requests.MobileApplicationConfig;
 using DataModel.Responses.MobileApplicationConfig;
 
 using TalvoNex.Core.Definitions.Interfaces;

@@ -126,17 +126,29 @@ namespace SoltaRia.Services
             TrackCurrentScreen();
         }
 
-        public async Task NavigateAsync(PageType pageKey, bool aboveTabs = true, bool animated = true)
+        public async Task NavigateAsync(PageType pageKey, bool aboveTabs = true, bool animated = true, bool isRoot = false, bool addToNavStack = true, bool addToBackStack = true, bool closeCurrentPage = false, bool useModalNavigation = false)
         {
-            await NavigateAsync(pageKey, null, aboveTabs, animated);
+            await NavigateAsync(pageKey, null, aboveTabs, animated, isRoot, addToNavStack, addToBackStack, closeCurrentPage, useModalNavigation);
         }
 
-        public async Task NavigateAsync(PageType pageKey, object? parameter, bool aboveTabs = true, bool animated = true)
+        public async Task NavigateAsync(PageType pageKey, object? parameter, bool aboveTabs = true, bool animated = true, bool isRoot = false, bool addToNavStack = true, bool addToBackStack = true, bool closeCurrentPage = false, bool useModalNavigation = false)
         {
+            if (isRoot)
+                await NavigateBackToRoot(false);
+            if (useModalNavigation)
+            {
+                await NavigateModalAsync(pageKey, parameter, animated);
+                return;
+            }
             var pageToNavigate = await _xamarinEssentialsWrapper.InvokeOnMainThreadAsync(() => _pageBuilder.BuildPageAsync(pageKey, parameter));
             if (pageToNavigate?.BindingContext is PageVM pageVM)
                 pageVM.HasNavigationBarBackButton = true;
-            await (aboveTabs ? GetCurrentNavigationPage(Application.Current.MainPage) : GetCurrentPage()).Navigation.PushAsync(pageToNavigate, animated);
+            var navigation = (aboveTabs ? GetCurrentNavigationPage(Application.Current.MainPage) : GetCurrentPage()).Navigation;
+            var pageLeft = navigation.NavigationStack.LastOrDefault();
+            await navigation.PushAsync(pageToNavigate, animated);
+            // The root page is never removed.
+            if ((closeCurrentPage || !addToNavStack || !addToBackStack) && pageLeft != null && pageLeft != navigation.NavigationStack.FirstOrDefault())
+                navigation.RemovePage(pageLeft);
             TrackCurrentScreen();
             // Only this method raises OnNavigated, after the push and tracking. Modal, popup,
             // alert and back navigation raise nothing.

@@ -28,7 +28,7 @@ namespace SoltaRia.Services
         public Task<RefreshTokenResult> RefreshTokenAsync(string refreshToken, CancellationToken token)
         {
             // The null second argument sends no extra parameters with the refresh request.
-            return _client.RefreshTokenAsync(refreshToken, null, token);
+            return _client.RefreshTokenAsync(refreshToken, null, null, token);
         }
     }
 }

@@ -3,6 +3,7 @@ using DataModel.Requests.Tracking;
 using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
+using SoltaRia.Definitions;
 using SoltaRia.Containers;
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Services.Interfaces;
@@ -66,7 +67,7 @@ namespace SoltaRia.Services
 
                     // The named policy comes from the shared registry; each retry rebuilds the
                     // request but reuses the values captured above.
-                    await IocInitializer.Container.Resolve<IExceptionHandler>().PerformCatchableTaskOutOfVmContextAsync(() => _policyRegistry.Get<Polly.IAsyncPolicy>("WaitAndRetry3TimesExpWithInternetWaiting")
+                    await IocInitializer.Container.Resolve<IExceptionHandler>().PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(() => _policyRegistry.Get<Polly.IAsyncPolicy>("WaitAndRetry3TimesExpWithInternetWaiting")
                     .ExecuteAsync(
                         context =>
                         {
@@ -87,7 +88,7 @@ namespace SoltaRia.Services
                                 message,
                                 request);
                         },
-                        Builders.PolicyContextBuilder.GetTrackEventContext()), null);
+                        Builders.PolicyContextBuilder.GetTrackEventContext())), null);
                 }
                 catch (Exception e)
                 {

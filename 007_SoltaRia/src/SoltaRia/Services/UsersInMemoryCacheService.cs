@@ -92,7 +92,7 @@ namespace SoltaRia.Services
             await _locker.WaitAsync().ConfigureAwait(false);
             try
             {
-                await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(async () =>
+                await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                 {
                     // Every uncached entry goes into a single request, whoever asked for it.
                     var logins = _cache
@@ -147,7 +147,7 @@ namespace SoltaRia.Services
                         _cache[login].Subscribers.ForEach((subscriber) => subscriber.OnDataUpdated(user));
                         _cache[login].Subscribers.Clear();
                     }
-                }, null);
+                }), null);
             }
             finally
             {

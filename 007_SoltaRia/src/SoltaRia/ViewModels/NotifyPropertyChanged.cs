@@ -35,5 +35,13 @@ namespace SoltaRia.ViewModels
             OnPropertyChanged(propertyName);
             return true;
         }
+
+        /// <summary>
+        /// Same as the overload above, with the change action passed before the property name.
+        /// </summary>
+        protected bool SetProperty<T>(ref T backingStore, T value, System.Action onChangedAction, [CallerMemberName] string propertyName = "")
+        {
+            return SetProperty(ref backingStore, value, propertyName, onChangedAction);
+        }
     }
 }

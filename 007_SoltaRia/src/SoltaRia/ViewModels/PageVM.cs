@@ -359,9 +359,9 @@ namespace SoltaRia.ViewModels
         /// checks run inside the command, and a blocked run just does nothing. A null action gives
         /// a null command.
         /// </summary>
-        protected ICommand BuildPageVmCommand(Func<Task> action, Func<bool> canExecute = null)
+        protected ICommand BuildPageVmCommand(Func<Task> taskFactory, Func<bool> canExecute = null)
         {
-            if (action is null) return null;
+            if (taskFactory is null) return null;
 
             // This is async void, so any exception must be caught in PerformCommandSafety or it
             // would reach the UI thread unhandled.
@@ -370,7 +370,7 @@ namespace SoltaRia.ViewModels
                 await PerformCommandSafety(() =>
                 {
                     return CommandCanExecute() && (canExecute?.Invoke() ?? true)
-                        ? action.Invoke()
+                        ? taskFactory.Invoke()
                         : Task.FromResult(false);
                 });
             }
@@ -382,16 +382,16 @@ namespace SoltaRia.ViewModels
         /// Same as the parameterless version, except that canExecute receives the command
         /// parameter.
         /// </summary>
-        protected ICommand BuildPageVmCommand<T>(Func<T, Task> action, Func<T, bool> canExecute = null)
+        protected ICommand BuildPageVmCommand<T>(Func<T, Task> taskFactory, Func<T, bool> canExecute = null)
         {
-            if (action is null) return null;
+            if (taskFactory is null) return null;
 
             async void ExecGeneric(T item)
             {
                 await PerformCommandSafety(() =>
                 {
                     return (CommandCanExecute() && (canExecute?.Invoke(item) ?? true))
-                        ? action(item)
+                        ? taskFactory(item)
                         : Task.FromResult(false);
                 });
             }

@@ -10,6 +10,10 @@ namespace SoltaRia.Definitions.Enums
     {
         Error = 1 << 0,
 
-        Warning = 1 << 1
+        Warning = 1 << 1,
+
+        HaveNoPermissionReadLog = 1 << 2,
+
+        CanNotDetermineSrim = 1 << 3
     }
 }

@@ -1,7 +1,8 @@
 namespace SoltaRia.Definitions.Enums
 {
     /// <summary>
-    /// FailsByInternet is kept apart from Fails, so a connectivity failure can be told apart.
+    /// FailsByInternet is kept apart from Fails, so a connectivity failure can be told apart. NotLoaded and None
+    /// are the initial value, the same as Default.
     /// </summary>
     public enum WebViewLoadingState
     {
@@ -9,6 +10,8 @@ namespace SoltaRia.Definitions.Enums
         Started,
         Finished,
         Fails,
-        FailsByInternet
+        FailsByInternet,
+        NotLoaded = Default,
+        None = Default
     }
 }

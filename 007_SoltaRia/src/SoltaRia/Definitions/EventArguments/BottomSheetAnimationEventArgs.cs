@@ -1,4 +1,5 @@
 using System;
+using Xamarin.Forms;
 
 namespace SoltaRia.Definitions.EventArguments
 {
@@ -11,5 +12,15 @@ namespace SoltaRia.Definitions.EventArguments
         {
             
         }
+
+        public BottomSheetAnimationEventArgs(Color fadeColor)
+        {
+            FadeColor = fadeColor;
+        }
+
+        /// <summary>
+        /// Colour laid over the page behind the sheet; transparent when the sheet is hidden.
+        /// </summary>
+        public Color FadeColor { get; } = Color.Transparent;
     }
 }

@@ -189,5 +189,10 @@ namespace SoltaRia.Definitions.Models
         public string SettingsDescription { get; }
 
         public ImageSource Image { get; }
+
+        /// <summary>
+        /// Background behind the emoji icon; left at its default for the services that set none.
+        /// </summary>
+        public Color EmogiBackgroundColor { get; }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using Xamarin.Forms;
 using DataModel.Directory;
+using DataModel.Enums.Holidays;
+using DataModel.Responses.Holidays;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
@@ -63,6 +65,24 @@ namespace SoltaRia.Definitions.Models
                     ImageSrc = "ic_emogi_chick";
                     break;
             }
+        }
+
+        /// <summary>
+        /// An absence from the holidays service, described like the matching directory absence type.
+        /// </summary>
+        public AppVacationModel(HolidayItemResponse holiday)
+            : this(new Vacation
+            {
+                Dt_From = holiday.DateFrom,
+                Dt_To = holiday.DateTill,
+                Type_ID = holiday.Type switch
+                {
+                    HolidayType.BusinessTrip => "K",
+                    HolidayType.MaternityLeave => "C",
+                    _ => "O"
+                }
+            })
+        {
         }
 
         public ImageSource ImageSrc { get; }

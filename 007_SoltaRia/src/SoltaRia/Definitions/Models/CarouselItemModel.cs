@@ -12,5 +12,6 @@ namespace SoltaRia.Definitions.Models
         public ImageSource ImageSrc { get; set; }
         public int DotWidth { get; set; }
         public double DotOpacity { get; set; }
+        public Color DotColor { get; set; }
     }
 }

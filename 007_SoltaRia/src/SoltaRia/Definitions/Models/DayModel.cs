@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TalvoNex.Extensions;
+using Xamarin.Forms;
 
 namespace SoltaRia.Definitions.Models
 {
@@ -31,6 +32,12 @@ namespace SoltaRia.Definitions.Models
         public bool IsHoliday => Vacation != null;
 
         public bool IsToday => Date.Date.IsToday();
+
+        public Color? TextColor { get; set; }
+
+        public Color? BackgroundColor { get; set; }
+
+        public Color? BorderColor { get; set; }
 
         [Obsolete("Fill TextColor and BackgroundColor properties")]
         public DayVacationModel Vacation { get; set; }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DataModel.Responses.Transfer;
 using SoltaRia.Definitions.Models;
-using SoltaRia.ViewModels.Transfer;
 
 namespace SoltaRia.Definitions.ViewModelLinking
 {

@@ -10,7 +10,7 @@ namespace SoltaRia.Services.Interfaces
         /// Login and refresh both yield a TokenModel. Logout returns no value.
         /// </summary>
         Task<TokenModel> LoginAsync(CancellationToken token);
-        Task<TokenModel> RefreshTokenAsync(CancellationToken token);
+        Task<TokenModel> RefreshTokenAsync(CancellationToken token = default);
         Task LogoutAsync(CancellationToken token);
     }
 }

@@ -11,11 +11,11 @@ namespace SoltaRia.Services.Interfaces
     {
         void SetExceptionHandlerDelegate(Func<Exception, PerformableAction, PageVM, Task> handler);
 
-        void AddExceptionTypeHandler<T>(Func<T, PerformableAction, Task> handler);
+        void AddExceptionTypeHandler<T>(Func<T, PerformableAction, Task> handler) where T : Exception;
 
-        Task<bool> PerformCatchableTask(PerformableAction performableAction, PageVM pageVm, Func<Exception, Task> customActionOnFail = null);
+        Task<bool> PerformCatchableTask(PerformableAction performableAction, PageVM pageVm = null, Func<Exception, Task> customActionOnFail = null);
 
-        Task<TResult> PerformCatchableTask<TResult>(PerformableAction<TResult> performableAction, PageVM pageVm, Func<Exception, Task<TResult>> customActionOnFail = null);
+        Task<TResult> PerformCatchableTask<TResult>(PerformableAction<TResult> performableAction, PageVM pageVm = null, Func<Exception, Task<TResult>> customActionOnFail = null);
 
         Task<bool> PerformCatchableTaskOutOfVmContextAsync(PerformableAction performableAction, Func<Exception, Task> customActionOnFail = null);
 

@@ -13,6 +13,6 @@ namespace SoltaRia.Services.Interfaces
 
         Task UpdateAccessListAsync(CancellationToken cancellationToken);
 
-        Task UpdateConfigAsync(CancellationToken cancellationToken);
+        Task UpdateConfigAsync(CancellationToken cancellationToken = default);
     }
 }

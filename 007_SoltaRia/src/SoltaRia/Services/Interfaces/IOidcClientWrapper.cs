@@ -1,4 +1,5 @@
 using IdentityModel.OidcClient;
+using IdentityModel.OidcClient.Results;
 using System.Threading;
 using System.Threading.Tasks;
 

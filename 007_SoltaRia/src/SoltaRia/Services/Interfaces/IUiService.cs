@@ -3,6 +3,6 @@ namespace SoltaRia.Services.Interfaces
 {
     public interface IUiService
     {
-
+        void ApplyTheme(Xamarin.Essentials.AppTheme appTheme);
     }
 }

@@ -174,7 +174,7 @@ namespace SoltaRia.ViewControls.Headers
             view.toolbarItemsHeadColumn.Width = view._navigationBarHeight + view.backIconBlock.Padding.HorizontalThickness;
             // DrawHeadToolbarItem assigns IsVisible directly, which replaces the binding.
             // Rebinding here restores the page-driven visibility on every reset.
-            view.backIconBlock.SetBinding(IsVisibleProperty, nameof(BaseContentPage.HasNavigationBarBackButton));
+            view.backIconBlock.SetBinding(IsVisibleProperty, nameof(ViewModels.PageVM.HasNavigationBarBackButton));
         }
 
         private static List<BaseToolbarItem> CollectTailToolbarItems(IEnumerable<BaseToolbarItem> toolbarItemsTailCollection)

@@ -2,7 +2,6 @@ using TalvoNex.Core.Definitions.Exceptions;
 using TalvoNex.Core.Logic.Definitions.Enums;
 using TalvoNex.Core.Logic.Definitions.Models;
 using TalvoNex.Core.Logic.Interfaces;
-using TalvoNex.Core.Logic.Models;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using DataModel.Auth;
@@ -140,6 +139,7 @@ namespace SoltaRia.ViewModels.Authorization
             // are not repeated when the user returns to the page.
             if (PageDidAppear)
                 return;
+            UpdateTokenExpirationHint();
             // Асинхронно загружаем список разрешений, так как нам не обязательно ждать его результата,
             // Достаточно того, что он будет выполнен разово до совпадения кода с текущим
             if (UserContext.IsAuthenticated)
@@ -407,7 +407,7 @@ namespace SoltaRia.ViewModels.Authorization
                 {
                     await ExceptionHandler.PerformCatchableTask(new PerformableAction(async () =>
                     {
-                        await _userPhoneDataProvider.CheckAndUpdateAsync();
+                        await _userPhoneDataProvider.CheckAndUpdateAsync(CancellationToken);
                     }), this);
                 }
             });

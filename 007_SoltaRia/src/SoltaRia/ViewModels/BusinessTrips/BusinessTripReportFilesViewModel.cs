@@ -159,7 +159,7 @@ namespace SoltaRia.ViewModels.BusinessTrips
                         if (files != null && files.Any())
                             foreach (var @file in files)
                                 FilePickers.FilePickersCollection.Add(
-                                    new FilePickerViewModel()
+                                    new FilePickerViewModel(_fileUploadService, FileManagerService, DebuggerService)
                                     {
                                         OpenFileCommand = BuildPageVmCommand(() => DownloadFileAsync(@file)),
                                         IsEditable = false,

@@ -10,11 +10,9 @@ using SoltaRia.Builders;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Extensions;
 using SoltaRia.Services.Interfaces;
 using ReactiveUI.Fody.Helpers;
 using DataModel.Responses.Blink;
-using OBMENOAppCore.Global.Services.Interfaces;
 using TalvoNex.Extensions;
 using Polly;
 using Polly.Registry;
@@ -43,9 +41,29 @@ namespace SoltaRia.ViewModels.BusinessTrips
         
         #endregion
         
+        #region -- Constructor --
+
+        public BusinessTripsViewModel(
+            INavigationService navigationService,
+            IDialogService dialogService,
+            IDebuggerService debuggerService,
+            IAnalyticsService analyticsService,
+            IPoliciesCache policiesCache,
+            IBlinkLogic blinkLogic,
+            IReadOnlyPolicyRegistry<string> policyRegistries)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            _policiesCache = policiesCache;
+            _blinkLogic = blinkLogic;
+            _policyRegistries = policyRegistries;
+            _dialogService = dialogService;
+        }
+
+        #endregion
+
         #region -- AppCommand --
 
-        public ICommand LoadMoreCommand => new ViewModelPerformableAction(async () =>
+        public ICommand LoadMoreCommand => BuildPageVmCommand(async () =>
         {
             // Stops a second load-more from starting while one is running, and stops load-more
             // once the last page was short.
@@ -55,16 +73,16 @@ namespace SoltaRia.ViewModels.BusinessTrips
                 await LoadOrdersAsync();
                 IsLoadingMore = false;
             }
-        }).ToCommand();
+        });
         
-        public ICommand RefreshCommand => new ViewModelPerformableAction(async () =>
+        public ICommand RefreshCommand => BuildPageVmCommand(async () =>
         {
             await LoadOrdersAsync(forceRefresh: true);
             // Clearing the flag after the load stops the pull-to-refresh spinner.
             IsRefreshing = false;
-        }).ToCommand();
+        });
         
-        public ICommand ItemTapCommand => new ViewModelPerformableAction(async (BusinessTripItemViewModel viewModel) =>
+        public ICommand ItemTapCommand => BuildPageVmCommand<BusinessTripItemViewModel>(async viewModel =>
         {
             if (viewModel.CanOpenDetails == false)
                 return;
@@ -72,22 +90,22 @@ namespace SoltaRia.ViewModels.BusinessTrips
             State = PageStateType.MinorLoading;
             
             await ExceptionHandler.PerformCatchableTask(
-                viewModelAction: new ViewModelPerformableAction(() =>
+                performableAction: new ViewModelPerformableAction(() =>
                         NavigationService.NavigateAsync(PageType.BusinessTripDetails,
                             new BusinessTripDetailsVmLink(viewModel.Order)))
                     .IfChangePageState(false)
                     .IfShowSnackbar(true),
-                pageVM: this);
+                pageVm: this);
 
             State = GetDefaultState();
-        }).ToCommand();
+        });
 
-        public ICommand FilterTapCommand => new ViewModelPerformableAction(async () =>
+        public ICommand FilterTapCommand => BuildPageVmCommand(async () =>
         {
             State = PageStateType.MinorLoading;
 
             await ExceptionHandler.PerformCatchableTask(
-                viewModelAction: new ViewModelPerformableAction(async () =>
+                performableAction: new ViewModelPerformableAction(async () =>
                     {
                         // Statuses come through the registry's ten-minute cache policy, so
                         // reopening the filters within that time does not call the service again.
@@ -105,15 +123,15 @@ namespace SoltaRia.ViewModels.BusinessTrips
                     })
                     .IfChangePageState(false)
                     .IfShowSnackbar(true),
-                pageVM: this);
+                pageVm: this);
 
             State = GetDefaultState();
-        }).ToCommand();
+        });
         
-        public ICommand InfoIconTapCommand => new ViewModelPerformableAction(async (BusinessTripItemViewModel viewModel) =>
+        public ICommand InfoIconTapCommand => BuildPageVmCommand<BusinessTripItemViewModel>(async viewModel =>
         {
             await ExceptionHandler.PerformCatchableTask(
-                viewModelAction: new ViewModelPerformableAction(async () =>
+                performableAction: new ViewModelPerformableAction(async () =>
                     {
                         if (viewModel.IsDraft)
                             await _dialogService.DisplayAlert("Черновик", "Редактирование заявки в статусе «Черновик» возможно только в сервисе «Поездки» (сайт https://trips.example)", "OK");
@@ -129,10 +147,10 @@ namespace SoltaRia.ViewModels.BusinessTrips
                     })
                     .IfChangePageState(false)
                     .IfShowSnackbar(true),
-                pageVM: this);
+                pageVm: this);
 
             State = GetDefaultState();
-        }).ToCommand();
+        });
 
         #endregion
 
@@ -188,7 +206,7 @@ namespace SoltaRia.ViewModels.BusinessTrips
                 State = PageStateType.MinorLoading;
 
             await ExceptionHandler.PerformCatchableTask(
-                viewModelAction: new ViewModelPerformableAction(async () =>
+                performableAction: new ViewModelPerformableAction(async () =>
                 {
                     // Drops the cached nearest-orders entry for this login, so the next read of it
                     // goes to the service.
@@ -196,11 +214,11 @@ namespace SoltaRia.ViewModels.BusinessTrips
 
                     var orders = await _blinkLogic.GetOrdersAsync(
                         token: CancellationToken,
-                        start: forceRefresh ? 0 : OrdersCollection.Count,
-                        length: FETCH_COUNT,
+                        offset: forceRefresh ? 0 : OrdersCollection.Count,
+                        limit: FETCH_COUNT,
                         dateStart: DateStart,
                         dateEnd: DateEnd,
-                        statuses: Statuses?.Select(status => status.Id));
+                        statusIds: Statuses?.Select(status => status.Id));
 
                     // A full page means more may follow. 10 items keep load-more on, and 7 turn it
                     // off.
@@ -218,7 +236,7 @@ namespace SoltaRia.ViewModels.BusinessTrips
                 })
                 .IfShowSnackbar(true)
                 .IfChangePageState(false),
-                pageVM: this);
+                pageVm: this);
             
             State = GetDefaultState();
         }

@@ -36,7 +36,7 @@ namespace SoltaRia.ViewModels.Common
                 if (!NegativeButtonCommand.CanExecute(null))
                     return;
                 await NavigationService
-                     .NavigateBackAsync(popParametr: true)
+                     .NavigateBackAsync()
                      .ConfigureAwait(false);
             }, canExecute: CommandCanExecute);
             PositiveButtonCommand = new Command(execute: async () =>
@@ -44,7 +44,7 @@ namespace SoltaRia.ViewModels.Common
                 if (!PositiveButtonCommand.CanExecute(null))
                     return;
                 await NavigationService
-                     .NavigateBackAsync(popParametr: true)
+                     .NavigateBackAsync()
                      .ConfigureAwait(false);
             }, canExecute: CommandCanExecute);
             NeutralButtonCommand = new Command(execute: async () =>
@@ -52,7 +52,7 @@ namespace SoltaRia.ViewModels.Common
                 if (!NeutralButtonCommand.CanExecute(null))
                     return;
                 await NavigationService
-                     .NavigateBackAsync(popParametr: true)
+                     .NavigateBackAsync()
                      .ConfigureAwait(false);
             }, canExecute: CommandCanExecute);
         }

@@ -12,5 +12,9 @@ namespace SoltaRia.ViewModels.Common
         public int Column { get; set; }
 
         public string Title { get; set; }
+
+        public Color BackgroundColor { get; set; }
+
+        public Color BorderColor { get; set; }
     }
 }

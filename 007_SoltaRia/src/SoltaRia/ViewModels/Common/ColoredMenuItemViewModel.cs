@@ -15,5 +15,7 @@ namespace SoltaRia.ViewModels.Common
         public string Description { get; set; }
 
         public ImageSource Image { get; set; }
+
+        public Color Color { get; set; }
     }
 }

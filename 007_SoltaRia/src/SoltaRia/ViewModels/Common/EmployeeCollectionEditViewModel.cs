@@ -3,7 +3,6 @@ using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Definitions.ViewModelResults;
 using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Directory;
@@ -24,6 +23,7 @@ using TalvoNex.Extensions;
 using System.Collections.Generic;
 using TalvoNex.Core.Logic.Interfaces;
 using System.Reactive.Linq;
+using ReactiveUI;
 
 namespace SoltaRia.ViewModels.Common
 {
@@ -59,6 +59,90 @@ namespace SoltaRia.ViewModels.Common
 		public ICommand EmployeeTapFromSuggestionsCommand { get; }
 
 		public ICommand SaveCommand { get; }
+
+		public EmployeeCollectionEditViewModel(
+			INavigationService navigationService,
+			IDialogService dialogService,
+			IDebuggerService debuggerService,
+			IAnalyticsService analyticsService,
+			IReadOnlyPolicyRegistry<string> policyRegistry,
+			IBirthdaysLogic birthdaysLogic,
+			IDirectoryLogic2 directoryLogic)
+			: base(navigationService, dialogService, debuggerService, analyticsService)
+		{
+			_policyRegistry = policyRegistry;
+			_birthdaysLogic = birthdaysLogic;
+			_groupsChangedObservable = this.WhenAnyValue(vm => vm.Groups);
+			_selectedCollectionGroup = new EmployeeCollectionGroupViewModel(
+				_groupsChangedObservable,
+				"Выбранные",
+				() => OnPropertyChanged(nameof(HasChanges)),
+				new ObservableCollection<SelectableEmployeeItemViewModel>());
+
+			EmployeeTapFromSuggestionsCommand = new Command<SelectableEmployeeItemViewModel>(employee =>
+			{
+				if (employee?.IsEnabled == true)
+					employee.IsSelected = !employee.IsSelected;
+			});
+
+			// A colleague found by search is selected where the groups already hold them, or else added to the
+			// group of picks at the top; the search is then closed.
+			EmployeeTapFromSearchCommand = new Command<EmployeeItemViewModel>(employee =>
+			{
+				if (employee?.Login is null)
+					return;
+
+				var existing = Groups.SelectMany(group => group).Where(item => item.Login == employee.Login).ToList();
+				if (existing.Any())
+				{
+					existing.ForEach(item => item.IsSelected = true);
+				}
+				else
+				{
+					_selectedCollectionGroup.Add(new SelectableEmployeeItemViewModel(employee.Login) { IsSelected = true });
+					if (!Groups.Contains(_selectedCollectionGroup))
+						Groups.Insert(0, _selectedCollectionGroup);
+				}
+
+				SearchText = null;
+			});
+
+			SaveCommand = BuildPageVmCommand(async () =>
+			{
+				IsSaving = true;
+				await ExceptionHandler.PerformCatchableTask(
+					new ViewModelPerformableAction(async () =>
+						{
+							await _link.SaveChanges(SelectedLogins.Distinct().ToArray());
+							await NavigationService.NavigateBackAsync();
+						})
+						.IfChangePageState(false)
+						.IfShowSnackbar(true),
+					this);
+				IsSaving = false;
+			}, () => HasChanges && !IsSaving);
+
+			// CanPerformSearch is computed from SearchText, so it is re-announced on every change; the search
+			// itself waits for a pause in typing.
+			this.WhenAnyValue(vm => vm.SearchText)
+				.Subscribe(_ => OnPropertyChanged(nameof(CanPerformSearch)));
+			this.WhenAnyValue(vm => vm.SearchText)
+				.Throttle(TimeSpan.FromMilliseconds(500))
+				.Where(_ => CanPerformSearch)
+				.ObserveOn(RxApp.MainThreadScheduler)
+				.Subscribe(async text =>
+				{
+					await ExceptionHandler.PerformCatchableTask(
+						new ViewModelPerformableAction(async () =>
+							{
+								var users = await directoryLogic.SearchUsers(new SearchModel { Search = text }, CancellationToken);
+								SearchEmployees = new ObservableCollection<EmployeeItemViewModel>(
+									users?.Select(user => new EmployeeItemViewModel(user)) ?? Enumerable.Empty<EmployeeItemViewModel>());
+							})
+							.IfChangePageState(false),
+						this);
+				});
+		}
 
 		public ICommand ScrollCommand { get; set; }
 

@@ -1,6 +1,8 @@
 using DynamicData;
+using DynamicData.Binding;
 
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
@@ -14,6 +16,31 @@ namespace SoltaRia.ViewModels.Common
     /// </summary>
     public sealed class EmployeeCollectionGroupViewModel : ObservableCollection<Directory.EmployeeDetails.SelectableEmployeeItemViewModel>
     {
+        /// <summary>
+        /// A named group of the given employees; the groups observable tells the group whether it is first or
+        /// last on the page.
+        /// </summary>
+        public EmployeeCollectionGroupViewModel(
+            IObservable<ObservableCollection<EmployeeCollectionGroupViewModel>> groupsChanged,
+            string groupName,
+            Action onSelectionChanged,
+            IEnumerable<Directory.EmployeeDetails.SelectableEmployeeItemViewModel> employees)
+            : this(onSelectionChanged)
+        {
+            GroupName = groupName;
+
+            foreach (var employee in employees ?? Enumerable.Empty<Directory.EmployeeDetails.SelectableEmployeeItemViewModel>())
+                Add(employee);
+
+            groupsChanged?.Subscribe(groups =>
+            {
+                IsFirst = groups?.FirstOrDefault() == this;
+                IsLast = groups?.LastOrDefault() == this;
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(IsFirst)));
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(IsLast)));
+            });
+        }
+
         public EmployeeCollectionGroupViewModel(Action onSelectionChanged)
         {
             HeaderActionTapCommand = new Command(() =>

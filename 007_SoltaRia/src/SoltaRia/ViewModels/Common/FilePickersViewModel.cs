@@ -62,7 +62,7 @@ namespace SoltaRia.ViewModels.Common
                       fileUploadService,
                       fileManagerService,
                       debuggerService,
-                      performableAction: EditDocumentAsync)
+                      editDocDelegate: EditDocumentAsync)
                 {
                     ButtonText = _buttonText,
                     UnsuccessfulAction = new Command(() =>

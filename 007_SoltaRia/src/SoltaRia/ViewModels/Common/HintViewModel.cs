@@ -10,6 +10,7 @@ namespace SoltaRia.ViewModels.Common
         private bool _isVisible;
         public string Text { get; set; }
         public ImageSource Image { get; set; }
+        public Color ImageTintColor { get; set; }
         public bool IsVisible
         {
             get => _isVisible;

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static SoltaRia.Definitions.Enums;
+using SoltaRia.Definitions.Enums;
 using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.ViewModels.Common
@@ -134,7 +134,7 @@ namespace SoltaRia.ViewModels.Common
                     {
                         PreviousPageTheme = PreviousPageTheme
                     },
-                    modalPage: true,
+                    useModalNavigation: true,
                     animated: true);
 
                 // Runs once the navigation call has completed, re-enabling taps on the field.

@@ -122,9 +122,7 @@ namespace SoltaRia.ViewModels.Common
 
                                 SubmitCommand?.Execute(this);
                             })
-                        },
-                        makeBlurred: true,
-                        canCancel: true);
+                        });
 
                 // This restores a state that the can-execute predicate accepts, so the field can
                 // be tapped again.

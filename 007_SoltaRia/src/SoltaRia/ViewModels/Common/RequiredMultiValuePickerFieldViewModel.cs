@@ -22,7 +22,7 @@ namespace SoltaRia.ViewModels.Common
     /// </summary>
     public class RequiredMultiValuePickerFieldViewModel : PickerMultiValueFieldViewModel
     {
-        public RequiredMultiValuePickerFieldViewModel(string title, IEnumerable<string> possibleValues, IEnumerable<string> selectedValues) : base(title, possibleValues, selectedValues)
+        public RequiredMultiValuePickerFieldViewModel(string title, IEnumerable<string> possibleValues, IEnumerable<string> selectedValues = null) : base(title, possibleValues, selectedValues)
         {
         }
 
@@ -119,8 +119,7 @@ namespace SoltaRia.ViewModels.Common
                             return items?.Where(item => item.Title.Contains(searchText, StringComparison.OrdinalIgnoreCase));
                         },
                         SubmitButtonEnabledObservable = submitButtonEnabled,
-                    }, makeBlurred: true,
-                    canCancel: true);
+                    });
 
                 // This restores a state that the can-execute predicate accepts for the next tap.
                 pageViewModel.State = PageStateType.Default;

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using FFImageLoading.Svg.Forms;
 using SoltaRia.Definitions;
-using SoltaRia.Definitions.Commands;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Helpers;

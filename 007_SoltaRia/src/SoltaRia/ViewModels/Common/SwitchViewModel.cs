@@ -8,6 +8,7 @@ namespace SoltaRia.ViewModels.Common
     {
         bool _isToggled;
         ImageSource _icon;
+        Color _iconBackgroundColor;
         ICommand _tapCommand;
 
         /// <summary>

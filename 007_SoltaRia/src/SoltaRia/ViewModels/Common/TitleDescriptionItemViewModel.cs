@@ -52,6 +52,11 @@ namespace SoltaRia.ViewModels.Common
 
         public ImageSource Icon { get; }
 
+        /// <summary>
+        /// Background of the item's badge; null leaves the default.
+        /// </summary>
+        public Color? BackgroundColor { get; set; }
+
         public ICommand TapCommand { get; set; }
 
         public object TapCommandParameter { get; set; }

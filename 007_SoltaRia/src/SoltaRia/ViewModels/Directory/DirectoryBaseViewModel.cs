@@ -10,7 +10,6 @@ using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Models.Directory;
 using SoltaRia.Services.Interfaces;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -80,7 +79,7 @@ namespace SoltaRia.ViewModels.Directory
                 {
                     // Blank or whitespace text shows a copy of the recent results, so clearing the
                     // search bar brings the last opened colleagues back.
-                    SearchResultsCollection = _recentSearchResults.ToObservableCollection();
+                    SearchResultsCollection = _recentSearchResults.ToObservableCollection<DirectoryBaseItemCollectionViewModel>();
                     IsSearchPerformed = false;
                 }
             });
@@ -119,7 +118,7 @@ namespace SoltaRia.ViewModels.Directory
                     return;
                 if (value)
                 {
-                    SearchResultsCollection = _recentSearchResults.ToObservableCollection();
+                    SearchResultsCollection = _recentSearchResults.ToObservableCollection<DirectoryBaseItemCollectionViewModel>();
                 }
                 else
                 {

@@ -120,7 +120,7 @@ namespace SoltaRia.ViewModels.Directory
             // The base refresh runs first, and this widget's loading follows it.
             await base.RefreshAsync(forceRefresh, cancel);
 
-            await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(async () =>
+            await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
             {
                 async Task<ObservableCollection<IWidgetItemViewModel>> loadItems()
                 {
@@ -181,7 +181,7 @@ namespace SoltaRia.ViewModels.Directory
                         TapCommand = new AwaitableCommand(addNewEmployee),
                     };
                 }
-            });
+            }));
         }
 
         #endregion

@@ -92,7 +92,7 @@ namespace SoltaRia.ViewModels.Directory
         protected override async Task RefreshAsync(bool forceRefresh, CancellationToken cancel)
         {
             await base.RefreshAsync(forceRefresh, cancel);
-            await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(async () =>
+            await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
             {
                 //Show skeleton if user don't have loaded data yet
                 if (_favorites.IsNullOrEmpty())
@@ -146,7 +146,7 @@ namespace SoltaRia.ViewModels.Directory
                     };
                 }
 
-            });
+            }));
         }
     }
 }

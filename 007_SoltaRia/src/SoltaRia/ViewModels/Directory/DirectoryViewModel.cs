@@ -12,7 +12,6 @@ using TalvoNex.Extensions;
 using SoltaRia.Builders;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Definitions.EventArgs;
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.Interfaces;
 using SoltaRia.Definitions.Models;
@@ -226,9 +225,7 @@ namespace SoltaRia.ViewModels.Directory
                     CustomNoDataStateIsVisible = true,
                     CustomNoDataStateTitle = "Ничего не найдено",
                     CustomNoDataStateImage = AppPNGImage.IcEmojiMagnifier
-                },
-                addToNavigationStack: true,
-                showCloseButton: true));
+                }));
 
             ViewAllDepartmentsCommand = new AwaitableCommand(
                 async () =>
@@ -250,9 +247,7 @@ namespace SoltaRia.ViewModels.Directory
                             await SearchUsersByDepartment(
                                     searchText,
                                     -1)
-                    },
-                    addToNavigationStack: true,
-                    showCloseButton: true);
+                    });
                 });
 
             EmployeeTapCommand = new AwaitableCommand<EmployeeItemViewModel>(async item =>

@@ -16,7 +16,8 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Resources.Definitions.Services;
+using SoltaRia.Services.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.ViewModels.Directory.EmployeeDetails;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -89,6 +90,51 @@ namespace SoltaRia.ViewModels.Directory
         public ICommand SendEmailCommand { get; }
 
         public ICommand ChooseContactCommand { get; }
+        #endregion
+
+        #region Constructor
+
+        public SendContactViewModel(INavigationService navigationService, IDialogService dialogService,
+            IDebuggerService debuggerService, IAnalyticsService analyticsService, IDirectoryLogic2 directoryLogic,
+            IPropertiesStorageService propertiesStorageService, IEmailLogic emailLogicService)
+            : base(navigationService, dialogService, debuggerService, analyticsService, directoryLogic, propertiesStorageService)
+        {
+            _emailLogicService = emailLogicService;
+            _employeesCollection = new ObservableCollection<SelectableEmployeeItemViewModel>();
+            _employeesSearchCollection = new ObservableCollection<SelectableEmployeeItemViewModel>();
+            ShareCollection = new ObservableCollection<SelectableEmployeeItemViewModel>();
+            PageTitle = DEFAULT_TITLE;
+
+            // A tap on the check box flips the item and adds it to the selection or takes it out.
+            EmployeeTapCommand = new Command<SelectableEmployeeItemViewModel>(item =>
+            {
+                item.IsSelected = !item.IsSelected;
+                AddOrRemoveShareItem(item);
+            });
+
+            ClearAllItemsCommand = new Command(() =>
+            {
+                foreach (var item in ShareCollection)
+                {
+                    item.IsSelected = false;
+                }
+
+                ShareCollection.Clear();
+                PageTitle = DEFAULT_TITLE;
+                SetToolbarItems(false);
+                OnPropertyChanged(nameof(ShareCollection));
+            });
+
+            // "Choose" shows the picked colleagues only; the button then sends the card.
+            ChooseContactCommand = new Command(() =>
+            {
+                IsSearchMode = false;
+                IsSendMode = true;
+            });
+
+            SendEmailCommand = new AwaitableCommand(SendEmailAsync);
+        }
+
         #endregion
 
         public override void Prepare(object parameter)
@@ -263,6 +309,35 @@ namespace SoltaRia.ViewModels.Directory
             // ShareCollection is mutated in place rather than replaced, so the property change is
             // raised by hand to refresh bindings on the collection itself.
             OnPropertyChanged(nameof(ShareCollection));
+        }
+
+        /// <summary>
+        /// Sends the employee's contact card to the picked colleagues' mail and goes back.
+        /// </summary>
+        private async Task SendEmailAsync()
+        {
+            State = PageStateType.MinorLoading;
+
+            var isSent = await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
+            {
+                await _emailLogicService.SendAsync(new EmailRequestModel
+                {
+                    To = ShareCollection.Select(item => item.Email).Where(email => !string.IsNullOrEmpty(email)).ToList(),
+                    Subject = $"Контакт: {Employee?.FullName ?? Employee?.Name}",
+                    Text = string.Join(Environment.NewLine, new[]
+                    {
+                        Employee?.FullName ?? Employee?.Name, Employee?.Job, Employee?.Email, Employee?.Phone, Employee?.IntPhone
+                    }.Where(line => !string.IsNullOrEmpty(line)))
+                }, CancellationToken);
+            }), this);
+
+            State = PageStateType.Default;
+
+            if (isSent)
+            {
+                DialogService.ShowSnackbar("Контакт отправлен");
+                await NavigationService.NavigateBackAsync();
+            }
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace SoltaRia.ViewModels.Directory
                             Title = _department.Name,
                             HasSearch = true,
                             SearchAction = AutoCompleteAction
-                        }, animation: true, disposeViewModel: true);
+                        }, animated: true);
 
                 State = PageStateType.Default;
             }, CommandCanExecute);
@@ -130,7 +130,7 @@ namespace SoltaRia.ViewModels.Directory
                     Title = _department.Name,
                     HasSearch = true,
                     SearchAction = AutoCompleteAction,
-                }, animation: true, disposeViewModel: true);
+                }, animated: true);
 
                 State = PageStateType.Default;
 

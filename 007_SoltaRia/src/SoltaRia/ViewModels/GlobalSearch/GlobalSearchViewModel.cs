@@ -9,14 +9,11 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Search;
 using TalvoNex.Core.Definitions.Exceptions;
-using TalvoNex.Core.Definitions.FlowWrappers.Objects;
-using TalvoNex.Core.Logic.Definitions.Search;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Definitions.Global;
 using SoltaRia.Definitions.Models;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
@@ -277,7 +274,7 @@ namespace SoltaRia.ViewModels.GlobalSearch
                                       => await backgroundService.PerformInBackgroundAsync(async () =>
                                       {
                                           IEnumerable<SearchGroup> searchGroups
-                                              = await searchLogic.SearchAsync(SearchText, cancel, provider.Id);
+                                              = await searchLogic.SearchAsync(SearchText, cancel, new[] { provider.Id });
 
                                           GlobalSearchGroupViewModel[] providerGroups
                                               = searchGroups.Select(group => new GlobalSearchGroupViewModel(group))

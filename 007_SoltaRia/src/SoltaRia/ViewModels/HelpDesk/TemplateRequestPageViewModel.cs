@@ -138,7 +138,7 @@ namespace SoltaRia.ViewModels.HelpDesk
             
             NavigateToSdCommand = BuildPageVmCommand(
                 () =>
-                    NavigationService.NavigateAsync(PageType.ServiceDesk, popCurrentPageFromNav: true),
+                    NavigationService.NavigateAsync(PageType.ServiceDesk, closeCurrentPage: true),
                 () => IsSdInfocardVisible);
         }
         

@@ -107,7 +107,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                           new CoworkingReservationVmLink(reservation), true, true))
                                                                                                   .TrackAsTap(TrackEventNameType.HomeWidget, "CoworkingReservation"),
                                                                                                tailType: WidgetItemViewModelTailType.Badge,
-                                                                                               separator: true)
+                                                                                               isVisible: true)
                                                                        {
                                                                            // The coloured indicator appears only when the
                                                                            // server sends a non-empty hex colour. Otherwise it
@@ -145,8 +145,8 @@ namespace SoltaRia.ViewModels.Home
                                                   "PELTEMEX Карма",
                                                   "Поделитесь обратной связью",
                                                   new AwaitableCommand(() => navigationService.NavigateAsync(PageType.Karma, true, true))
-                                                     .TrackAsTap(TrackEventNameType.HomeWidget, "Karma"), tailType: WidgetItemViewModelTailType.Badge, separator: true,
-                                                  inComposition: async (vm, forceRefresh, cancel) =>
+                                                     .TrackAsTap(TrackEventNameType.HomeWidget, "Karma"), tailType: WidgetItemViewModelTailType.Badge, isVisible: true,
+                                                  refreshAction: async (vm, forceRefresh, cancel) =>
                                                   {
                                                       await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                                                       {
@@ -187,8 +187,8 @@ namespace SoltaRia.ViewModels.Home
                 Items.Add(new WidgetItemViewModel(AppPNGImage.IcDuty, "Дежурство",
                                                   tapCommand: new AwaitableCommand(() => navigationService.NavigateAsync(PageType.MyDutiesPage, true, true))
                                                      .TrackAsTap(TrackEventNameType.HomeWidget, "MyDutiesPage"), tailType: WidgetItemViewModelTailType.Badge,
-                                                  separator: false,
-                                                  inComposition: async (vm, forceRefresh, cancel) =>
+                                                  isVisible: false,
+                                                  refreshAction: async (vm, forceRefresh, cancel) =>
                                                   {
                                                       await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                                                       {
@@ -263,8 +263,8 @@ namespace SoltaRia.ViewModels.Home
                                                           }, default);
                                                          }, response => !string.IsNullOrWhiteSpace(response.ChangePasswordUrl)),
                                               tailType: WidgetItemViewModelTailType.None,
-                                              separator: false,
-                                              inComposition: async (vm, forceRefresh, cancel) =>
+                                              isVisible: false,
+                                              refreshAction: async (vm, forceRefresh, cancel) =>
                                               {
                                                   await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                                                   {
@@ -331,7 +331,7 @@ namespace SoltaRia.ViewModels.Home
 
                                                                   if (days is not null)
                                                                      return string.Format("Истекает через {0} {1}", days.Value,
-                                                                                          StringExtension.FormatEnding(days.Value, "день", "дня", "дней"));
+                                                                                          TalvoNex.Extensions.StringExtension.FormatEnding(days.Value, "день", "дня", "дней"));
 
                                                                   return default;
                                                               }
@@ -347,8 +347,8 @@ namespace SoltaRia.ViewModels.Home
                                                                   .NavigateAsync(PageType.BusinessTripDetails, new BusinessTripDetailsVmLink(order), true, true))
                                                      .TrackAsTap(TrackEventNameType.HomeWidget, "BusinessTripDetails"),
                                                   tailType: WidgetItemViewModelTailType.Badge,
-                                                  separator: true,
-                                                  inComposition: async (vm, forceRefresh, cancel) =>
+                                                  isVisible: true,
+                                                  refreshAction: async (vm, forceRefresh, cancel) =>
                                                   {
                                                       await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                                                       {
@@ -401,8 +401,8 @@ namespace SoltaRia.ViewModels.Home
                                                                  .NavigateAsync(PageType.TransferOrderDetailsPage, new TransferOrderVmLink(order), true, true))
                                                      .TrackAsTap(TrackEventNameType.HomeWidget, "TransferOrderDetailsPage"),
                                                   tailType: WidgetItemViewModelTailType.Badge,
-                                                  separator: true,
-                                                  inComposition: async (vm, forceRefresh, cancel) =>
+                                                  isVisible: true,
+                                                  refreshAction: async (vm, forceRefresh, cancel) =>
                                                   {
                                                       await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                                                       {
@@ -447,8 +447,8 @@ namespace SoltaRia.ViewModels.Home
             if (mobileApplicationConfigService.AccessList.VacationsEnabled)
             {
                 // Created without a title; the title is set only once a vacation is loaded.
-                Items.Add(new WidgetItemViewModel(AppPNGImage.IcEmojiLuggage, tailType: WidgetItemViewModelTailType.Badge, separator: default,
-                                                  inComposition: async (vm, forceRefresh, cancel) =>
+                Items.Add(new WidgetItemViewModel(AppPNGImage.IcEmojiLuggage, tailType: WidgetItemViewModelTailType.Badge, isVisible: default,
+                                                  refreshAction: async (vm, forceRefresh, cancel) =>
                                                   {
                                                       await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
                                                       {

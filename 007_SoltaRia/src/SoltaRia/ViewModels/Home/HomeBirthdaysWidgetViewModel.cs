@@ -9,10 +9,12 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Responses.Birthdays;
 using TalvoNex.Core.Logic;
+using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Widgets;
 using SoltaRia.Views.Widgets;
+using Polly;
 using Polly.Registry;
 using Xamarin.Forms;
 using TalvoNex.Extensions;
@@ -80,7 +82,7 @@ namespace SoltaRia.ViewModels.Home
 
             // Failures inside are handled here, so a failed load leaves the previous Items in
             // place.
-            await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(async () =>
+            await _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
             {
                 Items = await _backgroundService.PerformInBackgroundAsync(async () =>
                 {
@@ -117,7 +119,7 @@ namespace SoltaRia.ViewModels.Home
 
                     return data;
                 });
-            });
+            }));
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ using Polly.Registry;
 using DataModel.Responses.ServiceDesk;
 using SoltaRia.Definitions.ViewModelLinking;
 using DataModel.Enums.Remedy;
+using static SoltaRia.Definitions.Enums.PolicyTypes;
 
 namespace SoltaRia.ViewModels.Home
 {
@@ -77,7 +78,7 @@ namespace SoltaRia.ViewModels.Home
                                                             }
                                                             else
                                                             {
-                                                                await navigationService.NavigateAsync(PageType.ApprovalsPage, addToForwardStack: true, resetBackStack: true);
+                                                                await navigationService.NavigateAsync(PageType.ApprovalsPage);
                                                             }
                                                         }), WidgetItemViewModelTailType.Chevron, true, null,
                                                         async(vm, forceRefresh, cancel) =>
@@ -123,7 +124,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                                                                                                                                                                                                                                           var cache2MinPolicy = policies.Get<IAsyncPolicy>(key: nameof(Cache2Min));
 
                                                                                                                                                                                                                                                                                                                                                                                                           var approvalsResponse = await Policy.WrapAsync(waitAndRetryOnceAfter10Seconds, cache2MinPolicy).ExecuteAsync(action: async (_,
-                                                                                                                                                                                                                                                                                                                                                                                                                                                             token) => await approvalLogic.Value.GetAsync(system: system, cancellationToken: token),
+                                                                                                                                                                                                                                                                                                                                                                                                                                                             token) => await approvalLogic.Value.GetAsync(system: system, token: token),
                                                                                                                                                                                                                                                                                                                                                                                                                                            context: context, cancellationToken: cancel);
 
                                                                                                                                                                                                                                                                                                                                                                                                           approvalsResponse.ForEach(action: (ApprovalModel approval) => approvals.Add(item: approval));
@@ -160,7 +161,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                                                                                                                                         }
                                                                                                                                                                                                                                                                                                     });
                                                                                                                                                                                                                                         });
-                                                                                                                                                                           }), catchableAction: null);
+                                                                                                                                                                           }), customActionOnFail: null);
                                                                    }));
             }
 
@@ -168,7 +169,7 @@ namespace SoltaRia.ViewModels.Home
             {
                 Items.Add(item: new WidgetItemViewModel(AppPNGImage.IcEmojiFire, "Remedy ИТ", null,
                                                         new AwaitableCommand<Func<Task>>(
-                                                        action => exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(action: action), catchableAction: null)),
+                                                        action => exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(action: action), customActionOnFail: null)),
                                                         WidgetItemViewModelTailType.Chevron, true, null,
                                                         async(vm, forceRefresh, cancel) =>
                                                                    {
@@ -182,11 +183,11 @@ namespace SoltaRia.ViewModels.Home
 
                                                                                                                                                                                var teams = await Policy.WrapAsync(cache10MinPolicy, waitAndRetryOnceAfter10Seconds).ExecuteAsync(
                                                                                                                                                                                                                                                                                                 action: (_,
-                                                                                                                                                                                                                                                                                                         token) => remedyLogic.Value.GetRemedyTeamsAsync(userName: userContext.Login, cancellationToken: token),
-                                                                                                                                                                                                                                                                                                context: PolicyContextBuilder.GetRemedyTeamsContext(user: userContext.Login), cancellationToken: cancel);
+                                                                                                                                                                                                                                                                                                         token) => remedyLogic.Value.GetRemedyTeamsAsync(login: userContext.Login, cancellationToken: token),
+                                                                                                                                                                                                                                                                                                context: PolicyContextBuilder.GetRemedyTeamsContext(login: userContext.Login), cancellationToken: cancel);
 
-                                                                                                                                                                               var incidentsCacheContext = PolicyContextBuilder.GetRemedySearchAsyncContext(type: RemedyEntityType.Incident, user: userContext.Login);
-                                                                                                                                                                               var tasksCacheContext = PolicyContextBuilder.GetRemedySearchAsyncContext(type: RemedyEntityType.Task, user: userContext.Login);
+                                                                                                                                                                               var incidentsCacheContext = PolicyContextBuilder.GetRemedySearchAsyncContext(remedyEntityType: RemedyEntityType.Incident, login: userContext.Login);
+                                                                                                                                                                               var tasksCacheContext = PolicyContextBuilder.GetRemedySearchAsyncContext(remedyEntityType: RemedyEntityType.Task, login: userContext.Login);
 
                                                                                                                                                                                if (!policiesCache.HasCache(context: incidentsCacheContext) || !policiesCache.HasCache(context: tasksCacheContext))
                                                                                                                                                                                {
@@ -228,7 +229,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                                                                                                                                                   vm.AnyDataLoaded = true;
                                                                                                                                                                                                                                                                                                               });
                                                                                                                                                                                                                                                                   }
-                                                                                                                                                                                                                                                              }), catchableAction: null);
+                                                                                                                                                                                                                                                              }), customActionOnFail: null);
 
                                                                                                                                                                                var loadTasks =
                                                                                                                                                                                    exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(action: async () =>
@@ -252,7 +253,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                                                                                                                                                   vm.AnyDataLoaded = true;
                                                                                                                                                                                                                                                                                                               });
                                                                                                                                                                                                                                                                   }
-                                                                                                                                                                                                                                                              }), catchableAction: null);
+                                                                                                                                                                                                                                                              }), customActionOnFail: null);
 
                                                                                                                                                                                await Task.WhenAll(loadIncidents, loadTasks);
 
@@ -267,7 +268,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                    <= 1 => totalCount == 1
                                                                                                                                                                                                ? $"{singleEntity.Id} - {singleEntity.State}"
                                                                                                                                                                                                : null,
-                                                                                                                                                                                   _ => string.Join(separator: ", ", value: Subtitler())
+                                                                                                                                                                                   _ => string.Join(separator: ", ", values: Subtitler())
                                                                                                                                                                                };
 
                                                                                                                                                                                mainThreadWrapper.Value.BeginInvokeOnMainThread(action: () =>
@@ -286,24 +287,24 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                                                                                                                      {
                                                                                                                                                                                                                                                                                          if (singleEntity != null)
                                                                                                                                                                                                                                                                                          {
-                                                                                                                                                                                                                                                                                             return navigationService.NavigateAsync(pageType: PageType.RemedyDetailsPage,
-                                                                                                                                                                                                                                                                                                                                    viewModelNavigationParameter: new RemedyDetailsVMLink
+                                                                                                                                                                                                                                                                                             return navigationService.NavigateAsync(pageKey: PageType.RemedyDetailsPage,
+                                                                                                                                                                                                                                                                                                                                    parameter: new RemedyDetailsVMLink
                                                                                                                                                                                                                                                                                                                                                                   {
                                                                                                                                                                                                                                                                                                                                                                       Details          = singleEntity,
                                                                                                                                                                                                                                                                                                                                                                       RemedyEntityType = singleEntity.GetEntityType(),
                                                                                                                                                                                                                                                                                                                                                                       Teams            = teams
-                                                                                                                                                                                                                                                                                                                                                                  },
-                                                                                                                                                                                                                                                                                                                                    addToForwardStack: true, resetBackStack: true);
+                                                                                                                                                                                                                                                                                                                                                                  }
+                                                                                                                                                                                                                                                                                                                                    );
                                                                                                                                                                                                                                                                                          }
 
-                                                                                                                                                                                                                                                                                         return navigationService.NavigateAsync(pageType: PageType.RemedyPage,
-                                                                                                                                                                                                                                                                                                                                viewModelNavigationParameter: new RemedyVmLink
+                                                                                                                                                                                                                                                                                         return navigationService.NavigateAsync(pageKey: PageType.RemedyPage,
+                                                                                                                                                                                                                                                                                                                                parameter: new RemedyVmLink
                                                                                                                                                                                                                                                                                                                                                               {
                                                                                                                                                                                                                                                                                                                                                                   RemedyEntityType = tasks.Any() && !incidents.Any()
                                                                                                                                                                                                                                                                                                                                                                                          ? RemedyEntityType.Task
                                                                                                                                                                                                                                                                                                                                                                                          : RemedyEntityType.Incident
-                                                                                                                                                                                                                                                                                                                                                                              },
-                                                                                                                                                                                                                                                                                                                                addToForwardStack: true, resetBackStack: true);
+                                                                                                                                                                                                                                                                                                                                                                              }
+                                                                                                                                                                                                                                                                                                                                );
                                                                                                                                                                                                                                                                                      });
                                                                                                                                                                                            }
                                                                                                                                                                                            });
@@ -338,7 +339,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                    }
                                                                                                                                                                                }
                                                                                                                                                                                                                                         });
-                                                                                                                                                                           }), catchableAction: null);
+                                                                                                                                                                           }), customActionOnFail: null);
                                                                    }));
             }
 
@@ -356,14 +357,14 @@ namespace SoltaRia.ViewModels.Home
 
                                                                     statusChanger.TryChange();
 
-                                                                    await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(action: new PerformableAction(action: async () =>
+                                                                    await exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(performableAction: new PerformableAction(action: async () =>
                                                                                                                                                                                           {
                                                                                                                                                                                               var applicationResponse
-                                                                                                                                                                                                  = await serviceDeskLogic.Value.GetApplicationAsync(id: application.Id);
+                                                                                                                                                                                                  = await serviceDeskLogic.Value.GetApplicationAsync(applicationId: application.Id, token: default);
 
-                                                                                                                                                                                              await navigationService.NavigateAsync(pageType: PageType.ServiceDeskApplicationDetail,
-                                                                                                                                                                                                                                    viewModelNavigationParameter: new ServiceDeskApplicationVmLink(application: applicationResponse),
-                                                                                                                                                                                                                                    addToForwardStack: true, resetBackStack: true);
+                                                                                                                                                                                              await navigationService.NavigateAsync(pageKey: PageType.ServiceDeskApplicationDetail,
+                                                                                                                                                                                                                                    parameter: new ServiceDeskApplicationVmLink(application: applicationResponse)
+                                                                                                                                                                                                                                    );
                                                                                                                                                                                           }));
 
                                                                     statusChanger.TryChangeBack();
@@ -371,7 +372,7 @@ namespace SoltaRia.ViewModels.Home
                                                             }
                                                             else
                                                             {
-                                                                await navigationService.NavigateAsync(PageType.ServiceDesk, addToForwardStack: true, resetBackStack: true);
+                                                                await navigationService.NavigateAsync(PageType.ServiceDesk);
                                                             }
                                                         }), WidgetItemViewModelTailType.Chevron, true, null,
                                                         async(vm, forceRefresh, cancel) =>
@@ -440,7 +441,7 @@ namespace SoltaRia.ViewModels.Home
                                                                                                                                                                                                                             }));
                                                                                                                                                                                }
                                                                                                                                                                                                                                         });
-                                                                                                                                                                           }), catchableAction: null);
+                                                                                                                                                                           }), customActionOnFail: null);
                                                                    }));
             }
 

@@ -11,7 +11,6 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Widgets;
-using TalvoNex.Core.Extensions;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using Xamarin.Forms;

@@ -21,6 +21,7 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace SoltaRia.ViewModels.Home
 {

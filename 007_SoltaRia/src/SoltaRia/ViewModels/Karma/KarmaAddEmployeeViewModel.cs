@@ -9,7 +9,6 @@ using System.Windows.Input;
 using DataModel.Responses.Karma;
 using DynamicData;
 using DynamicData.Binding;
-using TalvoNex.Core.Logic.Domain.Filters;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;

@@ -38,5 +38,6 @@ namespace SoltaRia.ViewModels.Karma
 		public string Login { get; }
 		public ImageSource Image { get; }
 		public SvgImageSource LikeIcon { get; }
+		public Color IconTintColor { get; }
 	}
 }

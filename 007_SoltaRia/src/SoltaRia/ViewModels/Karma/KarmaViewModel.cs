@@ -20,7 +20,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using TalvoNex.Core.Components;
-using TalvoNex.Core.Components.ItemsViewControls.Spec;
 using SoltaRia.Views.Directory.View;
 using Xamarin.Forms;
 using Sharpnado.CollectionView;
@@ -232,7 +231,7 @@ namespace SoltaRia.ViewModels.Karma
                     // A "tab" query value from the opening link picks the starting segment; a
                     // missing link, missing value or unparsable value gives null, which matches no
                     // segment.
-                    KarmaFeedbackType? defaultFeedbackType = DataModel.JsonConverters.NullableEnumConverter.TryParseOrNull<KarmaFeedbackType>(_urlVmLink?.GetQueryValue("tab"));
+                    KarmaFeedbackType? defaultFeedbackType = (KarmaFeedbackType?)DataModel.JsonConverters.NullableEnumConverter.TryParseOrNull<KarmaFeedbackType>(_urlVmLink?.GetQueryValue("tab"));
                     // Falls back to index 0 when no segment matches, so SelectedSegment always
                     // points into Segments while at least one segment exists.
                     SelectedSegment = Segments.IndexOfOrDefault(Segments.FirstOrDefault(segment => segment.FeedbackType == defaultFeedbackType), 0);

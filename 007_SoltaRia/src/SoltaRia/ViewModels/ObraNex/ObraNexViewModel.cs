@@ -99,12 +99,12 @@ namespace SoltaRia.ViewModels.ObraNex
 
             await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(() =>
                     _predatorService.StartAsync(() => NavigationService.NavigateBackAsync(true),
-                                                () => DialogService.DisplayModernAlertAsync(title: "Произошла ошибка",
-                                                                                            description: "Попробуйте через несколько минут",
-                                                                                            positiveText: "Повторить",
-                                                                                            negativeText: "Закрыть",
-                                                                                            onPositiveFunc: () => OnAppearing(),
-                                                                                            onNegativeFunc: () => NavigationService.NavigateBackAsync(true))))
+                                                () => DialogService.DisplayModernAlertAsync(image: null, title: "Произошла ошибка",
+                                                                                            message: "Попробуйте через несколько минут",
+                                                                                            accept: "Повторить",
+                                                                                            cancel: "Закрыть",
+                                                                                            acceptAction: () => OnAppearing(),
+                                                                                            cancelAction: () => NavigationService.NavigateBackAsync(true))))
                 .IfChangePageState(false)
                 .IfShowSnackbar(false), this);
 

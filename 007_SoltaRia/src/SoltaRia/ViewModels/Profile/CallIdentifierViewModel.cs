@@ -108,7 +108,7 @@ namespace SoltaRia.ViewModels.Profile
                         );
                         // On false, neither the date text nor a success message is refreshed here.
                         // The update-status event still raises LastUpdateDate.
-                        if (await _userPhoneDataProvider.UpdateUsersPhonesAsync())
+                        if (await _userPhoneDataProvider.UpdateUsersPhonesAsync(CancellationToken))
                         {
                             OnPropertyChanged(nameof(LastUpdateDate));
                             DialogService.ShowSnackbar(
@@ -321,7 +321,7 @@ namespace SoltaRia.ViewModels.Profile
                     false
                 );
                 var isDataUpdateSuccessful =
-                    await _userPhoneDataProvider.CheckAndUpdateAsync();
+                    await _userPhoneDataProvider.CheckAndUpdateAsync(CancellationToken);
                 // On false, the date text stays as it is and no success message appears.
                 if (isDataUpdateSuccessful)
                 {

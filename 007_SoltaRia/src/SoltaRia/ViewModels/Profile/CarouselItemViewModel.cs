@@ -16,6 +16,7 @@ namespace SoltaRia.ViewModels.Profile
         /// </summary>
         private string _titleText;
         private string _slideText;
+        private Color _dotColor;
         private int _dotWidth;
         private double _dotOpacity;
         private ImageSource _imageSrc;

@@ -296,12 +296,12 @@ namespace SoltaRia.ViewModels.Profile
                 return;
             }
 
-            var easterEggs = await _easterEggsDataProvider.GetEasterEggsAsync();
+            var easterEggs = await _easterEggsDataProvider.GetEasterEggsAsync(DataModel.Enums.EasterEggs.EasterEggActivationType.None);
             // A null or empty result shows nothing. Otherwise only the last item is passed to the
             // page.
             if (easterEggs is not null && easterEggs.Any())
                 await NavigationService.NavigateAsync(PageType.EasterEggsPage,
-                    new SoltaRia.Definitions.ViewModelLinking.EasterEggsVmLink(easterEggs.TakeLast(1)), hasModalNavigation: true);
+                    new SoltaRia.Definitions.ViewModelLinking.EasterEggsVmLink(easterEggs.TakeLast(1)), useModalNavigation: true);
         }
     }
 }

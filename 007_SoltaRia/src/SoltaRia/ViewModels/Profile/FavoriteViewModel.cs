@@ -66,7 +66,7 @@ namespace SoltaRia.ViewModels.Profile
             EmployeeTapCommand = new TalvoNex.Extensions.AwaitableCommand<string>(login =>
             {
                 return NavigationService.NavigateAsync(PageType.EmployeeDetailsPage,
-                    login, hasModalNavigation: true);
+                    login, useModalNavigation: true);
             });
 
             ReorderCompletedCommand = new TalvoNex.Extensions.AwaitableCommand(SaveChangesAsync);
@@ -76,8 +76,8 @@ namespace SoltaRia.ViewModels.Profile
             AddFavoritesTapCommand = BuildPageVmCommand(() =>
                 NavigationService.NavigateAsync(
                     PageType.EmployeeCollectionEdit,
-                    new EmployeeCollectionEditVmLink(EmployeesCollection, SaveAsync, title: "Добавление в избранное"),
-                    hasModalNavigation: true
+                    new EmployeeCollectionEditVmLink(EmployeesCollection, SaveAsync, pageTitle: "Добавление в избранное"),
+                    useModalNavigation: true
             ));
             ReorderStartedCommand = new Command(platformHapticService.PerformFeedback);
 
@@ -91,8 +91,8 @@ namespace SoltaRia.ViewModels.Profile
                     // retried (three attempts, exponential back-off). The cache key is per user
                     // login.
                     return policies
-                        .Get<IAsyncPolicy>(FuncTag.WaitAndRetry3TimesExp)
-                        .WrapAsync(policies.Get<IAsyncPolicy>(FuncTag.Cache10Min))
+                        .Get<IAsyncPolicy>(PolicyTypes.WaitAndRetry3TimesExp.ToString())
+                        .WrapAsync(policies.Get<IAsyncPolicy>(PolicyTypes.Cache10Min.ToString()))
                         .ExecuteAsync(action, PolicyContextBuilder.GetFavoritesContext(UserContext.Login), cancel)
                         .ContinueWith(
                             t =>

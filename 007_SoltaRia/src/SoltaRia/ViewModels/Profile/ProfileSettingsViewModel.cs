@@ -47,7 +47,7 @@ namespace SoltaRia.ViewModels.Profile
                         // restored once navigation completes.
                         State = PageStateType.MinorLoading;
 
-                        await NavigationService.NavigateAsync(PageType.CallIdentifierPage, hasModalNavigation: true);
+                        await NavigationService.NavigateAsync(PageType.CallIdentifierPage, useModalNavigation: true);
 
                         State = PageStateType.Default;
                     })
@@ -60,7 +60,7 @@ namespace SoltaRia.ViewModels.Profile
                     {
                         State = PageStateType.MinorLoading;
 
-                        await NavigationService.NavigateAsync(PageType.AuraSettings, hasModalNavigation: true);
+                        await NavigationService.NavigateAsync(PageType.AuraSettings, useModalNavigation: true);
 
                         State = PageStateType.Default;
                     })

@@ -4,19 +4,18 @@ namespace SoltaRia.ViewModels.Profile
     using System.Collections.ObjectModel;
     using System.Threading.Tasks;
     using System.Windows.Input;
-    using DataModel.Entities.Media;
     using DataModel.Enums;
     using Definitions;
     using Definitions.Enums;
     using Definitions.ViewModelLinking;
     using DependencyServices.Interfaces;
-    using TalvoNex.Core.Classes;
+    using TalvoNex.Extensions;
     using TalvoNex.Core.Components.ViewControls.Base;
     using TalvoNex.Core.Logic.Interfaces;
     using TalvoNex.Core.Services.Interfaces;
     using Polly;
     using Polly.Registry;
-    using Services.Interfaces;
+    using SoltaRia.Services.Interfaces;
     using ViewModels.Common;
     using Xamarin.Essentials;
 
@@ -67,9 +66,8 @@ namespace SoltaRia.ViewModels.Profile
             // command is disabled in demo mode, where that card is not opened.
             this.ProfileTapCommand = new AwaitableCommand(
                 execute: () => NavigationService.NavigateAsync(
-                    pageType: PageType.EmployeeDetailsPage,
+                    pageKey: PageType.EmployeeDetailsPage,
                     parameter: this.UserContext.Login, 
-                    shouldResetNavigationStack: true,
                     animated: true),
                 canExecute: () => applicationConfigService.AccessList.IsDemo == false);
 
@@ -182,14 +180,14 @@ namespace SoltaRia.ViewModels.Profile
             {
                 Command = new AwaitableCommand(
                     execute: () => DialogService.DisplayModernAlertAsync(
-                        cardImage: null,
+                        image: null,
                         title: "Выход",
                         message: "Вы действительно хотите выйти из своего профиля?",
-                        acceptButtonText: "Да",
-                        cancelButtonText: "Нет",
-                        acceptButtonImage: null,
-                        cancelButtonImage: null,
-                        acceptCallback: () => ExceptionHandler.PerformCatchableTask(
+                        accept: "Да",
+                        cancel: "Нет",
+                        acceptImage: null,
+                        cancelImage: null,
+                        acceptAction: () => ExceptionHandler.PerformCatchableTask(
                             new ViewModelPerformableAction(async () =>
                                 {
                                     // Logout is tracked before the session ends, while the user

@@ -22,6 +22,8 @@ namespace SoltaRia.ViewModels.Profile
     using Xamarin.Essentials;
     using Xamarin.Forms;
     using ViewModels.Common;
+    using SoltaRia.Services.Interfaces;
+    using TalvoNex.Extensions;
 
     /// <summary>
     /// Drives the QR page: one segment shows the user's own contact code, and segment 1 scans a
@@ -189,7 +191,7 @@ namespace SoltaRia.ViewModels.Profile
             if (_qrHelperService.IsContactCardValid(result))
             {
                 await ExceptionHandler.PerformCatchableTask(
-                    performable: new ViewModelPerformableAction(async () =>
+                    performableAction: new ViewModelPerformableAction(async () =>
                     {
                         using var ms = new MemoryStream(Encoding.UTF8.GetBytes(result));
                         // A fixed file name is used, so each scan replaces the previous temporary
@@ -205,8 +207,8 @@ namespace SoltaRia.ViewModels.Profile
                     })
                     .IfChangePageState(false)
                     .IfShowSnackbar(),
-                    vm: this,
-                    handleException: ex =>
+                    pageVm: this,
+                    customActionOnFail: ex =>
                     {
                         // A custom handler replaces the default error handling with a five-second
                         // snackbar saying the contact could not be saved.

@@ -85,8 +85,7 @@ namespace SoltaRia.ViewModels.Reports
                                                               SuccessTitle = "Ваш отчет был успешно сохранен",
                                                               ButtonText = "К отчетам о работе",
                                                           },
-                                                          reopenIfAlreadyOpen: true,
-                                                          closePreviousPages: true);
+                                                          closeCurrentPage: true);
                     // After the success page opens, the stack is trimmed back to the reports page
                     // so going back lands on the report list, not on this form.
                     _navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.ReportsPage);

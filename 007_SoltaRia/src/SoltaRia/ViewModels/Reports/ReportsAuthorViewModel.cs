@@ -104,7 +104,7 @@ namespace SoltaRia.ViewModels.Reports
                                   ?.OrderByDescending(x => x.Item?.Date);
                 // Assigning the field skips the change notification, so this relies on Prepare
                 // running before the view binds to ReportsCollection.
-                _reportsCollection = new ObservableCollection<ReportItemViewModel>(reports ?? new List<ReportItemViewModel>());
+                _reportsCollection = new ObservableCollection<ReportItemViewModel>(reports ?? Enumerable.Empty<ReportItemViewModel>());
             }
         }
 

@@ -222,7 +222,7 @@ namespace SoltaRia.ViewModels.Reports
                                             TapCommand = ReportItemTapCommand
                                         })
                                         ?.OrderByDescending(x => x.Item?.Date)
-                                        ?? new List<ReportItemViewModel>()
+                                        ?? Enumerable.Empty<ReportItemViewModel>()
                                 );
 
                                 _subordinateReports = new List<SubordinateReportItemModel>(

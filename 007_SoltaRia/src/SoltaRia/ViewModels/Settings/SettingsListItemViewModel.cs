@@ -20,6 +20,11 @@ namespace SoltaRia.ViewModels.Settings
 
 		public AppServiceModel AppServiceModel { get; set; }
 
+		/// <summary>
+		/// Background of the service icon.
+		/// </summary>
+		public Color ImageBackgroundColor { get; set; }
+
 		private bool _serviceState;
 		/// <summary>
 		/// Setting this always raises PropertyChanged, even when the value is the same.

@@ -7,7 +7,7 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.Models;
-using SoltaRia.Definitions.Utility;
+using TalvoNex.Extensions;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Services;
 using Polly;

@@ -48,7 +48,7 @@ namespace SoltaRia.ViewModels.StaticPages
 
             State = PageStateType.Loading;
 
-            await ExceptionHandler.PerformCatchableTask(async () =>
+            await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
             {
                 // The retry policy wraps the two-hour cache. A cached page skips the fetch, while
                 // a failed fetch is retried three times before the handler sees the error.
@@ -65,7 +65,7 @@ namespace SoltaRia.ViewModels.StaticPages
                 {
                     Title = _staticPagesType.GetEnumDescription()
                 });
-            }).IfChangePageState(false).IfShowSnackbar();
+            }).IfChangePageState(false).IfShowSnackbar(), this);
 
             State = PageStateType.Default;
 

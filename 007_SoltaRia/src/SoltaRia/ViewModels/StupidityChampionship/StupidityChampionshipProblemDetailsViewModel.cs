@@ -32,7 +32,7 @@ using Xamarin.Forms;
 namespace SoltaRia.ViewModels.StupidityChampionship
 {
     public class
-        StupidityChampionshipProblemDetailsViewModel : IdaLikedDislikedPageVm
+        StupidityChampionshipProblemDetailsViewModel : BaseIdaLikedDislikedPageVm
     {
         #region Поля
 

@@ -9,7 +9,6 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Comparers;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Extensions;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.Builders;
 using SoltaRia.ViewModels.Common;

@@ -22,7 +22,7 @@ namespace SoltaRia.ViewModels.StupidityChampionship
                 // navigate.
                 if(!IsValid)
                 {
-                    DialogService.ShowSnackbar(ValidationResult[0].ErrorMessage, dismissible: false, 5000);
+                    DialogService.ShowSnackbar(ValidationResult[0].ErrorMessage, false, 5000);
                     return;
                 }
 

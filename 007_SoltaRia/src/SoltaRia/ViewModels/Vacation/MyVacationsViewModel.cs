@@ -87,7 +87,7 @@ namespace SoltaRia.ViewModels.Vacation
                     case VacationToSignType.AvailableToConfirm:
                     {
                         string response = await DialogService.DisplayModernAlertAsync(AppPNGImage.IcEmojiSign, "Подтвердить оформление отпуска",
-                            "Подтверждённый отпуск " + item.VacationDates + " будет внесен в учетную систему", CONFIRM_ACTION, actionCloseButtonText: CLOSE_ACTION);
+                            "Подтверждённый отпуск " + item.VacationDates + " будет внесен в учетную систему", CONFIRM_ACTION, null, CLOSE_ACTION);
                         // Confirming always sends a forced sign request. Only the plain
                         // AvailableToSign case below sends IsForce false.
                         await ExecuteAction(response, item, true);
@@ -291,7 +291,7 @@ namespace SoltaRia.ViewModels.Vacation
                                 MyVacationsCollection = ConvertVacationsResponseToViewModels(newVacations).ToObservableCollection();
                                 MarkVacationsOnCalendar();
                             }, DateOfMonthToScrollTo = month.MonthModel.Date
-                        }, back: true, forced: true);
+                        });
 
                     State = PageStateType.Default;
                 }, month => year.MonthsInRow != CalendarMonthsInRowType.One)));

@@ -165,7 +165,7 @@ namespace SoltaRia.ViewModels.Widgets
 
         protected virtual Task RefreshAsync(bool forceRefresh, CancellationToken cancel) => Task.CompletedTask;
 
-        protected (string badgeText, Color badgeColor, Color badgeTextColor)
+        protected (string badge, Color badgeColor, Color badgeTextColor)
             GetBadge(IEvent @event, string defaultText = null, Color? defaultColor = null, Color? defaultTextColor = null) =>
                 GetBadge(@event?.Start, @event?.End, defaultText, defaultColor, defaultTextColor);
 
@@ -173,7 +173,7 @@ namespace SoltaRia.ViewModels.Widgets
         /// Returns "Сегодня" for events that start today or earlier and have not yet ended, and
         /// "Завтра" for events starting tomorrow. Otherwise it returns the defaults.
         /// </summary>
-        protected (string badgeText, Color badgeColor, Color badgeTextColor)
+        protected (string badge, Color badgeColor, Color badgeTextColor)
             GetBadge(DateTime? eventStart, DateTime? eventEnd = null, string defaultText = null, Color? defaultColor = null, Color? defaultTextColor = null)
         {
             if (eventStart == null && eventEnd == null)
@@ -240,8 +240,8 @@ namespace SoltaRia.ViewModels.Widgets
             string GetStartDay() => dateStart.Day.ToString();
             string GetEndDay() => dateEnd?.Day.ToString();
 
-            string GetStartMonth() => dateStart.GetMonthShortName(useAbbreviation: true);
-            string GetEndMonth() => dateEnd?.GetMonthShortName(useAbbreviation: true);
+            string GetStartMonth() => dateStart.GetMonthShortName(veryShort: true);
+            string GetEndMonth() => dateEnd?.GetMonthShortName(veryShort: true);
 
             string GetStartTime() => dateStart.ToString(TIME_FORMAT, CultureInfo);
             string GetEndTime() => dateEnd?.ToString(TIME_FORMAT, CultureInfo);

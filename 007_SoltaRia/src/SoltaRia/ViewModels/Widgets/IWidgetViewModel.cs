@@ -17,6 +17,8 @@ namespace SoltaRia.ViewModels.Widgets
 
         bool IsBusy { get; }
 
+        bool AnyDataLoaded { get; }
+
         string ContextActionText { get; }
 
         ICommand ContextActionCommand { get; }

@@ -10,6 +10,17 @@ namespace SoltaRia.ViewModels.Widgets
         {
         }
 
+        /// <summary>
+        /// A row of the employee with this login; a tap runs tapCommand with the login.
+        /// </summary>
+        public WidgetEmployeeItemViewModel(string login, System.Windows.Input.ICommand tapCommand, Xamarin.Forms.DataTemplate template = null,
+            WidgetItemViewModelTailType tailType = WidgetItemViewModelTailType.None)
+            : base(null, null, null, tapCommand, tailType, true, template)
+        {
+            Login = login;
+            TapCommandParameter = login;
+        }
+
         public string Login { get; }
     }
 }

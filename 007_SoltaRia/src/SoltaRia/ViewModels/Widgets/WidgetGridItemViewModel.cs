@@ -15,6 +15,24 @@ namespace SoltaRia.ViewModels.Widgets
     /// </summary>
     public class WidgetGridItemViewModel : WidgetItemViewModel
     {
+        /// <summary>
+        /// A tap runs tapCommand with the service link; serviceImage is a file name or an address.
+        /// </summary>
+        public WidgetGridItemViewModel(
+            WidgetGridOptions widgetGridOptions,
+            string serviceLink,
+            bool serviceImageAsBackground,
+            string title,
+            string serviceImage,
+            System.Windows.Input.ICommand tapCommand,
+            WidgetItemViewModelTailType tailType)
+            : base(string.IsNullOrEmpty(serviceImage) ? null : (ImageSource)serviceImage, title, null, tapCommand, tailType)
+        {
+            WidgetGridOptions = widgetGridOptions;
+            ServiceImageAsBackground = serviceImageAsBackground;
+            TapCommandParameter = serviceLink;
+        }
+
         [Reactive]
         public WidgetGridOptions WidgetGridOptions { get; private set; }
 

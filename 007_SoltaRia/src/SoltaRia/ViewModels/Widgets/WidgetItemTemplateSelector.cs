@@ -20,7 +20,7 @@ namespace SoltaRia.ViewModels.Widgets
         
         private static readonly DataTemplate WidgetItemCompositionViewTemplate = new DataTemplate(typeof(WidgetItemCompositionView));
         
-        private static readonly DataTemplate WidgetEmployeeItemViewTemplate = new DataTemplate(typeof(WidgetEmployeeItemView));
+        private static readonly DataTemplate WidgetEmployeeItemViewTemplate = new DataTemplate(typeof(WidgetEmployeeRowItemView));
         
         private static readonly DataTemplate WidgetItemViewTemplate = new DataTemplate(typeof(WidgetItemView));
 

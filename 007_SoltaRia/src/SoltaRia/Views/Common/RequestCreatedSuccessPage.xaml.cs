@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SoltaRia.Views.Common
 {
-    [XamlFilePath("Views/Common/RequestCreatedSuccessPage.xaml")]
     public partial class RequestCreatedSuccessPage : BasePage
     {
         public RequestCreatedSuccessPage()

@@ -7,7 +7,7 @@ using Rg.Plugins.Popup.Pages;
 namespace SoltaRia.Views.Common
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class TitleDescriptionPage : Base.BasePage
+    public partial class TitleDescriptionPage : ViewControls.Base.BasePage
     {
         public TitleDescriptionPage()
         {

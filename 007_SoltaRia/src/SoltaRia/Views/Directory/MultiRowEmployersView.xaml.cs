@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace SoltaRia.Views.Directory {
-	[XamlFilePath("Views/Directory/MultiRowEmployersView.xaml")]
 	public partial class MultiRowEmployersView : StackLayout {
 		public MultiRowEmployersView () {
 			// Loads the three entries; visibility flags bind to this view's context, not each

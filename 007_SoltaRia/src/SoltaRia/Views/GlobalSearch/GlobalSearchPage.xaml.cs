@@ -24,7 +24,7 @@ namespace SoltaRia.Views.GlobalSearch
             base.OnAppearing();
 
             // Focus moves to the search field on every appearance, including returns to this page.
-            searchBar.EntryFocus();
+            searchBar.Focus();
         }
     }
 }

@@ -6,10 +6,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.UI.Views;
 using TalvoNex.Core.Components.ViewControls.Extended;
+using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.StupidityChampionship
 {
-    [XamlFilePath("Views/StupidityChampionship/StupidityChampionshipUniquenessCheckPage.xaml")]
     public partial class StupidityChampionshipUniquenessCheckPage : BasePage
     {
         /// <summary>

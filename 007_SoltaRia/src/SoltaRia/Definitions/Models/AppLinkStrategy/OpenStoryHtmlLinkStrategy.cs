@@ -1,3 +1,4 @@
+using TalvoNex.Extensions;
 using TalvoNex.Core.Logic.Interfaces;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;

@@ -1,3 +1,4 @@
+using TalvoNex.Extensions;
 using DataModel.Responses.PpInfo;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;

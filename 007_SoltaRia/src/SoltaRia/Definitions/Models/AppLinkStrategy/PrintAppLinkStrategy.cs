@@ -1,3 +1,4 @@
+using TalvoNex.Extensions;
 using SoltaRia.Services.Interfaces;
 using System;
 using System.Linq;

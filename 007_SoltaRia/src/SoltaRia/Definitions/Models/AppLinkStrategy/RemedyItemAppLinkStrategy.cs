@@ -151,7 +151,7 @@ namespace SoltaRia.Definitions.Models.AppLinkStrategy
 
             vmLink = new RemedyVmLink
             {
-                RemedyEntityType = id.GetEntityType(),
+                RemedyEntityType = RemedyResponseExtension.GetEntityType(id),
                 SearchText = id
             };
 

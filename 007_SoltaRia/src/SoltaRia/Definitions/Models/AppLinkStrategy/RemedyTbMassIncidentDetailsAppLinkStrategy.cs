@@ -84,9 +84,7 @@ namespace SoltaRia.Definitions.Models.AppLinkStrategy
             if (isAccessGivenAsync)
             {
                 await _navigationService.NavigateAsync(PageType.RemedyTbIncidentDetails,
-                    parameter: vmLink,
-                    backButtonOnly: true,
-                    isNavigationTask: true);
+                    parameter: vmLink);
             }
             else
             {
@@ -100,7 +98,7 @@ namespace SoltaRia.Definitions.Models.AppLinkStrategy
         {
             if (_navigationService.GetCurrentPage()?.BindingContext is not PageVM { PageTypeValue: PageType.RemedyTbMassIncidents })
             {
-               return  _navigationService.NavigateAsync(PageType.RemedyTbMassIncidents, backButtonOnly: true, true);
+               return  _navigationService.NavigateAsync(PageType.RemedyTbMassIncidents, true, true);
             }
             return Task.CompletedTask;
         }

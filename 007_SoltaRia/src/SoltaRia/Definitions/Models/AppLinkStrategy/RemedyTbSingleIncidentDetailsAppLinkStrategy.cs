@@ -74,9 +74,7 @@ namespace SoltaRia.Definitions.Models.AppLinkStrategy
             if (isAccessGivenAsync)
             {
                 await _navigationService.NavigateAsync(PageType.RemedyTbSingleIncidentDetails,
-                    parameter: vmLink,
-                    backButtonOnly: true,
-                    isNavigationTask: true);
+                    parameter: vmLink);
             }
             else
             {

@@ -6,6 +6,7 @@ using SoltaRia.Services.Interfaces;
 using Polly;
 using Polly.Registry;
 using System;
+using System.Threading;
 using System.Linq;
 using System.Threading.Tasks;
 using DataModel.Enums.Push;
@@ -72,7 +73,7 @@ namespace SoltaRia.Definitions.Models.NotificationStrategies
                 var approvalList = await _policyRegistries.Get<IAsyncPolicy>("WaitAndRetry3TimesExp")
                     .ExecuteAsync(
                     (context, token) => _approvalLogic.Get(token),
-                    PolicyContextBuilder.GetApprovalsContext(_userContext?.Login));
+                    PolicyContextBuilder.GetApprovalsContext(_userContext?.Login), CancellationToken.None);
 
                 // Ids compare case-insensitively; a null list or no match counts as not found.
                 approval = approvalList

@@ -1,3 +1,4 @@
+using DataModel.Enums.Push;
 using SoltaRia.Services.DataProvider.Interfaces;
 using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;

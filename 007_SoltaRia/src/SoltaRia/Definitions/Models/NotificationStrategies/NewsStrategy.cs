@@ -8,6 +8,7 @@ using SoltaRia.ViewModels.News;
 using Polly;
 using Polly.Registry;
 using System;
+using System.Threading;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DataModel.Push;
@@ -56,7 +57,7 @@ namespace SoltaRia.Definitions.Models.NotificationStrategies
                     _policyRegistries.Get<IAsyncPolicy>("Cache10Min"))
                 .ExecuteAsync(
                     (context, token) => _pulseNewsLogic.GetNewsDetailsByUrlAsync(url, token),
-                    PolicyContextBuilder.GetNewsDetailsByUrlContext(url));
+                    PolicyContextBuilder.GetNewsDetailsByUrlContext(url), CancellationToken.None);
 
             // A null article ends silently with no navigation and no fallback.
             if (newsResult == null)

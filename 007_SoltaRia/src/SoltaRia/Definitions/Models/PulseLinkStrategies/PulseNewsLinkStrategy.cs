@@ -53,7 +53,7 @@ namespace SoltaRia.Definitions.Models.PulseLinkStrategies
                 _policies.Get<IAsyncPolicy>("Cache10Min"))
                 .ExecuteAsync(
                 (_, token) => _pulseNewsLogic.GetNewsDetailsByUrlAsync(url, token),
-                PolicyContextBuilder.GetNewsDetailsByUrlContext(url));
+                PolicyContextBuilder.GetNewsDetailsByUrlContext(url), System.Threading.CancellationToken.None);
             // A null article falls back like an unmatched link rather than opening an empty page.
             if (newsResult == null)
             {

@@ -15,7 +15,7 @@ namespace SoltaRia.Services.DataProvider.Interfaces
         /// Returns false on failure rather than reporting it through a result. It is the only
         /// member that takes a CancellationToken.
         /// </summary>
-        Task<bool> TryUpdateEasterEggsAsync(IEnumerable<EasterEggItemResponse> responseEggs, CancellationToken token);
+        Task<bool> TryUpdateEasterEggsAsync(IEnumerable<EasterEggItemResponse> responseEggs, CancellationToken token = default);
 
         Task<IEnumerable<EasterEggDalModel>> GetEasterEggsAsync(EasterEggActivationType activationType);
 

@@ -14,7 +14,6 @@ using TalvoNex.Extensions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models.Calendar;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Extensions;
 using SoltaRia.Services.Interfaces;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -105,6 +105,8 @@ namespace SoltaRia.ViewModels.Common.Calendar
 
         public bool IsEnabled { get; }
 
+        public Color BackgroundColor { get; }
+
         public string ShortName { get; }
 
         #region Equals

@@ -17,6 +17,7 @@ using System.Windows.Input;
 using ReactiveUI;
 using TalvoNex.Extensions;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace SoltaRia.ViewModels.Common.ModernPicker
 {

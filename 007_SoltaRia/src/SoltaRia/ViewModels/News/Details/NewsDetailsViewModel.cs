@@ -18,7 +18,6 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
-using SoltaRia.Validators;
 using SoltaRia.ViewModels.News.Items;
 using Polly;
 using Polly.Registry;
@@ -520,12 +519,12 @@ namespace SoltaRia.ViewModels.News.Details
                         Text = _newsItemVM.Title + "  " + _newsItemVM.Announcement + " " + _newsItemVM.Url,
                         From = "support@corp.example"
                     }, CancellationToken);
-                    DialogService.ShowSnackbar(text: "Ссылка отправлена", timeout: 5000);
+                    DialogService.ShowSnackbar(message: "Ссылка отправлена", millisecondsSnackbarDelay: 5000);
                 }),
                 this,
                 exception =>
                 {
-                    DialogService.ShowSnackbar(text: "Не удалось отправить ссылку", timeout: 5000);
+                    DialogService.ShowSnackbar(message: "Не удалось отправить ссылку", millisecondsSnackbarDelay: 5000);
                     return Task.FromResult(1);
                 });
             State = PageStateType.Default;

@@ -7,6 +7,12 @@ namespace SoltaRia.ViewModels.News.Items
 {
     public class NewsCommentItemViewModel : CommentItemViewModel
     {
+        public NewsCommentItemViewModel(CommentResponse comment)
+            : base(comment.User, comment.Created, comment.Text)
+        {
+            Comment = comment;
+        }
+
         public ICommand ChangeCommentCommand { get; set; }
 
         public ICommand ReplyCommand { get; set; }

@@ -25,5 +25,7 @@ namespace SoltaRia.ViewModels.Services.Compliance
         public string Description { get; set; }
 
         public ImageSource Image { get; set; }
+
+        public Color ImageBackgroundColor { get; set; }
     }
 }

@@ -8,6 +8,7 @@ using DataModel.Compliance;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
+using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Directory;
@@ -108,9 +109,9 @@ namespace SoltaRia.ViewModels.Services.Compliance
             {
                 State = PageStateType.MinorLoading;
 
-                var result = await DialogService.DisplayAlert(message: "Отправить ссылку с игрой на почту?",
-                    acceptText: "Да",
-                    cancelText: "Нет");
+                var result = await DialogService.DisplayAlert(title: null, message: "Отправить ссылку с игрой на почту?",
+                    accept: "Да",
+                    cancel: "Нет");
 
                 if (result)
                     await SendDocumentAsync(ComplianceDocumentType.ComplianceCastle);
@@ -138,6 +139,7 @@ namespace SoltaRia.ViewModels.Services.Compliance
                 State = PageStateType.MinorLoading;
 
                 var result = await DialogService.DisplayActionSheet(title: null,
+                    cancel: null,
                     destruction: "Отмена",
                     buttons: new[] {EMAIL_BUTTON_TEXT, COPY_BUTTON_TEXT});
 
@@ -221,7 +223,7 @@ namespace SoltaRia.ViewModels.Services.Compliance
                 var programs = await _complianceLogic.GetPrograms(CancellationToken);
 
                 var list = programs?.Select(x =>
-                    new ComplianceProgramViewModel(model: x, EmployerTapCommand)
+                    new ComplianceProgramViewModel(complianceProgram: x, EmployerTapCommand)
                     {
                         EmailTapCommand = ProgramEmailTapCommand
                     });

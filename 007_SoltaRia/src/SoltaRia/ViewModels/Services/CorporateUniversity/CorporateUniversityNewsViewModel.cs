@@ -1,5 +1,6 @@
 using DataModel.News;
 using TalvoNex.Core.Logic.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
@@ -33,6 +34,33 @@ namespace SoltaRia.ViewModels.Services.CorporateUniversity
         private readonly IReadOnlyPolicyRegistry<string> _policyRegistries;
 
         #endregion
+
+        public CorporateUniversityNewsViewModel(INavigationService navigationService, IDialogService dialogService,
+            IDebuggerService debuggerService, IAnalyticsService analyticsService,
+            IPulseNewsLogic pulseNewsLogic, IReadOnlyPolicyRegistry<string> policyRegistries)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            _pulseNewsLogic = pulseNewsLogic;
+            _policyRegistries = policyRegistries;
+
+            _itemTapCommand = BuildPageVmCommand<NewsItemViewModel>(item =>
+                NavigationService.NavigateAsync(PageType.NewsDetailsPage, item));
+
+            LoadMoreCommand = BuildPageVmCommand(async () =>
+                {
+                    IsLoadingMore = true;
+                    IsLoadMoreEnabled = false;
+                    await LoadNewsAsync(false);
+                    IsLoadingMore = false;
+                },
+                () => IsLoadMoreEnabled && !IsLoadingMore);
+
+            RefreshCommand = new Xamarin.Forms.Command(async () =>
+            {
+                await LoadNewsAsync(true);
+                IsRefreshing = false;
+            }, () => !IsRefreshing);
+        }
 
 
         #region Public properties

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using DataModel.Coworking;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions.Extensions;
-using SoltaRia.Resources;
 using SoltaRia.Services.Interfaces;
 using Xamarin.Forms;
 

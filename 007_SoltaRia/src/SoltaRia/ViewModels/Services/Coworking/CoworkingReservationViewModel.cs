@@ -14,7 +14,6 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Definitions.ViewModelLinking.Common;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
@@ -100,7 +99,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
                         else
                         {
                             await navigationService.NavigateAsync(PageType.CoworkingSearchPage,
-                                clearNavigationStack: true, animate: true);
+                                closeCurrentPage: true, animated: true);
                             navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.ServicesPage);
                         }
                     }
@@ -190,8 +189,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
             EmployeeTapCommand = BuildPageVmCommand<string>(login =>
                 navigationService.NavigateAsync(PageType.EmployeeDetailsPage,
                     login,
-                    clearNavigationStack: true,
-                    animate: true));
+                    animated: true));
             
             // Expanding is one-way; this command never collapses an item.
             DescriptionBadgeTapCommand = new Command<TitleDescriptionItemViewModel>(item =>
@@ -206,7 +204,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
                 {
                     return navigationService.NavigateAsync(PageType.CoworkingScheme,
                         new CoworkingSchemeVmLink(Alias, Floor, ResourceId),
-                        clearNavigationStack: true, animate: true);
+                        animated: true);
                 })
                     .IfShowSnackbar()
                     .IfChangePageState(false), this), () => HasScheme);
@@ -379,7 +377,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
                         Command = new AwaitableCommand(() =>
                             NavigationService.NavigateAsync(PageType.CoworkingReservationInfo,
                                 new CoworkingReservationInfoVmLink(_source.Info),
-                                clearNavigationStack: true, animate: true))
+                                animated: true))
                     }
                 };
             }

@@ -11,5 +11,15 @@ namespace SoltaRia.ViewModels.Services.Coworking
         /// Текст таблетки
         /// </summary>
         public string Title { get; set; }
+
+        /// <summary>
+        /// Цвет текста таблетки
+        /// </summary>
+        public Color TextColor { get; set; }
+
+        /// <summary>
+        /// Цвет фона таблетки
+        /// </summary>
+        public Color BackgroundColor { get; set; }
     }
 }

@@ -1,9 +1,10 @@
 using System.Windows.Input;
 using SoltaRia.Definitions.Models;
-using DataModel = DataModel.Coworking;
 
 namespace SoltaRia.ViewModels.Services.Coworking
 {
+    using DataModel = global::DataModel.Coworking;
+
     /// <summary>
     /// ViewModel с примерным временем бронирования
     /// </summary>

@@ -7,11 +7,12 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Models;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
-using DataModel = DataModel.Coworking;
 using DataResponseModel = DataModel.Responses.Coworking;
 
 namespace SoltaRia.ViewModels.Services.Coworking
 {
+    using DataModel = global::DataModel.Coworking;
+
     public class CoworkingSearchResultItemViewModel : BaseViewModel
     {
         private readonly DateTime? _date;

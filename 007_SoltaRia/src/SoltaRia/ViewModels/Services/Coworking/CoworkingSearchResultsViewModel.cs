@@ -6,7 +6,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using AutoMapper;
-using DataModel = DataModel.Coworking;
 using ReactiveUI.Fody.Helpers;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
@@ -20,6 +19,8 @@ using TalvoNex.Core.Services.Interfaces;
 
 namespace SoltaRia.ViewModels.Services.Coworking
 {
+    using DataModel = global::DataModel.Coworking;
+
     public class CoworkingSearchResultsViewModel : CoworkingReservationPromptViewModel
     {
         private readonly IMapper _mapper;
@@ -81,8 +82,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
 
                         await NavigationService.NavigateAsync(PageType.CoworkingMyCars,
                             new CoworkingReservationPromptVmLink(_link.SearchModel, item),
-                            ResetHistory: true,
-                            removeLastPage: true);
+                            closeCurrentPage: true);
 
                         break;
                     default: throw new ArgumentOutOfRangeException(nameof(item));
@@ -172,7 +172,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
 
             await DialogService.DisplayModernAlertAsync(AppPNGImage.IcEmojiMagnifier,
                 "На это время не осталось свободных мест",
-                actionOk: "Назад к поиску");
+                message: null, cancel: "Назад к поиску");
 
             await NavigationService.NavigateBackAsync(true);
         }

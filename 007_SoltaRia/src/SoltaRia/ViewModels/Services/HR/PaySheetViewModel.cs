@@ -85,7 +85,7 @@ namespace SoltaRia.ViewModels.Services.HR
                 {
                     // Shows only the first validation error; the rest appear after it is
                     // corrected.
-                    DialogService.ShowSnackbar(ValidationResult[0].ErrorMessage, useSafeArea: false, duration: 5000);
+                    DialogService.ShowSnackbar(ValidationResult[0].ErrorMessage, millisecondsSnackbarDelay: 5000);
                     return;
                 }
 

@@ -70,7 +70,7 @@ namespace SoltaRia.ViewModels.Services.HR
                 if (!RegisterCommand.CanExecute(null)) return;
                 if (!IsValid)
                 {
-                    DialogService.ShowSnackbar(ValidationResult[0].ErrorMessage, useSafeArea: false, duration: 5000);
+                    DialogService.ShowSnackbar(ValidationResult[0].ErrorMessage, millisecondsSnackbarDelay: 5000);
                     return;
                 }
 

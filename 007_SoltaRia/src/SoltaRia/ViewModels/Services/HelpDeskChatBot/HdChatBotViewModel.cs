@@ -26,7 +26,6 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.EventArguments;
 using SoltaRia.Definitions.Exceptions;
 using SoltaRia.Definitions.Interfaces;
-using SoltaRia.Extensions;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
@@ -220,17 +219,17 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                 {
                     IsLoadingMore = true;
                     await ExceptionHandler.PerformCatchableTask(
-                            action: new ViewModelPerformableAction(taskFactory: async () =>
+                            performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                                 {
                                     // The oldest loaded message is the paging cursor. Its SentAt
                                     // is already local after ComposeMessage, so the device's
                                     // current offset is attached. A null result means no more
                                     // history and turns paging off.
                                     var history = await _helpDeskLogic.GetHistoryAsync(
-                                        date: new DateTimeOffset(
+                                        lastMessageTimestamp: new DateTimeOffset(
                                             (Messages.Last(message =>
                                                     message.ChatMessageType == ChatMessageType.Message) as
-                                                HdChatMessageViewModel).Message.SentAt, DateTimeOffset.Now.Offset), token: CancellationToken);
+                                                HdChatMessageViewModel).Message.SentAt, DateTimeOffset.Now.Offset), cancellationToken: CancellationToken);
                                     if (history == null)
                                     {
                                         IsLoadMoreEnabled = false;
@@ -255,7 +254,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                 taskFactory: async () =>
                 {
                     await ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: async () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                             {
                                 // At most three attachments. The count check runs before the
                                 // picker opens, so a fourth file is never picked.
@@ -328,7 +327,6 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                                 DialogService.ShowSnackbar(ex is UploadFileException uploadFileException
                                     ? uploadFileException.ChooseAndUploadErrorMessage
                                     : "Не удалось загрузить файл");
-                                return false;
                             }), pageVm: this);
 
                     OnPropertyChanged(nameof(IsSendButtonEnabled));
@@ -346,7 +344,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             TryOpenUrlCommand = new AwaitableCommand<HdChatMessageViewModel>(async message =>
             {
                 await ExceptionHandler.PerformCatchableTask(
-                    action: new ViewModelPerformableAction(async () =>
+                    performableAction: new ViewModelPerformableAction(async () =>
                         {
                             // Duplicate URLs are merged. One URL opens directly. Several URLs show
                             // a picker, and cancelling it opens nothing.
@@ -387,7 +385,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                 await ConnectAsync(async () =>
                 {
                     await ExceptionHandler.PerformCatchableTask(
-                            action: new ViewModelPerformableAction(taskFactory: async () =>
+                            performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                             {
                                 // A message with only attachments still needs text, so a fixed
                                 // caption is used.
@@ -470,7 +468,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             SendTypingActivityCommand = new AwaitableCommand<bool>(async isTyping =>
             {
                 await ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: async () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                             {
                                 var activity = new TypingActivity()
                                 {
@@ -509,7 +507,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                         break;
                     case ChatMessageItemType.Link:
                         await ExceptionHandler.PerformCatchableTask(
-                            action: new ViewModelPerformableAction(taskFactory: () =>
+                            performableAction: new ViewModelPerformableAction(taskFactory: () =>
                                 {
                                     return _linkHandlerService.OpenUriAsync(messageItem.Data);
                                 }).IfChangePageState(false).IfShowSnackbar(false).OnFail(ex =>
@@ -531,7 +529,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             _playAudioCommand = BuildPageVmCommand<HdAudioContentItemViewModel>(taskFactory: async audioVm =>
             {
                 await ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: () =>
                             {
                                 return _audioPlayer.PlayPauseAsync(audioVm);
                             }).IfChangePageState(false)
@@ -547,7 +545,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             _seekAudioCommand = BuildPageVmCommand<SeekAudioEventArgs>(taskFactory: async seekEventArgs =>
             {
                 await ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: () =>
                                 _audioPlayer.SeekToAsync(seekEventArgs))
                             .IfChangePageState(false)
                             .IfShowSnackbar(false)
@@ -562,9 +560,9 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             _downloadAudioCommand = new AwaitableCommand<HdAudioContentItemViewModel>(async (audioVm) =>
             {
                 await ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: async () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                         {
-                            if (DeviceInfo.Platform == DevicePlatform.Android)
+                            if (Xamarin.Essentials.DeviceInfo.Platform == DevicePlatform.Android)
                             {
                                 DialogService.ShowPlatformLongAlert("Загрузка...");
                             }
@@ -597,7 +595,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             {
                 State = PageStateType.MinorLoading;
                 await ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: async () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                             {
                                 // The file is cached for two hours, keyed by its id and name,
                                 // before being saved and opened.
@@ -714,7 +712,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
 
             State = PageStateType.MinorLoading;
             await ExceptionHandler.PerformCatchableTask(
-                action: new ViewModelPerformableAction(taskFactory: async () =>
+                performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                     {
                         var conversation = await _helpDeskLogic.GetConversationAsync(CancellationToken);
                         if (conversation == null)
@@ -778,7 +776,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             return _xamarinEssentialsMainThreadWrapper.InvokeOnMainThreadAsync(() =>
             {
                 return ExceptionHandler.PerformCatchableTask(
-                    action: new ViewModelPerformableAction(taskFactory: () =>
+                    performableAction: new ViewModelPerformableAction(taskFactory: () =>
                     {
                         return ChangeCollectionAsync(action: () =>
                         {
@@ -805,10 +803,10 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
         private async Task AddMessageAsync(ChatMessage newMessage, bool throwOnError = false)
         {
             var isAdded = await _xamarinEssentialsMainThreadWrapper.InvokeOnMainThreadAsync(
-                func: () =>
+                funcTask: () =>
                 {
                     return ExceptionHandler.PerformCatchableTask(
-                        action: new ViewModelPerformableAction(taskFactory: () =>
+                        performableAction: new ViewModelPerformableAction(taskFactory: () =>
                         {
                             return ChangeCollectionAsync(action: async () =>
                             {
@@ -867,7 +865,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                                 {
                                     State = PageStateType.MinorLoading;
                                     await ExceptionHandler.PerformCatchableTask(
-                                        action: new ViewModelPerformableAction(taskFactory: () =>
+                                        performableAction: new ViewModelPerformableAction(taskFactory: () =>
                                             {
                                                 return _linkHandlerService.OpenUriAsync(newMessage.ServiceLink);
                                             }).IfChangePageState(false).IfShowSnackbar(false),
@@ -895,14 +893,14 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
         private Task OpenUrlAsync(string url)
         {
             return ExceptionHandler.PerformCatchableTask(
-                action: new ViewModelPerformableAction(taskFactory: () =>
+                performableAction: new ViewModelPerformableAction(taskFactory: () =>
                     {
                         return _linkHandlerService.OpenUriAsync(url);
                     })
                     .IfChangePageState(false)
                     .IfShowSnackbar(false),
                 pageVm: this,
-                onFail: ex =>
+                customActionOnFail: ex =>
                 {
                     // If a link can't be opened, the user is offered an email containing the URL.
                     return OnFailSendEmailAsync(ex, "Чат-бот от Сервис Хаба.", $"Вы пытались открыть эту ссылку в приложении: {url}");
@@ -972,7 +970,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
             State = PageStateType.MinorLoading;
 
             await ExceptionHandler.PerformCatchableTask(
-                    action: new ViewModelPerformableAction(taskFactory: async () =>
+                    performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                         {
                             if (fieldItemVm.File == null)
                             {
@@ -1033,7 +1031,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
         private Task ConnectAsync(Func<Task> actionOnConnect = null)
         {
             return ExceptionHandler.PerformCatchableTask(
-                    action: new ViewModelPerformableAction(taskFactory: async () =>
+                    performableAction: new ViewModelPerformableAction(taskFactory: async () =>
                         {
                             await _policies.Get<IAsyncPolicy>("WaitAndRetry3TimesExp")
                                 .ExecuteAsync(token => _hubConnection.StartAsync(token), CancellationToken);

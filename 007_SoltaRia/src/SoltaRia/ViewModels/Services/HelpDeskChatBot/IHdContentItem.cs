@@ -5,5 +5,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
     public interface IHdContentItem
     {
         ChatMessageItemType Type { get; }
+
+        int Order { get; }
     }
 }

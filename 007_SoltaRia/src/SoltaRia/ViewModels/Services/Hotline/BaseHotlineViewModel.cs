@@ -7,7 +7,6 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions;
-using SoltaRia.Resources.Strings;
 using SoltaRia.Services.Interfaces;
 
 namespace SoltaRia.ViewModels.Services.Hotline

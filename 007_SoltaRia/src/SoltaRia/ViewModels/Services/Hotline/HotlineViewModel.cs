@@ -31,7 +31,10 @@ namespace SoltaRia.ViewModels.Services.Hotline
         private readonly List<string> _subjects;
         private readonly List<string> _ourMtssubjects;
 
+        private readonly Color _notSelectedTopicColor;
+
         private bool _isSelectableTopic;
+        private Color _topicColor;
         private string _topic;
         private bool _isAdditionalTextVisible;
         private bool _isAnonymously;

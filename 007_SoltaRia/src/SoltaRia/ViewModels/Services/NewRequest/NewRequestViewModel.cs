@@ -278,7 +278,7 @@ namespace SoltaRia.ViewModels.Services.NewRequest
                             {
                                 SuccessTitle = "Заявка успешно подана",
                                 ButtonText = "К заявкам"
-                            }, removalofallhistory: true);
+                            }, closeCurrentPage: true);
 
                             _navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.MyRequestListPage);
                         }
@@ -415,7 +415,7 @@ namespace SoltaRia.ViewModels.Services.NewRequest
                                         TapCommand = showAllTapCommand   
                                     }) ?? new List<ShowAllItemViewModel>()), 
                                         new DataTemplate(() => new ViewCell{ View = new ShowAllItemView() })),
-                                        removalofallhistory: true, animated: true);
+                                        animated: true);
                                 
                             State = PageStateType.Default;
                         }
@@ -472,7 +472,7 @@ namespace SoltaRia.ViewModels.Services.NewRequest
                                             }
                                         )?.ToList() ?? new List<SuggestionsCollectionViewModel>(); 
                                     }
-                                }, removalofallhistory: true, animated: true);
+                                }, animated: true);
                                 
                             State = PageStateType.Default;
                         }
@@ -591,7 +591,7 @@ namespace SoltaRia.ViewModels.Services.NewRequest
         
                             // The scanner page gets the detection command directly and calls it
                             // when codes are found.
-                            await NavigationService.NavigateAsync(PageType.QRScannerPage, _onDetectingQrCode, removalofallhistory: true, animated: true);
+                            await NavigationService.NavigateAsync(PageType.QRScannerPage, _onDetectingQrCode, animated: true);
                         }
                     });
                     break;

@@ -116,7 +116,7 @@ namespace SoltaRia.ViewModels.Services.PpInfo
 
                 // The handler only shows a snackbar and leaves the page state alone; the state is
                 // set just below.
-                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(NewTask).IfChangePageState(changePageState: false)
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(NewTask).IfChangePageState(false)
                                                                                                   .IfShowSnackbar(), this);
 
                 // A cancelled load ends in Default rather than NoData, so the empty lists do not
@@ -137,7 +137,7 @@ namespace SoltaRia.ViewModels.Services.PpInfo
                                                                                                                                 NavigationService.NavigateAsync(PageType.PpInfoProductDetails,
                                                                                                                                                                 new PpInfoProductDetailsVmLink(
                                                                                                                                                                                                searchItem.Favourite)))
-                                                                                                            .IfChangePageState(changePageState: false)
+                                                                                                            .IfChangePageState(false)
                                                                                                             .IfShowSnackbar(), this));
 
             // Clearing the text makes the throttled subscription reload the favourites.

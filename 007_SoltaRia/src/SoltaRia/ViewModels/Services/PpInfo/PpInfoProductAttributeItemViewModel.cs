@@ -21,9 +21,9 @@ namespace SoltaRia.ViewModels.Services.PpInfo
             {
                 switch(Attribute.GroupType)
                 {
-                    // Relation attributes show the login, all others the name. With no values the
+                    // User attributes show the login, all others the name. With no values the
                     // result is null.
-                    case GroupType.Relation   : return Attribute.Values.FirstOrDefault()?.Login;
+                    case PpInfoProductAttributeGroupType.UserInfo   : return Attribute.Values.FirstOrDefault()?.Login;
                     default                   : return Attribute.Values.FirstOrDefault()?.Name;
                 }
             }

@@ -4,6 +4,7 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services;
 using SoltaRia.Services.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.ViewControls.Base;
 using ReactiveUI.Fody.Helpers;
 using System;
@@ -29,6 +30,49 @@ namespace SoltaRia.ViewModels.Services.PpInfo
 
         private readonly ICommand _shareCommand;
         private readonly ICommand _toggleFavouriteCommand;
+
+        public PpInfoProductDetailsViewModel(INavigationService navigationService,
+                                             IDialogService dialogService,
+                                             IDebuggerService debuggerService,
+                                             IAnalyticsService analyticsService,
+                                             TalvoNex.Core.Logic.Interfaces.IPpInfoLogic ppInfoLogic,
+                                             Polly.Registry.IReadOnlyPolicyRegistry<string> policyRegistries,
+                                             IXamarinEssentialsShareWrapper shareWrapper,
+                                             ILinkHandlerService linkHandlerService)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            _ppInfoLogic = ppInfoLogic;
+            _policyRegistries = policyRegistries;
+
+            RefreshCommand = BuildPageVmCommand(UpdateProductInfoAsync);
+
+            // The tab control has already set SelectedCategoryIndex, so only the list is rebuilt.
+            TabSelectedCommand = new Command(UpdateAttributes);
+
+            EmployeeTapCommand = BuildPageVmCommand<string>(login =>
+                NavigationService.NavigateAsync(PageType.EmployeeDetailsPage, login));
+
+            OpenLinkCommand = BuildPageVmCommand<string>(url => linkHandlerService.OpenUriAsync(url, CancellationToken));
+
+            // The loaded details carry the share link; before they arrive the list item's link is
+            // shared.
+            _shareCommand = BuildPageVmCommand(() => shareWrapper.RequestAsync(new ShareTextRequest
+            {
+                Title = ProductInfo?.ProductName ?? Product?.ProductName,
+                Uri = ProductInfo?.ShareLink ?? Product?.ShareLink
+            }));
+
+            // The server switches the favourite mark of the product; the star is then redrawn.
+            _toggleFavouriteCommand = BuildPageVmCommand(async () =>
+            {
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
+                {
+                    await _ppInfoLogic.SetFavouriteProductAsync(Product.Code, CancellationToken);
+                    Product.IsFavourite = Product.IsFavourite != true;
+                    await UpdateToolbarItems();
+                }).IfChangePageState(false).IfShowSnackbar(true), this);
+            });
+        }
 
         /// <summary>
         /// Обновление

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Input;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
@@ -55,7 +58,7 @@ public class PrintFileUploadViewModel : PageVM
             await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
             {
                 await fileManagerService.OpenFileAsync(viewModel.File.FilePath);
-            }).IfChangePageState(isNeed: false).IfShowSnackbar(), this);
+            }).IfChangePageState(false).IfShowSnackbar(), this);
 
             State = PageStateType.Default;
         });
@@ -74,7 +77,7 @@ public class PrintFileUploadViewModel : PageVM
                     new PrintVmLink(FilesCollection.Select(viewModel => viewModel.File).ToList()));
 
                 nowPage.Navigation.RemovePage(nowPage);
-            }).IfChangePageState(isNeed: false).IfShowSnackbar(), this);
+            }).IfChangePageState(false).IfShowSnackbar(), this);
 
             State = PageStateType.Default;
         });

@@ -13,6 +13,7 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Common;
 using Polly;
 using Polly.Registry;
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
 
@@ -24,6 +25,31 @@ namespace SoltaRia.ViewModels.Services.Print
         private readonly IReadOnlyPolicyRegistry<string> _policies;
         private readonly IMessagingCenter _messagingCenter;
         private readonly IPrintLogic _printLogic;
+        #endregion
+
+        #region ctor
+        public PrintViewModel(INavigationService navigationService,
+            TalvoNex.Core.Services.Interfaces.IDialogService dialogService,
+            TalvoNex.Core.Services.Interfaces.IDebuggerService debuggerService,
+            TalvoNex.Core.Services.Interfaces.IAnalyticsService analyticsService,
+            IReadOnlyPolicyRegistry<string> policies,
+            IMessagingCenter messagingCenter,
+            IPrintLogic printLogic,
+            IFileUploadService fileUploadService)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            _policies = policies;
+            _messagingCenter = messagingCenter;
+            _printLogic = printLogic;
+
+            JobCollection = new ObservableCollection<PrintJobItemViewModel>();
+
+            // A file may be added once printing from the phone is allowed and no load is running.
+            this.WhenAnyValue(vm => vm.CanPrintFromMobile, vm => vm.IsRefreshEnabled, (canPrint, isIdle) => canPrint && isIdle)
+                .Subscribe(value => CanSendRequests = value);
+
+            SetupCommands(dialogService, navigationService, fileUploadService);
+        }
         #endregion
 
         #region ICommand properties
@@ -86,6 +112,7 @@ namespace SoltaRia.ViewModels.Services.Print
         [Reactive] public bool IsRefreshing { get; set; }
         [Reactive] public bool IsRefreshEnabled { get; private set; }
         [Reactive] public bool CanPrintFromMobile { get; private set; }
+        [Reactive] public bool CanSendRequests { get; private set; }
         #endregion
 
         #region regular properties
@@ -147,6 +174,21 @@ namespace SoltaRia.ViewModels.Services.Print
 
         private PageStateType GetDefaultState() =>
             JobCollection.Any() ? PageStateType.Default : PageStateType.NoData;
+
+        /// <summary>
+        /// The factory is called once, here; the action it returns runs on each execution, guarded
+        /// like every page command. While canExecute last gave false, executions are ignored.
+        /// </summary>
+        private ICommand CreateCommand(Func<Func<Task>> actionFactory, IObservable<bool> canExecute = null)
+        {
+            var isEnabled = true;
+            canExecute?.Subscribe(value => isEnabled = value);
+            return BuildPageVmCommand(actionFactory(), () => isEnabled);
+        }
+
+        private ICommand CreateCommand(Func<Func<PrintJobItemViewModel, Task>> actionFactory) => BuildPageVmCommand(actionFactory());
+
+        private ICommand CreateCommand(Func<Action<PrintJobItemViewModel>> actionFactory) => new Command<PrintJobItemViewModel>(actionFactory());
         #endregion
     }
 }

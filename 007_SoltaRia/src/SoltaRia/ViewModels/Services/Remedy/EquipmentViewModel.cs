@@ -2,6 +2,9 @@ using System.Windows.Input;
 
 namespace SoltaRia.ViewModels.Services.Remedy
 {
+    // SoltaRia.ViewModels.Equipment (a namespace) would hide the request model otherwise.
+    using Equipment = DataModel.Requests.Remedy.Equipment;
+
     public class EquipmentViewModel : BaseViewModel
     {
         public string Label { get; }

@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using DataModel.Enums.Remedy;
 using Xamarin.Forms;
 using TalvoNex.Extensions;
 

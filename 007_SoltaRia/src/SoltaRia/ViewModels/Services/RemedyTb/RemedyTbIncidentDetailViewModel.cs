@@ -13,17 +13,14 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
+using TalvoNex.Core.Definitions.Models;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using Xamarin.Forms;
 using System.Collections.Generic;
 using System.Reactive.Linq;
-using TalvoNex.Core.Interfaces.Common.API;
 using SoltaRia.Services;
-using SoltaRia.Services.RemedyTb.Abstractions;
-using SoltaRia.Views.Common.Dialogs.Dialog;
-using SoltaRia.Views.Services.RemedyTb.Dialogs;
 using Xamarin.Essentials;
 
 namespace SoltaRia.ViewModels.Services.RemedyTb

@@ -2,7 +2,6 @@ using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Extensions;
 using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Services.RemedyTb.Items;
 using SoltaRia.Views.Common;

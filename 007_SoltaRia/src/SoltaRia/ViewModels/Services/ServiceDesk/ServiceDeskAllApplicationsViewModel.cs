@@ -9,9 +9,13 @@ using DataModel.Enums.ServiceDesk;
 using DataModel.Requests.ServiceDesk;
 using DataModel.Responses.ServiceDesk;
 using TalvoNex.Core.Logic.Interfaces;
+using Polly.Registry;
+using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
 using TalvoNex.Extensions.Mobile;
 using SoltaRia.Definitions;
+using SoltaRia.Services.Interfaces;
+using SoltaRia.Services;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models;
 using SoltaRia.Definitions.ViewModelLinking;
@@ -44,6 +48,100 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
         public ICommand SortingOrderTapCommand { get; }
         public ICommand OpenFiltersCommand { get; }
         public ICommand LoadMoreCommand { get; }
+        public ICommand ApplicationTapCommand { get; }
+
+        #region -- Constructor --
+
+        public ServiceDeskAllApplicationsViewModel(
+            IServiceDeskLogic serviceDeskLogic,
+            INavigationService navigationService,
+            IDialogService dialogService,
+            IDebuggerService debuggerService,
+            IAnalyticsService analyticsService,
+            IReadOnlyPolicyRegistry<string> policyRegistries,
+            IMessagingCenter messagingCenter,
+            IXamarinEssentialsWrapper essentialsWrapper,
+            ILinkHandlerService linkHandlerService,
+            IEmailLogic emailLogic)
+            : base(serviceDeskLogic, navigationService, dialogService, debuggerService, analyticsService,
+                policyRegistries, messagingCenter, essentialsWrapper, linkHandlerService, emailLogic)
+        {
+            _serviceDeskLogic = serviceDeskLogic;
+            _messagingCenter = messagingCenter;
+
+            // A new search cancels the one still running, so only the latest text fills the list.
+            _searchAction = new ViewModelCancelableAction(token => UpdateApplicationsAsync(token: token));
+
+            SegmentChangedCommand = BuildPageVmCommand<int>(segment =>
+            {
+                SegmentedControlSelectedSegment = segment;
+                return UpdateApplicationsAsync();
+            });
+
+            ApplicationCollectionRefreshCommand = BuildPageVmCommand(() => UpdateApplicationsAsync());
+
+            ChangeSubscribesFilterModeCommand = BuildPageVmCommand(() =>
+            {
+                SubscribesModeOn = !SubscribesModeOn;
+                return UpdateApplicationsAsync();
+            });
+
+            // Steps to the next sort order the server knows and reloads from the first page.
+            SortingOrderTapCommand = BuildPageVmCommand(() =>
+            {
+                var orderTypes = Enum.GetValues(typeof(ServiceDeskOrderType)).Cast<ServiceDeskOrderType>().ToList();
+                if (orderTypes.Count < 2)
+                    return Task.CompletedTask;
+
+                OrderSortType = orderTypes[(orderTypes.IndexOf(OrderSortType) + 1) % orderTypes.Count];
+                return UpdateApplicationsAsync();
+            });
+
+            // The statuses are loaded once, on first opening, and also serve to map the chosen
+            // status names to ids in the request.
+            OpenFiltersCommand = BuildPageVmCommand(async () =>
+            {
+                State = PageStateType.MinorLoading;
+                _applicationStatuses ??= await _serviceDeskLogic.GetApplicationStatusesAsync(CancellationToken);
+                State = PageStateType.Default;
+
+                await NavigationService.NavigateAsync(PageType.ServiceDeskApplicationFiltersPage, new ServiceDeskApplicationFiltersVmLink
+                {
+                    CurrentFilters = CurrentFilters,
+                    Statuses = _applicationStatuses,
+                    IsArchive = !IsActiveTabOn,
+                    SubmitFiltersAction = filters =>
+                    {
+                        // Filters with nothing chosen count as no filters.
+                        CurrentFilters = filters.Receiver == null
+                                         && filters.Statuses?.Any() != true
+                                         && filters.StartCreationDate == null
+                                         && filters.EndCreationDate == null
+                                         && !filters.WithAttachment
+                            ? null
+                            : filters;
+                        return UpdateApplicationsAsync();
+                    }
+                });
+            });
+
+            LoadMoreCommand = BuildPageVmCommand(async () =>
+            {
+                IsLoadingMore = true;
+                await UpdateApplicationsAsync(ApplicationCollection?.Count ?? 0);
+                IsLoadingMore = false;
+            });
+
+            ApplicationTapCommand = BuildPageVmCommand<string>(async applicationId =>
+            {
+                State = PageStateType.MinorLoading;
+                var application = await _serviceDeskLogic.GetApplicationAsync(applicationId, CancellationToken);
+                await NavigationService.NavigateAsync(PageType.ServiceDeskApplicationDetail, new ServiceDeskApplicationVmLink(application));
+                State = PageStateType.Default;
+            });
+        }
+
+        #endregion
 
         /// <summary>
         /// The subscription reloads the first page whenever any request is reported updated, and

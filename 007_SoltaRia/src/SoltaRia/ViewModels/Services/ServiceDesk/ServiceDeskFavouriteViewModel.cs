@@ -55,7 +55,7 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
                 // Each favourite becomes an editable item; a parameter of any other type leaves
                 // the list and state as the base set them.
                 ItemsCollection = vmLink.Favourite
-                                        .Select(item => new ServiceDeskBlueprintItemViewModel(item, isEditable: true))
+                                        .Select(item => new ServiceDeskBlueprintItemViewModel(item, isDestructiveRemove: true))
                                         .ToObservableCollection();
 
                 // An empty favourites list shows the no-data state instead of a blank page.

@@ -10,11 +10,10 @@ using DataModel.Responses.ToDoList;
 using FFImageLoading.Svg.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Logic.Interfaces;
-using TalvoNex.Core.Pages;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Core.ViewModels;
 using TalvoNex.Extensions;
 using TalvoNex.Extensions.Mobile;
+using Xamarin.Forms.Internals;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
@@ -166,7 +165,7 @@ namespace SoltaRia.ViewModels.Services.ToDoList
             get => _isMyIssuesVisible;
             // Switching tabs rebuilds the popup link, so the "only from manager" group appears
             // only on the My Issues tab.
-            set => SetProperty(ref _isMyIssuesVisible, value, changeAction: () => BuildIssuesFiltersVmLink());
+            set => SetProperty(ref _isMyIssuesVisible, value, onChanged: () => BuildIssuesFiltersVmLink());
         }
 
         #endregion
@@ -632,7 +631,7 @@ namespace SoltaRia.ViewModels.Services.ToDoList
                     .SetPositiveButtonText("Ок".ToUpper())
                     .SetPositiveButtonCommand(new Command(async () =>
                     {
-                        await NavigationService.NavigateBackAsync(hasSystemAnimation: true);
+                        await NavigationService.NavigateBackAsync(animated: true);
 
                         State = PageStateType.MinorLoading;
 
@@ -663,7 +662,7 @@ namespace SoltaRia.ViewModels.Services.ToDoList
                     .SetNegativeButtonText("Сбросить".ToUpper())
                     .SetNegativeButtonCommand(new Command(async () =>
                     {
-                        await NavigationService.NavigateBackAsync(hasSystemAnimation: true);
+                        await NavigationService.NavigateBackAsync(animated: true);
 
                         State = PageStateType.MinorLoading;
 
@@ -745,7 +744,7 @@ namespace SoltaRia.ViewModels.Services.ToDoList
                         TapCommand = ReportItemTapCommand
                     })?.OrderByDescending(x => x.Item?.ReportedAt);
 
-                    ReportsCollection = new ObservableCollection<ReportItemViewModel>(result ?? new List<ReportItemViewModel>());
+                    ReportsCollection = new ObservableCollection<ReportItemViewModel>(result ?? Enumerable.Empty<ReportItemViewModel>());
 
                     State = PageStateType.Default;
                 }), this);
@@ -816,7 +815,7 @@ namespace SoltaRia.ViewModels.Services.ToDoList
                 // this page. The hardware back button does the same.
                 MessagingCenter.Instance.Unsubscribe<string>(this, "IssuesShouldBeUpdated");
 
-                await NavigationService.NavigateBackAsync(hasSystemAnimation: true);
+                await NavigationService.NavigateBackAsync(animated: true);
 
                 State = PageStateType.Default;
             });

@@ -13,11 +13,11 @@ using DataModel.Responses.Transfer;
 using DynamicData;
 using DynamicData.Binding;
 using TalvoNex.Core.Logic.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Builders;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
-using SoltaRia.Events;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common;
@@ -110,6 +110,46 @@ namespace SoltaRia.ViewModels.Services.Transfer
         
         [Reactive]
         public bool CanChangeRoute { get; private set; }
+
+        public TransferCreateOrderViewModel(
+            INavigationService navigationService,
+            IDialogService dialogService,
+            IDebuggerService debuggerService,
+            IAnalyticsService analyticsService,
+            IScheduler scheduler,
+            IPreferencesService preferencesService,
+            IDateTimeService dateTimeService,
+            IGeoLogic geoLogic,
+            ITransferLogic transferLogic,
+            IReadOnlyPolicyRegistry<string> policies,
+            IMapper mapper)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            _scheduler = scheduler;
+            _preferencesService = preferencesService;
+            _dateTimeService = dateTimeService;
+            _geoLogic = geoLogic;
+            _transferLogic = transferLogic;
+            _policies = policies;
+            _mapper = mapper;
+            _routes = new ObservableCollection<BaseViewModel>();
+
+            // A route picked from the list becomes the route of the order.
+            _routeTapCommand = new AwaitableCommand<TransferRouteViewModel>(route =>
+            {
+                SelectedRoute = route;
+                return NavigationService.NavigateBackAsync(true);
+            });
+
+            Passengers = 1;
+
+            SelectRouteCommand = BuildPageVmCommand(SelectRouteAsync);
+            SelectTypeCommand = BuildPageVmCommand(SelectTransportationAsync);
+            SelectDateCommand = BuildPageVmCommand(SelectDateAsync);
+            SelectTimeCommand = BuildPageVmCommand(SelectTimeAsync);
+            SelectEmployeeCommand = BuildPageVmCommand(SelectEmployeeAsync);
+            ContinueCommand = BuildPageVmCommand(CreateOrderAsync, () => IsValid);
+        }
 
         public override Task OnPopped()
         {
@@ -241,7 +281,7 @@ namespace SoltaRia.ViewModels.Services.Transfer
                     .Subscribe(_ => OnPropertyChanged(nameof(IsValid)));
                 
                 State = PageStateType.Default;
-            }).IfChangePageState().IfShowSnackbar(false));
+            }).IfChangePageState().IfShowSnackbar(false), this);
             
             await base.OnAppearing();
         }
@@ -461,8 +501,8 @@ namespace SoltaRia.ViewModels.Services.Transfer
                 {
                     var users = await _transferLogic.SearchUserAsync(query, token.Token);
                     return users.Select(
-                        employee => new EmployeeItemViewModel(fullName: employee.FullName, 
-                                                              position: employee.JobPosition, 
+                        employee => new EmployeeItemViewModel(name: employee.FullName, 
+                                                              job: employee.JobPosition, 
                                                               login: employee.UserLogin)
                         {
                             EmployeeTapCommand = tapCommand

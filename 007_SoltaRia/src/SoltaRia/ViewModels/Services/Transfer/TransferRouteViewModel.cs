@@ -1,4 +1,3 @@
-using SoltaRia.ViewModels.Abstract;
 using SoltaRia.ViewModels.Common;
 using System;
 using System.Collections.ObjectModel;
@@ -11,8 +10,8 @@ using DataModel.Responses.Transfer;
 using System.Collections.Generic;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Views;
+using SoltaRia.Views.Common;
 using Xamarin.Forms;
-using SoltaRia.Utils;
 using TalvoNex.Core.Logic.Interfaces;
 using System.Linq;
 using TalvoNex.Extensions;
@@ -20,6 +19,9 @@ using SoltaRia.Converters;
 using System.Windows.Input;
 using AutoMapper;
 using DataModel.Responses.Geo;
+using DynamicData;
+using DynamicData.Binding;
+using System.Threading.Tasks;
 
 namespace SoltaRia.ViewModels.Services.Transfer
 {
@@ -32,6 +34,115 @@ namespace SoltaRia.ViewModels.Services.Transfer
         private readonly ICommand _selectWaitCommand;
         private readonly ICommand _removePointCommand;
         private readonly ICommand _selectAddressCommand;
+
+        public TransferRouteViewModel(
+            TransferRoute route,
+            TransferConfiguration config,
+            ICommand tapCommand,
+            IGeoLogic geoLogic,
+            INavigationService navigationService,
+            IMapper mapper,
+            IScheduler scheduler)
+            : base(route.Name, tapCommand)
+        {
+            _source = route;
+            _config = config;
+            _scheduler = scheduler;
+
+            _selectAddressCommand = new AwaitableCommand<TransferRoutePointViewModel>(point =>
+                navigationService.NavigateAsync(PageType.ShowAllListPage, new ShowAllVMLink
+                {
+                    Title = "Адрес",
+                    Placeholder = "Поиск адреса",
+                    HasSearch = true,
+                    ItemTemplate = new DataTemplate(() => new ViewCell { View = new ShowAllItemView() }),
+                    SearchAction = async (query, _, token) =>
+                    {
+                        var addresses = await geoLogic.GetAddressSuggestionsAsync(query, token.Token);
+
+                        return addresses.Select(address => new ShowAllItemViewModel<GeoAddress>(address, address.Value,
+                            new AwaitableCommand(() =>
+                            {
+                                point.Point = mapper.Map<TransferRoutePoint>(address)
+                                    .Then(routePoint => { routePoint.WaitingTime = point.WaitInPoint; });
+                                CheckRoundtrip();
+
+                                return navigationService.NavigateBackAsync(true);
+                            })));
+                    }
+                }));
+
+            _selectWaitCommand = new AwaitableCommand<TransferRoutePointViewModel>(point =>
+                navigationService.NavigateAsync(PageType.ShowAllListPage, new ShowAllVMLink("Ожидание в точке",
+                    (_config?.WaypointWaitingOptions ?? new[] { point.DefaultWaitInPoint })
+                    .Select(wait => new ShowAllItemViewModel<TimeSpan>(wait, $"{(int)wait.TotalMinutes} мин",
+                        new AwaitableCommand(() =>
+                        {
+                            point.WaitInPoint = wait;
+                            point.Point?.Then(routePoint => { routePoint.WaitingTime = wait; });
+
+                            return navigationService.NavigateBackAsync(true);
+                        }))),
+                    new DataTemplate(() => new ViewCell { View = new ShowAllItemView() }))));
+
+            _removePointCommand = new Command<TransferRoutePointViewModel>(point =>
+            {
+                TryRemovePoint(point);
+                CheckRoundtrip();
+            });
+
+            AddPointCommand = new Command(() => AddPoint());
+
+            // A roundtrip adds a copy of the start as the finish; turning it off drops that
+            // finish again, keeping the two-point minimum.
+            RoundtripCommand = new Command(() =>
+            {
+                if (IsRoundtrip)
+                {
+                    if (RoutePointsCollection.Count > 2)
+                    {
+                        TryRemovePoint(FinishPoint);
+                    }
+                    else
+                    {
+                        FinishPoint.Point = null;
+                    }
+                }
+                else if (CanRoundtrip)
+                {
+                    var startCopy = StartPoint.Point == null ? null : mapper.Map<TransferRoutePoint, TransferRoutePoint>(StartPoint.Point);
+
+                    if (FinishPoint.Point == null)
+                    {
+                        FinishPoint.Point = startCopy;
+                    }
+                    else
+                    {
+                        AddPoint(startCopy);
+                    }
+                }
+
+                CheckRoundtrip();
+            });
+
+            RoutePointsCollection = new ObservableCollection<TransferRoutePointViewModel>();
+
+            foreach (var point in route.Route ?? Enumerable.Empty<TransferRoutePoint>())
+            {
+                RoutePointsCollection.Add(BuildPointViewModel(point, point?.WaitingTime));
+            }
+
+            RoutePointsCollection.AddRange(EnumeratePoints().ToList());
+
+            // Any change of the points (added, removed or a new address) re-checks the route.
+            RoutePointsCollection.ToObservableChangeSet()
+                .AutoRefresh(point => point.Point)
+                .Subscribe(_ =>
+                {
+                    CheckRoundtrip();
+                    OnPropertyChanged(nameof(IsValid));
+                });
+        }
 
         public ICommand RoundtripCommand { get; }
 

@@ -75,7 +75,7 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway
 
             // The lambda reads _loadAction when it runs, so it sees the instance assigned later in
             // the constructor.
-            RefreshCommand = new Command(() => _loadAction?.PerformAsync());
+            RefreshCommand = new Command(() => _loadAction?.PerformAsync(true));
             LoadMoreCommand = new Command(() => _loadAction?.PerformAsync(false), () => IsLoadMoreEnabled && !IsRefreshing);
             SearchCancelCommand = BuildPageVmCommand(() =>
             {
@@ -112,7 +112,7 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway
             .Subscribe(_ =>
             {
                 _oldSearch = SearchText.Trim();
-                _loadAction.PerformAsync();
+                _loadAction.PerformAsync(true);
             });
         }
 
@@ -162,7 +162,7 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway
                         Command = AddNewPackageDocumentCommand,
                     },
                 };
-                await _loadAction.PerformAsync();
+                await _loadAction.PerformAsync(true);
 
                 // The created-package sheet opens only after the list has loaded.
                 if (CreatePackageLink != null)

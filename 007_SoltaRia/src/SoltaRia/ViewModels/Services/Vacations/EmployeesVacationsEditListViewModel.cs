@@ -6,6 +6,11 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Logic.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
+using DataModel.Directory2;
+using SoltaRia.Services.Interfaces;
+using SoltaRia.ViewModels.Directory;
+using SoltaRia.Views.Directory.View;
 using TalvoNex.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
@@ -31,6 +36,64 @@ namespace SoltaRia.ViewModels.Services.Vacations
 
         [Reactive] public int CurrentIndex { get; set; }
         public ObservableCollection<SelectableEmployeeItemViewModel> EmployeesCollection { get; }
+
+        public EmployeesVacationsEditListViewModel(
+            INavigationService navigationService,
+            IDialogService dialogService,
+            IDebuggerService debuggerService,
+            IAnalyticsService analyticsService,
+            IHolidaysLogic holidaysLogic,
+            IDirectoryLogic2 directoryLogic)
+            : base(navigationService, dialogService, debuggerService, analyticsService)
+        {
+            _holidaysLogic = holidaysLogic;
+
+            EmployeesCollection = new ObservableCollection<SelectableEmployeeItemViewModel>();
+
+            _emptyToolbarItems = new ObservableCollection<BaseToolbarItem>();
+            _defaultToolbarItems = new ObservableCollection<BaseToolbarItem>
+            {
+                new BaseToolbarItem(AppSvgImage.IcCheck)
+                {
+                    Command = BuildPageVmCommand(SaveChangedAsync)
+                }
+            };
+            ToolbarItems = _emptyToolbarItems;
+
+            EmployeeRemoveCommand = new Command<SelectableEmployeeItemViewModel>(employee => EmployeesCollection.Remove(employee));
+            DragAndDropStartedCommand = new Command(() => IsDragging = true);
+            DragAndDropEndedCommand = new Command(() => IsDragging = false);
+
+            // Search results are added to the end of the list; a colleague already in it is not
+            // added twice.
+            AddEmployeeCommand = BuildPageVmCommand(() => NavigationService.NavigateAsync(PageType.ShowAllListPage,
+                new ShowAllVMLink
+                {
+                    Title = "Добавить сотрудника",
+                    Placeholder = "Поиск сотрудника",
+                    HasSearch = true,
+                    ItemTemplate = new DataTemplate(() => new ViewCell { View = new EmployeeItemView() }),
+                    SearchAction = async (query, _, token) =>
+                    {
+                        var users = await directoryLogic.SearchUsers(new SearchModel { Search = query }, token.Token);
+
+                        return users.Select(user => new EmployeeItemViewModel(user)
+                        {
+                            EmployeeTapCommand = new AwaitableCommand<EmployeeItemViewModel>(async employee =>
+                            {
+                                if (EmployeesCollection.All(item => item.Login != employee.Login))
+                                {
+                                    EmployeesCollection.Add(new SelectableEmployeeItemViewModel(employee.Login));
+                                }
+
+                                await NavigationService.NavigateBackAsync(true);
+                            })
+                        });
+                    }
+                }));
+        }
+
+        [Reactive] public bool IsDragging { get; private set; }
 
         public override bool OnBackButtonPressed()
         {

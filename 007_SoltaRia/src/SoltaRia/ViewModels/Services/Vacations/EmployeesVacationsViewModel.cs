@@ -7,6 +7,9 @@ using DataModel.Enums.Bpm;
 using DataModel.Responses.Bpm;
 using DataModel.Responses.Holidays;
 using TalvoNex.Core.Logic.Interfaces;
+using TalvoNex.Core.Services.Interfaces;
+using SoltaRia.Services.Interfaces;
+using Xamarin.Forms;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
@@ -28,6 +31,23 @@ public class EmployeesVacationsViewModel : PageVM
 
     public ICommand PreviousCommand { get; }
     public ICommand NextCommand { get; }
+
+    public EmployeesVacationsViewModel(
+        INavigationService navigationService,
+        IDialogService dialogService,
+        IDebuggerService debuggerService,
+        IAnalyticsService analyticsService,
+        IHolidaysLogic holidaysLogic,
+        IHolidaysDataProvider holidaysDataProvider)
+        : base(navigationService, dialogService, debuggerService, analyticsService)
+    {
+        _holidaysLogic = holidaysLogic;
+        _holidaysDataProvider = holidaysDataProvider;
+        _shouldRefreshOnAppearing = true;
+
+        PreviousCommand = new Command(() => ChangePosition(-1));
+        NextCommand = new Command(() => ChangePosition(1));
+    }
 
     public override async Task OnAppearing()
     {

@@ -8,12 +8,15 @@ using Xamarin.Forms.Xaml;
 
 namespace SoltaRia.Views.Directory.EmployerDetails
 {
+    using View = Xamarin.Forms.View;
+
     public partial class EmployeeDetailsPage : BasePage
     {
         public EmployeeDetailsPage()
         {
             // Loads the XAML layout; named elements stay null until this runs.
             InitializeComponent();
+            contactDetails.Content = CreateContactDetails();
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace SoltaRia.Views.Directory.View
 {
-    [XamlFilePath("Views/Directory/View/EmployeeItemView.xaml")]
     public partial class EmployeeItemView : ContentView
     {
         /// <summary>

@@ -15,7 +15,7 @@ namespace SoltaRia.Views.Directory.View
             };
             // Path resolves against the inherited BindingContext, so the bound item, not this
             // view, must expose IsSelected.
-            cb.SetBinding(CheckBox.IsCheckedProperty, nameof(EmployeeItemView.IsSelected));
+            cb.SetBinding(CheckBox.IsCheckedProperty, nameof(ViewModels.Directory.EmployeeDetails.SelectableEmployeeItemViewModel.IsSelected));
 
             AdditionalContent = cb;
         }

@@ -12,6 +12,8 @@ using Newtonsoft.Json;
 using SoltaRia.Services.Interfaces;
 using Xamarin.Essentials;
 
+using DataTrigger = Xamarin.Forms.DataTrigger;
+
 namespace SoltaRia.Views.Services.RemedyTb
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]

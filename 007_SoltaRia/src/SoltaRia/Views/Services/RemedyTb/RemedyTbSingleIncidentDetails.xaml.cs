@@ -25,6 +25,26 @@ namespace SoltaRia.Views.Services.RemedyTb
         }
 
         /// <summary>
+        /// The page has no XAML: the incident, its resolution and the latest comment (with the
+        /// work details button) are built in code, one under another in a scroll view.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Content = new ScrollView
+            {
+                Content = new StackLayout
+                {
+                    Children =
+                    {
+                        CreateIncidentDetailsView(),
+                        CreateIncidentResolutionDetailsView(),
+                        CreateLatestCommentView()
+                    }
+                }
+            };
+        }
+
+        /// <summary>
         /// Every binding is a string path resolved against the inherited BindingContext, so a
         /// renamed view model property fails silently and leaves its label empty.
         /// </summary>

@@ -14,6 +14,7 @@ using SoltaRia.Views.Directory.View;
 using FFImageLoading.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
 using Xamarin.CommunityToolkit.Effects;
+using BaseButton = SoltaRia.ViewControls.Base.BaseButton;
 
 namespace SoltaRia.Views.Services.ServiceDesk
 {
@@ -30,12 +31,26 @@ namespace SoltaRia.Views.Services.ServiceDesk
             InitializeComponent();
         }
 
+        private Expander resolutionExpander;
+        private Expander commentExpander;
+        private Expander expander;
+
+        /// <summary>
+        /// The page has no XAML: its content is built in code, and the expanders are kept in
+        /// fields as named elements would be.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Content = BuildApplicationDetailContent();
+        }
+
         private View BuildApplicationDetailContent()
         {
             // Sits outside the RefreshView so the action buttons stay fixed at the top while the
             // request details scroll and refresh below them.
             var actionsLayout = new StackLayout { Orientation = StackOrientation.Horizontal };
             actionsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "ActionsCollection");
+            BindableLayout.SetItemTemplate(actionsLayout, CreateActionItemTemplate());
 
             var nameLabel = new Label { FontAttributes = FontAttributes.Bold };
             nameLabel.SetBinding(Label.TextProperty, "Application.Name");
@@ -108,6 +123,7 @@ namespace SoltaRia.Views.Services.ServiceDesk
 
             var replyTasksLayout = new StackLayout();
             replyTasksLayout.SetBinding(BindableLayout.ItemsSourceProperty, "ReplyTasksCollection");
+            BindableLayout.SetItemTemplate(replyTasksLayout, CreateTaskItemTemplate());
 
             expander = new Expander
             {
@@ -340,7 +356,7 @@ namespace SoltaRia.Views.Services.ServiceDesk
             }
         }
 
-        private sealed partial class SubscriberTemplates
+        private sealed partial class SubscribersTemplate
         {
             internal sealed partial class SubscriberItemTemplate
             {
@@ -365,7 +381,7 @@ namespace SoltaRia.Views.Services.ServiceDesk
                     // shows for IsEmployee, the row below for its inverse, so exactly one is
                     // visible per subscriber.
                     employeeView.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsEmployee"));
-                    employeeView.SetValue(Layout.PaddingProperty, new Thickness(16, 0));
+                    employeeView.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(16, 0));
                     layout.Children.Add(employeeView);
 
                     var subscriberTypeLayout = new StackLayout

@@ -2,8 +2,6 @@ using Xamarin.Forms.Xaml;
 using TalvoNex.Core.Components.ViewControls.Base;
 using TalvoNex.Core.Components.ViewControls.Extended;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Services.GraphQL.Queries;
-using SoltaRia.Storage.SettingsStorage;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewControls.State;
 using SoltaRia.ViewModels.Services.ServiceDesk;
@@ -27,6 +25,8 @@ using TalvoNex.Core.Components.Behaviors;
 using FFImageLoading.Svg.Forms;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms.PancakeView;
+
+using DataTrigger = Xamarin.Forms.DataTrigger;
 
 namespace SoltaRia.Views.Services.ServiceDesk
 {
@@ -714,7 +714,7 @@ namespace SoltaRia.Views.Services.ServiceDesk
             return new DataTemplate(() =>
             {
                 BulletItemView bulletItemView = new BulletItemView();
-                bulletItemView.SetValue(Layout.PaddingProperty, new Thickness(16d, 12d));
+                bulletItemView.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(16d, 12d));
                 bulletItemView.SetValue(TouchEffect.NativeAnimationProperty, true);
                 // The ripple colour is set only on Android; other platforms keep the default
                 // native animation.
@@ -730,5 +730,65 @@ namespace SoltaRia.Views.Services.ServiceDesk
                 return bulletItemView;
             });
         }
+
+        #region -- Template loaders --
+
+        /// <summary>
+        /// Holds the search row template that LoadDataTemplates builds; the search rows of the list
+        /// are made from it.
+        /// </summary>
+        private readonly ListView CollectionView = new ListView();
+
+        private object LoadCarouselItem() => CreateApplicationCarouselItemTemplate().CreateContent();
+
+        private sealed class SectionTemplateLoader
+        {
+            internal ServiceDeskPage root;
+
+            internal object LoadDataTemplate() => root.CreateSectionItemTemplate().CreateContent();
+        }
+
+        private sealed class PopularTemplateLoader
+        {
+            internal ServiceDeskPage root;
+
+            internal object LoadDataTemplate() => CreatePopularServiceItemTemplate().CreateContent();
+        }
+
+        private sealed class SearchItemTemplateLoader
+        {
+            internal ServiceDeskPage root;
+
+            internal object LoadDataTemplate() => root.CollectionView.ItemTemplate.CreateContent();
+        }
+
+        private sealed class TitleTemplateLoader
+        {
+            internal ServiceDeskPage root;
+
+            internal object LoadDataTemplate() => root.CreateTitleHeaderTemplate().CreateContent();
+        }
+
+        /// <summary>
+        /// The list header holds the service desk content (carousel, favourites, sections).
+        /// </summary>
+        private sealed class ListHeaderTemplateLoader
+        {
+            internal ServiceDeskPage root;
+
+            internal object LoadDataTemplate() => root.LoadServiceDeskContent();
+        }
+
+        /// <summary>
+        /// Support contacts in the bottom sheet are bullet rows with their own tap command.
+        /// </summary>
+        private sealed class ContactTemplateLoader
+        {
+            internal ServiceDeskPage root;
+
+            internal object LoadDataTemplate() => root.CreateBulletItemTemplate().CreateContent();
+        }
+
+        #endregion
     }
 }

@@ -54,6 +54,8 @@ namespace SoltaRia.Views.Services.Teleport
             RefreshSourceInfo(order.Order);
         }
 
+        private TeleportOrderDetailsViewModel ViewModel { get; set; }
+
         private void RefreshSourceInfo(DataModel.Responses.Teleport.TeleportOrderDetailResponse order)
         {
             this.BindingContext = ViewModel;

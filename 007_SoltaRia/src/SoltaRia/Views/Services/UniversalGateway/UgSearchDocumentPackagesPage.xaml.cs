@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SoltaRia.Views.Services.UniversalGateway
 {
-    [XamlFilePath("Views/Services/UniversalGateway/UgSearchDocumentPackagesPage.xaml")]
     public partial class UgSearchDocumentPackagesPage : ViewControls.Base.BasePage
     {
         public UgSearchDocumentPackagesPage()

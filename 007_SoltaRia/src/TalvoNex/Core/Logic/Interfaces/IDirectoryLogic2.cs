@@ -75,7 +75,7 @@ namespace TalvoNex.Core.Logic.Interfaces {
 		/// Получение деталей пользователя
 		/// </summary>
 		/// <returns>Детали пользователя или null</returns>
-		Task<UserModel> UserDetailsLiteAsync(CancellationToken token, string login = null);
+		Task<DataModel.Directory2.UserModel> UserDetailsLiteAsync(CancellationToken token, string login = null);
 
 		/// <summary>
 		/// Получение списка сотрудников определенного НСД (нижестоящего структурного подразделения)

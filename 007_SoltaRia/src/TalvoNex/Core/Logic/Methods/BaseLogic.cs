@@ -280,7 +280,7 @@ namespace TalvoNex.Core.Logic.Methods
             request.AddHeader("Authorization",
                 "Bearer " + (_context.IsAuthenticated ? _context.AccessToken : _context.DefaultToken));
 
-            request.Timeout = Timeout;
+            request.Timeout = TimeSpan.FromMilliseconds(Timeout);
         }
 
         private void FormatResponseStringContent(RestResponse response)

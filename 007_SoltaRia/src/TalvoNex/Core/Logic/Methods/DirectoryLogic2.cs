@@ -113,12 +113,12 @@ namespace TalvoNex.Core.Logic.Methods
         }
 
         /// <inheritdoc />
-        public async Task<UserModel> UserDetailsLiteAsync(CancellationToken token, string login)
+        public async Task<DataModel.Directory2.UserModel> UserDetailsLiteAsync(CancellationToken token, string login)
         {
             var apiRequest = new RestRequest("directory/userdetailslite", Method.Get);
             apiRequest.AddParameter(nameof(login), login);
 
-            return await ExecuteAsync<UserModel>(apiRequest, token);
+            return await ExecuteAsync<DataModel.Directory2.UserModel>(apiRequest, token);
         }
 
         /// <inheritdoc />

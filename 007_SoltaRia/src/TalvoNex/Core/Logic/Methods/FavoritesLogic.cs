@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using DataModel.Responses.Wiki;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Extensions;
 using RestSharp;

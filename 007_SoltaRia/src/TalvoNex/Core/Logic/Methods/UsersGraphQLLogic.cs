@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
-using DataModel.Requests.SignalR;
 using DataModel.Responses.Directory;
 using GraphQL.Client.Abstractions;
 using GraphQL.Query.Builder;

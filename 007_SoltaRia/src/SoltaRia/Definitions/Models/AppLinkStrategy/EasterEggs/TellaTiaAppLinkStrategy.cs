@@ -37,9 +37,7 @@ namespace SoltaRia.Definitions.Models.AppLinkStrategy.EasterEggs
             switch (action)
             {
                 case "read":
-                    await _navigationService.NavigateAsync(AuraReadme, 
-                        backButtonOnly: true, 
-                        isNavigationTask: true);
+                    await _navigationService.NavigateAsync(AuraReadme);
                     return new AppLinkStrategyExecutionResult(ExecutionError);
                 case "continue":
                     var result = await _auraService.TryEnableAsync();

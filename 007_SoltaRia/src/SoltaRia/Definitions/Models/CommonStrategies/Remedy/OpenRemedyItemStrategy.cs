@@ -3,7 +3,6 @@ using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Interfaces;
 using SoltaRia.Builders;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Definitions.Enums.Remedy;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using Polly.Registry;

@@ -54,7 +54,7 @@ namespace SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions
                 State = Items.IsNullOrEmpty()
                             ? PageStateType.Empty
                             : PageStateType.Normal;
-            }, searchAction =>
+            }, () =>
             {
                 // A custom predicate replaces the default rule entirely; by default a null or
                 // shorter than three character text blocks the search, e.g. "ab" no, "abc" yes.

@@ -81,7 +81,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                                     TapCommand = new Command<ShowAllItemViewModel<CarModel>>(async item =>
                                     {
                                         this.SelectedCarModel = item.Parameter;
-                                        await this.NavigationService.NavigateBackAsync(animate: true);
+                                        await this.NavigationService.NavigateBackAsync(animated: true);
                                     })
                                 })),
                             new DataTemplate(() => new ViewCell()
@@ -103,7 +103,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                                     TapCommand = new Command<ShowAllItemViewModel<CarModel>>(async item =>
                                     {
                                         this.SelectedCarModel = item.Parameter;
-                                        await this.NavigationService.NavigateBackAsync(animate: true);
+                                        await this.NavigationService.NavigateBackAsync(animated: true);
                                     })
                                 })?.ToList() ?? new List<ShowAllItemViewModel<CarModel>>();
                             }
@@ -127,7 +127,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                     // selected model.
                     this._link.NewCar = await coworkingLogic.AddCarAsync(this.SelectedCarModel.Id, this.CarNumber, this.CancellationToken);
 
-                    await this.NavigationService.NavigateBackAsync(animate: true);
+                    await this.NavigationService.NavigateBackAsync(animated: true);
                 })
                 .IfChangePageState(false)
                 .IfShowSnackbar(true);

@@ -49,9 +49,11 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                     if (item.CanBeUpdated)
                     {
                         if (await DialogService.DisplayModernAlertAsync(
-                            acceptText: "Да",
+                            image: null,
+                            accept: "Да",
                             title: $"Удалить авто?",
-                            cancelText: "Отмена"))
+                            message: null,
+                            cancel: "Отмена"))
                         {
                             // MinorLoading marks the reload; the catchable task does not change
                             // page state itself.
@@ -151,7 +153,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
 
         public bool IsContinueBtnEnabled => MyCars?.Any(car => car.IsChecked) == true;
 
-        protected override (string ModelAndYear, string RegistrationNumber, string Id) ParkingDetails
+        protected override (string parkingId, string licensePlate, string licensePlateCode) ParkingDetails
         {
             get
             {

@@ -9,7 +9,6 @@ using DataModel.Enums.User;
 using Nito.AsyncEx;
 using TalvoNex.Core.Logic.Interfaces;
 using SoltaRia.Definitions.ViewModelLinking.Covid;
-using SoltaRia.Resources.Strings;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions;
@@ -19,7 +18,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Responses.Directory;
 using ReactiveUI.Fody.Helpers;
-using SoltaRia.Extensions;
 using System.Text.RegularExpressions;
 
 namespace SoltaRia.ViewModels.Services.HR.Covid

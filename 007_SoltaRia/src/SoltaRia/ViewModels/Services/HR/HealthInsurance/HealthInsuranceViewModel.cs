@@ -261,7 +261,7 @@ namespace SoltaRia.ViewModels.Services.HR.HealthInsurance
                 State = PageStateType.MinorLoading;
 
                 await ExceptionHandler.PerformCatchableTask(
-                new ViewModelPerformableAction(() => NavigationService.NavigateAsync(PageType.HealthInsuranceUnavailable, addToNavigationStack: true))
+                new ViewModelPerformableAction(() => NavigationService.NavigateAsync(PageType.HealthInsuranceUnavailable))
                     .IfChangePageState(false)
                     .IfShowSnackbar(true),
                 this);
@@ -336,7 +336,7 @@ namespace SoltaRia.ViewModels.Services.HR.HealthInsurance
                                 // category starts unchecked.
                                 var isChecked = _selectedCategories?.Contains(category) ?? false;
 
-                                return (BaseViewModel)new CheckboxViewModel(categoryName, (int)category, isChecked, addToDictionary: true);
+                                return (BaseViewModel)new CheckboxViewModel(categoryName, (int)category, isChecked, isEnabled: true);
                             })
                             .ToObservableCollection<BaseViewModel>();
 

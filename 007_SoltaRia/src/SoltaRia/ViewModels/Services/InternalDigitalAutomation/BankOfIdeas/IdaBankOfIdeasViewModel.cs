@@ -31,7 +31,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas
     /// and search text, and rebuilds or extends IdeasCollection from them. Likes, dislikes and
     /// comment counts made on the detail page are written back into the matching list item.
     /// </summary>
-    public class IdaBankOfIdeasViewModel : IdaLikedDislikedPageVm
+    public class IdaBankOfIdeasViewModel : BaseIdaLikedDislikedPageVm
     {
         private readonly IReadOnlyPolicyRegistry<string> _policyRegistries;
 
@@ -347,8 +347,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas
                                                                                                           this);
                                                           }
                                                       },
-                                                      popModal: true,
-                                                      removePagesFromStackExclusive: true);
+                                                      useModalNavigation: true);
 
                 State = PageStateType.Default;
             });

@@ -65,8 +65,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.CreateIdea
                                 Title = SearchText
                             }
                         }, 
-                        useModal: true, 
-                        addNavigationPage: true
+                        useModalNavigation: true
                     );
 
                     State = PageStateType.Default;

@@ -37,7 +37,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.Faqs
             {
                 State = PageStateType.MinorLoading;
 
-                await NavigationService.NavigateAsync(PageType.IdaAskFaqPage, isChildOfCurrentViewModelPage: true);
+                await NavigationService.NavigateAsync(PageType.IdaAskFaqPage, aboveTabs: false);
 
                 State = PageStateType.Default;
             });
@@ -55,7 +55,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.Faqs
                 if (faq.ClickActionType == IdaClickActionType.BankOfIdeas)
                 {
                     await NavigationService.NavigateAsync(PageType.IdaBankOfIdeasPage,
-                        isChildOfCurrentViewModelPage: true);
+                        aboveTabs: false);
                 }
 
                 State = PageStateType.Default;

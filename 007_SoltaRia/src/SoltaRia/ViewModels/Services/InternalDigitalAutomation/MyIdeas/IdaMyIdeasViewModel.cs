@@ -8,7 +8,6 @@ using DataModel.Enums.InternalDigitalAutomation;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using TalvoNex.Extensions;
-using TalvoNex.Extensions.Extensions;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
@@ -43,8 +42,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.MyIdeas
                 State = PageStateType.MinorLoading;
 
                 await NavigationService.NavigateAsync(PageType.IdaIdeaPage,
-                    new IdaIdeaVmLink(item.Item, LikeIdeaAsync, DislikeIdeaAsync), rewritebackStack: true,
-                    popupNavigation: true);
+                    new IdaIdeaVmLink(item.Item, LikeIdeaAsync, DislikeIdeaAsync));
 
                 State = PageStateType.Default;
             });
@@ -78,7 +76,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.MyIdeas
                     {
                         Title = item.Item.Title
                     }
-                }, rewritebackStack: true, popupNavigation: true);
+                });
 
                 State = PageStateType.Default;
             });
@@ -87,8 +85,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.MyIdeas
             {
                 State = PageStateType.MinorLoading;
 
-                await NavigationService.NavigateAsync(PageType.IdaIdeaUniquenessCheckPage, rewritebackStack: true,
-                    popupNavigation: true);
+                await NavigationService.NavigateAsync(PageType.IdaIdeaUniquenessCheckPage);
 
                 State = PageStateType.Default;
             });

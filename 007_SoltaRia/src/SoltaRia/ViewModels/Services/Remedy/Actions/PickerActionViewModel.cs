@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Enums.Remedy;
 using DataModel.Remedy;
@@ -111,7 +115,7 @@ public class PickerActionViewModel : PageVM
                 {
                     await _linkModel.SuccessAction();
                 }
-            }).IfShowSnackbar().IfChangePageState(isNeed: false), this);
+            }).IfShowSnackbar().IfChangePageState(false), this);
 
             // Page state is reset here because the action is configured not to change it.
             State = PageStateType.Default;
@@ -138,7 +142,7 @@ public class PickerActionViewModel : PageVM
             // are identified by group id.
             var remedyItems = _linkModel.ActionType.Type switch
             {
-                RemedyActionType.RessignToTeam => (await _remedyLogic.GetRemedyTeamsAsync(ct: CancellationToken))?.Select(group => new IncidentRemapModel
+                RemedyActionType.RessignToTeam => (await _remedyLogic.GetRemedyTeamsAsync(cancellationToken: CancellationToken))?.Select(group => new IncidentRemapModel
                 {
                     Id = group.Id,
                     Text = group.Name

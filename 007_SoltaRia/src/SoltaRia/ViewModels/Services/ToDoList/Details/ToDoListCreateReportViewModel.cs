@@ -6,6 +6,7 @@ using System.Windows.Input;
 using AutoMapper;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
+using SoltaRia.Definitions.Models;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;

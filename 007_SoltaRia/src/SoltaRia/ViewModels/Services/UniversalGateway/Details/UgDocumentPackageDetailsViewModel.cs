@@ -107,7 +107,7 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway.Details
                     await NavigationService.NavigateAsync(PageType.UgDeleteDocumentPackagePage, parameter: new UgDeleteDocumentPackageVmLink(DocumentPackage));
                     State = PageStateType.Default;
                 },
-                execCondition: () => DeleteEnabled);
+                canExecute: () => DeleteEnabled);
 
             UnblockDocumentPackageCommand = BuildPageVmCommand<DocumentActionItemResponse>(async _ =>
                 {
@@ -201,7 +201,7 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway.Details
                         // clearing DocumentPackage.
                         var package = (await _universalGatewayLogic.SearchDocumentPackagesAdvancedAsync(
                                 new SearchDocumentPackagesAdvancedRequest(page: 1,
-                                                                          pageSize: 20)
+                                                                          perPage: 20)
                                     {
                                         UcmPackageId = DocumentPackage.UcmPackageId
                                     },

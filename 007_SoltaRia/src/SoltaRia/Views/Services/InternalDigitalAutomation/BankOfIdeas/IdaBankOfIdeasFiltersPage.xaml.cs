@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SoltaRia.Views.Services.InternalDigitalAutomation.BankOfIdeas
 {
-    [XamlFilePath("Views/Services/InternalDigitalAutomation/BankOfIdeas/IdaBankOfIdeasFiltersPage.xaml")]
     public partial class IdaBankOfIdeasFiltersPage : SoltaRia.ViewControls.Base.BasePage
     {
         public IdaBankOfIdeasFiltersPage()

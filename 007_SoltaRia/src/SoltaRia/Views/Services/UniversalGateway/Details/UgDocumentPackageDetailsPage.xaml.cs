@@ -198,6 +198,42 @@ namespace SoltaRia.Views.Services.UniversalGateway.Details
             };
         }
 
+        /// <summary>
+        /// One row of the processing history: event, date and time, and an unblock action for
+        /// events that have a block history.
+        /// </summary>
+        private static View CreateDocumentActionView()
+        {
+            var grid = CreateHistoryGrid();
+            grid.Padding = new Thickness(0, 8);
+
+            var nameLabel = new Label { FontSize = 12 };
+            nameLabel.SetBinding(Label.TextProperty, nameof(DataModel.Responses.UniversalGateway.DocumentActionItemResponse.Name));
+            AddHistoryCell(grid, 0, nameLabel);
+
+            var dateLabel = new Label { FontSize = 12 };
+            dateLabel.SetBinding(Label.TextProperty, new Binding(nameof(DataModel.Responses.UniversalGateway.DocumentActionItemResponse.Date),
+                stringFormat: "{0:dd.MM.yyyy HH:mm}"));
+            AddHistoryCell(grid, 1, dateLabel);
+
+            var actionLabel = new Label
+            {
+                Text = "Подтвердить исправление",
+                FontSize = 12,
+                TextColor = AppColor.DeepSkyBlue
+            };
+            actionLabel.SetBinding(IsVisibleProperty, nameof(DataModel.Responses.UniversalGateway.DocumentActionItemResponse.HasBlockHistory));
+            var tapGesture = new TapGestureRecognizer();
+            tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(
+                nameof(UgDocumentPackageDetailsViewModel.UnblockDocumentPackageCommand),
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(UgDocumentPackageDetailsViewModel))));
+            tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
+            actionLabel.GestureRecognizers.Add(tapGesture);
+            AddHistoryCell(grid, 2, actionLabel);
+
+            return grid;
+        }
+
         private static Label CreateHeaderLabel(string text)
         {
             return new Label

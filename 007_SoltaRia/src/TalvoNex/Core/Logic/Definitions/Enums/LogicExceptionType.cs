@@ -12,6 +12,10 @@ namespace TalvoNex.Core.Logic.Definitions.Enums {
         Unauthorized,
         Timeout,
         NoInternet,
-        CustomAppError
+        CustomAppError,
+        /// <summary>
+        /// A payment the request needed failed; the retry policies do not repeat such a request.
+        /// </summary>
+        PaymentError
     }
 }

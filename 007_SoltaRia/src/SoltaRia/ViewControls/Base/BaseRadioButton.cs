@@ -1,0 +1,25 @@
+using Xamarin.Forms;
+
+namespace SoltaRia.ViewControls.Base
+{
+    /// <summary>
+    /// The app's radio button; Group is the name of the group in which only one button is checked.
+    /// </summary>
+    public class BaseRadioButton : RadioButton
+    {
+        public static readonly BindableProperty GroupProperty = BindableProperty.Create(
+            nameof(Group), typeof(string), typeof(BaseRadioButton),
+            propertyChanged: (b, o, n) => ((BaseRadioButton)b).GroupName = (string)n);
+
+        public BaseRadioButton()
+        {
+            TextColor = AppColor.Navy;
+        }
+
+        public string Group
+        {
+            get => (string)GetValue(GroupProperty);
+            set => SetValue(GroupProperty, value);
+        }
+    }
+}

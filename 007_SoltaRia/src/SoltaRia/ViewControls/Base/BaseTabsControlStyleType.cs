@@ -1,0 +1,8 @@
+namespace SoltaRia.ViewControls.Base
+{
+    public enum BaseTabsControlStyleType
+    {
+        Default,
+        Navy
+    }
+}

@@ -1,0 +1,34 @@
+using DataModel.Directory2;
+using ReactiveUI.Fody.Helpers;
+
+namespace SoltaRia.ViewModels.Directory.EmployeeDetails
+{
+    /// <summary>
+    /// Employee row with a check box: IsSelected is the check, IsEnabled says whether it can be changed.
+    /// </summary>
+    public class SelectableEmployeeItemViewModel : EmployeeItemViewModel
+    {
+        public SelectableEmployeeItemViewModel(string login) : base(login)
+        {
+        }
+
+        public SelectableEmployeeItemViewModel(UserModelLite userModel) : base(userModel)
+        {
+        }
+
+        public SelectableEmployeeItemViewModel(BaseUserModel userModel) : base(userModel)
+        {
+        }
+
+        public SelectableEmployeeItemViewModel(string name, string job, string login, string imageSource, string email = "")
+            : base(name, job, login, imageSource, email)
+        {
+        }
+
+        [Reactive]
+        public bool IsSelected { get; set; }
+
+        [Reactive]
+        public bool IsEnabled { get; set; } = true;
+    }
+}
