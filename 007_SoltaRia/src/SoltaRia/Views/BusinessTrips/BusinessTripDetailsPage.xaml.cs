@@ -17,6 +17,7 @@ using Xamarin.CommunityToolkit.UI.Views;
 using SoltaRia.ViewModels;
 using SoltaRia.Views.Directory.View;
 using Xamarin.Forms.Shapes;
+using DataTrigger = Xamarin.Forms.DataTrigger;
 
 namespace SoltaRia.Views.BusinessTrips
 {
@@ -31,11 +32,11 @@ namespace SoltaRia.Views.BusinessTrips
         private void InitializeComponent()
         {
             var resources = new ResourceDictionary();
-            var residenceItemTemplate = new DataTemplate(LoadResidenceItemTemplate);
+            var residenceItemTemplate = new DataTemplate(CreateResidenceItemView);
             var movementItemTemplate = new DataTemplate(LoadMovementItemTemplate);
             var rowItemTemplate = new DataTemplate(LoadRowItemTemplate);
             var linkItemTemplate = new DataTemplate(LoadLinkItemTemplate);
-            var iconItemTemplate = new DataTemplate(LoadIconItemTemplate);
+            var iconItemTemplate = LoadIconItemTemplate();
             resources.Add("ResidenceItemTemplate", residenceItemTemplate);
             resources.Add("MovementItemTemplate", movementItemTemplate);
             resources.Add("RowItemTemplate", rowItemTemplate);
@@ -95,8 +96,8 @@ namespace SoltaRia.Views.BusinessTrips
             headerStack.Children.Add(CreateCaptionedValue("№ заявки в OEBS", "OebsNumber", true));
             headerStack.Children.Add(CreateCaptionedValue("Даты командировки", "Dates", false));
 
-            headerStack.Children.Add(CreatePeopleList("Инициатор заявки", "Authors", new DataTemplate(LoadAuthorItemTemplate)));
-            headerStack.Children.Add(CreatePeopleList("Участники", "Participants", new DataTemplate(LoadParticipantItemTemplate)));
+            headerStack.Children.Add(CreatePeopleList("Инициатор заявки", "Authors", LoadEmployeeTemplate()));
+            headerStack.Children.Add(CreatePeopleList("Участники", "Participants", LoadSecondEmployeeTemplate()));
 
             var reportFilesStack = new StackLayout { Spacing = 4 };
             reportFilesStack.SetBinding(VisualElement.IsVisibleProperty, "IsReportFilesButtonVisible");
@@ -163,7 +164,7 @@ namespace SoltaRia.Views.BusinessTrips
             ticketsExpectedLabel.SetBinding(VisualElement.IsVisibleProperty, ticketsExpectedVisibility);
             transportCard.Children.Add(ticketsExpectedLabel);
 
-            transportCard.Children.Add(CreateFilesList("TicketsFiles", new DataTemplate(LoadTicketFileItemTemplate)));
+            transportCard.Children.Add(CreateFilesList("TicketsFiles", LoadFileTemplate()));
 
             var ticketsDivider = new BusinessTripTicketDividerView { Margin = new Thickness(-15, 4, -15, 0) };
             ticketsDivider.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsVisible", source: ticketsFilesTitle));
@@ -197,7 +198,7 @@ namespace SoltaRia.Views.BusinessTrips
             residenceFilesTitle.SetBinding(VisualElement.IsVisibleProperty, new Binding("ResidenceFiles", converter: new ListIsNotNullOrEmptyConverter()));
             residenceCard.Children.Add(residenceFilesTitle);
 
-            residenceCard.Children.Add(CreateFilesList("ResidenceFiles", new DataTemplate(LoadResidenceFileItemTemplate)));
+            residenceCard.Children.Add(CreateFilesList("ResidenceFiles", LoadSecondFileTemplate()));
 
             var residenceDivider = new BusinessTripTicketDividerView { Margin = new Thickness(-15, 0) };
             var residenceDividerVisibility = new MultiBinding
@@ -947,5 +948,67 @@ namespace SoltaRia.Views.BusinessTrips
 
                 return filePickerView;
             });
+
+        #region Row item templates
+
+        private BusinessTripDetailsTemplates _templates;
+
+        /// <summary>
+        /// One movement (ticket) card, from MovementItemTemplate of BusinessTripDetailsTemplates.xaml.
+        /// </summary>
+        private object LoadMovementItemTemplate()
+        {
+            _templates ??= new BusinessTripDetailsTemplates(FindItemTemplateSelector());
+
+            return ((DataTemplate)_templates["MovementItemTemplate"]).CreateContent();
+        }
+
+        /// <summary>
+        /// Title over text, bound to a BusinessTripRowItemViewModel.
+        /// </summary>
+        private static object LoadRowItemTemplate()
+        {
+            var textLabel = CreateLabel(AppColor.Navy, AppFontFamily.OBMENOSansRegular, AppFontSize.Body);
+            textLabel.SetBinding(Label.TextProperty, nameof(BusinessTripRowItemViewModel.Text));
+
+            return CreateRowItemView(new Thickness(8, 8, 0, 0), textLabel);
+        }
+
+        /// <summary>
+        /// Title over HTML text whose links run the view model's OpenUrlCommand, bound to a BusinessTripLinkItemViewModel.
+        /// </summary>
+        private static object LoadLinkItemTemplate()
+        {
+            var textLabel = new ExtendedHtmlLabel
+            {
+                TextColor = AppColor.Navy,
+                FontFamily = AppFontFamily.OBMENOSansRegular,
+                FontSize = AppFontSize.Body
+            };
+            textLabel.SetBinding(Label.TextProperty, nameof(BusinessTripLinkItemViewModel.Text));
+            textLabel.SetBinding(ExtendedHtmlLabel.NavigatingCommandProperty,
+                new Binding(nameof(BusinessTripDetailsViewModel.OpenUrlCommand),
+                    source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext,
+                        typeof(BusinessTripDetailsViewModel))));
+
+            return CreateRowItemView(new Thickness(16, 8, 16, 0), textLabel);
+        }
+
+        private static View CreateRowItemView(Thickness margin, View textView)
+        {
+            var titleLabel = CreateLabel(AppColor.GreyChateau, AppFontFamily.OBMENOSansRegular, AppFontSize.BodySecondary);
+            titleLabel.SetBinding(Label.TextProperty, nameof(BusinessTripRowItemViewModel.Title));
+
+            textView.VerticalOptions = LayoutOptions.Center;
+
+            return new StackLayout
+            {
+                Spacing = 4,
+                Margin = margin,
+                Children = { titleLabel, textView }
+            };
+        }
+
+        #endregion
     }
 }

@@ -25,6 +25,13 @@ namespace SoltaRia.Views.Services.Coworking
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CoworkingSearchView : ContentView
     {
+        // Named elements of the form; the layout built in InitializeComponent holds only the type
+        // picker, so the option and attendee-entry handlers below find nothing to act on.
+        private BasePicker workSpaceTypePicker;
+        private View MoreOptions;
+        private View ExpandOptionsButton;
+        private Entry AttendeeEntry;
+
         public CoworkingSearchView()
         {
             // Loads the XAML layout; named elements stay null until this runs.
@@ -375,14 +382,7 @@ namespace SoltaRia.Views.Services.Coworking
             var attendeesLayout = new StackLayout();
             attendeesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "AttendeeCollection");
             attendeesLayout.SetBinding(VisualElement.IsVisibleProperty, "IsSupportsMultipleAttendees");
-            var attendeeTemplate = new DataTemplate();
-            var attendeeTemplateLoader = new AttendeeTemplateLoader
-            {
-                parentValues = new object[] { attendeeTemplate, attendeesLayout, formLayout, contentLayout, rootLayout, this },
-                root = this
-            };
-            ((IDataTemplate)attendeeTemplate).LoadTemplate = attendeeTemplateLoader.LoadDataTemplate;
-            BindableLayout.SetItemTemplate(attendeesLayout, attendeeTemplate);
+            BindableLayout.SetItemTemplate(attendeesLayout, AttendeeTemplate);
             formLayout.Children.Add(attendeesLayout);
 
             var addAttendeeGrid = new Grid
@@ -400,7 +400,7 @@ namespace SoltaRia.Views.Services.Coworking
             addAttendeeGrid.SetBinding(TouchEffect.CommandProperty, "AddAttendeeCommand");
             addAttendeeGrid.SetBinding(VisualElement.IsVisibleProperty, "IsSupportsMultipleAttendees");
             addAttendeeGrid.SetBinding(VisualElement.IsEnabledProperty, "CanAddAttendee");
-            addAttendeeGrid.Triggers.Add(new DataTrigger(typeof(Grid))
+            addAttendeeGrid.Triggers.Add(new Xamarin.Forms.DataTrigger(typeof(Grid))
             {
                 Binding = new Binding("CanAddAttendee"),
                 Value = false,
@@ -451,7 +451,7 @@ namespace SoltaRia.Views.Services.Coworking
             searchButton.SetBinding(BaseButton.CommandProperty, "ShowResultCommand");
             searchButton.SetBinding(VisualElement.IsEnabledProperty, "CanShowSuggestions");
             searchButton.SetBinding(BaseButton.IsBusyProperty, "IsCountingSuggestions");
-            searchButton.Triggers.Add(new DataTrigger(typeof(BaseButton))
+            searchButton.Triggers.Add(new Xamarin.Forms.DataTrigger(typeof(BaseButton))
             {
                 Binding = new Binding("IsSearchButtonActive"),
                 Value = true,

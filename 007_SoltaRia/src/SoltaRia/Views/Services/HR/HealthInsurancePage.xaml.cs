@@ -395,7 +395,7 @@ namespace SoltaRia.Views.Services.HR
             var medicalCollectionView = new BaseCollectionView();
             Grid.SetRow(medicalCollectionView, 1);
             medicalCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "MedicalCollection");
-            medicalCollectionView.ItemTemplate = new DataTemplate(new MedicalItemTemplate { root = this }.LoadDataTemplate);
+            medicalCollectionView.ItemTemplate = CreateMedicalItemTemplate();
             clinicsGrid.Children.Add(medicalCollectionView);
 
             var noClinicsStack = new StackLayout { Spacing = 0, Padding = new Thickness(0, 46) };

@@ -54,7 +54,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
             {
                 State = PageStateType.MinorLoading;
 
-                await ExceptionHandler.PerformCatchableTask(async () =>
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
                 {
                     // The action sheet is dismissed before the editor page opens so the two do not
                     // overlap.
@@ -68,7 +68,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
                         // Leaves the editor before the request is sent; the second
                         // NavigateBackAsync after success then leaves this screen as well.
                         await NavigationService.NavigateBackAsync(true);
-                        await ExceptionHandler.PerformCatchableTask(async () =>
+                        await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
                         {
                             // Approval.Id is converted with Convert.ToInt32, so an id outside the
                             // int range or a non-numeric string throws here and is handled by the
@@ -84,9 +84,9 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
 
                             await NavigationService.NavigateBackAsync(true);
                             DialogService.ShowPlatformShortAlert("Действие успешно выполнено");
-                        }, this)
+                        })
                         .IfChangePageState(false)
-                        .IfShowSnackbar(true);
+                        .IfShowSnackbar(true), this);
 
                         State = PageStateType.Default;
 
@@ -99,13 +99,13 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
                     State = PageStateType.Default;
 
                     await NavigationService.NavigateAsync(PageType.FullPageEditorPage, new FullPageEditorVMLink(
-                        item.Action?.Name,
-                        commandText: buttonText,
-                        command: command)
+                        pageTitle: item.Action?.Name,
+                        actionButtonText: buttonText,
+                        actionButtonCommand: command)
                     {
                         Header = Approval.Title
                     }, true, true);
-                }, this);
+                }), this);
 
                 State = PageStateType.Default;
 
@@ -123,7 +123,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
             {
                 State = PageStateType.MinorLoading;
 
-                await ExceptionHandler.PerformCatchableTask(async () =>
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
                 {
                     var vacationsPlansDetails = await _bpmLogic.GetVacationsPlanDetailsAsync(Convert.ToInt32(Approval.Id), CancellationToken);
 
@@ -169,9 +169,9 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
                         _mapper.Map<VacationsPlanModel>(vacationsPlansDetails)), true, true);
 
 
-                }, this)
+                })
                 .IfChangePageState(false)
-                .IfShowSnackbar(true);
+                .IfShowSnackbar(true), this);
 
                 State = PageStateType.Default;
             });
@@ -185,7 +185,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
 
             State = PageStateType.Loading;
 
-            await ExceptionHandler.PerformCatchableTask(async () =>
+            await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
             {
                 // Goes through the two-hour cache policy, keyed by the initiator login, so
                 // repeated openings within that window do not refetch the profile.
@@ -198,7 +198,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
                 Initiator = response;
 
                 State = PageStateType.Default;
-            }, this);
+            }), this);
 
             await base.OnAppearing();
         }

@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Windows.Input;
 
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 
+using SoltaRia.Definitions.Constants;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services;
@@ -10,6 +12,7 @@ using SoltaRia.Services.Interfaces;
 
 using Polly.Registry;
 
+using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk.Base
@@ -55,6 +58,28 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk.Base
 
             BlueprintTapCommand = BuildPageVmCommand<string>(blueprintId =>
                 NavigationService.NavigateAsync(PageType.ServiceDeskBlueprint, new ServiceDeskBlueprintVmLink(blueprintId, null)));
+
+            // Support contacts, shown in the pages' bottom sheet: a tap calls or writes to support.
+            var phoneCommand = new Command<string>(number => EssentialsWrapper.Open(number));
+            var emailCommand = new Command<string>(async email => await EssentialsWrapper.ComposeAsync(new EmailMessage(null, null, email)));
+
+            ContactsOptions = new List<BulletItemViewModel>
+            {
+                new BulletItemViewModel
+                {
+                    Text = new FormattedString { Spans = { new Span { Text = "Телефон: " }, new Span { Text = PhoneNumbers.OBMENO_HELPDESK_NUMBER, TextColor = AppColor.DeepSkyBlue } } },
+                    TapCommand = phoneCommand,
+                    TapCommandParameter = PhoneNumbers.OBMENO_HELPDESK_NUMBER
+                },
+                new BulletItemViewModel
+                {
+#pragma warning disable CS0618 // the address is not in the mobile configuration yet
+                    Text = new FormattedString { Spans = { new Span { Text = "E-mail: " }, new Span { Text = EmailAddresses.HELPDESK, TextColor = AppColor.DeepSkyBlue } } },
+                    TapCommand = emailCommand,
+                    TapCommandParameter = EmailAddresses.HELPDESK
+#pragma warning restore CS0618
+                }
+            };
         }
 
         #region -- Protected properties --
@@ -87,6 +112,8 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk.Base
         /// Opens a template by its id.
         /// </summary>
         public ICommand BlueprintTapCommand { get; }
+
+        public IReadOnlyList<BulletItemViewModel> ContactsOptions { get; }
 
         #endregion
     }

@@ -54,7 +54,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details.DetailInfo
 
             State = PageStateType.Loading;
 
-            await ExceptionHandler.PerformCatchableTask(async () =>
+            await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
             {
                 var details = await _approvalLogic.GetDetailsAsync(
                 _link.Approval.System,
@@ -70,9 +70,9 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details.DetailInfo
                 // The page shows the empty state only when both collections are null or have no
                 // items.
                 State = (PrimaryFieldsCollection?.Any() ?? false) || (SecondaryFieldsCollection?.Any() ?? false) ? PageStateType.Default : PageStateType.Empty;
-            }, this)
+            })
             .IfChangePageState(true)
-            .IfShowSnackbar(false);
+            .IfShowSnackbar(false), this);
 
             await base.OnAppearing();
         }
