@@ -179,7 +179,7 @@ namespace SoltaRia.Services
 			catch (LogicException ex)
 			{
 #if DEBUG
-				_debuggerService.Log(ex, $"{performableAction.Target}: {nameof(CustomLogicException)}");
+				_debuggerService.Log(ex, $"{performableAction.Target}: {nameof(LogicException)}");
 #else
 				_exceptionReportService?.ReportException(ex);
 #endif
@@ -270,7 +270,7 @@ namespace SoltaRia.Services
 			catch (LogicException ex)
 			{
 #if DEBUG
-				_debuggerService.Log(ex, $"{performableAction.Target}: {nameof(CustomLogicException)}");
+				_debuggerService.Log(ex, $"{performableAction.Target}: {nameof(LogicException)}");
 #else
 				_exceptionReportService?.ReportException(ex);
 #endif
