@@ -17,7 +17,7 @@ namespace Host
 
         public const string Help = @"commands:
   tap <n|text>            tap a numbered thing (button, tap area, list item, toolbar item, switch, dialog button)
-  type <n|placeholder> <text>   set the text of an entry/editor/search bar (or picker/date/time/slider value);
+  type <n|placeholder> <text>   set the text of an entry/editor/search bar or web page input (or picker/date/time/slider value);
                           end the text with \n to send Completed (the keyboard's Done)
   answer <text>           answer the open alert/action sheet/picker with a button, or a prompt with text
   back                    the hardware back button

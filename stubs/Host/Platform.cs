@@ -151,6 +151,8 @@ namespace Host
 
                 if (element is ItemsView itemsView)
                     ItemViews.For(itemsView).Update();
+                if (element is WebView webView)
+                    WebViewDriver.For(webView);
             }
         }
 

@@ -1,6 +1,7 @@
 // Host for the shared app on this machine: the start (what MainApplication and MainActivity do on the phone).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,7 @@ namespace Host
     /// Starts the app headless: one UI thread, the Forms platform stand-in, the app, then SendStart; shows the
     /// screen as text and takes commands from standard input or --script FILE.
     /// Usage: Host [--script FILE] [--app PATH.dll[:Namespace.AppType]] [--settle MS]
+    /// The app's trace output is written to DATA_DIR/app.log.
     /// Settings: SOLTARIA_DATA_DIR, SOLTARIA_SCREEN (e.g. 1080x1920@3), SOLTARIA_THEME (light|dark),
     /// SOLTARIA_ANIMATIONS (on|off), SOLTARIA_FLAGS (Device.SetFlags, comma separated).
     /// </summary>
@@ -40,7 +42,13 @@ namespace Host
             if (appAssembly != null)
                 LoadReferences(appAssembly);
 
+            // The app's trace output (the phone's logcat) goes to DATA_DIR/app.log.
+            Trace.Listeners.Add(new TextWriterTraceListener(Path.Combine(HostSettings.DataDirectory, "app.log")));
+            Trace.AutoFlush = true;
+
             var platform = new HostPlatform(loop);
+            Loop = loop;
+            Platform = platform;
             var screen = new Screen(platform);
             var commands = new Commands(platform, screen, loop);
             loop.Failed += ex => Console.WriteLine($"[host] unhandled exception on the UI thread: {ex}");
@@ -55,6 +63,7 @@ namespace Host
                     platform.Init();
                     var app = appAssembly == null ? CreateApp() : CreateApp(appAssembly, appPath.Contains(':') ? appPath.Split(':')[1] : null);
                     app.SendStart();
+                    _started?.Invoke();
                 }
                 catch (Exception ex)
                 {
@@ -72,23 +81,54 @@ namespace Host
             return exitCode;
         }
 
+        /// <summary>The UI loop (the phone's main looper), for the platform stand-ins.</summary>
+        internal static UiLoop Loop { get; private set; }
+
+        /// <summary>The host's platform (dialogs, pages on screen), for the platform stand-ins.</summary>
+        internal static HostPlatform Platform { get; private set; }
+
         #region -- The app --
 
+        /// <summary>What the activity does after the app's start (MainActivity.OnStart after base.OnStart).</summary>
+        private static Action _started;
+
         /// <summary>
-        /// THE ONE PLACE WHERE THE REAL APP IS CREATED, as MainApplication.Initialize does on the phone:
-        /// Forms.Init (done by HostPlatform.Init before this), new App(), the core library's Initializer.Init,
-        /// then the container (the phone's AndroidIocInitializer; here a HostIocInitializer registering this
-        /// machine's stand-ins for the platform services). Runs on the UI thread.
-        /// Not wired yet: 007_SoltaRia/SoltaRia.csproj does not build. To wire it, add
-        /// &lt;ProjectReference Include="../../007_SoltaRia/SoltaRia.csproj" /&gt; to Host.csproj and replace the body with:
-        ///     var app = new SoltaRia.App();
-        ///     TalvoNex.Core.Initializer.Init(CoreProperties.Create().SetAppInstance(app), () => new BaseActivityIndicator());
-        ///     new HostIocInitializer().Initialize();   // : SoltaRia.Containers.IocInitializer, overrides InitDependencyServices
-        ///     return app;
+        /// THE ONE PLACE WHERE THE REAL APP IS CREATED, as the phone's MainApplication.OnCreate and MainActivity.OnCreate
+        /// do it, on the UI thread, after Forms.Init (HostPlatform.Init, which also did Popup.Init):
+        /// new App(), the core library's Initializer.Init, the container (HostIocInitializer: this machine's stand-ins
+        /// for the platform services), the unhandled-exceptions service and TellaTia's launch; then the plugin
+        /// starts the stand-ins have (MediaManager, Sharpnado) and the signed-out user context. After the app's
+        /// start the animator scale comes from SOLTARIA_ANIMATIONS (the phone's system setting).
         /// </summary>
         private static Application CreateApp()
         {
-            throw new InvalidOperationException("the SoltaRia app is not wired in yet (see Program.CreateApp); run another Xamarin.Forms app with --app PATH.dll");
+#if WITH_APP
+            // The Realm database file goes under MyDocuments, which is "" when the folder does not exist.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
+
+            // MainApplication.Initialize and OnCreate.
+            var app = new SoltaRia.App();
+            TalvoNex.Core.Initializer.Init(TalvoNex.Core.Definitions.CoreProperties.Create().SetAppInstance(app), () => new SoltaRia.ViewControls.Base.BaseActivityIndicator());
+            new HostIocInitializer().Initialize();
+            SoltaRia.Containers.IocInitializer.Resolve<SoltaRia.DependencyServices.Interfaces.IPlatformUnhandledExceptionsService>();
+            SoltaRia.Containers.IocInitializer.Resolve<SoltaRia.DependencyServices.Interfaces.IPlatformTellaTiaService>().OnAppLaunched();
+
+            // MainActivity.OnCreate.
+            MediaManager.CrossMediaManager.Current.Init();
+            MediaManager.CrossMediaManager.Current.ClearQueueOnPlay = true;
+            MediaManager.CrossMediaManager.Current.ShuffleMode = MediaManager.Queue.ShuffleMode.Off;
+            MediaManager.CrossMediaManager.Current.PlayNextOnFailed = false;
+            MediaManager.CrossMediaManager.Current.RepeatMode = MediaManager.Playback.RepeatMode.Off;
+            MediaManager.CrossMediaManager.Current.AutoPlay = true;
+            SoltaRia.Containers.IocInitializer.Resolve<TalvoNex.Core.Logic.UserContext>().IsAuthorized = false;
+            Sharpnado.CollectionView.Initializer.Initialize(true, true);
+
+            // MainActivity.OnStart, after the app's start.
+            _started = () => SoltaRia.App.AndroidAnimatorDuration = HostSettings.Animations ? 1 : 0;
+            return app;
+#else
+            throw new InvalidOperationException("the SoltaRia app is not wired in yet (build with -p:WithApp=true); run another Xamarin.Forms app with --app PATH.dll");
+#endif
         }
 
         /// <summary>Any Xamarin.Forms app: the given Application type, or the only one in the assembly, made with its parameterless constructor.</summary>

@@ -199,7 +199,7 @@ namespace Host
                         Line(depth, "(busy…)");
                     return;
                 case WebView webView:
-                    Line(depth, $"<web: {(webView.Source as UrlWebViewSource)?.Url ?? (webView.Source as HtmlWebViewSource)?.Html?.Length + " chars of html"}>");
+                    DrawWeb(webView, depth);
                     return;
                 case Image image:
                     if (tap != null)
@@ -285,6 +285,37 @@ namespace Host
                 var number = selectable == null || selectable.SelectionMode == SelectionMode.None ? "" : Add(string.Join(" ", HostPlatform.Descendants(entry.View).OfType<Label>().Select(l => l.Text)), entry.View, () => Select(selectable, entry.Item));
                 Line(depth + 1, number + (selected ? "* item:" : "- item:"));
                 Walk(entry.View, depth + 2);
+            }
+        }
+
+        /// <summary>The page the host's web view shows (WebViewDriver): its text, inputs (type), buttons and links (tap).</summary>
+        private void DrawWeb(WebView webView, int depth)
+        {
+            var page = WebViewDriver.For(webView);
+            Line(depth, $"<web: {page.Url?.ToString() ?? (webView.Source as UrlWebViewSource)?.Url ?? "html"}>" + (page.IsLoading ? " (loading…)" : "") + (page.Title == null ? "" : $" \"{page.Title}\""));
+            foreach (var part in page.Parts)
+            {
+                switch (part.Kind)
+                {
+                    case "text":
+                        Line(depth + 1, $"\"{part.Text}\"");
+                        break;
+                    case "input" when part.Type == "checkbox" || part.Type == "radio":
+                        Line(depth + 1, Add(part.Text, webView, () => page.Toggle(part)) + $"{(part.Type == "radio" ? (part.Checked ? "(•)" : "( )") : (part.Checked ? "[x]" : "[ ]"))} {part.Text}");
+                        break;
+                    case "input":
+                    case "select":
+                        var value = part.Type == "password" && !string.IsNullOrEmpty(part.Value) ? new string('*', part.Value.Length) : part.Value;
+                        var options = part.Kind == "select" ? $" (one of: {string.Join(" | ", part.Options.Select(o => o.Text))})" : "";
+                        Line(depth + 1, Add(part.Text, webView, null, (s, done) => page.Type(part, s, done)) + $"{(part.Kind == "select" ? "select" : "input")} \"{part.Text}\": {value}{options}");
+                        break;
+                    case "button":
+                        Line(depth + 1, Add(part.Text, webView, () => page.Submit(part)) + $"[ {part.Text} ]");
+                        break;
+                    case "link":
+                        Line(depth + 1, Add(part.Text, webView, () => page.Follow(part)) + $"link \"{part.Text}\"");
+                        break;
+                }
             }
         }
 

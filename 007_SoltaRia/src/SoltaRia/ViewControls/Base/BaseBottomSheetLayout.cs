@@ -41,8 +41,8 @@ namespace SoltaRia.ViewControls.Base
             propertyChanged: (b, o, n) => ((BaseBottomSheetLayout)b)._footerContainer.Content = (View)n);
 
         public static readonly BindableProperty BottomSheetTitleProperty = BindableProperty.Create(
-            nameof(BottomSheetTitle), typeof(string), typeof(BaseBottomSheetLayout),
-            propertyChanged: (b, o, n) => ((BaseBottomSheetLayout)b)._titleLabel.Text = (string)n);
+            nameof(BottomSheetTitle), typeof(FormattedString), typeof(BaseBottomSheetLayout),
+            propertyChanged: (b, o, n) => ((BaseBottomSheetLayout)b)._titleLabel.FormattedText = (FormattedString)n);
 
         public static readonly BindableProperty BottomSheetTypeProperty = BindableProperty.Create(
             nameof(BottomSheetType), typeof(BottomSheetType), typeof(BaseBottomSheetLayout), BottomSheetType.Default);
@@ -72,9 +72,12 @@ namespace SoltaRia.ViewControls.Base
             set => SetValue(BottomSheetFooterContentProperty, value);
         }
 
-        public string BottomSheetTitle
+        /// <summary>
+        /// A formatted title; a plain string converts to one span.
+        /// </summary>
+        public FormattedString BottomSheetTitle
         {
-            get => (string)GetValue(BottomSheetTitleProperty);
+            get => (FormattedString)GetValue(BottomSheetTitleProperty);
             set => SetValue(BottomSheetTitleProperty, value);
         }
 

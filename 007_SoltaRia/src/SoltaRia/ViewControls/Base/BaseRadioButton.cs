@@ -11,6 +11,11 @@ namespace SoltaRia.ViewControls.Base
             nameof(Group), typeof(string), typeof(BaseRadioButton),
             propertyChanged: (b, o, n) => ((BaseRadioButton)b).GroupName = (string)n);
 
+        // The label shown next to the button (RadioButton shows its Content as the label).
+        public static readonly BindableProperty TextProperty = BindableProperty.Create(
+            nameof(Text), typeof(string), typeof(BaseRadioButton),
+            propertyChanged: (b, o, n) => ((BaseRadioButton)b).Content = (string)n);
+
         public BaseRadioButton()
         {
             TextColor = AppColor.Navy;
@@ -20,6 +25,12 @@ namespace SoltaRia.ViewControls.Base
         {
             get => (string)GetValue(GroupProperty);
             set => SetValue(GroupProperty, value);
+        }
+
+        public string Text
+        {
+            get => (string)GetValue(TextProperty);
+            set => SetValue(TextProperty, value);
         }
     }
 }

@@ -7,6 +7,7 @@ namespace SoltaRia.ViewControls.State
 {
     /// <summary>
     /// The view of a page state (no data, no internet, error…): an image, a title, a description and a button.
+    /// Title and description are formatted texts (a plain string converts to one span).
     /// Texts and image left unset come from the page state; the button shows only with a command and text.
     /// </summary>
     public class BasePageStateView : ContentView
@@ -25,10 +26,10 @@ namespace SoltaRia.ViewControls.State
             nameof(Image), typeof(ImageSource), typeof(BasePageStateView), propertyChanged: Update);
 
         public static readonly BindableProperty TitleProperty = BindableProperty.Create(
-            nameof(Title), typeof(string), typeof(BasePageStateView), propertyChanged: Update);
+            nameof(Title), typeof(FormattedString), typeof(BasePageStateView), propertyChanged: Update);
 
         public static readonly BindableProperty DescriptionProperty = BindableProperty.Create(
-            nameof(Description), typeof(string), typeof(BasePageStateView), propertyChanged: Update);
+            nameof(Description), typeof(FormattedString), typeof(BasePageStateView), propertyChanged: Update);
 
         public static readonly BindableProperty ButtonTextProperty = BindableProperty.Create(
             nameof(ButtonText), typeof(string), typeof(BasePageStateView), propertyChanged: Update);
@@ -51,15 +52,15 @@ namespace SoltaRia.ViewControls.State
             set => SetValue(ImageProperty, value);
         }
 
-        public string Title
+        public FormattedString Title
         {
-            get => (string)GetValue(TitleProperty);
+            get => (FormattedString)GetValue(TitleProperty);
             set => SetValue(TitleProperty, value);
         }
 
-        public string Description
+        public FormattedString Description
         {
-            get => (string)GetValue(DescriptionProperty);
+            get => (FormattedString)GetValue(DescriptionProperty);
             set => SetValue(DescriptionProperty, value);
         }
 
@@ -111,9 +112,9 @@ namespace SoltaRia.ViewControls.State
         {
             var view = (BasePageStateView)bindable;
             view._image.Source = view.Image ?? (view.PageState != PageStateType.None ? view.PageState.GetStateImage() : null);
-            view._title.Text = view.Title ?? view.PageState.GetStateDescription();
-            view._description.Text = view.Description;
-            view._description.IsVisible = !string.IsNullOrEmpty(view.Description);
+            view._title.FormattedText = view.Title ?? view.PageState.GetStateDescription();
+            view._description.FormattedText = view.Description;
+            view._description.IsVisible = view.Description?.Spans.Count > 0;
             view._button.Text = view.ButtonText ?? "Обновить";
             view._button.IsVisible = view.ButtonCommand != null;
         }

@@ -1,5 +1,6 @@
 using DataModel.Directory2;
 using ReactiveUI.Fody.Helpers;
+using Xamarin.Forms;
 
 namespace SoltaRia.ViewModels.Directory.EmployeeDetails
 {
@@ -8,6 +9,8 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
     /// </summary>
     public class SelectableEmployeeItemViewModel : EmployeeItemViewModel
     {
+        private bool _isDragging;
+
         public SelectableEmployeeItemViewModel(string login) : base(login)
         {
         }
@@ -30,5 +33,16 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
 
         [Reactive]
         public bool IsEnabled { get; set; } = true;
+
+        /// <summary>
+        /// True while the row is being dragged in a reorderable list: its card shows a shadow and its separator hides.
+        /// </summary>
+        public bool IsDragging
+        {
+            get => _isDragging;
+            set => SetProperty(ref _isDragging, value, () => OnPropertyChanged(nameof(DropShadowColor)));
+        }
+
+        public Color DropShadowColor => IsDragging ? AppColor.Black : Color.Transparent;
     }
 }

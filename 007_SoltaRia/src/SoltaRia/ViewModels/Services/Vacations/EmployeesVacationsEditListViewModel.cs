@@ -61,8 +61,8 @@ namespace SoltaRia.ViewModels.Services.Vacations
             ToolbarItems = _emptyToolbarItems;
 
             EmployeeRemoveCommand = new Command<SelectableEmployeeItemViewModel>(employee => EmployeesCollection.Remove(employee));
-            DragAndDropStartedCommand = new Command(() => IsDragging = true);
-            DragAndDropEndedCommand = new Command(() => IsDragging = false);
+            DragAndDropStartedCommand = new Command(() => SetDragging(true));
+            DragAndDropEndedCommand = new Command(() => SetDragging(false));
 
             // Search results are added to the end of the list; a colleague already in it is not
             // added twice.
@@ -126,6 +126,14 @@ namespace SoltaRia.ViewModels.Services.Vacations
                         ScrollToLastItem();
                 };
             }
+        }
+
+        // The rows hide their separators while the list is being reordered.
+        void SetDragging(bool isDragging)
+        {
+            IsDragging = isDragging;
+            foreach (var employee in EmployeesCollection)
+                employee.IsDragging = isDragging;
         }
 
         void ScrollToLastItem()

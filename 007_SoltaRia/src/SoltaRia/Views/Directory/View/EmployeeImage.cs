@@ -27,6 +27,10 @@ namespace SoltaRia.Views.Directory.View
             nameof(ImagePadding), typeof(Thickness), typeof(EmployeeImage), default(Thickness),
             propertyChanged: (bindable, oldValue, newValue) => ((EmployeeImage)bindable)._frame.Padding = (Thickness)newValue);
 
+        public static readonly BindableProperty ImageBackgroundColorProperty = BindableProperty.Create(
+            nameof(ImageBackgroundColor), typeof(Color), typeof(EmployeeImage), Color.Transparent,
+            propertyChanged: (bindable, oldValue, newValue) => ((EmployeeImage)bindable)._frame.BackgroundColor = (Color)newValue);
+
         public ImageSource Source
         {
             get => (ImageSource)GetValue(SourceProperty);
@@ -49,6 +53,15 @@ namespace SoltaRia.Views.Directory.View
         {
             get => (Thickness)GetValue(ImagePaddingProperty);
             set => SetValue(ImagePaddingProperty, value);
+        }
+
+        /// <summary>
+        /// Colour of the round background behind the picture (seen around it when ImagePadding is set).
+        /// </summary>
+        public Color ImageBackgroundColor
+        {
+            get => (Color)GetValue(ImageBackgroundColorProperty);
+            set => SetValue(ImageBackgroundColorProperty, value);
         }
 
         #endregion

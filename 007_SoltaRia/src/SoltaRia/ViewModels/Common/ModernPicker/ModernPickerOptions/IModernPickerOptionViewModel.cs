@@ -1,5 +1,7 @@
 using System;
+using System.Collections.ObjectModel;
 using SoltaRia.Definitions.Enums;
+using SoltaRia.Definitions.Interfaces;
 
 namespace SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions
 {
@@ -8,6 +10,10 @@ namespace SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions
         ModernPickerOptionType OptionType { get; }
 
         string Title { get; }
+
+        ObservableCollection<IChecked> Items { get; }
+
+        bool IsValidOption { get; }
 
         /// <summary>
         /// The picker page holding the option, for its page state and navigation.

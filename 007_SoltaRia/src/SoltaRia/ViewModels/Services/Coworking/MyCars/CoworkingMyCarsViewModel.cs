@@ -88,7 +88,11 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                 State = GetDefaultState();
             });
 
-            ContinueTapCommand = new Command(ShowPromptBottomSheetDialog);
+            ContinueTapCommand = new Command(() =>
+            {
+                IsShowingInfoBottom = false;
+                ShowPromptBottomSheetDialog();
+            });
 
             NavigatingCommand = new AwaitableCommand<WebNavigatingEventArgs>(args =>
             {
@@ -118,7 +122,11 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
             {
                 new TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem(AppSvgImage.IcInfoCircle)
                 {
-                    Command = new Command(() => BottomSheetShouldAppear?.Invoke(BOTTOM_SHEET_INFO))
+                    Command = new Command(() =>
+                    {
+                        IsShowingInfoBottom = true;
+                        BottomSheetShouldAppear?.Invoke(BOTTOM_SHEET_INFO);
+                    })
                 }
             };
 
@@ -133,6 +141,12 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
 
         [Reactive]
         public ObservableCollection<CoworkingCarItemViewModel> MyCars { get; private set; }
+
+        /// <summary>
+        /// True while the bottom sheet shows the info text (its title is kept only then), false for the reservation prompt.
+        /// </summary>
+        [Reactive]
+        public bool IsShowingInfoBottom { get; private set; }
 
         public ICommand AddTapCommand { get; }
 
@@ -204,6 +218,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                         // Clear NewCar to avoid accidentially showing the prompt again when pressing back
                         Link.NewCar = null;
 
+                        IsShowingInfoBottom = false;
                         // The prompt opens before MyCars is assigned, so ParkingDetails may still
                         // read the previous list at this point.
                         ShowPromptBottomSheetDialog();
