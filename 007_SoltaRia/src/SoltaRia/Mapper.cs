@@ -57,6 +57,10 @@ namespace SoltaRia
         private MapperConfiguration GetMapperConfiguration() =>
             new(cfg =>
             {
+                // Generic methods are never mapping sources; skipping them keeps AutoMapper 10 from
+                // failing on the generic-math methods of newer runtimes' primitive types.
+                cfg.ShouldMapMethod = method => !method.IsGenericMethodDefinition;
+
                 // Service timestamps are offsets; the clock time is taken and shown in the
                 // device's local zone.
                 cfg.CreateMap<Request, RequestPresentationModel>()
