@@ -102,7 +102,6 @@ namespace Host
         /// </summary>
         private static Application CreateApp()
         {
-#if WITH_APP
             // The Realm database file goes under MyDocuments, which is "" when the folder does not exist.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
 
@@ -126,9 +125,6 @@ namespace Host
             // MainActivity.OnStart, after the app's start.
             _started = () => SoltaRia.App.AndroidAnimatorDuration = HostSettings.Animations ? 1 : 0;
             return app;
-#else
-            throw new InvalidOperationException("the SoltaRia app is not wired in yet (build with -p:WithApp=true); run another Xamarin.Forms app with --app PATH.dll");
-#endif
         }
 
         /// <summary>Any Xamarin.Forms app: the given Application type, or the only one in the assembly, made with its parameterless constructor.</summary>

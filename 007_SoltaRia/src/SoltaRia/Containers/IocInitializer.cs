@@ -318,7 +318,9 @@ namespace SoltaRia.Containers
                     .AddDefaultHeader("AppId", "talvonex")
                     .AddDefaultHeader("AppVersion", Config.AppVersion.ToString());
 
-                return client.AddDefaultHeader("Platform", DeviceInfo.Platform.ToString());
+                // AddDefaultHeader returns the same client as IRestClient; the cast keeps the
+                // registration under RestClient, the type the logic classes ask for.
+                return (RestSharp.RestClient)client.AddDefaultHeader("Platform", DeviceInfo.Platform.ToString());
             }).AsSelf().SingleInstance();
             
             // The OIDC client is a singleton, so its options, including the redirect URI and
