@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>
+    /// Runs the program as README's start does: the servers' stand-in on a free port of 127.0.0.1, and the
+    /// headless host with the real app pointed at it, driven by a script.
+    /// </summary>
+    public sealed class AppRun : IDisposable
+    {
+        private static readonly string RepoRoot = FindRepoRoot();
+        private static readonly string BuildPart = Path.GetRelativePath(Path.Combine(RepoRoot, "tests", "SoltaRia.Tests"), AppContext.BaseDirectory);
+
+        private readonly Process _backend;
+
+        public AppRun()
+        {
+            Port = FreePort();
+            _backend = Start(Path.Combine(RepoRoot, "stubs", "Backend", BuildPart, "Backend.dll"),
+                $"\"{Path.Combine(RepoRoot, "stubs", "Backend", "seed.json")}\" --urls http://127.0.0.1:{Port}", null);
+            using var http = new HttpClient();
+            for (var i = 0; i < 100; i++)
+            {
+                try
+                {
+                    if (http.GetAsync($"http://127.0.0.1:{Port}/auth/realms/main/.well-known/openid-configuration").Result.IsSuccessStatusCode)
+                        return;
+                }
+                catch (AggregateException)
+                {
+                }
+
+                Thread.Sleep(200);
+            }
+
+            throw new InvalidOperationException("the servers' stand-in did not start");
+        }
+
+        public int Port { get; }
+
+        /// <summary>Runs the host with the script's commands (one a line) on the phone storage in dataDir; returns what it printed.</summary>
+        public string Host(string dataDir, params string[] commands)
+        {
+            var script = Path.Combine(dataDir, "script.txt");
+            File.WriteAllLines(script, commands.Append("quit"));
+            using var host = Start(Path.Combine(RepoRoot, "stubs", "Host", BuildPart, "Host.dll"), $"--script \"{script}\"", dataDir);
+            var output = host.StandardOutput.ReadToEndAsync();
+            if (!host.WaitForExit(180_000))
+            {
+                host.Kill(true);
+            }
+
+            return output.Result;
+        }
+
+        public void Dispose()
+        {
+            _backend.Kill(true);
+            _backend.Dispose();
+        }
+
+        private Process Start(string dll, string arguments, string dataDir)
+        {
+            var info = new ProcessStartInfo("dotnet", $"\"{dll}\" {arguments}")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = dataDir == null,
+                UseShellExecute = false,
+            };
+            if (dataDir != null)
+            {
+                info.Environment["SOLTARIA_DATA_DIR"] = dataDir;
+                info.Environment["HOME"] = dataDir;
+                info.Environment["SOLTARIA_AUTHORITY"] = $"http://127.0.0.1:{Port}/auth/realms/main";
+                info.Environment["SOLTARIA_API_URL"] = $"http://127.0.0.1:{Port}/api/";
+            }
+
+            return Process.Start(info);
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static string FindRepoRoot()
+        {
+            var directory = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(directory.FullName, "SoltaRia.slnx")))
+            {
+                directory = directory.Parent;
+            }
+
+            return directory.FullName;
+        }
+    }
+}

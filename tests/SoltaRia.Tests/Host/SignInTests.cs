@@ -1,0 +1,68 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>The start and the sign-in, through the real app in the headless host against the servers' stand-in.</summary>
+    public class SignInTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public SignInTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        private static string NewPhone() => Directory.CreateTempSubdirectory("soltaria-").FullName;
+
+        private static readonly string[] SignIn =
+        {
+            "wait 3000", "tap Авторизоваться", "wait 3000", "type Username ipetrov", "type Password petrov-pass\\n", "wait 4000",
+        };
+
+        private static string[] AfterSignIn(params string[] more) => SignIn.Concat(more).ToArray();
+
+        [Fact]
+        public void NewInstall_StartsOnTheSignInPage()
+        {
+            var screen = _run.Host(NewPhone(), "wait 3000", "show");
+
+            Assert.Contains("AuthPage", screen);
+            Assert.Contains("Авторизоваться", screen);
+        }
+
+        [Fact]
+        public void SeededUser_SignsIn_SetsThePinTwice_AndReachesHomeWithTheTabsOfTheAccessList()
+        {
+            var screen = _run.Host(NewPhone(), AfterSignIn("tap 1", "tap 2", "tap 3", "tap 4", "wait 2000",
+                "tap 1", "tap 2", "tap 3", "tap 4", "wait 5000", "back", "wait 3000", "show"));
+
+            Assert.Contains("Задайте код доступа", screen);
+            Assert.Contains("MainTabbedPage", screen);
+            Assert.Contains("Сервисы", screen);
+        }
+
+        [Fact]
+        public void WrongPassword_ShowsTheFormsError_AndSignsNobodyIn()
+        {
+            var screen = _run.Host(NewPhone(), "wait 3000", "tap Авторизоваться", "wait 3000", "type Username ipetrov",
+                "type Password wrong\\n", "wait 3000", "show");
+
+            Assert.Contains("Invalid username or password", screen);
+            Assert.DoesNotContain("CodePage", screen);
+        }
+
+        [Fact]
+        public void Restart_KeepsTheSignIn_AndAsksForThePin()
+        {
+            var phone = NewPhone();
+            _run.Host(phone, AfterSignIn("tap 1", "tap 2", "tap 3", "tap 4", "wait 2000", "tap 1", "tap 2", "tap 3", "tap 4", "wait 3000"));
+
+            var screen = _run.Host(phone, "wait 4000", "show");
+
+            Assert.Contains("CodePage", screen);
+            Assert.DoesNotContain("AuthPage", screen);
+        }
+    }
+}
