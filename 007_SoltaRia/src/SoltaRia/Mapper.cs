@@ -43,7 +43,6 @@ namespace SoltaRia
     using SoltaRia.ViewModels.StupidityChampionship;
     using DataModel.Responses.Coworking;
     using DataModel.Common;
-    using DataModel.Enums.InternalDigitalAutomation;
 
     /// <summary>
     /// Central AutoMapper setup; Build compiles the configuration once into the mapper used across

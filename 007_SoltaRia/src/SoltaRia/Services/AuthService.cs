@@ -24,8 +24,6 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using LoginRequest = IdentityModel.OidcClient.LoginRequest;
-using DataModel.Enums.Auth;
-using TalvoNex.Extensions;
 
 namespace SoltaRia.Services
 {

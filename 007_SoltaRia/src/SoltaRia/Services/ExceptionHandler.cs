@@ -14,7 +14,6 @@ using System.Security.Authentication;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using Plugin.Permissions.Abstractions;
 
 namespace SoltaRia.Services
 {

@@ -12,7 +12,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using Rg.Plugins.Popup.Contracts;
 
 namespace SoltaRia.Services
 {

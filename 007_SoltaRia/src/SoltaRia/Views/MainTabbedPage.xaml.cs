@@ -4,7 +4,6 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 using SoltaRia.ViewControls.Base;
-using TalvoNex.Extensions;
 
 namespace SoltaRia.Views
 {

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using PropertyChanged;
 using Realms;
 using System;
-using GraphQL;
 
 namespace SoltaRia.Definitions.DalModels
 {

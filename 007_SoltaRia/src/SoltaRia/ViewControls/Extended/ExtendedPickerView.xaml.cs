@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using Xamarin.CommunityToolkit.UI.Views;
 
 namespace SoltaRia.ViewControls.Extended
 {

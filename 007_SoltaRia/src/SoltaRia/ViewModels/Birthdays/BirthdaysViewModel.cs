@@ -28,8 +28,6 @@ using ReactiveUI.Fody.Helpers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using FFImageLoading.Svg.Forms;
-using GraphQL.Query.Builder;
 
 namespace SoltaRia.ViewModels.Birthdays
 {

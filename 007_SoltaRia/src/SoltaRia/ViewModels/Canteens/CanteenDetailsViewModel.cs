@@ -11,7 +11,6 @@ using DataModel.Responses.Canteens;
 using System.Windows.Input;
 using Xamarin.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.ViewModels.Canteens
 {

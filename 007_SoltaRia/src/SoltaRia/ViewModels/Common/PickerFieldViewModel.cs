@@ -9,7 +9,6 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using SoltaRia.Definitions.Enums;
-using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.ViewModels.Common
 {

@@ -29,7 +29,6 @@ using Polly;
 using Polly.Registry;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using DataModel.Definitions.Interfaces;
 using DataModel.Enums.Bpm;
 
 namespace SoltaRia.ViewModels.Home

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.ViewModels.Karma
 {

@@ -22,7 +22,6 @@ using System.Windows.Input;
 using TalvoNex.Core.Components;
 using SoltaRia.Views.Directory.View;
 using Xamarin.Forms;
-using Sharpnado.CollectionView;
 
 namespace SoltaRia.ViewModels.Karma
 {

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Profile
 {

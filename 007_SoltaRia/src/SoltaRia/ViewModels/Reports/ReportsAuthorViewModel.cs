@@ -12,7 +12,6 @@ using SoltaRia.Services.Interfaces;
 using DataModel.Directory2;
 using Xamarin.Forms;
 using TalvoNex.Core.Services.Interfaces;
-using Realms;
 
 namespace SoltaRia.ViewModels.Reports
 {

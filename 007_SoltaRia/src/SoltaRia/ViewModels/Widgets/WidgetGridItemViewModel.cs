@@ -5,7 +5,6 @@ using DataModel.Home;
 using SoltaRia.Definitions.Extensions;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
-using DataModel.Definitions.Interfaces;
 
 namespace SoltaRia.ViewModels.Widgets
 {

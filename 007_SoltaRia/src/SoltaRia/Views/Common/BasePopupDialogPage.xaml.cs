@@ -2,7 +2,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Animations;
 
 namespace SoltaRia.Views.Common
 {

@@ -3,8 +3,6 @@ using SoltaRia.Services;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Services;
 
 namespace SoltaRia.Views.Common
 {

@@ -2,9 +2,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Animations;
-using Rg.Plugins.Popup.Enums;
-using Rg.Plugins.Popup.Pages;
 
 namespace SoltaRia.Views.Common
 {

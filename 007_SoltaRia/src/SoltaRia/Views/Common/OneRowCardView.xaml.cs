@@ -3,7 +3,6 @@ using TalvoNex.Core.Components.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using XamEffects;
-using FFImageLoading.Forms;
 
 namespace SoltaRia.Views.Common
 {

@@ -6,7 +6,6 @@ using SoltaRia.ViewModels.Common.Calendar;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Animations;
 
 namespace SoltaRia.Views.Common
 {

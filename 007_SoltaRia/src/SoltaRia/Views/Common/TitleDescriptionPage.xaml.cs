@@ -2,7 +2,6 @@ using SoltaRia.ViewModels.Common;
 using SoltaRia.ViewModels.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Pages;
 
 namespace SoltaRia.Views.Common
 {

@@ -15,7 +15,6 @@ using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Essentials;
 using SoltaRia.Definitions;
 using SoltaRia.Views.Directory.View;
-using Rg.Plugins.Popup.Services;
 
 namespace SoltaRia.Views.Directory
 {

@@ -6,7 +6,6 @@ namespace SoltaRia.Views.Directory
     using SoltaRia.ViewModels.Directory;
     using SoltaRia.Views.Directory.View;
     using TalvoNex.Core.Components.ViewControls.Base;
-    using XamEffects;
 
     public partial class SendContactPage : SoltaRia.ViewControls.Base.BasePage
     {

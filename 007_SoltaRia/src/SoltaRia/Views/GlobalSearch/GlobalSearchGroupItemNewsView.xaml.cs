@@ -4,7 +4,6 @@ using TalvoNex.Core.Components.ViewControls.Base;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Forms;
 
 namespace SoltaRia.Views.GlobalSearch
 {

@@ -4,7 +4,6 @@ using SoltaRia.ViewControls.Base;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ReorderableCollectionView.Forms;
 
 namespace SoltaRia.Views.Home
 {

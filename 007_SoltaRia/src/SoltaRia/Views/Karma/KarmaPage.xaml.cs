@@ -6,7 +6,6 @@ using SoltaRia.ViewModels.Karma;
 using SoltaRia.Views.Common;
 using SoltaRia.Views.Directory.View;
 using Xamarin.Forms;
-using TalvoNex.Core.Components.ViewControls.Extended;
 
 namespace SoltaRia.Views.Karma
 {

@@ -8,7 +8,6 @@ using SoltaRia.ViewControls.State;
 using SoltaRia.ViewModels.Profile;
 using SoltaRia.Views.Common;
 using SoltaRia.Views.Directory.View;
-using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Profile
 {

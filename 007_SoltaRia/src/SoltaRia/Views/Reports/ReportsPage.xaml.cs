@@ -7,7 +7,6 @@ using TalvoNex.Core.Components.ViewControls.Base;
 using ReactiveUI;
 using SoltaRia.ViewModels.Directory;
 using SoltaRia.ViewModels.Reports;
-using TalvoNex.Core.Components.ViewControls.Extended;
 
 namespace SoltaRia.Views.Reports
 {

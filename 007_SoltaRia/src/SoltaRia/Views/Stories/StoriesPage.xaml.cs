@@ -5,7 +5,6 @@ using SoltaRia.ViewModels.Stories;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.CommunityToolkit.Converters;
 
 namespace SoltaRia.Views.Stories
 {

@@ -4,8 +4,6 @@ using SoltaRia.ViewModels.StupidityChampionship;
 using SoltaRia.Views.StupidityChampionship;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.CommunityToolkit.UI.Views;
-using TalvoNex.Core.Components.ViewControls.Extended;
 using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.StupidityChampionship

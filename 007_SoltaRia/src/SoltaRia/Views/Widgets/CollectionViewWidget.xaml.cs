@@ -1,8 +1,6 @@
 using SoltaRia.ViewModels.Widgets;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.CommunityToolkit.Helpers;
-using Xamarin.CommunityToolkit.UI.Views;
 
 namespace SoltaRia.Views.Widgets
 {

@@ -1,9 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SoltaRia.ViewControls.Base;
-using Xamarin.CommunityToolkit.Effects;
-using Xamarin.CommunityToolkit.Converters;
-using FFImageLoading.Forms;
 
 namespace SoltaRia.Views.Widgets
 {

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using SoltaRia.Containers;
 using Xamarin.Forms.Internals;
-using LabelHtml.Forms.Plugin.Abstractions;
-using Plugin.Permissions.Abstractions;
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy
 {

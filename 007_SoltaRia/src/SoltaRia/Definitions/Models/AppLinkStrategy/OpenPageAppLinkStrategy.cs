@@ -17,7 +17,6 @@ using System.Threading.Tasks;
 using System.Web;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using LabelHtml.Forms.Plugin.Abstractions;
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy
 {

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Web;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using LabelHtml.Forms.Plugin.Abstractions;
 
 
 namespace SoltaRia.Definitions.Models.AppLinkStrategy

@@ -28,9 +28,6 @@ using DataModel.Responses.Directory;
 using Xamarin.Essentials;
 using System.IO;
 using DataModel.Enums.Compliance;
-using FFImageLoading.Svg.Forms;
-using Rg.Plugins.Popup.Contracts;
-using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.ViewModels.Services.Compliance
 {

@@ -39,7 +39,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ChatMessage = DataModel.Common.ChatMessage;
-using XamEffects;
 
 namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
 {

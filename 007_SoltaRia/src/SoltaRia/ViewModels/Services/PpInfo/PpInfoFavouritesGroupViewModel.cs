@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using TalvoNex.Extensions;
-using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace SoltaRia.ViewModels.Services.PpInfo
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DataModel.Responses.PpInfo;
 using SoltaRia.Definitions.Enums;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.ViewModels.Services.PpInfo
 {

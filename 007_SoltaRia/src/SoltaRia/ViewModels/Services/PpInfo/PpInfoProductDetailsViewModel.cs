@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using FFImageLoading.Svg.Forms;
 using TalvoNex.Extensions;
 using TalvoNex.Extensions.Mobile;
 

@@ -21,7 +21,6 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Xamarin.Forms;
 using ShowAllItemView = SoltaRia.Views.Common.ShowAllItemView;
-using FFImageLoading.Svg.Forms;
 
 namespace SoltaRia.ViewModels.Services.UniversalGateway
 {

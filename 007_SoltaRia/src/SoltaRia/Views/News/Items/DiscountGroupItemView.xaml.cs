@@ -1,7 +1,6 @@
 using SoltaRia.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using PanCardView;
 
 namespace SoltaRia.Views.News.Items
 {

@@ -4,8 +4,6 @@ using TalvoNex.Extensions.Mobile.Models;
 using SoltaRia.ViewModels.Services.Compliance;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Svg.Forms;
-using TalvoNex.Extensions;
 
 namespace SoltaRia.Views.Services.Compliance
 {

@@ -2,7 +2,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Services.Compliance;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Extensions;
 
 namespace SoltaRia.Views.Services.Compliance
 {

@@ -10,7 +10,6 @@ using Xamarin.Forms;
 using XamEffects;
 using TouchEffect = Xamarin.CommunityToolkit.Effects.TouchEffect;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Forms;
 
 namespace SoltaRia.Views.Services.Coworking
 {

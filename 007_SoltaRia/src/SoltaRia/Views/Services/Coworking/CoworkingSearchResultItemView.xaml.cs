@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.Coworking
 {

@@ -4,7 +4,6 @@ using SoltaRia.Views.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Svg.Forms;
 using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.Hotline

@@ -1,7 +1,6 @@
 using TalvoNex.Core.Components.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using TalvoNex.Core.Components.Behaviors;
 
 namespace SoltaRia.Views.Services.NewRequest
 {

@@ -3,7 +3,6 @@ using TalvoNex.Core.Components.ViewControls.Base;
 using SoltaRia.Containers;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
-using TalvoNex.Core.Components.Behaviors;
 
 namespace SoltaRia.Views.Services.NewRequest
 {

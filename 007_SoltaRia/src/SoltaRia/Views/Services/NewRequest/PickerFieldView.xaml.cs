@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Svg.Forms;
 using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.NewRequest

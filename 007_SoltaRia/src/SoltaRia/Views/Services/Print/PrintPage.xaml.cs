@@ -1,8 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Forms;
-using TalvoNex.Core.Components.Behaviors;
-using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.Print
 {

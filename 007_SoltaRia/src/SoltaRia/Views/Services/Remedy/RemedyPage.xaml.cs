@@ -3,7 +3,6 @@ using SoltaRia.ViewControls.State;
 using SoltaRia.ViewModels.Services.Remedy;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Plugin.Segmented.Control;
 
 namespace SoltaRia.Views.Services.Remedy
 {

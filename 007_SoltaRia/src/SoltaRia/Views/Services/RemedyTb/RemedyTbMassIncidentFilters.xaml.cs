@@ -7,7 +7,6 @@ using SoltaRia.ViewControls.Base;
 using SoltaRia.Views.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.Views.Services.RemedyTb
 {

@@ -1,7 +1,6 @@
 using SoltaRia.ViewModels.Services.Transfer.Items;
 using SoltaRia.Views.Common;
 using Xamarin.Forms;
-using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.Transfer
 {

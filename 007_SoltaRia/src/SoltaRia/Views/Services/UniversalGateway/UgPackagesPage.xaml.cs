@@ -5,7 +5,6 @@ using SoltaRia.ViewModels.Services.UniversalGateway;
 using SoltaRia.Views.Common;
 using Xamarin.Forms;
 using SelectionMode = Xamarin.Forms.SelectionMode;
-using Xamarin.Forms.PancakeView;
 
 namespace SoltaRia.Views.Services.UniversalGateway {
 	public partial class UgPackagesPage : BasePage {

@@ -10,7 +10,6 @@ using DataModel.Responses.Directory;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using RestSharp;
-using TalvoNex.Extensions;
 
 namespace TalvoNex.Core.Logic.Methods
 {

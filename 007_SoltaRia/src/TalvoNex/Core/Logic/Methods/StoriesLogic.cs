@@ -5,7 +5,6 @@ using DataModel.Responses.Stories;
 using TalvoNex.Core.Logic.Interfaces;
 using RestSharp;
 using TalvoNex.Core.Services.Interfaces;
-using TalvoNex.Extensions;
 
 namespace TalvoNex.Core.Logic.Methods
 {

@@ -1,7 +1,6 @@
 using DataModel.Responses.Compliance;
 using DynamicData.Binding;
 using System.Windows.Input;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.ViewModels.Services.Compliance.ItemsViewModels
 {

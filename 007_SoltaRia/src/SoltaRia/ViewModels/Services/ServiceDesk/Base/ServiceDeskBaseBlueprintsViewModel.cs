@@ -12,7 +12,6 @@ using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels.Services.ServiceDesk.Items;
 using Polly.Registry;
 using Xamarin.Forms;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk.Base
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataModel.Responses.ServiceDesk;
-using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.ServiceDesk.Items
 {

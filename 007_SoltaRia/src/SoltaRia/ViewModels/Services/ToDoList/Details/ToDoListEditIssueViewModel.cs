@@ -18,7 +18,6 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using TalvoNex.Extensions.Mobile;
-using Rg.Plugins.Popup.Contracts;
 
 namespace SoltaRia.ViewModels.Services.ToDoList.Details
 {

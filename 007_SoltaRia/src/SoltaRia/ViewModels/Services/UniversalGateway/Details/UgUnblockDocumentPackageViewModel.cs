@@ -6,7 +6,6 @@ using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Services.Interfaces;
 using System;
 using System.Windows.Input;
-using ReactiveUI.Fody.Helpers;
 
 namespace SoltaRia.ViewModels.Services.UniversalGateway.Details
 {

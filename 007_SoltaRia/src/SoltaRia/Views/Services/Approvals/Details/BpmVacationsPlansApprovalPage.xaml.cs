@@ -7,7 +7,6 @@ using TalvoNex.Core.Components.ViewControls.Base;
 using SoltaRia.ViewControls.Base;
 using SoltaRia.ViewModels.Services.Approvals.Details;
 using SoltaRia.Views.Directory.View;
-using XamEffects;
 
 namespace SoltaRia.Views.Services.Approvals.Details
 {

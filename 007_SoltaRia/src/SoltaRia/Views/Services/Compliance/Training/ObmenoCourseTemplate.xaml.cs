@@ -1,7 +1,6 @@
 using TalvoNex.Core.Components.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Svg.Forms;
 using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.Compliance.Training

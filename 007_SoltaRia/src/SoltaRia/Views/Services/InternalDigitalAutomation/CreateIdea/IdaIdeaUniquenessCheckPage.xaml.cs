@@ -4,7 +4,6 @@ using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using TalvoNex.Core.Components.ViewControls.Base;
-using TalvoNex.Core.Components.ViewControls.Extended;
 using TalvoNex.Extensions.Mobile;
 
 namespace SoltaRia.Views.Services.InternalDigitalAutomation.CreateIdea

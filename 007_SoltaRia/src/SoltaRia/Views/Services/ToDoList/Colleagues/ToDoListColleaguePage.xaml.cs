@@ -1,7 +1,6 @@
 using SoltaRia.Definitions.Enums;
 using SoltaRia.ViewControls.Base;
 using Xamarin.Forms;
-using Xamarin.CommunityToolkit.Effects;
 
 namespace SoltaRia.Views.Services.ToDoList.Colleagues
 {

@@ -9,7 +9,6 @@ using PropertyChanged;
 using System.Windows.Input;
 using DataModel.Approval;
 using DataModel.Enums;
-using TalvoNex.Extensions;
 
 namespace SoltaRia.ViewModels.Services.Approvals.Details.DetailInfo
 {
