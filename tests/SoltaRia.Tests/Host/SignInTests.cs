@@ -16,10 +16,12 @@ namespace SoltaRia.Tests.Host
 
         private static string NewPhone() => Directory.CreateTempSubdirectory("soltaria-").FullName;
 
-        private static readonly string[] SignIn =
-        {
-            "wait 3000", "tap Авторизоваться", "wait 3000", "type Username ipetrov", "type Password petrov-pass\\n", "wait 4000",
-        };
+        private static readonly string[] SignIn = SignInAs("ipetrov", "petrov-pass");
+
+        private static readonly string[] SetPin = { "tap 1", "tap 2", "tap 3", "tap 4", "wait 2000", "tap 1", "tap 2", "tap 3", "tap 4" };
+
+        private static string[] SignInAs(string login, string password) =>
+            new[] { "wait 3000", "tap Авторизоваться", "wait 3000", $"type Username {login}", $"type Password {password}\\n", "wait 4000" };
 
         private static string[] AfterSignIn(params string[] more) => SignIn.Concat(more).ToArray();
 
@@ -35,8 +37,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void SeededUser_SignsIn_SetsThePinTwice_AndReachesHomeWithTheTabsOfTheAccessList()
         {
-            var screen = _run.Host(NewPhone(), AfterSignIn("tap 1", "tap 2", "tap 3", "tap 4", "wait 2000",
-                "tap 1", "tap 2", "tap 3", "tap 4", "wait 5000", "back", "wait 3000", "show"));
+            var screen = _run.Host(NewPhone(), AfterSignIn(SetPin.Concat(new[] { "wait 5000", "back", "wait 3000", "show" }).ToArray()));
 
             Assert.Contains("Задайте код доступа", screen);
             Assert.Contains("MainTabbedPage", screen);
@@ -54,10 +55,25 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void ServicesTab_ShowsOnlyTheTilesTheUsersAccessListAllows()
+        {
+            string[] ServicesOf(string login, string password) =>
+                SignInAs(login, password).Concat(SetPin).Concat(new[] { "wait 5000", "back", "wait 2000", "tab Сервисы", "wait 3000", "show" }).ToArray();
+
+            var petrov = _run.Host(NewPhone(), ServicesOf("ipetrov", "petrov-pass"));
+            var sidorova = _run.Host(NewPhone(), ServicesOf("msidorova", "sidorova-pass"));
+
+            Assert.Contains("HR-сервисы", petrov);
+            Assert.Contains("Service Desk", sidorova);
+            Assert.DoesNotContain("HR-сервисы", sidorova);
+            Assert.DoesNotContain("Печать", sidorova);
+        }
+
+        [Fact]
         public void Restart_KeepsTheSignIn_AndAsksForThePin()
         {
             var phone = NewPhone();
-            _run.Host(phone, AfterSignIn("tap 1", "tap 2", "tap 3", "tap 4", "wait 2000", "tap 1", "tap 2", "tap 3", "tap 4", "wait 3000"));
+            _run.Host(phone, AfterSignIn(SetPin.Append("wait 3000").ToArray()));
 
             var screen = _run.Host(phone, "wait 4000", "show");
 
