@@ -80,5 +80,24 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("CodePage", screen);
             Assert.DoesNotContain("AuthPage", screen);
         }
+    
+
+        [Fact]
+        public void FiveWrongPins_SignTheUserOut_AndGoBackToTheSignInPage()
+        {
+            var phone = NewPhone();
+            _run.Host(phone, AfterSignIn(SetPin.Append("wait 3000").ToArray()));
+            var wrongPin = new[] { "tap 9", "tap 9", "tap 9", "tap 9", "wait 1500" };
+
+            var screen = _run.Host(phone, new[] { "wait 4000" }
+                .Concat(wrongPin).Concat(wrongPin)
+                .Concat(wrongPin).Append("answer Ок")
+                .Concat(wrongPin).Append("answer Ок")
+                .Concat(wrongPin).Append("show").Append("answer Ок").Append("wait 3000").Append("show").ToArray());
+
+            Assert.Contains("осталось 2 попытки", screen);
+            Assert.Contains("Вы 5 раз неверно ввели код доступа", screen);
+            Assert.Contains("AuthPage", screen.Substring(screen.LastIndexOf("> show")));
+        }
     }
 }
