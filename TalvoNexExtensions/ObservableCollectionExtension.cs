@@ -7,9 +7,13 @@ namespace TalvoNex.Extensions
     {
         #region -- Public methods --
 
+        /// <summary>
+        /// A null source gives an empty collection (callers such as the directory's recent list call
+        /// it before anything was loaded).
+        /// </summary>
         public static ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> source)
         {
-            return new ObservableCollection<T>(source);
+            return source == null ? new ObservableCollection<T>() : new ObservableCollection<T>(source);
         }
 
         /// <summary>
