@@ -21,14 +21,14 @@ namespace SoltaRia.Tests.Host
         private static readonly string[] SetPin = { "tap 1", "tap 2", "tap 3", "tap 4", "wait 2000", "tap 1", "tap 2", "tap 3", "tap 4" };
 
         private static string[] SignInAs(string login, string password) =>
-            new[] { "wait 3000", "tap Авторизоваться", "wait 3000", $"type Username {login}", $"type Password {password}\\n", "wait 4000" };
+            new[] { "wait 5000", "tap Авторизоваться", "wait 4000", $"type Username {login}", $"type Password {password}\\n", "wait 8000" };
 
         private static string[] AfterSignIn(params string[] more) => SignIn.Concat(more).ToArray();
 
         [Fact]
         public void NewInstall_StartsOnTheSignInPage()
         {
-            var screen = _run.Host(NewPhone(), "wait 3000", "show");
+            var screen = _run.Host(NewPhone(), "wait 5000", "show");
 
             Assert.Contains("AuthPage", screen);
             Assert.Contains("Авторизоваться", screen);
@@ -37,7 +37,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void SeededUser_SignsIn_SetsThePinTwice_AndReachesHomeWithTheTabsOfTheAccessList()
         {
-            var screen = _run.Host(NewPhone(), AfterSignIn(SetPin.Concat(new[] { "wait 5000", "back", "wait 3000", "show" }).ToArray()));
+            var screen = _run.Host(NewPhone(), AfterSignIn(SetPin.Concat(new[] { "wait 8000", "back", "wait 3000", "show" }).ToArray()));
 
             Assert.Contains("Задайте код доступа", screen);
             Assert.Contains("MainTabbedPage", screen);
@@ -47,8 +47,8 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void WrongPassword_ShowsTheFormsError_AndSignsNobodyIn()
         {
-            var screen = _run.Host(NewPhone(), "wait 3000", "tap Авторизоваться", "wait 3000", "type Username ipetrov",
-                "type Password wrong\\n", "wait 3000", "show");
+            var screen = _run.Host(NewPhone(), "wait 5000", "tap Авторизоваться", "wait 4000", "type Username ipetrov",
+                "type Password wrong\\n", "wait 4000", "show");
 
             Assert.Contains("Invalid username or password", screen);
             Assert.DoesNotContain("CodePage", screen);
@@ -58,7 +58,7 @@ namespace SoltaRia.Tests.Host
         public void ServicesTab_ShowsOnlyTheTilesTheUsersAccessListAllows()
         {
             string[] ServicesOf(string login, string password) =>
-                SignInAs(login, password).Concat(SetPin).Concat(new[] { "wait 5000", "back", "wait 2000", "tab Сервисы", "wait 3000", "show" }).ToArray();
+                SignInAs(login, password).Concat(SetPin).Concat(new[] { "wait 8000", "back", "wait 3000", "tab Сервисы", "wait 3000", "show" }).ToArray();
 
             var petrov = _run.Host(NewPhone(), ServicesOf("ipetrov", "petrov-pass"));
             var sidorova = _run.Host(NewPhone(), ServicesOf("msidorova", "sidorova-pass"));
@@ -75,7 +75,7 @@ namespace SoltaRia.Tests.Host
             var phone = NewPhone();
             _run.Host(phone, AfterSignIn(SetPin.Append("wait 3000").ToArray()));
 
-            var screen = _run.Host(phone, "wait 4000", "show");
+            var screen = _run.Host(phone, "wait 6000", "show");
 
             Assert.Contains("CodePage", screen);
             Assert.DoesNotContain("AuthPage", screen);
@@ -89,7 +89,7 @@ namespace SoltaRia.Tests.Host
             _run.Host(phone, AfterSignIn(SetPin.Append("wait 3000").ToArray()));
             var wrongPin = new[] { "tap 9", "tap 9", "tap 9", "tap 9", "wait 1500" };
 
-            var screen = _run.Host(phone, new[] { "wait 4000" }
+            var screen = _run.Host(phone, new[] { "wait 6000" }
                 .Concat(wrongPin).Concat(wrongPin)
                 .Concat(wrongPin).Append("answer Ок")
                 .Concat(wrongPin).Append("answer Ок")
