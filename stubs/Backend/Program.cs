@@ -28,6 +28,12 @@ namespace Backend
             var app = builder.Build();
             app.MapOidc(store, jwt);
             MapApi(app, store, jwt);
+            (Api.Store, Api.Jwt, Api.SeedDirectory) = (store, jwt, Path.GetDirectoryName(Path.GetFullPath(seedPath)));
+            foreach (var area in typeof(Program).Assembly.GetTypes().Where(t => typeof(IArea).IsAssignableFrom(t) && t.IsClass))
+            {
+                ((IArea)Activator.CreateInstance(area)).Map(app.MapGroup("/api"));
+            }
+
             app.Run();
         }
 
@@ -105,7 +111,7 @@ namespace Backend
                     return Results.Unauthorized();
                 }
 
-                var form = await ReadParametersAsync(request);
+                var form = await Api.ReadParametersAsync(request);
                 store.AddFirebaseToken(user.Login, form("platform"), form("token"));
                 return Results.Json(true);
             });
@@ -118,20 +124,11 @@ namespace Backend
                     return Results.Unauthorized();
                 }
 
-                var form = await ReadParametersAsync(request);
+                var form = await Api.ReadParametersAsync(request);
                 return Results.Json(store.RemoveFirebaseToken(user.Login, form("platform"), form("token")));
             });
 
             #endregion
-        }
-
-        /// <summary>
-        /// Form fields of a body-less RestSharp POST, or the query string when there is no form.
-        /// </summary>
-        private static async System.Threading.Tasks.Task<Func<string, string>> ReadParametersAsync(HttpRequest request)
-        {
-            var form = request.HasFormContentType ? await request.ReadFormAsync() : null;
-            return name => form != null && form.TryGetValue(name, out var value) ? value.ToString() : request.Query[name].ToString();
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Host
         #region -- Fields --
 
         public const string Help = @"commands:
-  tap <n|text>            tap a numbered thing (button, tap area, list item, toolbar item, switch, dialog button)
+  tap <n|text|""text"">     tap a numbered thing (button, tap area, list item, toolbar item, switch, dialog button)
   type <n|placeholder> <text>   set the text of an entry/editor/search bar or web page input (or picker/date/time/slider value);
                           end the text with \n to send Completed (the keyboard's Done)
   answer <text>           answer the open alert/action sheet/picker with a button, or a prompt with text
@@ -24,6 +24,7 @@ namespace Host
   tab <name|n>            switch the tab of the TabbedPage on screen
   refresh                 pull to refresh the first RefreshView/ListView on screen
   wait <ms>               let the app run for a while, then show the screen
+  until <text>            let the app run until the screen shows the text (at most 60 s), then show it
   sleep | resume          send the app to the background / bring it back
   show                    print the screen
   quit                    stop";
@@ -93,6 +94,8 @@ namespace Host
                     var printsBefore = Volatile.Read(ref _printCount);
                     if (verb == "wait")
                         Thread.Sleep(int.TryParse(rest, out var ms) ? ms : 1000);
+                    if (verb == "until")
+                        WaitFor(rest);
                     _printed.Reset();
                     _loop.Post(() =>
                     {
@@ -179,6 +182,7 @@ namespace Host
                     _platform.Resume();
                     break;
                 case "wait":
+                case "until":
                 case "show":
                     break;
                 case "help":
@@ -189,12 +193,30 @@ namespace Host
             }
         }
 
+        /// <summary>Polls the screen until it shows the text, or a minute has passed.</summary>
+        private void WaitFor(string text)
+        {
+            var until = DateTime.UtcNow.AddSeconds(60);
+            string screen = null;
+            while (DateTime.UtcNow < until)
+            {
+                _loop.Send(_ => screen = _screen.Render(), null);
+                if (screen.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                    return;
+                Thread.Sleep(250);
+            }
+
+            Console.WriteLine($"! the screen did not show \"{text}\" in 60 s");
+        }
+
         /// <summary>A target by its number, else by its text (exact, then contained), preferring those fit for the command; from a fresh look at the screen.</summary>
         private Target Find(string key, Func<Target, bool> fit)
         {
             _screen.Render();
             var targets = _screen.Targets;
-            if (int.TryParse(key, out var number))
+            if (key.Length > 1 && key.StartsWith("\"", StringComparison.Ordinal) && key.EndsWith("\"", StringComparison.Ordinal))
+                key = key.Substring(1, key.Length - 2);
+            else if (int.TryParse(key, out var number))
                 return number >= 1 && number <= targets.Count ? targets[number - 1] : throw new CommandException($"no [{number}] on screen");
 
             var found = targets.Where(fit).FirstOrDefault(t => string.Equals(t.Text, key, StringComparison.OrdinalIgnoreCase))

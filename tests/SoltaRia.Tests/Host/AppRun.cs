@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Threading;
 
 namespace SoltaRia.Tests.Host
@@ -16,6 +19,23 @@ namespace SoltaRia.Tests.Host
     {
         private static readonly string RepoRoot = FindRepoRoot();
         private static readonly string BuildPart = Path.GetRelativePath(Path.Combine(RepoRoot, "tests", "SoltaRia.Tests"), AppContext.BaseDirectory);
+
+        /// <summary>One signing key for every backend of the run, so that a phone signed in against one is signed in against all.</summary>
+        private static readonly string KeyFile = NewKeyFile();
+
+        private static readonly Dictionary<string, string> Passwords = new Dictionary<string, string>
+        {
+            ["ipetrov"] = "petrov-pass",
+            ["msidorova"] = "sidorova-pass",
+        };
+
+        /// <summary>A phone per seeded login, signed in once per run with the PIN 1234 (the welcome easter egg seen); tests take copies of it.</summary>
+        private static readonly ConcurrentDictionary<string, Lazy<string>> SignedInPhones = new ConcurrentDictionary<string, Lazy<string>>();
+
+        private static readonly string[] Pin = { "tap \"1\"", "tap \"2\"", "tap \"3\"", "tap \"4\"" };
+
+        /// <summary>The first commands on a copy of a signed-in phone: the PIN page, the PIN, the home page.</summary>
+        public static readonly string[] Unlock = new[] { "until CodePage" }.Concat(Pin).Append("until MainTabbedPage").ToArray();
 
         private readonly Process _backend;
 
@@ -43,6 +63,31 @@ namespace SoltaRia.Tests.Host
         }
 
         public int Port { get; }
+
+        public static string NewPhone() => Directory.CreateTempSubdirectory("soltaria-").FullName;
+
+        /// <summary>A copy of the phone on which the seeded user signed in and set the PIN 1234; it starts at the PIN page (see Unlock).</summary>
+        public string SignedInPhone(string login = "ipetrov")
+        {
+            var template = SignedInPhones.GetOrAdd(login, _ => new Lazy<string>(() =>
+            {
+                var phone = NewPhone();
+                Host(phone, new[] { "until Авторизоваться", "tap Авторизоваться", "until Username", $"type Username {login}",
+                        $"type Password {Passwords[login]}\\n", "until Задайте" }
+                    .Concat(Pin).Append("wait 1500").Concat(Pin)
+                    .Concat(new[] { "until EasterEggsPage", "back", "until MainTabbedPage", "wait 2000" }).ToArray());
+                return phone;
+            })).Value;
+            var copy = NewPhone();
+            foreach (var file in Directory.EnumerateFiles(template, "*", SearchOption.AllDirectories))
+            {
+                var target = Path.Combine(copy, Path.GetRelativePath(template, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+
+            return copy;
+        }
 
         /// <summary>Runs the host with the script's commands (one a line) on the phone storage in dataDir; returns what it printed.</summary>
         public string Host(string dataDir, params string[] commands)
@@ -73,7 +118,11 @@ namespace SoltaRia.Tests.Host
                 RedirectStandardError = dataDir == null,
                 UseShellExecute = false,
             };
-            if (dataDir != null)
+            if (dataDir == null)
+            {
+                info.Environment["BACKEND_KEYFILE"] = KeyFile;
+            }
+            else
             {
                 info.Environment["SOLTARIA_DATA_DIR"] = dataDir;
                 info.Environment["HOME"] = dataDir;
@@ -82,6 +131,14 @@ namespace SoltaRia.Tests.Host
             }
 
             return Process.Start(info);
+        }
+
+        private static string NewKeyFile()
+        {
+            var path = Path.Combine(Directory.CreateTempSubdirectory("soltaria-key-").FullName, "key.pem");
+            using var rsa = RSA.Create(2048);
+            File.WriteAllText(path, rsa.ExportRSAPrivateKeyPem());
+            return path;
         }
 
         private static int FreePort()

@@ -14,7 +14,7 @@ namespace SoltaRia.Tests.Host
             _run = run;
         }
 
-        private static string NewPhone() => Directory.CreateTempSubdirectory("soltaria-").FullName;
+        private static string NewPhone() => AppRun.NewPhone();
 
         private static readonly string[] SignIn = SignInAs("ipetrov", "petrov-pass");
 
@@ -57,11 +57,10 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void ServicesTab_ShowsOnlyTheTilesTheUsersAccessListAllows()
         {
-            string[] ServicesOf(string login, string password) =>
-                SignInAs(login, password).Concat(SetPin).Concat(new[] { "wait 8000", "back", "wait 3000", "tab Сервисы", "wait 3000", "show" }).ToArray();
+            string[] services = AppRun.Unlock.Concat(new[] { "tab Сервисы", "wait 3000", "show" }).ToArray();
 
-            var petrov = _run.Host(NewPhone(), ServicesOf("ipetrov", "petrov-pass"));
-            var sidorova = _run.Host(NewPhone(), ServicesOf("msidorova", "sidorova-pass"));
+            var petrov = _run.Host(_run.SignedInPhone("ipetrov"), services);
+            var sidorova = _run.Host(_run.SignedInPhone("msidorova"), services);
 
             Assert.Contains("HR-сервисы", petrov);
             Assert.Contains("Service Desk", sidorova);
@@ -72,10 +71,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void Restart_KeepsTheSignIn_AndAsksForThePin()
         {
-            var phone = NewPhone();
-            _run.Host(phone, AfterSignIn(SetPin.Append("wait 3000").ToArray()));
-
-            var screen = _run.Host(phone, "wait 6000", "show");
+            var screen = _run.Host(_run.SignedInPhone(), "wait 6000", "show");
 
             Assert.Contains("CodePage", screen);
             Assert.DoesNotContain("AuthPage", screen);
@@ -85,8 +81,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void FiveWrongPins_SignTheUserOut_AndGoBackToTheSignInPage()
         {
-            var phone = NewPhone();
-            _run.Host(phone, AfterSignIn(SetPin.Append("wait 3000").ToArray()));
+            var phone = _run.SignedInPhone();
             var wrongPin = new[] { "tap 9", "tap 9", "tap 9", "tap 9", "wait 1500" };
 
             var screen = _run.Host(phone, new[] { "wait 6000" }
