@@ -24,6 +24,8 @@ namespace Host
         {
             string script = null, appPath = null;
             var loop = new UiLoop();
+            // What the app logs through its debugger service (Trace) goes to standard error, as a phone's log would.
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(Console.Error));
             for (var i = 0; i < args.Length; i++)
             {
                 switch (args[i])

@@ -226,8 +226,12 @@ namespace PanCardView
             SetLayoutBounds(_currentView, new Rectangle(0, 0, 1, 1));
             Children.Insert(0, _currentView);
 
-            if (ItemAppearedCommand?.CanExecute(item) == true)
-                ItemAppearedCommand.Execute(item);
+            // As on the phone, the item has appeared once the view is laid out: after the bindings of this pass are set.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                if (Equals(SelectedItem, item) && ItemAppearedCommand?.CanExecute(item) == true)
+                    ItemAppearedCommand.Execute(item);
+            });
         }
 
         #endregion
