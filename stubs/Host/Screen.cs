@@ -168,6 +168,19 @@ namespace Host
                 case Switch toggle:
                     Line(depth, Add("switch", toggle, () => toggle.IsToggled = !toggle.IsToggled, enabled: enabled) + $"Switch {(toggle.IsToggled ? "on" : "off")}");
                     return;
+                case CheckBox checkBox when checkBox.InputTransparent:
+                    // The tap goes through it to what holds it, as on the phone.
+                    Line(depth, $"[{(checkBox.IsChecked ? "x" : " ")}]");
+                    return;
+                case Plugin.Segmented.Control.SegmentedControl segmented:
+                    for (var i = 0; i < segmented.Children.Count; i++)
+                    {
+                        var index = i;
+                        Line(depth, Add(segmented.Children[i].Text, segmented, () => segmented.SelectedSegment = index, enabled: enabled)
+                            + $"({(segmented.SelectedSegment == i ? "•" : " ")}) {segmented.Children[i].Text}");
+                    }
+
+                    return;
                 case CheckBox checkBox:
                     Line(depth, Add("checkbox", checkBox, () => checkBox.IsChecked = !checkBox.IsChecked, enabled: enabled) + $"[{(checkBox.IsChecked ? "x" : " ")}]");
                     return;
