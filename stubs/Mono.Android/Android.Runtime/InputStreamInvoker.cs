@@ -1,0 +1,17 @@
+// Compile-only stand-in for Mono.Android's InputStreamInvoker: no Java VM here.
+using System;
+using System.IO;
+
+namespace Android.Runtime
+{
+    /// <summary>A java.io.InputStream seen as a Stream.</summary>
+    public class InputStreamInvoker
+    {
+        public static Stream FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
+        {
+            if (handle == IntPtr.Zero)
+                return null;
+            throw JavaVm.Missing();
+        }
+    }
+}

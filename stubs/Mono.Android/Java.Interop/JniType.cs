@@ -1,0 +1,22 @@
+// Compile-only stand-in for Java.Interop's JniType: no Java VM here.
+using System;
+
+namespace Java.Interop
+{
+    public sealed class JniType : IDisposable
+    {
+        internal JniType(string classname)
+        {
+            Name = classname;
+        }
+
+        public string Name { get; }
+
+        /// <summary>The class reference, which only a Java VM can give.</summary>
+        public JniObjectReference PeerReference => throw Android.Runtime.JavaVm.Missing();
+
+        public void Dispose()
+        {
+        }
+    }
+}
