@@ -19,21 +19,18 @@ public partial class PelvariaTools : global::Java.Lang.Object
 
 	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2046:'RequiresUnreferencedCodeAttribute' annotations must match across all interface implementations or overrides.", Justification="https://github.com/xamarin/xamarin-android/issues/6418")]
 	public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 		get { return _members; }
 	}
 
 	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2046:'RequiresUnreferencedCodeAttribute' annotations must match across all interface implementations or overrides.", Justification="https://github.com/xamarin/xamarin-android/issues/6418")]
 	protected override nint ThresholdClass {
-		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 		get { return _members.JniPeerType.PeerReference.Handle; }
 	}
 
 	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2046:'RequiresUnreferencedCodeAttribute' annotations must match across all interface implementations or overrides.", Justification="https://github.com/xamarin/xamarin-android/issues/6418")]
 	protected override global::System.Type ThresholdType {
-		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
 		get { return _members.ManagedPeerType; }
 	}

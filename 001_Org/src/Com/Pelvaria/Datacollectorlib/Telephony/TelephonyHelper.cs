@@ -48,19 +48,19 @@ namespace Com.Pelvaria.Datacollectorlib.Telephony
 
         #region Properties
 
-        public static bool AllowCompetitorSim
+        public static unsafe bool AllowCompetitorSim
         {
             [Register("getAllowCompetitorSim", "()Z", "")]
             get => _members.StaticMethods.InvokeBooleanMethod("getAllowCompetitorSim.()Z", null);
         }
 
-        public static bool DataSimCollectionOnly
+        public static unsafe bool DataSimCollectionOnly
         {
             [Register("getDataSimCollectionOnly", "()Z", "")]
             get => _members.StaticMethods.InvokeBooleanMethod("getDataSimCollectionOnly.()Z", null);
         }
 
-        public static bool IsRequestCellInfoAllowed
+        public static unsafe bool IsRequestCellInfoAllowed
         {
             [Register("isRequestCellInfoAllowed", "()Z", "")]
             get => _members.StaticMethods.InvokeBooleanMethod("isRequestCellInfoAllowed.()Z", null);

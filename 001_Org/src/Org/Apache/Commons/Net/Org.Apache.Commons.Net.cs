@@ -51,7 +51,7 @@ namespace Org.Apache.Commons.Net
 		{
 			// A handle is already set when Java created this object first and the managed peer is
 			// being bound to it; creating another Java instance here would orphan one of the two.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			global::System.IntPtr native_message = global::Android.Runtime.JNIEnv.NewString (message);
@@ -89,7 +89,7 @@ namespace Org.Apache.Commons.Net
 		{
 			// Same peer rules as the reply-code constructor; here both strings need their local
 			// references released.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			global::System.IntPtr native_command = global::Android.Runtime.JNIEnv.NewString (command);

@@ -60,7 +60,7 @@ namespace Org.Apache.Commons.Net.Chargen {
       }
     }
     // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.chargen']/class[@name='CharGenTCPClient']/method[@name='getInputStream' and count(parameter)=0]"
-    public global::System.IO.Stream InputStream {
+    public unsafe global::System.IO.Stream InputStream {
       [global::Android.Runtime.Register ("getInputStream", "()Ljava/io/InputStream;", "")]
       get {
         const string __id = "getInputStream.()Ljava/io/InputStream;";

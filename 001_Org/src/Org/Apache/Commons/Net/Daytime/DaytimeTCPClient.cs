@@ -44,7 +44,7 @@ namespace Org.Apache.Commons.Net.Daytime {
       }
     }
     // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.daytime']/class[@name='DaytimeTCPClient']/method[@name='getTime' and count(parameter)=0]"
-    public string Time {
+    public unsafe string Time {
       [global::Android.Runtime.Register ("getTime", "()Ljava/lang/String;", "")]
       get {
         const string __id = "getTime.()Ljava/lang/String;";

@@ -3,7 +3,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Org.Apache.Commons.Net.Ftp {
-	public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.IConfigurable {
+	public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.Ftp.IConfigurable {
 		// AccessorMethod: Lorg.apache.commons.net.ftp.FTPClient;->getPassiveLocalIPAddress()Ljava/net/InetAddress;
 		// AccessorMethod: Lorg.apache.commons.net.ftp.FTPClient;->setPassiveLocalIPAddress(Ljava/net/InetAddress;)V
 		public virtual unsafe global::Java.Net.InetAddress? PassiveLocalIPAddress {

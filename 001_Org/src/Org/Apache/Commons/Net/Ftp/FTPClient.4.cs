@@ -5,7 +5,7 @@ using Java.Interop;
 
 namespace Org.Apache.Commons.Net.Ftp
 {
-	public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.IConfigurable {
+	public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.Ftp.IConfigurable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.ftp']/class[@name='FTPClient']/method[@name='listDirectories' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("listDirectories", "(Ljava/lang/String;)[Lorg/apache/commons/net/ftp/FTPFile;", "GetListDirectories_Ljava_lang_String_Handler")]
 		public virtual unsafe global::Org.Apache.Commons.Net.Ftp.FTPFile[]? ListDirectories (string? parent)

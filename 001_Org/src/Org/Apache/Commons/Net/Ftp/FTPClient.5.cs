@@ -8,7 +8,7 @@ namespace Org.Apache.Commons.Net.Ftp {
     /// <para>[<b>Some elements may be imported and may have different namespaces.</b> Please see https://developer.xamarin.com/guides/android/advanced_topics/binding-a-java-library/how-to-bind-scope-of-types/ for more information regarding scope of namespaces.]</para>
     /// </summary>
     /// <java-name>org/apache/commons/net/ftp/FTPClient</java-name>
-    public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.IConfigurable {
+    public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.Ftp.IConfigurable {
         // Metadata.xml XPath method reference: path="/package/class[@name='FTPClient']/method[@name='mlistFile' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("mlistFile", "(Ljava/lang/String;)Lorg/apache/commons/net/ftp/FTPFile;", "GetMlistFile_Ljava_lang_String_Handler")]
         public virtual unsafe global::Org.Apache.Commons.Net.Ftp.FTPFile MlistFile (string pathname)

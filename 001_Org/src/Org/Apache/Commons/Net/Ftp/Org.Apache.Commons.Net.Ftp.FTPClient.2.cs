@@ -6,7 +6,7 @@ namespace Org.Apache.Commons.Net.Ftp
 {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.apache.commons.net.ftp']/class[@name='FTPClient']"
-	public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.IConfigurable {
+	public partial class FTPClient : global::Org.Apache.Commons.Net.Ftp.FTP, global::Org.Apache.Commons.Net.Ftp.IConfigurable {
 		// Metadata.xml XPath class reference: path="/api/package[@name='org.apache.commons.net.ftp']/class[@name='FTPClient']/class[@name='FTPClient.HostnameResolver']"
 		[global::Android.Runtime.Register ("org/apache/commons/net/ftp/FTPClient$HostnameResolver", "", "Org.Apache.Commons.Net.Ftp.FTPClient/IHostnameResolverInvoker")]
 		public /* static */ partial interface IHostnameResolver : global::Android.Runtime.IJavaObject {

@@ -23,7 +23,6 @@ namespace Org.Apache.Commons.Net.Ntp
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2067:UnrecognizedReflectionPattern",
 		    Justification = "https://github.com/dotnet/runtime/issues/93855")]
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get {
 				return _members;
@@ -33,7 +32,6 @@ namespace Org.Apache.Commons.Net.Ntp
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2067:UnrecognizedReflectionPattern",
 		    Justification = "https://github.com/dotnet/runtime/issues/93855")]
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get {
 				// Points the base binding machinery at this class rather than the base class.
@@ -44,7 +42,6 @@ namespace Org.Apache.Commons.Net.Ntp
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2067:UnrecognizedReflectionPattern",
 		    Justification = "https://github.com/dotnet/runtime/issues/93855")]
 		protected override nint ThresholdClass {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
@@ -168,7 +165,6 @@ namespace Org.Apache.Commons.Net.Ntp {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2067:UnrecognizedReflectionPattern",
 		    Justification = "https://github.com/dotnet/runtime/issues/93855")]
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get {
 				return _members;
@@ -178,7 +174,6 @@ namespace Org.Apache.Commons.Net.Ntp {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2067:UnrecognizedReflectionPattern",
 		    Justification = "https://github.com/dotnet/runtime/issues/93855")]
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get {
 				// Points the base binding machinery at this class rather than the base class.
@@ -189,7 +184,6 @@ namespace Org.Apache.Commons.Net.Ntp {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2067:UnrecognizedReflectionPattern",
 		    Justification = "https://github.com/dotnet/runtime/issues/93855")]
 		protected override nint ThresholdClass {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

@@ -58,7 +58,7 @@ namespace Org.Apache.Commons.Net.Smtp
 		{
 			// A non-zero handle means a Java object already backs this instance, so a second Java
 			// object must not be created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "()V";
@@ -75,7 +75,7 @@ namespace Org.Apache.Commons.Net.Smtp
 		{
 			// Same guard as the no-argument constructor: skip construction when a Java peer
 			// already exists.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 			// The managed string is copied into a new Java string local reference. The Java

@@ -8,7 +8,7 @@ namespace Org.Apache.Commons.Net.Telnet {
 	/// _members table, and each virtual has an n_ callback so Java can reach a managed override.
 	/// </summary>
 	[Register ("org/apache/commons/net/telnet/TelnetClient", DoNotGenerateAcw=true)]
-	public class TelnetClient : global::Org.Apache.Commons.Net.Telnet.SocketClient {
+	public class TelnetClient : global::Org.Apache.Commons.Net.SocketClient {
 
 		public virtual unsafe global::System.IO.Stream? InputStream {
 			[Register ("getInputStream", "()Ljava/io/InputStream;", "GetGetInputStreamHandler")]

@@ -119,7 +119,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		/// </summary>
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members; }
 		}
@@ -131,7 +130,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:DoNotImplementJniPeerProperties", Justification = "This IS the JniPeers implementation.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		protected override IntPtr ThresholdClass {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
@@ -143,7 +141,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:DoNotImplementJniPeerProperties", Justification = "This IS the JniPeers implementation.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members.ManagedPeerType; }
 		}

@@ -29,7 +29,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		/// </summary>
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members; }
 		}
@@ -41,7 +40,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:DoNotImplementJniPeerProperties", Justification = "This IS the JniPeers implementation.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		protected override IntPtr ThresholdClass {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
@@ -52,7 +50,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:DoNotImplementJniPeerProperties", Justification = "This IS the JniPeers implementation.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members.ManagedPeerType; }
 		}
@@ -68,7 +65,7 @@ namespace Org.Apache.Commons.Net.Telnet
 		{
 			// A handle already exists when the runtime made the Java object first and is now
 			// building its managed peer; creating a second Java object would orphan one.
-			if (((object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			// The JNI constructor signature: one int option code followed by four booleans, in the
@@ -110,7 +107,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		/// Java enters here when a managed subclass overrides AcceptLocal; the bool is returned as
 		/// one byte to match jboolean.
 		/// </summary>
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		[return: global::System.Runtime.InteropServices.MarshalAs (global::System.Runtime.InteropServices.UnmanagedType.U1)]
 		static bool n_GetAcceptLocal (IntPtr jnienv, IntPtr native__this)
 		{
@@ -138,7 +134,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		/// Java entry for setAcceptLocal on a managed subclass; it forwards to the possibly
 		/// overridden setter.
 		/// </summary>
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAcceptLocal_Z (IntPtr jnienv, IntPtr native__this, bool accept)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -183,7 +178,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		/// <summary>
 		/// One-byte bool return so the value matches jboolean across the call boundary.
 		/// </summary>
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		[return: global::System.Runtime.InteropServices.MarshalAs (global::System.Runtime.InteropServices.UnmanagedType.U1)]
 		static bool n_GetAcceptRemote (IntPtr jnienv, IntPtr native__this)
 		{
@@ -204,7 +198,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_setAcceptRemote_Z;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAcceptRemote_Z (IntPtr jnienv, IntPtr native__this, bool accept)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -244,7 +237,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_getInitLocal;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		[return: global::System.Runtime.InteropServices.MarshalAs (global::System.Runtime.InteropServices.UnmanagedType.U1)]
 		static bool n_GetInitLocal (IntPtr jnienv, IntPtr native__this)
 		{
@@ -265,7 +257,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_setInitLocal_Z;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetInitLocal_Z (IntPtr jnienv, IntPtr native__this, bool init)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -306,7 +297,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_getInitRemote;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		[return: global::System.Runtime.InteropServices.MarshalAs (global::System.Runtime.InteropServices.UnmanagedType.U1)]
 		static bool n_GetInitRemote (IntPtr jnienv, IntPtr native__this)
 		{
@@ -327,7 +317,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_setInitRemote_Z;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetInitRemote_Z (IntPtr jnienv, IntPtr native__this, bool init)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -367,7 +356,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_getOptionCode;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetOptionCode (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -400,7 +388,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_answerSubnegotiation_arrayII;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_AnswerSubnegotiation_arrayII (IntPtr jnienv, IntPtr native__this, IntPtr native_suboptionData, int suboptionLength)
 		{
 			// The handler reference is borrowed from Java and is not released here.
@@ -461,7 +448,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_startSubnegotiationLocal;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_StartSubnegotiationLocal (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -492,7 +478,6 @@ namespace Org.Apache.Commons.Net.Telnet
 			return cb_startSubnegotiationRemote;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_StartSubnegotiationRemote (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Telnet.TelnetOptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -523,7 +508,6 @@ namespace Org.Apache.Commons.Net.Telnet
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members; }
 		}
@@ -531,7 +515,6 @@ namespace Org.Apache.Commons.Net.Telnet
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:DoNotImplementJniPeerProperties", Justification = "This IS the JniPeers implementation.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1004:AvoidNonConstDeclaringJniPeerMembersPropertyCheck", Justification = "Lazy creation preferred.")]
 		protected override global::System.Type ThresholdType {
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			get { return _members.ManagedPeerType; }
 		}

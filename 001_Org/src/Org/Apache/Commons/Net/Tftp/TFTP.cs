@@ -44,7 +44,7 @@ namespace Org.Apache.Commons.Net.Tftp
         }
 
         [Android.Runtime.Register (".ctor", "()V", "")]
-        public TFTP () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe TFTP () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means a peer was already bound by a derived type or by the runtime
             // wrapping an existing Java object, so creating a second Java instance here would
@@ -64,7 +64,7 @@ namespace Org.Apache.Commons.Net.Tftp
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.tftp']/class[@name='TFTP']/method[@name='beginBufferedOps' and count(parameter)=0]"
         [Register ("beginBufferedOps", "()V", "")]
-        public void BeginBufferedOps ()
+        public unsafe void BeginBufferedOps ()
         {
             // Non-virtual calls always run the TFTP implementation in Java, even on an instance of
             // a Java subclass.
@@ -73,7 +73,7 @@ namespace Org.Apache.Commons.Net.Tftp
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.tftp']/class[@name='TFTP']/method[@name='bufferedReceive' and count(parameter)=0]"
         [Register ("bufferedReceive", "()Lorg/apache/commons/net/tftp/TFTPPacket;", "")]
-        public TFTPPacket? BufferedReceive ()
+        public unsafe TFTPPacket? BufferedReceive ()
         {
             // Returns null when the Java call returns null. Otherwise the wrapper takes over the
             // returned local reference.
@@ -99,14 +99,14 @@ namespace Org.Apache.Commons.Net.Tftp
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.tftp']/class[@name='TFTP']/method[@name='discardPackets' and count(parameter)=0]"
         [Register ("discardPackets", "()V", "")]
-        public void DiscardPackets ()
+        public unsafe void DiscardPackets ()
         {
             _members.InstanceMethods.InvokeNonvirtualVoidMethod ("discardPackets.()V", this, null);
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.tftp']/class[@name='TFTP']/method[@name='endBufferedOps' and count(parameter)=0]"
         [Register ("endBufferedOps", "()V", "")]
-        public void EndBufferedOps ()
+        public unsafe void EndBufferedOps ()
         {
             _members.InstanceMethods.InvokeNonvirtualVoidMethod ("endBufferedOps.()V", this, null);
         }
@@ -126,7 +126,7 @@ namespace Org.Apache.Commons.Net.Tftp
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.apache.commons.net.tftp']/class[@name='TFTP']/method[@name='receive' and count(parameter)=0]"
         [Register ("receive", "()Lorg/apache/commons/net/tftp/TFTPPacket;", "")]
-        public TFTPPacket? Receive ()
+        public unsafe TFTPPacket? Receive ()
         {
             return global::Java.Lang.Object.GetObject<TFTPPacket> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("receive.()Lorg/apache/commons/net/tftp/TFTPPacket;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
         }

@@ -12,7 +12,7 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 	/// </remarks>
 	/// <jni-context>org.apache.commons.net.ftp.parser</jni-context>
 	[global::Android.Runtime.Register ("org/apache/commons/net/ftp/parser/CompositeFileEntryParser", DoNotGenerateAcw=true)]
-	public class CompositeFileEntryParser : global::Org.Apache.Commons.Net.Ftp.Parser.FTPFileEntryParserImpl {
+	public class CompositeFileEntryParser : global::Org.Apache.Commons.Net.Ftp.FTPFileEntryParserImpl {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/apache/commons/net/ftp/parser/CompositeFileEntryParser", typeof (CompositeFileEntryParser));
 
 		/// <summary>

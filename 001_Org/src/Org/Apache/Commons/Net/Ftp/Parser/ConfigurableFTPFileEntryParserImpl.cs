@@ -18,7 +18,7 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 	/// </summary>
 	/// <java-name>org/apache/commons/net/ftp/parser/ConfigurableFTPFileEntryParserImpl</java-name>
 	[global::Android.Runtime.Register ("org/apache/commons/net/ftp/parser/ConfigurableFTPFileEntryParserImpl", DoNotGenerateAcw=true)]
-	public abstract class ConfigurableFTPFileEntryParserImpl : global::Org.Apache.Commons.Net.Ftp.Parser.RegexFTPFileEntryParserImpl, global::Org.Apache.Commons.Net.Ftp.Parser.IConfigurable {
+	public abstract class ConfigurableFTPFileEntryParserImpl : global::Org.Apache.Commons.Net.Ftp.Parser.RegexFTPFileEntryParserImpl, global::Org.Apache.Commons.Net.Ftp.IConfigurable {
 		static Delegate cb_getDefaultConfiguration;
 #pragma warning disable 0169
 		static Delegate GetGetDefaultConfigurationHandler ()
@@ -365,14 +365,14 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 			string? key = JNIEnv.GetString (native_key, JniHandleOwnership.DoNotTransfer);
 			// The key may be null if Java passes null. Which parser it selects is decided by the
 			// Java factory, or by a managed override of CreateFileEntryParser.
-			global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser __ret = __this.CreateFileEntryParser (key);
+			global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser __ret = __this.CreateFileEntryParser (key);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createFileEntryParser' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("createFileEntryParser", "(Ljava/lang/String;)Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateFileEntryParser_Ljava_lang_String_Handler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateFileEntryParser (string? key)
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateFileEntryParser (string? key)
 		{
 			// Two overloads share the Java name createFileEntryParser. Only the JNI signature in
 			// __id tells them apart, so it must name the exact parameter type.
@@ -384,7 +384,7 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 				// This is a virtual call, so a Java subclass that overrides createFileEntryParser
 				// is used.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 				// The key's local reference is released in every case, including when the factory
 				// throws for a key it does not recognize.
@@ -407,14 +407,14 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 			global::Org.Apache.Commons.Net.Ftp.FTPClientConfig? config = global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.FTPClientConfig> (native_config, JniHandleOwnership.DoNotTransfer);
 			// A managed override of this overload is reached from Java through this callback. The
 			// config is wrapped without taking ownership.
-			global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser __ret = __this.CreateFileEntryParser (config);
+			global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser __ret = __this.CreateFileEntryParser (config);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createFileEntryParser' and count(parameter)=1 and parameter[1][@type='org.apache.commons.net.ftp.FTPClientConfig']]"
 		[Register ("createFileEntryParser", "(Lorg/apache/commons/net/ftp/FTPClientConfig;)Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateFileEntryParser_Lorg_apache_commons_net_ftp_FTPClientConfig_Handler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateFileEntryParser (global::Org.Apache.Commons.Net.Ftp.FTPClientConfig? config)
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateFileEntryParser (global::Org.Apache.Commons.Net.Ftp.FTPClientConfig? config)
 		{
 			// This is the config overload. The Java method receives a config object instead of a
 			// key string.
@@ -424,7 +424,7 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 				// A null config is passed as a zero handle, so Java receives null.
 				__args [0] = new JniArgumentValue ((object?) config == null ? IntPtr.Zero : ((global::Java.Lang.Object) config).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 				// The config wrapper stays alive until the Java call is done, so its handle stays
 				// valid throughout.
@@ -453,14 +453,14 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createMVSEntryParser' and count(parameter)=0]"
 		[Register ("createMVSEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateMVSEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateMVSEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateMVSEntryParser ()
 		{
 			const string __id = "createMVSEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			// The method takes no arguments, so a null argument block is passed.
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 			// The wrapper takes ownership of the returned local reference. The same pattern
 			// applies to each of the parameterless create methods below.
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_createNTFTPEntryParser;
@@ -481,11 +481,11 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createNTFTPEntryParser' and count(parameter)=0]"
 		[Register ("createNTFTPEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateNTFTPEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateNTFTPEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateNTFTPEntryParser ()
 		{
 			const string __id = "createNTFTPEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_createNetwareFTPEntryParser;
@@ -506,11 +506,11 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createNetwareFTPEntryParser' and count(parameter)=0]"
 		[Register ("createNetwareFTPEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateNetwareFTPEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateNetwareFTPEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateNetwareFTPEntryParser ()
 		{
 			const string __id = "createNetwareFTPEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_createOS2FTPEntryParser;
@@ -531,11 +531,11 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createOS2FTPEntryParser' and count(parameter)=0]"
 		[Register ("createOS2FTPEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateOS2FTPEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateOS2FTPEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateOS2FTPEntryParser ()
 		{
 			const string __id = "createOS2FTPEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_createOS400FTPEntryParser;
@@ -556,11 +556,11 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createOS400FTPEntryParser' and count(parameter)=0]"
 		[Register ("createOS400FTPEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateOS400FTPEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateOS400FTPEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateOS400FTPEntryParser ()
 		{
 			const string __id = "createOS400FTPEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_createUnixFTPEntryParser;
@@ -581,11 +581,11 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createUnixFTPEntryParser' and count(parameter)=0]"
 		[Register ("createUnixFTPEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateUnixFTPEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateUnixFTPEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateUnixFTPEntryParser ()
 		{
 			const string __id = "createUnixFTPEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate cb_createVMSVersioningFTPEntryParser;
@@ -606,11 +606,11 @@ namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 		// Metadata.xml XPath method reference: path="/package[@name='org.apache.commons.net.ftp.parser']/class[@name='DefaultFTPFileEntryParserFactory']/method[@name='createVMSVersioningFTPEntryParser' and count(parameter)=0]"
 		[Register ("createVMSVersioningFTPEntryParser", "()Lorg/apache/commons/net/ftp/FTPFileEntryParser;", "GetCreateVMSVersioningFTPEntryParserHandler")]
-		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser CreateVMSVersioningFTPEntryParser ()
+		unsafe public virtual global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser CreateVMSVersioningFTPEntryParser ()
 		{
 			const string __id = "createVMSVersioningFTPEntryParser.()Lorg/apache/commons/net/ftp/FTPFileEntryParser;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.Parser.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Org.Apache.Commons.Net.Ftp.IFTPFileEntryParser> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 
 	}

@@ -1,11 +1,12 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Org.Apache.Commons.Net.Ftp.Parser {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.apache.commons.net.ftp.parser']/class[@name='MLSxEntryParser']"
 	[global::Android.Runtime.Register ("org/apache/commons/net/ftp/parser/MLSxEntryParser", DoNotGenerateAcw=true)]
-	public class MLSxEntryParser : global::Org.Apache.Commons.Net.Ftp.Parser.FTPFileEntryParserImpl {
+	public class MLSxEntryParser : global::Org.Apache.Commons.Net.Ftp.FTPFileEntryParserImpl {
 		/// <summary>
 		/// Peer-member cache for this class; the static and instance calls below resolve their
 		/// method IDs through it.

@@ -76,7 +76,7 @@ public partial class ParserInitializationException : global::Java.Lang.RuntimeEx
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 			__args [0] = new JniArgumentValue (native_message);
 			// A null rootCause is passed to Java as null.
-			__args [1] = new JniArgumentValue (rootCause == null ? IntPtr.Zero : ((global::Java.Lang.Object) rootCause).Handle);
+			__args [1] = new JniArgumentValue (rootCause == null ? IntPtr.Zero : rootCause.Handle);
 			JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", GetType (), __args);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);

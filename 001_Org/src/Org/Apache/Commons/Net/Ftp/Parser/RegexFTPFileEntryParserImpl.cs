@@ -5,7 +5,7 @@ using System;
 namespace Org.Apache.Commons.Net.Ftp.Parser;
 
 [global::Android.Runtime.Register ("org/apache/commons/net/ftp/parser/RegexFTPFileEntryParserImpl", DoNotGenerateAcw=true)]
-public abstract partial class RegexFTPFileEntryParserImpl : global::Org.Apache.Commons.Net.Ftp.Parser.FTPFileEntryParserImpl {
+public abstract partial class RegexFTPFileEntryParserImpl : global::Org.Apache.Commons.Net.Ftp.FTPFileEntryParserImpl {
 	static Delegate? cb_getGroupCnt;
 #pragma warning disable 0169
 	/// <summary>

@@ -1,4 +1,5 @@
 using Android.Runtime;
+using Java.Interop;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -43,7 +44,7 @@ namespace Com.Pelvaria.Mcc.Api.Scriptprocessor.Tasks.Speedtest
 		protected SpeedTestResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register(".ctor", "()V", "")]
-		public SpeedTestResult () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SpeedTestResult () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already set when the runtime builds this object for a Java-created
 			// instance; creating a second Java object here would leave two peers.
