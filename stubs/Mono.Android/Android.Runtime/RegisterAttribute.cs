@@ -8,21 +8,11 @@ namespace Android.Runtime
     {
         public RegisterAttribute(string name)
         {
-            Name = name;
         }
 
         public RegisterAttribute(string name, string signature, string connector)
-            : this(name)
         {
-            Signature = signature;
-            Connector = connector;
         }
-
-        public string Name { get; }
-
-        public string Signature { get; set; }
-
-        public string Connector { get; set; }
 
         public bool DoNotGenerateAcw { get; set; }
     }

@@ -8,9 +8,6 @@ namespace Java.Interop
     {
         public JavaTypeParametersAttribute(string[] typeParameters)
         {
-            TypeParameters = typeParameters;
         }
-
-        public string[] TypeParameters { get; }
     }
 }

@@ -10,11 +10,8 @@ namespace Java.Interop
     {
         [FieldOffset(0)] bool z;
         [FieldOffset(0)] sbyte b;
-        [FieldOffset(0)] char c;
-        [FieldOffset(0)] short s;
         [FieldOffset(0)] int i;
         [FieldOffset(0)] long j;
-        [FieldOffset(0)] float f;
         [FieldOffset(0)] double d;
         [FieldOffset(0)] IntPtr l;
 
@@ -22,22 +19,13 @@ namespace Java.Interop
 
         public JniArgumentValue(sbyte value) : this() { b = value; }
 
-        public JniArgumentValue(char value) : this() { c = value; }
-
-        public JniArgumentValue(short value) : this() { s = value; }
-
         public JniArgumentValue(int value) : this() { i = value; }
 
         public JniArgumentValue(long value) : this() { j = value; }
-
-        public JniArgumentValue(float value) : this() { f = value; }
 
         public JniArgumentValue(double value) : this() { d = value; }
 
         public JniArgumentValue(IntPtr value) : this() { l = value; }
 
-        public JniArgumentValue(JniObjectReference value) : this() { l = value.Handle; }
-
-        public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
     }
 }

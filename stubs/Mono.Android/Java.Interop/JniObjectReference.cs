@@ -8,19 +8,13 @@ namespace Java.Interop
         public JniObjectReference(IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid)
         {
             Handle = handle;
-            Type = type;
         }
 
         public IntPtr Handle { get; }
-
-        public JniObjectReferenceType Type { get; }
     }
 
     public enum JniObjectReferenceType
     {
         Invalid = 0,
-        Local = 1,
-        Global = 2,
-        WeakGlobal = 3,
     }
 }

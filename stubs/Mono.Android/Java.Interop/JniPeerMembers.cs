@@ -9,7 +9,8 @@ namespace Java.Interop
     {
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
-            JniPeerTypeName = jniPeerTypeName ?? throw new ArgumentNullException(nameof(jniPeerTypeName));
+            if (jniPeerTypeName == null)
+                throw new ArgumentNullException(nameof(jniPeerTypeName));
             ManagedPeerType = managedPeerType ?? throw new ArgumentNullException(nameof(managedPeerType));
             JniPeerType = new JniType(jniPeerTypeName);
             InstanceMethods = new JniInstanceMethods();
@@ -17,8 +18,6 @@ namespace Java.Interop
             InstanceFields = new JniInstanceFields();
             StaticFields = new JniStaticFields();
         }
-
-        public string JniPeerTypeName { get; }
 
         public Type ManagedPeerType { get; }
 

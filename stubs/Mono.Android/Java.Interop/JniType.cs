@@ -3,20 +3,13 @@ using System;
 
 namespace Java.Interop
 {
-    public sealed class JniType : IDisposable
+    public sealed class JniType
     {
         internal JniType(string classname)
         {
-            Name = classname;
         }
-
-        public string Name { get; }
 
         /// <summary>The class reference, which only a Java VM can give.</summary>
         public JniObjectReference PeerReference => throw Android.Runtime.JavaVm.Missing();
-
-        public void Dispose()
-        {
-        }
     }
 }

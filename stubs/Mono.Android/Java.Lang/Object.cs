@@ -21,8 +21,6 @@ namespace Java.Lang
 
         public IntPtr Handle => _handle;
 
-        public JniObjectReference PeerReference => new JniObjectReference(_handle);
-
         public virtual JniPeerMembers JniPeerMembers => throw JavaVm.Missing();
 
         protected virtual IntPtr ThresholdClass => throw JavaVm.Missing();
