@@ -1,7 +1,7 @@
 // Stand-in for the Plugin.Fingerprint package (not served here).
 namespace Plugin.Fingerprint
 {
-    public static class CrossFingerprint
+    public static partial class CrossFingerprint
     {
         public static FingerprintImplementation Current { get; } = new FingerprintImplementation();
     }

@@ -4,7 +4,7 @@ using Plugin.Permissions.Abstractions;
 
 namespace Plugin.Permissions
 {
-    public class PermissionsImplementation
+    public partial class PermissionsImplementation
     {
         #region -- Public methods --
 

@@ -8,7 +8,7 @@ namespace Rg.Plugins.Popup
     /// The platform side: the app's host calls Init once at start, and SendBackPressed for the
     /// device back button.
     /// </summary>
-    public static class Popup
+    public static partial class Popup
     {
         public static bool IsInitialized { get; private set; }
 

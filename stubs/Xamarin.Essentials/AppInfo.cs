@@ -10,6 +10,9 @@ namespace Xamarin.Essentials
         /// <summary>
         /// The version of the program that runs the app (its entry assembly), as major.minor.build.
         /// </summary>
+        public static string PackageName
+            => Assembly.GetEntryAssembly()?.GetName().Name ?? "SoltaRia";
+
         public static string VersionString
             => Assembly.GetEntryAssembly()?.GetName().Version?.ToString(3) ?? "0.0.0";
 

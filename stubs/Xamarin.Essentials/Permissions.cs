@@ -52,6 +52,14 @@ namespace Xamarin.Essentials
         {
         }
 
+        public class LocationAlways : BasePlatformPermission
+        {
+        }
+
+        public class LocationWhenInUse : BasePlatformPermission
+        {
+        }
+
         public class StorageRead : BasePlatformPermission
         {
         }

@@ -26,6 +26,8 @@ namespace FFImageLoading.Work
 
         public string Url { get; }
 
+        internal Action<ImageInformation, LoadingResult> SuccessAction { get; private set; }
+
         public int RetryCount { get; private set; }
 
         public int RetryDelayInMs { get; private set; }
@@ -45,6 +47,15 @@ namespace FFImageLoading.Work
         }
 
         /// <summary>
+        /// Runs once the image is loaded, with where it is cached.
+        /// </summary>
+        public TaskParameter Success(Action<ImageInformation, LoadingResult> action)
+        {
+            SuccessAction = action;
+            return this;
+        }
+
+        /// <summary>
         /// Downloads the image without showing it; the task fails with the last error once every
         /// try has failed.
         /// </summary>
@@ -57,7 +68,9 @@ namespace FFImageLoading.Work
                     using (var response = await _httpClient().GetAsync(Url).ConfigureAwait(false))
                     {
                         response.EnsureSuccessStatusCode();
-                        await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                        var bytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                        if (SuccessAction != null)
+                            SuccessAction(new ImageInformation { FilePath = ImageCache.Write(Url, bytes) }, LoadingResult.Internet);
                         return;
                     }
                 }

@@ -47,6 +47,18 @@ namespace Java.Lang
             return GetObject<T>(handle, transfer);
         }
 
+        public static implicit operator Object(string value)
+        {
+            if (value == null)
+                return null;
+            throw JavaVm.Missing();
+        }
+
+        public static implicit operator Object(int value)
+        {
+            throw JavaVm.Missing();
+        }
+
         public void Dispose()
         {
             Dispose(true);

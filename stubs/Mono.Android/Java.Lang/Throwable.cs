@@ -28,6 +28,11 @@ namespace Java.Lang
             _handle = value;
         }
 
+        public static Throwable FromException(System.Exception e)
+        {
+            throw JavaVm.Missing();
+        }
+
         public void Dispose()
         {
             _handle = IntPtr.Zero;

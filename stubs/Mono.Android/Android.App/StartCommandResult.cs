@@ -1,0 +1,12 @@
+// Compile-only stand-in for Mono.Android's Android.App.StartCommandResult: no Java VM here.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.App
+{
+    public enum StartCommandResult
+    {
+        Sticky = 1,
+    }
+}

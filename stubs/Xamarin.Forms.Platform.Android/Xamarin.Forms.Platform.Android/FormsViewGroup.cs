@@ -1,0 +1,16 @@
+// Compile-only stand-in for Xamarin.Forms.Platform.Android's Xamarin.Forms.Platform.Android.FormsViewGroup: no Java VM here.
+using System;
+using System.ComponentModel;
+using Android.Runtime;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class FormsViewGroup : global::Android.Views.ViewGroup
+    {
+        public FormsViewGroup(global::Android.Content.Context context)
+            : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            throw JavaVm.Missing();
+        }
+    }
+}
