@@ -35,6 +35,8 @@ namespace SoltaRia.Definitions.Enums
 
         PpInfoVisibility,
 
-        NordavoParkingPassportVisibility
+        NordavoParkingPassportVisibility,
+
+        MobiClickAuraServiceToggled
     }
 }

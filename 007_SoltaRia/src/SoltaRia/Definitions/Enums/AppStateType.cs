@@ -7,6 +7,11 @@ namespace SoltaRia.Definitions.Enums
     {
         Resumed,
 
-        Stopped
+        Stopped,
+
+        // The names the Android head uses for the same states.
+        ApplicationIsActive = Resumed,
+
+        ApplicationInTheBackground = Stopped
     }
 }

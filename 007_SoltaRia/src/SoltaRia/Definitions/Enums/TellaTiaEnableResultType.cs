@@ -9,6 +9,13 @@ namespace SoltaRia.Definitions.Enums
 
         Denied,
 
-        Canceled
+        Canceled,
+
+        // The names the Android head's TellaTia service uses for the same results.
+        Success = Enabled,
+
+        Fail = Denied,
+
+        UserCanceled = Canceled
     }
 }

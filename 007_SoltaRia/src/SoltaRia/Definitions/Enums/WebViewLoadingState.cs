@@ -12,6 +12,11 @@ namespace SoltaRia.Definitions.Enums
         Fails,
         FailsByInternet,
         NotLoaded = Default,
-        None = Default
+        None = Default,
+        // The names the Android head's loading web view uses for the same states.
+        Processing = Started,
+        PageLoadingFails = Fails,
+        ConnectionFails = FailsByInternet,
+        NoConnection = FailsByInternet
     }
 }

@@ -17,6 +17,10 @@ namespace SoltaRia.ViewControls.Base
         public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(
             nameof(SelectedItem), typeof(object), typeof(PickerView), defaultBindingMode: BindingMode.TwoWay);
 
+        public static readonly BindableProperty SelectedIndexProperty = BindableProperty.Create(
+            nameof(SelectedIndex), typeof(int), typeof(PickerView), -1, BindingMode.TwoWay,
+            propertyChanged: (bindable, oldValue, newValue) => ((PickerView)bindable).OnSelectedIndexChanged((int)newValue));
+
         public static readonly BindableProperty AdditionalItemsProperty = BindableProperty.Create(
             nameof(AdditionalItems), typeof(IReadOnlyCollection<object>), typeof(PickerView));
 
@@ -39,6 +43,15 @@ namespace SoltaRia.ViewControls.Base
         {
             get => GetValue(SelectedItemProperty);
             set => SetValue(SelectedItemProperty, value);
+        }
+
+        /// <summary>
+        /// The position of SelectedItem in Items (the Android wheel works with positions); -1 for none.
+        /// </summary>
+        public int SelectedIndex
+        {
+            get => (int)GetValue(SelectedIndexProperty);
+            set => SetValue(SelectedIndexProperty, value);
         }
 
         public IReadOnlyCollection<object> AdditionalItems
@@ -66,5 +79,11 @@ namespace SoltaRia.ViewControls.Base
         }
 
         #endregion
+
+        private void OnSelectedIndexChanged(int index)
+        {
+            if (Items != null && index >= 0 && index < Items.Count)
+                SelectedItem = System.Linq.Enumerable.ElementAt(Items, index);
+        }
     }
 }

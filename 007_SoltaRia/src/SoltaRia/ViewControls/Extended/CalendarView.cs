@@ -21,6 +21,9 @@ namespace SoltaRia.ViewControls.Extended
         public static readonly BindableProperty InvalidateSurfaceCommandProperty = BindableProperty.Create(
             nameof(InvalidateSurfaceCommand), typeof(ICommand), typeof(CalendarView), defaultBindingMode: BindingMode.OneWayToSource);
 
+        public static readonly BindableProperty TouchCommandProperty = BindableProperty.Create(
+            nameof(TouchCommand), typeof(ICommand), typeof(CalendarView));
+
         public CalendarView()
         {
             RowSpacing = 4;
@@ -41,6 +44,15 @@ namespace SoltaRia.ViewControls.Extended
         {
             get => (ICommand)GetValue(InvalidateSurfaceCommandProperty);
             set => SetValue(InvalidateSurfaceCommandProperty, value);
+        }
+
+        /// <summary>
+        /// Run by the Android renderer with the touched point (in the view's units) on a touch's end.
+        /// </summary>
+        public ICommand TouchCommand
+        {
+            get => (ICommand)GetValue(TouchCommandProperty);
+            set => SetValue(TouchCommandProperty, value);
         }
 
         private void BuildDays()

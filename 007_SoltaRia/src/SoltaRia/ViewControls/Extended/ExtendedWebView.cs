@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Globalization;
 using System.Windows.Input;
 using SoltaRia.Definitions.Enums;
@@ -23,6 +24,18 @@ namespace SoltaRia.ViewControls.Extended
 
         public static readonly BindableProperty CallbackCommandProperty = BindableProperty.Create(
             nameof(CallbackCommand), typeof(ICommand), typeof(ExtendedWebView));
+
+        public static readonly BindableProperty EnterFullScreenCommandProperty = BindableProperty.Create(
+            nameof(EnterFullScreenCommand), typeof(ICommand), typeof(ExtendedWebView));
+
+        public static readonly BindableProperty ExitFullScreenCommandProperty = BindableProperty.Create(
+            nameof(ExitFullScreenCommand), typeof(ICommand), typeof(ExtendedWebView));
+
+        public static readonly BindableProperty VerticalScrollBarEnabledProperty = BindableProperty.Create(
+            nameof(VerticalScrollBarEnabled), typeof(bool), typeof(ExtendedWebView), true);
+
+        public static readonly BindableProperty HorizontalScrollBarEnabledProperty = BindableProperty.Create(
+            nameof(HorizontalScrollBarEnabled), typeof(bool), typeof(ExtendedWebView), true);
 
         public static readonly BindableProperty IsPageLoadedProperty = BindableProperty.Create(
             nameof(IsPageLoaded), typeof(bool), typeof(ExtendedWebView), false, BindingMode.TwoWay);
@@ -64,6 +77,31 @@ namespace SoltaRia.ViewControls.Extended
             set => SetValue(ExtendToContentHeightProperty, value);
         }
 
+        /// <summary>Run with the page's full-screen view (a platform view) when the page asks for full screen.</summary>
+        public ICommand EnterFullScreenCommand
+        {
+            get => (ICommand)GetValue(EnterFullScreenCommandProperty);
+            set => SetValue(EnterFullScreenCommandProperty, value);
+        }
+
+        public ICommand ExitFullScreenCommand
+        {
+            get => (ICommand)GetValue(ExitFullScreenCommandProperty);
+            set => SetValue(ExitFullScreenCommandProperty, value);
+        }
+
+        public bool VerticalScrollBarEnabled
+        {
+            get => (bool)GetValue(VerticalScrollBarEnabledProperty);
+            set => SetValue(VerticalScrollBarEnabledProperty, value);
+        }
+
+        public bool HorizontalScrollBarEnabled
+        {
+            get => (bool)GetValue(HorizontalScrollBarEnabledProperty);
+            set => SetValue(HorizontalScrollBarEnabledProperty, value);
+        }
+
         #endregion
 
         public ExtendedWebView()
@@ -79,6 +117,22 @@ namespace SoltaRia.ViewControls.Extended
         {
             if (CallbackCommand?.CanExecute(data) == true)
                 CallbackCommand.Execute(data);
+        }
+
+        /// <summary>
+        /// Called by the page script bridge with an action the page asks for (JSON of action and payload);
+        /// it goes to the same callback command.
+        /// </summary>
+        public void InvokeAction(string data) => InvokeCallback(data);
+
+        /// <summary>
+        /// Called by the platform renderer once the page has finished loading in the native view.
+        /// </summary>
+        public Task PageLoadingFinishedAsync()
+        {
+            IsPageLoaded = true;
+            LoadingState = WebViewLoadingState.Finished;
+            return Task.CompletedTask;
         }
 
         #region -- Private helpers --

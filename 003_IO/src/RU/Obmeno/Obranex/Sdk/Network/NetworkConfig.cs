@@ -34,5 +34,22 @@ namespace RU.Obmeno.Obranex.Sdk.Network {
 		internal NetworkConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='ru.obmeno.obranex.sdk.network']/class[@name='NetworkConfig']/constructor[@name='NetworkConfig' and count(parameter)=0]"
+		[Register (".ctor", "()V", "")]
+		public unsafe NetworkConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			const string __id = "()V";
+
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				return;
+
+			try {
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
+			} finally {
+			}
+		}
 	}
 }

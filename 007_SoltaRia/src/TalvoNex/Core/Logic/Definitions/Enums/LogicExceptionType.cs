@@ -16,6 +16,12 @@ namespace TalvoNex.Core.Logic.Definitions.Enums {
         /// <summary>
         /// A payment the request needed failed; the retry policies do not repeat such a request.
         /// </summary>
-        PaymentError
+        PaymentError,
+
+        /// <summary>
+        /// The payment service answered that the user's token has expired (the ObraNex SDK's
+        /// failure result says so).
+        /// </summary>
+        ProblemsOccurredWhileMakingPaymentWithTidantiLegacyResponse
     }
 }
