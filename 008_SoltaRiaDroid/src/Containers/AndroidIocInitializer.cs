@@ -1,5 +1,4 @@
 using Autofac;
-using TalvoNex.Core.Components.Platforms.Droid.DependencyServices;
 using TalvoNex.Core.DependencyServices.Interfaces;
 using TalvoNex.Core.Services;
 using TalvoNex.Core.Services.Interfaces;

@@ -12,7 +12,7 @@ namespace SoltaRia.Droid.CustomRenderer
     {
         private bool _isDisposed;
 
-        protected CalendarView Calendar => Element as CalendarView;
+        protected CalendarView Calendar => (VisualElement)Element as CalendarView;
 
         public CalendarViewRenderer(Context context) : base(context)
         {

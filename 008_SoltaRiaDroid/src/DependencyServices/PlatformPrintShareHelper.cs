@@ -2,6 +2,7 @@ using System.IO;
 using Android.App;
 using Android.Database;
 using Android.Net;
+using Android.Provider;
 using TalvoNex.Core.Logic;
 using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;

@@ -14,7 +14,6 @@ using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.EventArguments;
 using SoltaRia.Definitions.Models;
 using SoltaRia.DependencyServices.Interfaces;
-using SoltaRia.Properites;
 using SoltaRia.Services.Interfaces;
 using Plugin.CurrentActivity;
 using Xamarin.Essentials;

@@ -8,7 +8,6 @@ using Com.Tomergoldst.Tooltips;
 using TalvoNex.Extensions;
 using SoltaRia.Effects;
 using SoltaRia.Definitions.Enums;
-using SoltaRia.Repositories;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 

@@ -5,7 +5,6 @@ using Android.Telecom;
 using Android.Telephony;
 using Android.Util;
 using Android.Views;
-using SoltaRia.Droid.Services.Notifications;
 using SoltaRia.Services;
 using static Android.Provider.ContactsContract;
 using Log = Android.Util.Log;

@@ -11,11 +11,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using Plugin.CurrentActivity;
 using SoltaRia.Services.DataProvider.Interfaces;
-using SoltaRia.Droid.Services.Notifications;
 using Autofac;
 using SoltaRia.Containers;
 using SoltaRia.Services;
-using SoltaRia.Extensions;
 using SoltaRia.Services.Interfaces;
 
 namespace SoltaRia.Droid.Services.IncomingCall

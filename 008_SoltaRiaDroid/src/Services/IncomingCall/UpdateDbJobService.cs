@@ -31,7 +31,7 @@ namespace SoltaRia.Droid.Services.IncomingCall
             {
                 try
                 {
-                    await _userPhoneDataProvider.CheckAndUpdateAsync();
+                    await _userPhoneDataProvider.CheckAndUpdateAsync(System.Threading.CancellationToken.None);
                 }
                 catch (Exception e)
                 {
