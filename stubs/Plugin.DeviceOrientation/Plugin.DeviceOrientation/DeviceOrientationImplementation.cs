@@ -1,13 +1,15 @@
 // Stand-in for Plugin.DeviceOrientation's Plugin.DeviceOrientation.DeviceOrientationImplementation (not served here).
-using System;
 using Android.Content.Res;
 
 namespace Plugin.DeviceOrientation
 {
     public class DeviceOrientationImplementation
     {
-        public static void NotifyOrientationChange(Orientation orientation) => OrientationChanged?.Invoke(null, orientation);
-
-        internal static event EventHandler<Orientation> OrientationChanged;
+        /// <summary>
+        /// The head forwards each orientation change; nothing in the shared code listens for them.
+        /// </summary>
+        public static void NotifyOrientationChange(Orientation orientation)
+        {
+        }
     }
 }

@@ -1,11 +1,6 @@
-using System;
 using Android.App;
-using Autofac;
 using Firebase.Messaging;
-using SoltaRia.Containers;
-using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Droid.Services.Push;
-using TalvoNex.Core.Services.Interfaces;
 
 namespace SoltaRia.Droid.Services.Firebase
 {
@@ -19,21 +14,8 @@ namespace SoltaRia.Droid.Services.Firebase
     {
         public override void OnMessageReceived(RemoteMessage message)
         {
-            try
-            {
-                // A push can start the process: the container must exist first.
-                MainApplication.Initialize();
-                var notification = message.GetNotification();
-                var data = PushNotificationDataReader.Read(message.Data, notification?.Title, notification?.Body);
-                if (data != null)
-                {
-                    IocInitializer.Container.Resolve<IPlatformPushNotificationService>().ShowNotification(data);
-                }
-            }
-            catch (Exception exception)
-            {
-                IocInitializer.Container?.Resolve<IDebuggerService>()?.Log(exception, nameof(OnMessageReceived));
-            }
+            var notification = message.GetNotification();
+            PushMessageHandler.Handle(message.Data, notification?.Title, notification?.Body);
         }
     }
 }

@@ -1,11 +1,6 @@
-using System;
 using Android.App;
-using Autofac;
 using Galvorio.Hms.Push;
-using SoltaRia.Containers;
-using SoltaRia.DependencyServices.Interfaces;
 using SoltaRia.Droid.Services.Push;
-using TalvoNex.Core.Services.Interfaces;
 
 namespace SoltaRia.Droid.Services.Hms
 {
@@ -19,20 +14,8 @@ namespace SoltaRia.Droid.Services.Hms
     {
         public override void OnMessageReceived(RemoteMessage message)
         {
-            try
-            {
-                MainApplication.Initialize();
-                var notification = message.GetNotification;
-                var data = PushNotificationDataReader.Read(message.DataOfMap, notification?.Title, notification?.Body);
-                if (data != null)
-                {
-                    IocInitializer.Container.Resolve<IPlatformPushNotificationService>().ShowNotification(data);
-                }
-            }
-            catch (Exception exception)
-            {
-                IocInitializer.Container?.Resolve<IDebuggerService>()?.Log(exception, nameof(OnMessageReceived));
-            }
+            var notification = message.GetNotification;
+            PushMessageHandler.Handle(message.DataOfMap, notification?.Title, notification?.Body);
         }
     }
 }
