@@ -7,7 +7,7 @@ namespace Xamarin.Forms.Platform.Android
 {
     public abstract class ViewRenderer<TView, TNativeView> : global::Xamarin.Forms.Platform.Android.VisualElementRenderer<TView>
         where TView : global::Xamarin.Forms.View
-    where TNativeView : global::Android.Views.View
+        where TNativeView : global::Android.Views.View
     {
         protected ViewRenderer(global::Android.Content.Context context) : base(context)
         {
