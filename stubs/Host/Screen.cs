@@ -29,6 +29,7 @@ namespace Host
         #region -- Fields --
 
         private readonly HostPlatform _platform;
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<Cell, object> _appearedCells = new System.Runtime.CompilerServices.ConditionalWeakTable<Cell, object>();
         private StringBuilder _text;
         private bool _reachable;
 
@@ -258,6 +259,13 @@ namespace Host
                     else
                         listView.NotifyRowTapped(group, index, cell);
                 });
+                // A row drawn is a row on screen: the list hears that it appeared (load-more lists page on their last row), once.
+                if (!isHeader && !_appearedCells.TryGetValue(cell, out _))
+                {
+                    _appearedCells.Add(cell, null);
+                    listView.SendCellAppearing(cell);
+                }
+
                 var mark = Equals(listView.SelectedItem, cell.BindingContext) && !isHeader ? "* " : "- ";
                 var number = isHeader || !cell.IsEnabled ? "" : Add(CellText(cell), cell, tap);
                 switch (cell)

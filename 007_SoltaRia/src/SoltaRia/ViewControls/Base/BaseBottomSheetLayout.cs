@@ -45,7 +45,8 @@ namespace SoltaRia.ViewControls.Base
             propertyChanged: (b, o, n) => ((BaseBottomSheetLayout)b)._titleLabel.FormattedText = (FormattedString)n);
 
         public static readonly BindableProperty BottomSheetTypeProperty = BindableProperty.Create(
-            nameof(BottomSheetType), typeof(BottomSheetType), typeof(BaseBottomSheetLayout), BottomSheetType.Default);
+            nameof(BottomSheetType), typeof(BottomSheetType), typeof(BaseBottomSheetLayout), BottomSheetType.Default,
+            propertyChanged: (b, o, n) => ((BaseBottomSheetLayout)b)._sheet.IsVisible = (BottomSheetType)n == BottomSheetType.Default || ((BaseBottomSheetLayout)b).State == BottomSheetStateType.Opened);
 
         public static readonly BindableProperty IsDismissableOnBackgroundTapProperty = BindableProperty.Create(
             nameof(IsDismissableOnBackgroundTap), typeof(bool), typeof(BaseBottomSheetLayout), false);
@@ -119,9 +120,10 @@ namespace SoltaRia.ViewControls.Base
             _closeButton.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(async () => await DismissSheetAsync(true)) });
             _sheetContainer = new ContentView();
             _footerContainer = new ContentView();
+            // A default (non-modal) sheet stays on screen under the page; a modal one shows when asked.
             _sheet = new StackLayout
             {
-                IsVisible = false,
+                IsVisible = true,
                 VerticalOptions = LayoutOptions.End,
                 BackgroundColor = AppColor.White,
                 Padding = new Thickness(16),

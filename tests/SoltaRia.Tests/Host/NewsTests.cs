@@ -1,0 +1,53 @@
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>News, a news item, discounts, podcasts and static pages, through the real app in the headless host against the servers' stand-in.</summary>
+    public class NewsTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public NewsTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        /// <summary>The News tab, opened as a user opens it (it loads on its second showing, as on Android).</summary>
+        private static readonly string[] NewsTab = { "tab Новости", "tab Главная", "tab Новости", "until Company" };
+
+        private string Host(string login, params string[] commands) =>
+            _run.Host(_run.SignedInPhone(login), AppRun.Unlock.Concat(commands).ToArray());
+
+        [Fact]
+        public void J10_NewsTab_LoadsMoreOfTheCategory_AndSwitchesCategory()
+        {
+            var screen = Host("ipetrov", NewsTab.Concat(new[]
+            {
+                "until Welcome to our new colleagues", "show", "tap \"Life\"", "until Yoga in the head office", "show",
+            }).ToArray());
+
+            var company = screen.Substring(0, screen.LastIndexOf("> tap \"Life\""));
+            Assert.Contains("list (21 rows)", company);
+            var life = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Photo contest: winter in the city", life);
+            Assert.DoesNotContain("Open day at the Kazan office", life);
+        }
+
+        [Fact]
+        public void J11_NewsItem_LikeAndComment_ShowInItsCounterAndComments()
+        {
+            var screen = Host("ipetrov", NewsTab.Concat(new[]
+            {
+                "tap 6", "until Участвовать", "wait 1500", "tap 6", "wait 1500",
+                "type \"Введите текст\" Is there guest parking on Saturday?", "tap 16", "until guest parking on Saturday", "show",
+            }).ToArray());
+
+            var after = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Ivan Petrov", after);
+            Assert.Contains("Is there guest parking on Saturday?", after);
+            // The like counter beside its tap area: the seeded like (msidorova's) and this user's.
+            Assert.Matches("tap area:\\s+\"2\"", after);
+        }
+    }
+}
