@@ -49,5 +49,18 @@ namespace SoltaRia.Tests.Host
             // The like counter beside its tap area: the seeded like (msidorova's) and this user's.
             Assert.Matches("tap area:\\s+\"2\"", after);
         }
+
+        [Fact]
+        public void J12_Discounts_FilterByCategory_AndCopyAPromoCode()
+        {
+            var screen = Host("ipetrov", "tap 1", "until ProfilePage", "tap \"Скидки\"", "until FitLine", "tap \"Travel\"",
+                "until BaseCollectionView (1 items)", "show", "tap \"Промокоды\"", "until 15% off online orders", "tap \"Copy the code\"",
+                "until Промокод скопирован");
+
+            var travel = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Volga hotels: 25% off weekends", travel);
+            Assert.DoesNotContain("FitLine gyms", travel.Substring(0, travel.IndexOf("> tap")));
+            Assert.Contains("\"Промокод скопирован\"", screen.Substring(screen.LastIndexOf("> until")));
+        }
     }
 }
