@@ -176,7 +176,7 @@ namespace Host
                     for (var i = 0; i < segmented.Children.Count; i++)
                     {
                         var index = i;
-                        Line(depth, Add(segmented.Children[i].Text, segmented, () => segmented.SelectedSegment = index, enabled: enabled)
+                        Line(depth, Add(segmented.Children[i].Text, segmented, () => segmented.SelectedSegment = index, enabled: enabled && !segmented.InputTransparent)
                             + $"({(segmented.SelectedSegment == i ? "•" : " ")}) {segmented.Children[i].Text}");
                     }
 
