@@ -73,6 +73,20 @@ namespace Plugin.Segmented.Control
 
         #endregion
 
+        #region -- Overrides --
+
+        /// <summary>The segments take the control's binding context, so that their texts can be bound.</summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            foreach (var option in Children)
+            {
+                SetInheritedBindingContext(option, BindingContext);
+            }
+        }
+
+        #endregion
+
         #region -- Private helpers --
 
         private static void OnSelectedSegmentChanged(BindableObject bindable, object oldValue, object newValue)
