@@ -26,6 +26,17 @@ namespace Host
   wait <ms>               let the app run for a while, then show the screen
   until <text>            let the app run until the screen shows the text (at most 60 s), then show it
   sleep | resume          send the app to the background / bring it back
+  pick <path>…            the file(s) the user picks in the next file/photo/video picker or camera the app opens
+                          (without one, the picker is closed: the pick is cancelled)
+  scan <text>             the camera view on screen (a QR scanner) reads the text
+  push <TapAction> [key=value…] <title> [| <body>]   a push notification arrives (or push {json of
+                          PushNotificationData}): kept in the app's notifications log, shown in the phone's tray
+  notification <n|text>   tap the notification in the tray (n-th, or by its title): the app handles it
+  link <url>              open an address in the app, as the phone does with a link to it (a VIEW intent)
+  share <path>…           share the file(s) to the app's ""Печать"" target
+  shake                   shake the phone (the accelerometer's shake the app listens to)
+  (the app's requests to the phone's other apps — browser, dialer, sms, mail, maps, share, clipboard, contacts,
+   open file — show as ""→ app: what"" lines under ""── phone ──"" until the next command)
   show                    print the screen
   quit                    stop";
 
@@ -33,6 +44,7 @@ namespace Host
         private readonly HostPlatform _platform;
         private readonly Screen _screen;
         private readonly UiLoop _loop;
+        private readonly Phone _phone;
         private readonly ManualResetEventSlim _printed = new ManualResetEventSlim();
         private readonly ManualResetEventSlim _started = new ManualResetEventSlim();
         private string _last;
@@ -42,11 +54,12 @@ namespace Host
 
         #endregion
 
-        public Commands(HostPlatform platform, Screen screen, UiLoop loop)
+        public Commands(HostPlatform platform, Screen screen, UiLoop loop, Phone phone)
         {
             _platform = platform;
             _screen = screen;
             _loop = loop;
+            _phone = phone;
         }
 
         #region -- Public methods --
@@ -130,6 +143,8 @@ namespace Host
         private void Run(string verb, string rest)
         {
             var app = Application.Current;
+            if (verb != "wait" && verb != "until" && verb != "show" && verb != "help")
+                _phone.ClearRequests();
             switch (verb)
             {
                 case "tap":
@@ -181,6 +196,34 @@ namespace Host
                 case "resume":
                     _platform.Resume();
                     break;
+                case "pick":
+                    Phone(() => _phone.QueuePick(Words(rest)));
+                    break;
+                case "scan":
+                    Phone(() => _phone.Scan(rest));
+                    break;
+                case "push":
+                    Phone(() => Host.Phone.Run(() => _phone.PushAsync(rest)));
+                    break;
+                case "notification":
+                    var tray = _phone.Tray;
+                    var notification = int.TryParse(rest, out var index) && index >= 1 && index <= tray.Count
+                        ? tray[index - 1]
+                        : tray.FirstOrDefault(t => (t.Title ?? "").IndexOf(rest, StringComparison.OrdinalIgnoreCase) >= 0)
+                          ?? throw new CommandException(tray.Count == 0 ? "no notification in the tray" : $"no notification \"{rest}\"");
+                    _phone.Open(notification);
+                    break;
+                case "link":
+                    Phone(() => _phone.Link(rest));
+                    break;
+                case "share":
+                    var files = Words(rest);
+                    Phone(() => Host.Phone.Run(() => _phone.ShareAsync(files)));
+                    break;
+                case "shake":
+                    if (!_phone.Shake())
+                        Console.WriteLine("[host] the phone was shaken, but the app does not read the accelerometer now (it starts reading it on resume)");
+                    break;
                 case "wait":
                 case "until":
                 case "show":
@@ -223,6 +266,28 @@ namespace Host
                 ?? targets.Where(fit).FirstOrDefault(t => t.Text.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0)
                 ?? targets.FirstOrDefault(t => t.Text.IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0);
             return found ?? throw new CommandException($"nothing on screen matches \"{key}\"");
+        }
+
+        /// <summary>Runs a phone command; a wrong argument is the command's message.</summary>
+        private static void Phone(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (ArgumentException ex)
+            {
+                throw new CommandException(ex.Message);
+            }
+        }
+
+        /// <summary>The words (or "quoted words") of the line; at least one.</summary>
+        private static string[] Words(string line)
+        {
+            var words = new System.Collections.Generic.List<string>();
+            for (var (head, tail) = Split(line); head.Length > 0; (head, tail) = Split(tail))
+                words.Add(head);
+            return words.Count > 0 ? words.ToArray() : throw new CommandException("name at least one file");
         }
 
         /// <summary>The first word (or "quoted words") and the rest of the line.</summary>

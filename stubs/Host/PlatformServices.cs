@@ -88,7 +88,7 @@ namespace Host
 
         public IIsolatedStorageFile GetUserStoreForApplication() => new FolderStorage(Path.Combine(HostSettings.DataDirectory, "IsolatedStorage"));
 
-        public void OpenUriAction(Uri uri) => Console.WriteLine($"[host] open uri: {uri}");
+        public void OpenUriAction(Uri uri) => Phone.Current.Request("browser", uri.ToString());
 
         public void StartTimer(TimeSpan interval, Func<bool> callback) => _loop.StartTimer(interval, callback);
 

@@ -49,8 +49,9 @@ namespace Host
             var platform = new HostPlatform(loop);
             Loop = loop;
             Platform = platform;
-            var screen = new Screen(platform);
-            var commands = new Commands(platform, screen, loop);
+            var phone = new Phone(loop, platform);
+            var screen = new Screen(platform, phone);
+            var commands = new Commands(platform, screen, loop, phone);
             loop.Failed += ex => Console.WriteLine($"[host] unhandled exception on the UI thread: {ex}");
             loop.Drained += platform.Sync;
             loop.Settled += commands.OnSettled;

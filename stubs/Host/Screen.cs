@@ -29,14 +29,16 @@ namespace Host
         #region -- Fields --
 
         private readonly HostPlatform _platform;
+        private readonly Phone _phone;
         private StringBuilder _text;
         private bool _reachable;
 
         #endregion
 
-        public Screen(HostPlatform platform)
+        public Screen(HostPlatform platform, Phone phone)
         {
             _platform = platform;
+            _phone = phone;
         }
 
         public List<Target> Targets { get; private set; } = new List<Target>();
@@ -85,12 +87,29 @@ namespace Host
                 _text.AppendLine("└── (answer <button> or, for a prompt, answer <text>)");
             }
 
+            DrawPhone();
             return _text.ToString();
         }
 
         #endregion
 
         #region -- Private helpers --
+
+        /// <summary>The tray's notifications (reachable above all, as the pulled-down shade is) and the requests to the phone's other apps.</summary>
+        private void DrawPhone()
+        {
+            var requests = _phone.Requests;
+            if (_phone.Tray.Count == 0 && requests.Count == 0)
+                return;
+
+            _reachable = true;
+            _text.AppendLine("── phone ──");
+            foreach (var notification in _phone.Tray.ToList())
+                _text.AppendLine("  " + Add("notification " + notification.Title, null, () => _phone.Open(notification))
+                                 + $"notification: {notification.Title}" + (string.IsNullOrEmpty(notification.Body) ? "" : $" — {notification.Body}"));
+            foreach (var request in requests)
+                _text.AppendLine($"  → {request}");
+        }
 
         private static string Title(Page page) => string.IsNullOrEmpty(page.Title) ? page.GetType().Name : $"{page.Title}";
 
@@ -193,6 +212,9 @@ namespace Host
                     return;
                 case Stepper stepper:
                     Line(depth, Add("stepper", stepper, null, (s, done) => stepper.Value = double.Parse(s, CultureInfo.InvariantCulture), enabled) + $"Stepper {stepper.Value}");
+                    return;
+                case GoogleVisionBarCodeScanner.CameraView camera:
+                    Line(depth, $"camera: {(camera.IsScanning ? "scanning (scan <text>)" : "not scanning")}");
                     return;
                 case ActivityIndicator indicator:
                     if (indicator.IsRunning)

@@ -18,9 +18,9 @@ namespace Xamarin.Essentials
         #region -- Public methods --
 
         /// <summary>
-        /// There is no system settings page here: the request is logged.
+        /// There is no system settings page here: the request is logged and shown.
         /// </summary>
-        public static void ShowSettingsUI() => DeviceLog.Write("AppInfo.ShowSettingsUI");
+        public static void ShowSettingsUI() => DeviceLog.Request("settings", "the app's settings", "AppInfo.ShowSettingsUI");
 
         #endregion
     }

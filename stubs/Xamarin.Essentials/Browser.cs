@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials Browser (package not used off the phone): there is no browser here, so the address is logged.
+// Stand-in for Xamarin.Essentials Browser (package not used off the phone): there is no browser here, so the address is logged and shown.
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
@@ -7,7 +7,7 @@ namespace Xamarin.Essentials
     {
         public static Task OpenAsync(string uri, BrowserLaunchOptions options)
         {
-            DeviceLog.Write($"Browser.OpenAsync {uri} mode={options?.LaunchMode}");
+            DeviceLog.Request("browser", uri, $"Browser.OpenAsync {uri} mode={options?.LaunchMode}");
             return Task.CompletedTask;
         }
     }

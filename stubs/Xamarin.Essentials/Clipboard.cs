@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials Clipboard (package not used off the phone): the headless host has no clipboard, so the text is logged.
+// Stand-in for Xamarin.Essentials Clipboard (package not used off the phone): the headless host has no clipboard, so the text is logged and shown.
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
@@ -7,7 +7,7 @@ namespace Xamarin.Essentials
     {
         public static Task SetTextAsync(string text)
         {
-            DeviceLog.Write($"Clipboard.SetTextAsync {text}");
+            DeviceLog.Request("clipboard", text, $"Clipboard.SetTextAsync {text}");
             return Task.CompletedTask;
         }
     }

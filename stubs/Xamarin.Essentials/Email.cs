@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials Email (package not used off the phone): there is no mail app here, so the message is logged.
+// Stand-in for Xamarin.Essentials Email (package not used off the phone): there is no mail app here, so the message is logged and shown.
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
@@ -10,7 +10,8 @@ namespace Xamarin.Essentials
 
         public static Task ComposeAsync(EmailMessage message)
         {
-            DeviceLog.Write($"Email.ComposeAsync to={string.Join(";", message?.To ?? new System.Collections.Generic.List<string>())} subject={message?.Subject} body={message?.Body}");
+            var to = string.Join(";", message?.To ?? new System.Collections.Generic.List<string>());
+            DeviceLog.Request("mail", $"to {to}, subject \"{message?.Subject}\", body \"{message?.Body}\"", $"Email.ComposeAsync to={to} subject={message?.Subject} body={message?.Body}");
             return Task.CompletedTask;
         }
     }

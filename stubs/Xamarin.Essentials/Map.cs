@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials Map (package not used off the phone): there is no maps app here, so the request is logged.
+// Stand-in for Xamarin.Essentials Map (package not used off the phone): there is no maps app here, so the request is logged and shown.
 using System;
 using System.Globalization;
 using System.Threading.Tasks;
@@ -14,7 +14,8 @@ namespace Xamarin.Essentials
                 throw new ArgumentNullException(nameof(location));
             }
 
-            DeviceLog.Write(string.Format(CultureInfo.InvariantCulture, "Map.OpenAsync {0},{1} name={2}", location.Latitude, location.Longitude, options?.Name));
+            var where = string.Format(CultureInfo.InvariantCulture, "{0},{1}", location.Latitude, location.Longitude);
+            DeviceLog.Request("maps", string.IsNullOrEmpty(options?.Name) ? where : $"{where} \"{options.Name}\"", $"Map.OpenAsync {where} name={options?.Name}");
             return Task.CompletedTask;
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials Sms (package not used off the phone): there is no messaging app here, so the message is logged.
+// Stand-in for Xamarin.Essentials Sms (package not used off the phone): there is no messaging app here, so the message is logged and shown.
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
@@ -7,7 +7,8 @@ namespace Xamarin.Essentials
     {
         public static Task ComposeAsync(SmsMessage message)
         {
-            DeviceLog.Write($"Sms.ComposeAsync to={string.Join(";", message?.Recipients ?? new System.Collections.Generic.List<string>())} body={message?.Body}");
+            var to = string.Join(";", message?.Recipients ?? new System.Collections.Generic.List<string>());
+            DeviceLog.Request("sms", $"to {to}, \"{message?.Body}\"", $"Sms.ComposeAsync to={to} body={message?.Body}");
             return Task.CompletedTask;
         }
     }

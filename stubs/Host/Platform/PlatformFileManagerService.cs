@@ -8,7 +8,7 @@ namespace Host.Platform
 {
     /// <summary>
     /// The app's folder is DATA_DIR, its downloads DATA_DIR/downloads and the shared downloads DATA_DIR/external-downloads.
-    /// Opening a file is printed (there is no viewer here). Images pass through unchanged: the host has no image codec.
+    /// Opening a file is shown as a line on the screen (there is no viewer here). Images pass through unchanged: the host has no image codec.
     /// </summary>
     public class PlatformFileManagerService : BasePlatformFileManagerService
     {
@@ -21,7 +21,7 @@ namespace Host.Platform
         public override Task<bool> OpenFile(string fileName, string filePath)
         {
             var exists = File.Exists(filePath);
-            Console.WriteLine(exists ? $"[host] open file \"{fileName}\": {filePath}" : $"[host] open file \"{fileName}\": {filePath} does not exist");
+            Phone.Current.Request("open file", exists ? $"\"{fileName}\" {filePath}" : $"\"{fileName}\" {filePath} (no such file)");
             return Task.FromResult(exists);
         }
 

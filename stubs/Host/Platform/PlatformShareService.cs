@@ -8,7 +8,7 @@ using TalvoNex.Core.DependencyServices.Interfaces;
 
 namespace Host.Platform
 {
-    /// <summary>Writes the contact to DATA_DIR/contacts/NAME.vcf and prints where.</summary>
+    /// <summary>Writes the contact to DATA_DIR/contacts/NAME.vcf and shows where as a line on the screen.</summary>
     public class PlatformShareService : IPlatformShareService
     {
         public void SaveContact(ContactModel contactModel)
@@ -29,7 +29,7 @@ namespace Host.Platform
             var name = new string(contactModel.FullName.Value.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray());
             var path = Path.Combine(directory, name + ".vcf");
             File.WriteAllText(path, vcf.ToString());
-            Console.WriteLine($"[host] contact \"{contactModel.FullName.Value}\" saved to {path}");
+            Phone.Current.Request("contacts", $"\"{contactModel.FullName.Value}\" saved to {path}");
         }
 
         private static void Append(StringBuilder vcf, string field, string value)
