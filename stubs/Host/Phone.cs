@@ -101,13 +101,18 @@ namespace Host
         /// <summary>The camera views on screen read the text (as a QR code).</summary>
         public void Scan(string text)
         {
-            var page = (Element)_platform.TopPopup ?? _platform.ShownChain.LastOrDefault();
-            var cameras = page == null ? new List<CameraView>() : HostPlatform.Descendants(page).OfType<CameraView>().Where(c => c.IsVisible).ToList();
+            var shown = new Element[] { _platform.TopPopup, _platform.ShownChain.LastOrDefault() }.Where(e => e != null);
+            var cameras = shown.SelectMany(HostPlatform.Descendants).OfType<CameraView>().Where(c => c.IsVisible).ToList();
             if (cameras.Count == 0)
                 throw new ArgumentException("no camera view on screen");
 
             foreach (var camera in cameras)
-                camera.TriggerOnDetected(new List<BarcodeResult> { new BarcodeResult(BarcodeFormats.QRCode, text) });
+            {
+                var read = new List<BarcodeResult> { new BarcodeResult(BarcodeFormats.QRCode, text) };
+                if (!camera.IsScanning || camera.OnDetectedCommand?.CanExecute(new OnDetectedEventArg { BarcodeResults = read }) == false)
+                    Console.WriteLine("[host] the camera is not reading now (the page has paused it or is busy with the last read): scan again later");
+                camera.TriggerOnDetected(read);
+            }
         }
 
         /// <summary>
