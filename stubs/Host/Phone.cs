@@ -137,8 +137,7 @@ namespace Host
                 Created = DateTimeOffset.Now,
                 NotificationData = json,
             });
-            if (data.IsShow)
-                IocInitializer.Resolve<IPlatformPushNotificationService>().ShowNotification(data);
+            IocInitializer.Resolve<IPlatformPushNotificationService>().ShowNotification(data);
         }
 
         /// <summary>Shows the notification in the tray (the platform push service's part).</summary>
