@@ -23,6 +23,9 @@ namespace Backend
 
         public static Jwt Jwt { get; internal set; }
 
+        /// <summary>The server's root, for the pages that the seeded links ("{base}…") open outside /api.</summary>
+        public static IEndpointRouteBuilder Root { get; internal set; }
+
         /// <summary>The folder of the main seed file; an area's seed is seed/{name}.json in it.</summary>
         public static string SeedDirectory { get; internal set; }
 

@@ -28,7 +28,7 @@ namespace Backend
             var app = builder.Build();
             app.MapOidc(store, jwt);
             MapApi(app, store, jwt);
-            (Api.Store, Api.Jwt, Api.SeedDirectory) = (store, jwt, Path.GetDirectoryName(Path.GetFullPath(seedPath)));
+            (Api.Store, Api.Jwt, Api.SeedDirectory, Api.Root) = (store, jwt, Path.GetDirectoryName(Path.GetFullPath(seedPath)), app);
             foreach (var area in typeof(Program).Assembly.GetTypes().Where(t => typeof(IArea).IsAssignableFrom(t) && t.IsClass))
             {
                 ((IArea)Activator.CreateInstance(area)).Map(app.MapGroup("/api"));
