@@ -62,5 +62,22 @@ namespace SoltaRia.Tests.Host
             Assert.DoesNotContain("FitLine gyms", travel.Substring(0, travel.IndexOf("> tap")));
             Assert.Contains("\"Промокод скопирован\"", screen.Substring(screen.LastIndexOf("> until")));
         }
+
+        [Fact(Skip = "the links open their pages once the home area's page-availability check is on main")]
+        public void J13_ArticleLinks_OpenThePodcastsWithAnEpisode_AndTheStaticPageFromTheServer()
+        {
+            var screen = Host("ipetrov", NewsTab.Concat(new[]
+            {
+                "tap 8", "until podcasts", "tap \"podcasts\"", "until Episode 12", "tap 2", "until How the new menu was made", "show",
+                "back", "back", "until podcasts", "tap \"how signing in to the app works\"", "until sign-in lasts", "show",
+            }).ToArray());
+
+            var episode = screen.Substring(screen.IndexOf("> show"));
+            Assert.Contains("WebViewPage", episode.Substring(0, episode.IndexOf("> back")));
+            Assert.Contains("Episode 12: the chef of our canteens", episode);
+            var page = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Вход в приложение", page);
+            Assert.Contains("The sign-in lasts 30 days on this phone.", page);
+        }
     }
 }
