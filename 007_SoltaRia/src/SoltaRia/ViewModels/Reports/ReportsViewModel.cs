@@ -118,14 +118,13 @@ namespace SoltaRia.ViewModels.Reports
             _subordinateTapCommand = new Command<EmployeeItemViewModel>(
                 async item =>
                 {
-                    // The subordinate page reuses ReportsPage with an author link, passing that
-                    // subordinate's reports already sorted newest first; it gets null if the login
-                    // is not found.
+                    // The subordinate's page gets an author link with that subordinate's reports
+                    // already sorted newest first; it gets null if the login is not found.
                     if (!_subordinateTapCommand.CanExecute(item)) return;
 
                     State = PageStateType.MinorLoading;
                     await NavigationService.NavigateAsync(
-                        PageType.ReportsPage,
+                        PageType.ReportsAuthorPage,
                         new ReportsAuthorVMLink(
                             new DataModel.Directory2.BaseUserModel
                             {
