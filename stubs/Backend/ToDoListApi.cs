@@ -88,9 +88,13 @@ namespace Backend
             todo.MapMethods("/reports/{reportId:int}/view", new[] { "PATCH" }, (HttpRequest request, int reportId) => WithUser(request, _ =>
                 Find(_reports, reportId) is { } report ? Json(report["isViewedByManager"] = true) : Results.NotFound()));
 
-            // The body is the comment itself, as a JSON string.
-            todo.MapPost("/reports/{reportId:int}/comments", (HttpRequest request, int reportId) => WithBody(request, (_, body) =>
-                Find(_reports, reportId) is { } report ? Json(report["managerComment"] = body.GetValue<string>()) : Results.NotFound()));
+            // The body is the comment itself: a JSON string, or the bare text as RestSharp sends a string body.
+            todo.MapPost("/reports/{reportId:int}/comments", async (HttpRequest request, int reportId) =>
+            {
+                var text = await new System.IO.StreamReader(request.Body).ReadToEndAsync();
+                var comment = text.StartsWith('"') ? JsonNode.Parse(text).GetValue<string>() : text;
+                return WithUser(request, _ => Find(_reports, reportId) is { } report ? Json(report["managerComment"] = comment) : Results.NotFound());
+            });
 
             // Subordinates with their unseen reports; colleagues are those under the same manager.
             todo.MapGet("/colleagues", (HttpRequest request) => WithUser(request, user =>

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J67–J68: the to-do list, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>J67–J68: the to-do list and its reports, through the real app in the headless host against the servers' stand-in.</summary>
     public class ToDoListTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenToDoList = { "tab Сервисы", "wait 1000", "tap ToDoList", "until Renew the VPN" };
@@ -22,11 +22,25 @@ namespace SoltaRia.Tests.Host
         public void NewIssue_JoinsMyIssues_AndAClosedIssueStaysClosedAfterReopening()
         {
             var screen = Run("tap Добавить задачу", "until Сохранить", "type 1 Order new laptops", "tap Сохранить", "until Order new laptops",
-                "tap 7", "wait 2000", "back", "wait 1000", "tap ToDoList", "until Renew the VPN", "show");
+                "tap 10", "wait 2000", "back", "wait 1000", "tap ToDoList", "until Renew the VPN", "show");
 
             var reopened = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Order new laptops", reopened);
             Assert.Contains("Выполнено", reopened);
+        }
+
+        [Fact]
+        public void ManagersComment_OnASubordinatesReport_IsKept_AndTheReportCountsAsViewed()
+        {
+            string[] openAntonsReport = { "tap Сотрудники", "wait 2000", "tap 6", "until Update the switch", "tap Отчеты", "wait 2000", "tap 5", "until Комментарий" };
+
+            var screen = Run(openAntonsReport.Concat(new[] { "tap 3", "tap 11", "until Комментарий руководителя", "back", "wait 1000", "back", "wait 2000", "show",
+                "back", "wait 1000", "tap ToDoList", "until Renew the VPN" }).Concat(openAntonsReport).Append("show").ToArray());
+
+            var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
+            Assert.Contains("Anton Kozlov", shows[0]);
+            Assert.DoesNotContain("\"+1\"", shows[0]);
+            Assert.Contains("\"👍\"", shows[1]);
         }
 
         [Fact]
