@@ -11,7 +11,5 @@ namespace DataModel.Responses.Karma
     {
         Gratitude,
         Wishes,
-        Thank,
-        Wish,
     }
 }

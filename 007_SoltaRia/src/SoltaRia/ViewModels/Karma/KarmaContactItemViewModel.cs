@@ -25,7 +25,7 @@ namespace SoltaRia.ViewModels.Karma
 
 			LikeIcon = type switch
 			{
-				KarmaFeedbackType.Thank => AppSvgImage.IcSendOutline,
+				KarmaFeedbackType.Wishes => AppSvgImage.IcSendOutline,
 				KarmaFeedbackType.Gratitude => AppSvgImage.IcLikeOutline,
 				_ => throw new ArgumentOutOfRangeException(nameof(type))
 			};

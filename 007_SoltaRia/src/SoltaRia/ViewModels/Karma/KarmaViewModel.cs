@@ -77,10 +77,10 @@ namespace SoltaRia.ViewModels.Karma
                                 KarmaContactFeedback feedback = _response.Feedback?.FirstOrDefault(feedback => feedback?.Contact?.Login == viewModel.Login);
                                 KarmaFeedbackType feedbackType = Segments[SelectedSegment].FeedbackType;
                                 // Each feedback kind has its own custom feedback id; any kind
-                                // other than Wish or Gratitude throws here, so a new kind from the
+                                // other than Wishes or Gratitude throws here, so a new kind from the
                                 // server needs a case added.
                                 int? customFeedbackTypeId = feedbackType switch {
-                                    KarmaFeedbackType.Wish => _response.CustomWishFeedbackId,
+                                    KarmaFeedbackType.Wishes => _response.CustomWishFeedbackId,
                                     KarmaFeedbackType.Gratitude => _response.CustomGratitudeFeedbackId,
                                     _ => throw new ArgumentOutOfRangeException(nameof(feedbackType)),
                                 };
