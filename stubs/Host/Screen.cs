@@ -192,7 +192,7 @@ namespace Host
                     Line(depth, $"[{(checkBox.IsChecked ? "x" : " ")}]");
                     return;
                 case Plugin.Segmented.Control.SegmentedControl segmented:
-                    for (var i = 0; i < segmented.Children.Count; i++)
+                    for (var i = 0; i < (segmented.Children?.Count ?? 0); i++)
                     {
                         var index = i;
                         Line(depth, Add(segmented.Children[i].Text, segmented, () => segmented.SelectedSegment = index, enabled: enabled && !segmented.InputTransparent)

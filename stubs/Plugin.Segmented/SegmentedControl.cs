@@ -79,7 +79,7 @@ namespace Plugin.Segmented.Control
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            foreach (var option in Children)
+            foreach (var option in Children ?? new List<SegmentedControlOption>())
             {
                 SetInheritedBindingContext(option, BindingContext);
             }
