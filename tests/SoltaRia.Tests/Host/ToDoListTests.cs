@@ -32,10 +32,10 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void ManagersComment_OnASubordinatesReport_IsKept_AndTheReportCountsAsViewed()
         {
-            string[] openAntonsReport = { "tap Сотрудники", "wait 2000", "tap 6", "until Update the switch", "tap Отчеты", "wait 2000", "tap 5", "until Комментарий" };
+            string[] openAntonsReport = { "tap Сотрудники", "until Anton Kozlov", "tap 6", "until Update the switch", "tap Отчеты", "until 05 December", "tap 5", "until Комментарий" };
 
-            var screen = Run(openAntonsReport.Concat(new[] { "tap 3", "tap 11", "until Комментарий руководителя", "back", "wait 1000", "back", "wait 2000", "show",
-                "back", "wait 1000", "tap ToDoList", "until Renew the VPN" }).Concat(openAntonsReport).Append("show").ToArray());
+            var screen = Run(openAntonsReport.Concat(new[] { "tap 3", "tap 11", "until Комментарий руководителя", "back", "until Сотрудник", "back", "until Прямые подчиненные", "wait 1000", "show",
+                "back", "until Настроить", "tap ToDoList", "until Renew the VPN" }).Concat(openAntonsReport).Append("show").ToArray());
 
             var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
             Assert.Contains("Anton Kozlov", shows[0]);
