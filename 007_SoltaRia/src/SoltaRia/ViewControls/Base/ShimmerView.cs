@@ -5,8 +5,9 @@ namespace SoltaRia.ViewControls.Base
     /// <summary>
     /// Shows View normally, and while IsBusy a loading placeholder instead: Skeleton if given, otherwise a grey
     /// rounded block of BusyWidthRequest × BusyHeightRequest. The margin is BusyMargin while busy and
-    /// DefaultMargin otherwise (each only when set).
+    /// DefaultMargin otherwise (each only when set). A child written inside the element in XAML is its View.
     /// </summary>
+    [ContentProperty(nameof(View))]
     public class ShimmerView : ContentView
     {
         private readonly Frame _placeholder;
@@ -107,9 +108,25 @@ namespace SoltaRia.ViewControls.Base
             };
         }
 
+        /// <summary>
+        /// View and Skeleton take the binding context even while the other one is shown, so a View that says
+        /// when it is loaded (its own IsBusy) gets its data.
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            Update(this, null, null);
+        }
+
         private static void Update(BindableObject bindable, object oldValue, object newValue)
         {
             var view = (ShimmerView)bindable;
+            foreach (var child in new[] { view.View, view.Skeleton })
+            {
+                if (child != null)
+                    SetInheritedBindingContext(child, view.BindingContext);
+            }
+
             view._placeholder.WidthRequest = view.BusyWidthRequest;
             view._placeholder.HeightRequest = view.BusyHeightRequest;
             view._placeholder.CornerRadius = (float)view.CornerRadius;

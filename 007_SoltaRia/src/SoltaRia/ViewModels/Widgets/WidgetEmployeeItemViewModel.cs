@@ -11,7 +11,8 @@ namespace SoltaRia.ViewModels.Widgets
         }
 
         /// <summary>
-        /// A row of the employee with this login; a tap runs tapCommand with the login.
+        /// A row of the employee with this login, loaded as it is (the labels fetch the rest); a tap runs
+        /// tapCommand with the login.
         /// </summary>
         public WidgetEmployeeItemViewModel(string login, System.Windows.Input.ICommand tapCommand, Xamarin.Forms.DataTemplate template = null,
             WidgetItemViewModelTailType tailType = WidgetItemViewModelTailType.None)
@@ -19,6 +20,7 @@ namespace SoltaRia.ViewModels.Widgets
         {
             Login = login;
             TapCommandParameter = login;
+            AnyDataLoaded = true;
         }
 
         public string Login { get; }

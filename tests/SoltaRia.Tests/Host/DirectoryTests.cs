@@ -1,0 +1,33 @@
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>The directory's jobs (J15–J21), through the real app in the headless host against the servers' stand-in.</summary>
+    public class DirectoryTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public DirectoryTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        /// <summary>The unlocked phone on the Contacts tab, loaded (the tab is shown a second time, as Android does).</summary>
+        private static string[] OnContacts(params string[] more) => AppRun.Unlock
+            .Concat(new[] { "tab Контакты", "tab Главная", "tab Контакты", "until Другие компании" })
+            .Concat(more).ToArray();
+
+        [Fact]
+        public void Contacts_SearchesByName_AndWalksTheDepartmentTree()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "type 1 sokol", "until Service Desk Engineer", "show", "tap \"Отмена\"", "until Другие компании",
+                "tap \"IT Department\"", "until Service Desk", "tap \"Mobile Development\"", "until Andrey Novikov", "show"));
+
+            Assert.Contains("Yulia <b>Sokol</b>ova", screen);
+            Assert.Contains("Head of Mobile Development", screen);
+            Assert.Contains("Senior Mobile Developer", screen);
+        }
+    }
+}
