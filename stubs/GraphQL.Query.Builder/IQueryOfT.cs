@@ -14,6 +14,9 @@ namespace GraphQL.Query.Builder
         IQuery<TSource> AddField<TSubSource>(Expression<Func<TSource, TSubSource>> selector, Func<IQuery<TSubSource>, IQuery<TSubSource>> build)
             where TSubSource : class;
 
+        IQuery<TSource> AddField<TSubSource>(Expression<Func<TSource, System.Collections.Generic.IEnumerable<TSubSource>>> selector, Func<IQuery<TSubSource>, IQuery<TSubSource>> build)
+            where TSubSource : class;
+
         IQuery<TSource> AddArgument(string key, object value);
     }
 }

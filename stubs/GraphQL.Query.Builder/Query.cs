@@ -42,6 +42,15 @@ namespace GraphQL.Query.Builder
             return this;
         }
 
+        /// <summary>A list field: its items' fields are asked for.</summary>
+        public IQuery<TSource> AddField<TSubSource>(Expression<Func<TSource, IEnumerable<TSubSource>>> selector, Func<IQuery<TSubSource>, IQuery<TSubSource>> build)
+            where TSubSource : class
+        {
+            var subQuery = new Query<TSubSource>(FieldName(selector), _options);
+            _fields.Add(build(subQuery).Build());
+            return this;
+        }
+
         public IQuery<TSource> AddArgument(string key, object value)
         {
             _arguments.Add(new KeyValuePair<string, object>(key, value));

@@ -29,5 +29,18 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Head of Mobile Development", screen);
             Assert.Contains("Senior Mobile Developer", screen);
         }
+
+        [Fact]
+        public void EmployeeCard_ShowsTheColleague_AndTheStarAddsThemToTheFavourites()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "type 1 zait", "until Logistics Specialist", "tap 4", "until vzaitseva@corp.example", "tap 1", "until ic_star.svg", "show",
+                "back", "tap \"Отмена\"", "until Zaitseva Vera Antonovna", "show"));
+
+            Assert.Contains("+7 812 200-02-04", screen);
+            Assert.Contains("2 февраля", screen);
+            Assert.Contains("Warehouse", screen);
+            Assert.Contains("Zaitseva Vera Antonovna", screen.Substring(screen.LastIndexOf("Избранные")));
+        }
     }
 }

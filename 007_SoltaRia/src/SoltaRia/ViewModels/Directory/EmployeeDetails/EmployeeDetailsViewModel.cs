@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using DataModel.Responses.Directory;
 using Polly.Registry;
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using SoltaRia.Builders;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Models;
@@ -29,6 +32,7 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
         private readonly IFavoritesLogic _favoritesLogic;
         private readonly IBackgroundService _backgroundService;
         private readonly IReadOnlyPolicyRegistry<string> _policyRegistry;
+        private readonly IPoliciesCache _policiesCache;
 
         private string _login;
 
@@ -40,9 +44,11 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
             IUsersLogic usersLogic,
             IFavoritesLogic favoritesLogic,
             IBackgroundService backgroundService,
-            IReadOnlyPolicyRegistry<string> policyRegistry)
+            IReadOnlyPolicyRegistry<string> policyRegistry,
+            IPoliciesCache policiesCache)
             : base(navigationService, dialogService, debuggerService, analyticsService)
         {
+            _policiesCache = policiesCache;
             _usersLogic = usersLogic;
             _favoritesLogic = favoritesLogic;
             _backgroundService = backgroundService;
@@ -65,6 +71,15 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
                 PhoneDialer.Open(SelectedAccount.User.OtherPhones);
                 return Task.CompletedTask;
             }));
+            PhoneTapCommand = new AwaitableCommand(() => PerformContactActionAsync(() =>
+            {
+                PhoneDialer.Open(SelectedAccount.User.Phone);
+                return Task.CompletedTask;
+            }));
+            SmsTapCommand = new AwaitableCommand(() => PerformContactActionAsync(() =>
+                Sms.ComposeAsync(new SmsMessage { Recipients = new List<string> { SelectedAccount.User.OtherPhones } })));
+            ToggleFavouriteCommand = new AwaitableCommand(ToggleFavouriteAsync);
+            this.WhenAnyValue(vm => vm.SelectedAccount.IsFavourite).Subscribe(_ => OnPropertyChanged(nameof(FavouriteIcon)));
             BirthdayTapCommand = new AwaitableCommand(() => CopyAsync(SelectedAccount?.EmployeeBirthday));
             CopyLoginCommand = new AwaitableCommand(() => CopyAsync(SelectedAccount?.User?.Login));
             CopyTableNumberCommand = new AwaitableCommand(() => CopyAsync(SelectedAccount?.User?.TableNumber));
@@ -84,6 +99,17 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
         public ICommand EmailTapCommand { get; }
 
         public ICommand OtherPhoneTapCommand { get; }
+
+        public ICommand PhoneTapCommand { get; }
+
+        public ICommand SmsTapCommand { get; }
+
+        /// <summary>
+        /// Adds the employee to the favourites or removes them; the star shows which.
+        /// </summary>
+        public ICommand ToggleFavouriteCommand { get; }
+
+        public ImageSource FavouriteIcon => SelectedAccount?.IsFavourite == true ? AppSvgImage.IcStar : AppSvgImage.IcStarOutlined;
 
         public ICommand BirthdayTapCommand { get; }
 
@@ -162,6 +188,7 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
                     .AddField(u => u.Manager, b => b.AddField(m => m.Id).AddField(m => m.Login).AddField(m => m.Name).AddField(m => m.Job).AddField(m => m.Image))
                     .AddField(u => u.FuncManager, b => b.AddField(m => m.Id).AddField(m => m.Login).AddField(m => m.Name).AddField(m => m.Job).AddField(m => m.Image))
                     .AddField(u => u.Department, b => b.AddField(d => d.Id).AddField(d => d.Name).AddField(d => d.ParentId))
+                    .AddField(u => u.DepartmentsTree, b => b.AddField(d => d.Id).AddField(d => d.Name).AddField(d => d.ParentId))
                     .AddField(u => u.Company, b => b.AddField(d => d.Id).AddField(d => d.Name)), CancellationToken);
 
                 Accounts = new[] { user }
@@ -176,6 +203,15 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
                 State = PageStateType.Default;
             }), this);
         }
+
+        private Task ToggleFavouriteAsync() => PerformContactActionAsync(async () =>
+        {
+            var login = SelectedAccount.User.Login;
+            var favourites = await _favoritesLogic.ToggleFavoriteAsync(login, CancellationToken);
+            // The favourites read elsewhere (the widget, the list) come from this cache, so it takes the new list.
+            _policiesCache.SetCache(PolicyContextBuilder.GetFavoritesContext(UserContext.Login), favourites);
+            SelectedAccount.IsFavourite = favourites?.Contains(login) == true;
+        });
 
         private Task PerformContactActionAsync(Func<Task> action)
             => ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(action).IfChangePageState(false).IfShowSnackbar(), this);

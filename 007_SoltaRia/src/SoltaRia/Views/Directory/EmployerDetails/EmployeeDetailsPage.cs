@@ -27,7 +27,15 @@ namespace SoltaRia.Views.Directory.EmployerDetails
         private View CreateContactDetails()
         {
             var details = new StackLayout();
-            details.Children.Add(CreateDetailRow("SelectedAccount.User.OtherPhones", "SelectedAccount.User.OtherPhones", nameof(EmployeeDetailsViewModel.OtherPhoneTapCommand)));
+            details.Children.Add(CreateDetailRow("SelectedAccount.User.Phone", "SelectedAccount.User.Phone", nameof(EmployeeDetailsViewModel.PhoneTapCommand)));
+            var mobile = new StackLayout { Orientation = StackOrientation.Horizontal };
+            mobile.Children.Add(CreateDetailRow("SelectedAccount.User.OtherPhones", "SelectedAccount.User.OtherPhones", nameof(EmployeeDetailsViewModel.OtherPhoneTapCommand)));
+            // The mobile number also takes an SMS.
+            var sms = new ImageButton { Source = AppSvgImage.IcMessageBubble, HorizontalOptions = LayoutOptions.EndAndExpand };
+            sms.SetBinding(ImageButton.CommandProperty, nameof(EmployeeDetailsViewModel.SmsTapCommand));
+            sms.SetBinding(VisualElement.IsVisibleProperty, "SelectedAccount.User.OtherPhones", converter: HasValueConverter);
+            mobile.Children.Add(sms);
+            details.Children.Add(mobile);
             details.Children.Add(CreateDetailRow("SelectedAccount.User.Email", "SelectedAccount.User.Email", nameof(EmployeeDetailsViewModel.EmailTapCommand)));
             // Birthday is the one row whose text path differs from its visibility path: it shows
             // the formatted EmployeeBirthday but hides on an empty User.Birthday.
