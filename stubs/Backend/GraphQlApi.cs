@@ -23,7 +23,6 @@ namespace Backend
                 }
 
                 var query = (string)(await JsonNode.ParseAsync(request.Body))?["query"];
-                Console.WriteLine($"[graphql] {user.Login}: {query}");
                 try
                 {
                     var root = new Parser(query ?? "").Document();

@@ -42,5 +42,18 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Warehouse", screen);
             Assert.Contains("Zaitseva Vera Antonovna", screen.Substring(screen.LastIndexOf("Избранные")));
         }
+
+        [Fact]
+        public void Favourites_AreEditedAndSavedOnTheServer()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "tap \"Добавить коллегу\"", "until Novikov Andrey Olegovich",
+                "tap \"Kuznetsova Olga Sergeevna\"", "tap \"Novikov Andrey Olegovich\"", "tap \"Сохранить изменения\"",
+                "until Другие компании", "tap \"К списку\"", "until FavoritePage", "until Novikov Andrey Olegovich", "show"));
+
+            var favourites = screen.Substring(screen.LastIndexOf("FavoritePage"));
+            Assert.Contains("Smirnov Pavel Andreevich", favourites);
+            Assert.DoesNotContain("Kuznetsova Olga Sergeevna", favourites);
+        }
     }
 }
