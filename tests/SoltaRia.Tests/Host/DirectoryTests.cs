@@ -55,5 +55,19 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Smirnov Pavel Andreevich", favourites);
             Assert.DoesNotContain("Kuznetsova Olga Sergeevna", favourites);
         }
+
+        [Fact]
+        public void Birthdays_OfTheTrackedColleagues_AndTheListEditedWithSuggestions()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "until Sokolova Yulia Nikolaevna", "tap \"Все\"", "until BirthdaysPage", "until Sokolova Yulia Nikolaevna", "tap 7",
+                "until Kuznetsova Olga Sergeevna", "tap \"Kuznetsova Olga Sergeevna\"", "tap \"Fedorov Konstantin Petrovich\"",
+                "tap \"Сохранить изменения\"", "until BirthdaysPage", "until Kuznetsova Olga Sergeevna", "show"));
+
+            var birthdays = screen.Substring(screen.LastIndexOf("BirthdaysPage"));
+            Assert.Contains("17 июн", birthdays);
+            Assert.Contains("Sokolova Yulia Nikolaevna", birthdays);
+            Assert.DoesNotContain("Fedorov Konstantin Petrovich", birthdays);
+        }
     }
 }

@@ -79,6 +79,7 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
             SmsTapCommand = new AwaitableCommand(() => PerformContactActionAsync(() =>
                 Sms.ComposeAsync(new SmsMessage { Recipients = new List<string> { SelectedAccount.User.OtherPhones } })));
             ToggleFavouriteCommand = new AwaitableCommand(ToggleFavouriteAsync);
+            SendContactCommand = new AwaitableCommand(() => NavigationService.NavigateAsync(PageType.SendContactPage, SelectedAccount.User));
             this.WhenAnyValue(vm => vm.SelectedAccount.IsFavourite).Subscribe(_ => OnPropertyChanged(nameof(FavouriteIcon)));
             BirthdayTapCommand = new AwaitableCommand(() => CopyAsync(SelectedAccount?.EmployeeBirthday));
             CopyLoginCommand = new AwaitableCommand(() => CopyAsync(SelectedAccount?.User?.Login));
@@ -108,6 +109,11 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
         /// Adds the employee to the favourites or removes them; the star shows which.
         /// </summary>
         public ICommand ToggleFavouriteCommand { get; }
+
+        /// <summary>
+        /// Sends the employee's contact to chosen colleagues by e-mail.
+        /// </summary>
+        public ICommand SendContactCommand { get; }
 
         public ImageSource FavouriteIcon => SelectedAccount?.IsFavourite == true ? AppSvgImage.IcStar : AppSvgImage.IcStarOutlined;
 
