@@ -69,5 +69,21 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Sokolova Yulia Nikolaevna", birthdays);
             Assert.DoesNotContain("Fedorov Konstantin Petrovich", birthdays);
         }
+
+        [Fact]
+        public void QrCard_SharesMyVCard_AndSavesAScannedColleague()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tap \"в профиль\"", "until Поделиться приложением", "tap 11", "until QR-сканер", "tap \"Поделиться\"", "until → share",
+                "tap \"QR-сканер\"", "until camera: scanning",
+                "scan BEGIN:VCARD\\nVERSION:3.0\\nN:Gromov;Sergey;;;\\nFN:Sergey Gromov\\nTEL:+7 812 200-02-03\\nEND:VCARD",
+                "until → open file", "show",
+            }).ToArray());
+
+            Assert.Contains("→ share: file", screen);
+            Assert.Contains("ipetrov.vcard", screen);
+            Assert.Contains("→ open file: \"tempVcard.vcf\"", screen);
+        }
     }
 }
