@@ -228,8 +228,11 @@ namespace Host
                 case "until":
                 case "show":
                     break;
+                case "ring":
+                    Ring.Run(rest);
+                    break;
                 case "help":
-                    Console.WriteLine(Help);
+                    Console.WriteLine(Help + "\n" + Ring.Help);
                     break;
                 default:
                     throw new CommandException($"unknown command \"{verb}\"; try help");

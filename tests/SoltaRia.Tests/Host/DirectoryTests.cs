@@ -85,5 +85,17 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("ipetrov.vcard", screen);
             Assert.Contains("→ open file: \"tempVcard.vcf\"", screen);
         }
+
+        [Fact]
+        public void CallerId_SwitchedOn_LoadsThePhoneBase_AndNamesTheRingingColleague()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tap \"в профиль\"", "until Поделиться приложением", "tap \"Настройки\"", "until Определитель", "tap 1",
+                "until Выбрать определитель", "tap 1", "until Дата последнего обновления", "ring +7 812 200-02-04",
+            }).ToArray());
+
+            Assert.Contains("→ incoming call: +7 812 200-02-04 — Vera Zaitseva, Logistics Specialist", screen);
+        }
     }
 }
