@@ -22,10 +22,16 @@ namespace Backend
                     return Results.Unauthorized();
                 }
 
-                var message = (await JsonNode.ParseAsync(request.Body))?.AsObject();
-                if (message == null || message["To"] is not JsonArray { Count: > 0 })
+                var message = (await JsonNode.ParseAsync(request.Body, new JsonNodeOptions { PropertyNameCaseInsensitive = true }))?.AsObject();
+                if (message == null)
                 {
                     return Results.BadRequest();
+                }
+
+                // A mail with no addressee goes to the sender ("send the link to my e-mail").
+                if (message["To"] is not JsonArray { Count: > 0 })
+                {
+                    message["To"] = new JsonArray(user.Email);
                 }
 
                 lock (Sent)

@@ -44,6 +44,17 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void SendContact_MailsTheColleaguesCardToTheChosenRecipient()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "type 1 kuzn", "until Head of Mobile Development", "tap 4", "until okuznetsova@corp.example", "tap 2",
+                "until Smirnov Pavel Andreevich", "tap \"Smirnov Pavel Andreevich\"", "tap \"ВЫБРАТЬ\"", "until ОТПРАВИТЬ НА ПОЧТУ",
+                "tap \"ОТПРАВИТЬ НА ПОЧТУ\"", "until Контакт отправлен"));
+
+            Assert.Contains("Контакт отправлен", screen.Substring(screen.LastIndexOf("> tap \"ОТПРАВИТЬ НА ПОЧТУ\"")));
+        }
+
+        [Fact]
         public void Favourites_AreEditedAndSavedOnTheServer()
         {
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(
