@@ -231,8 +231,11 @@ namespace Host
                 case "ring":
                     Ring.Run(rest);
                     break;
+                case "drag":
+                    Drag.Run(_platform, rest);
+                    break;
                 case "help":
-                    Console.WriteLine(Help + "\n" + Ring.Help);
+                    Console.WriteLine(Help + "\n" + Ring.Help + "\n" + Drag.Help);
                     break;
                 default:
                     throw new CommandException($"unknown command \"{verb}\"; try help");

@@ -13,6 +13,11 @@ namespace SoltaRia.Tests.Host
             _run = run;
         }
 
+        /// <summary>The people's full names on a part of the screen, in their order.</summary>
+        private static string[] Names(string screen) => System.Text.RegularExpressions.Regex
+            .Matches(screen, "\"[A-Z][a-z]+ [A-Z][a-z]+ [A-Z][a-z]+(vich|vna)\"")
+            .Select(m => m.Value.Trim('"')).ToArray();
+
         /// <summary>The unlocked phone on the Contacts tab, loaded (the tab is shown a second time, as Android does).</summary>
         private static string[] OnContacts(params string[] more) => AppRun.Unlock
             .Concat(new[] { "tab Контакты", "tab Главная", "tab Контакты", "until Другие компании" })
@@ -60,11 +65,16 @@ namespace SoltaRia.Tests.Host
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(
                 "tap \"Добавить коллегу\"", "until Novikov Andrey Olegovich",
                 "tap \"Kuznetsova Olga Sergeevna\"", "tap \"Novikov Andrey Olegovich\"", "tap \"Сохранить изменения\"",
-                "until Другие компании", "tap \"К списку\"", "until FavoritePage", "until Novikov Andrey Olegovich", "show"));
+                "until Другие компании", "tap \"К списку\"", "until FavoritePage", "until Novikov Andrey Olegovich", "show",
+                "drag 2 1", "back", "until Другие компании", "show"));
 
-            var favourites = screen.Substring(screen.LastIndexOf("FavoritePage"));
-            Assert.Contains("Smirnov Pavel Andreevich", favourites);
-            Assert.DoesNotContain("Kuznetsova Olga Sergeevna", favourites);
+            var saved = screen.Substring(screen.IndexOf("> show"), screen.IndexOf("> drag") - screen.IndexOf("> show"));
+            Assert.Contains("Smirnov Pavel Andreevich", saved);
+            Assert.DoesNotContain("Kuznetsova Olga Sergeevna", saved);
+            // The first two are swapped by the drag, and the widget shows the order the server kept.
+            var before = Names(saved);
+            var widget = Names(screen.Substring(screen.LastIndexOf("Избранные"), screen.LastIndexOf("Дни рождения") - screen.LastIndexOf("Избранные")));
+            Assert.Equal(new[] { before[1], before[0] }, widget.Take(2));
         }
 
         [Fact]

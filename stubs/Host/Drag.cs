@@ -1,0 +1,29 @@
+// Host for the shared app on this machine: the user's drag in a reorderable list (the finger holds an item and
+// drops it at another place), done through the list stand-in's MoveItem as the phone's touch handler does.
+using System;
+using System.Linq;
+using Xamarin.Forms;
+
+namespace Host
+{
+    internal static class Drag
+    {
+        public const string Help = "  drag <from> <to>        move the from-th item of the reorderable list on screen to the to-th place";
+
+        public static void Run(HostPlatform platform, string rest)
+        {
+            var places = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(p => int.TryParse(p, out var n) ? n : 0).ToArray();
+            var list = platform.ShownChain.LastOrDefault() is Page page
+                ? HostPlatform.Descendants(page).OfType<ReorderableCollectionView.Forms.ReorderableCollectionView>().FirstOrDefault()
+                : null;
+            var count = (list?.ItemsSource as System.Collections.IList)?.Count ?? 0;
+            if (places.Length != 2 || places.Any(p => p < 1 || p > count))
+            {
+                Console.WriteLine("! no reorderable list on screen with those places");
+                return;
+            }
+
+            list.MoveItem(places[0] - 1, places[1] - 1);
+        }
+    }
+}
