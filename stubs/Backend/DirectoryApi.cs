@@ -431,10 +431,14 @@ namespace Backend
                     return Results.Unauthorized();
                 }
 
-                var body = await new StreamReader(request.Body).ReadToEndAsync();
+                // The name and type come as form fields beside the event's JSON part.
+                var form = request.HasFormContentType ? await request.ReadFormAsync() : null;
+                var fields = await Api.ReadParametersAsync(request);
+                var body = form?.Keys.Where(k => k is not ("eventName" or "eventType" or "message")).Select(k => form[k].ToString()).FirstOrDefault()
+                    ?? await new StreamReader(request.Body).ReadToEndAsync();
                 lock (TrackedEvents)
                 {
-                    TrackedEvents.Add((user.Login, request.Query["eventName"], request.Query["eventType"], body));
+                    TrackedEvents.Add((user.Login, fields("eventName"), fields("eventType"), body));
                 }
 
                 return Results.Ok();
