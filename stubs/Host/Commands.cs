@@ -228,8 +228,14 @@ namespace Host
                 case "until":
                 case "show":
                     break;
+                case "ring":
+                    Ring.Run(rest);
+                    break;
+                case "drag":
+                    Drag.Run(_platform, rest);
+                    break;
                 case "help":
-                    Console.WriteLine(Help);
+                    Console.WriteLine(Help + "\n" + Ring.Help + "\n" + Drag.Help);
                     break;
                 default:
                     throw new CommandException($"unknown command \"{verb}\"; try help");
