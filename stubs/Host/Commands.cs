@@ -34,7 +34,7 @@ namespace Host
   notification <n|text>   tap the notification in the tray (n-th, or by its title): the app handles it
   link <url>              open an address in the app, as the phone does with a link to it (a VIEW intent)
   share <path>…           share the file(s) to the app's ""Печать"" target
-  shake                   shake the phone (the accelerometer's shake the app listens to)
+  shake                   shake the phone (the accelerometer's shake; the app reads it from its first resume on)
   (the app's requests to the phone's other apps — browser, dialer, sms, mail, maps, share, clipboard, contacts,
    open file — show as ""→ app: what"" lines under ""── phone ──"" until the next command)
   show                    print the screen
