@@ -1,4 +1,5 @@
 // Stand-in for the CardsView (PanCardView) package (not served here): only the members this app uses.
+using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Linq;
@@ -226,11 +227,12 @@ namespace PanCardView
             SetLayoutBounds(_currentView, new Rectangle(0, 0, 1, 1));
             Children.Insert(0, _currentView);
 
-            // As on the phone, the item has appeared once the view is laid out: after the bindings of this pass are set.
-            Device.BeginInvokeOnMainThread(() =>
+            // As on the phone, the item has appeared once its view is laid out and its appearing animation is over.
+            Device.StartTimer(TimeSpan.FromMilliseconds(400), () =>
             {
                 if (Equals(SelectedItem, item) && ItemAppearedCommand?.CanExecute(item) == true)
                     ItemAppearedCommand.Execute(item);
+                return false;
             });
         }
 
