@@ -44,5 +44,44 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Согласования", inbox);
             Assert.DoesNotContain("Закупка ноутбуков", inbox);
         }
+
+        [Fact]
+        public void RemedyQueue_FiltersByPriority_AndSearchesTheTeamsItems()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "tap 3", "until Highest",
+                "tap \"High\"", "wait 2000", "show", "type 2 VPN\\n", "until Не работает VPN из дома", "show");
+
+            var high = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
+            Assert.Contains("Нет доступа к почте", high);
+            Assert.DoesNotContain("Установка Visio", high);
+            var found = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Не работает VPN из дома", found);
+            Assert.DoesNotContain("Нет доступа к почте", found);
+            Assert.DoesNotContain("Потери пакетов на VPN", found);
+        }
+
+        [Fact]
+        public void RemedyItem_TakenAndPutOnHold_ShowsInTheItemItsWorkLogAndTheQueue()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "tap \"Ошибка сертификата на сайте\"",
+                "until Комментарии", "tap \"Переназначить на сотрудника\"", "until Петров Иван", "tap 3", "until Назначен: Петров Иван",
+                "tap \"Перевести в ожидание\"", "until Editor", "type 2 Ждём ответа от поставщика сертификата", "tap 3",
+                "until Задача переведена в ожидание", "tap \"Комментарии\"", "until Ждём ответа", "show", "back", "wait 1000", "back",
+                "wait 1000", "back", "until Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "show");
+
+            Assert.Contains("Переназначено на сотрудника: Петров Иван", screen);
+            var queue = screen.Substring(screen.LastIndexOf("> show"));
+            var item = queue.Substring(queue.IndexOf("INC000000112") - 60, 120);
+            Assert.Contains("Ожидание", item);
+        }
+
+        [Fact]
+        public void RemedyAction_WithAnEmptyComment_ShowsTheAppsMessage()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000111", "tap \"Установка Visio\"",
+                "until Комментарии", "tap \"Отклонить\"", "until Editor", "tap \"Отклонить\"", "wait 1500", "show");
+
+            Assert.Contains("Необходимо ввести комментарий", screen.Substring(screen.LastIndexOf("> show")));
+        }
     }
 }

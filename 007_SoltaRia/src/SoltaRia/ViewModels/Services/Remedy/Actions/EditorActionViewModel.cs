@@ -404,7 +404,7 @@ namespace SoltaRia.ViewModels.Services.Remedy.Actions
                                     Id = VmLink.Data.Id,
                                     ParentId = VmLink.Data.RootRequestId,
                                     Comment = CommentText,
-                                    EndDate = HoldEndDate!.Value.Date.AddMilliseconds(HoldEndTime!.Value.TotalMilliseconds).ToUniversalTime()
+                                    EndDate = IsHoldEndDateTimePickerVisible ? HoldEndDate!.Value.Date.AddMilliseconds(HoldEndTime!.Value.TotalMilliseconds).ToUniversalTime() : default
                                 }, CancellationToken);
 
                                 await NavigationService.NavigateBackAsync(true);
