@@ -36,8 +36,8 @@ namespace SoltaRia.Tests.Host
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap Согласования", "until Закупка ноутбуков", "tap Закупка ноутбуков",
                 "until Бюджет", "tap 5", "until Статья бюджета", "show", "back", "until Вернуть на доработку",
-                "tap \"Вернуть на доработку\"", "until Что нужно доработать", "type \"Введите текст\" Нужна спецификация от ИТ",
-                "tap \"Вернуть на доработку\"", "until Действие успешно выполнено", "wait 1500", "show");
+                "wait 1000", "tap \"Вернуть на доработку\"", "until Что нужно доработать", "wait 1000", "type \"Введите текст\" Нужна спецификация от ИТ",
+                "tap \"Вернуть на доработку\"", "until Поиск по названию", "wait 2000", "show");
 
             Assert.Contains("ИТ-оборудование", screen);
             var inbox = screen.Substring(screen.LastIndexOf("> show"));
@@ -58,6 +58,16 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Не работает VPN из дома", found);
             Assert.DoesNotContain("Нет доступа к почте", found);
             Assert.DoesNotContain("Потери пакетов на VPN", found);
+        }
+
+        [Fact]
+        public void RemedyTile_StaysHiddenForAUserWithNoTeam()
+        {
+            var screen = Run("msidorova", "tab Сервисы", "until Согласования", "wait 3000", "show");
+
+            var services = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Согласования", services);
+            Assert.DoesNotContain("Remedy ИТ", services);
         }
 
         [Fact]
@@ -82,6 +92,38 @@ namespace SoltaRia.Tests.Host
                 "until Комментарии", "tap \"Отклонить\"", "until Editor", "tap \"Отклонить\"", "wait 1500", "show");
 
             Assert.Contains("Необходимо ввести комментарий", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
+        public void RemedyTb_FiltersMassIncidentsByRegion_AndASingleIncidentOpensItsParentWithItsComments()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Настроить\"", "until Remedy ТБ", "tap 9", "wait 500", "back",
+                "until Сервисы", "tap \"Remedy ТБ\"", "until MI000000502", "tap 2", "until Применить", "tap 10", "until Тула", "tap 4",
+                "until Москва", "tap \"Применить\"", "wait 2000", "show", "tap \"Единичные\"", "until SI000000601",
+                "tap \"SI000000601\"", "until Work details", "tap 1", "until Отказ магистрального маршрутизатора", "tap \"Детали работ\"",
+                "until Выехала бригада", "show");
+
+            var moscow = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
+            Assert.Contains("MI000000501", moscow);
+            Assert.DoesNotContain("MI000000502", moscow);
+            var comments = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Трафик переведён на резервный маршрут", comments);
+        }
+
+        [Fact]
+        public void BpmVacationPlan_ShownInTheCalendar_IsApprovedWithAComment_AndLeavesTheInbox()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap Согласования", "until Договор аренды склада",
+                "tap \"Утверждение плана отпусков: Сидорова Мария\"", "until План отпусков сотрудника", "tap \"План отпусков сотрудника\"",
+                "until Февраль", "show", "back", "until Утвердить", "tap \"Утвердить\"", "until Editor",
+                "type \"Введите текст\" Согласовано, пересечений нет", "tap \"Ок\"", "until Поиск по названию", "wait 2000", "show");
+
+            var calendar = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
+            Assert.Contains("Сидорова Мария", calendar);
+            Assert.Contains("2027", calendar);
+            var inbox = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.DoesNotContain("Утверждение плана отпусков: Сидорова Мария", inbox);
+            Assert.Contains("Утверждение плана отпусков: Кузнецов Олег", inbox);
         }
     }
 }

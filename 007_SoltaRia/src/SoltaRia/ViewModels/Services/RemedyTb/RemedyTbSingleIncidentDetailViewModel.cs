@@ -70,7 +70,7 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
                 State = Definitions.Enums.PageStateType.MinorLoading;
 
                 // Выполняем проверку ссылки на валидность и нужное нам действие
-                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(() => appLinkHandlerService.CheckAndHandleAsync($"https://portal.example/?service=remedy-tb&type=mass-incident&id={Incident.ParentIncidentNumber}")).IfShowSnackbar(true).IfChangePageState(false), this);
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(() => appLinkHandlerService.CheckAndHandleAsync($"https://corp-portal.example/?service=remedy-tb&type=mass-incident&id={Incident.ParentIncidentNumber}")).IfShowSnackbar(true).IfChangePageState(false), this);
 
                 State = Definitions.Enums.PageStateType.Default;
             }, () => !string.IsNullOrWhiteSpace(Incident.ParentIncidentNumber));

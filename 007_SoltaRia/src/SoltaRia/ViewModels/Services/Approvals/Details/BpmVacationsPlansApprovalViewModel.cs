@@ -23,7 +23,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
     /// Approval screen for a vacation plan; the approval arrives through Prepare, and the initiator
     /// is loaded on first appearance.
     /// </summary>
-    public class BpmVacationsPlansApprovalViewModel : PageVM, IBaseBottomSheetDismissHandler
+    public class BpmVacationsPlansApprovalViewModel : PageVM, IBaseBottomSheetDismissHandler, IBaseBottomSheetAppearHandler
     {
         private readonly IDirectoryLogic2 _directoryLogic;
         private readonly IBpmLogic _bpmLogic;
@@ -39,6 +39,8 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
         public ICommand ShowVacationsPlanCommand { get; }
 
         public event EventHandler BottomSheetShouldDismissEvent;
+
+        public event EventHandler BottomSheetShouldAppearEvent;
 
         public BpmVacationsPlansApprovalViewModel(INavigationService navigationService, IDialogService dialogService, IDebuggerService debuggerService, IAnalyticsService analyticsService,
             IDirectoryLogic2 directoryLogic, IBpmLogic bpmLogic, IMapper mapper, IReadOnlyPolicyRegistry<string> policies) : base(navigationService, dialogService, debuggerService, analyticsService)
@@ -199,6 +201,9 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
 
                 State = PageStateType.Default;
             }), this);
+
+            // The actions sheet opens with the page; an action dismisses it.
+            BottomSheetShouldAppearEvent?.Invoke(this, EventArgs.Empty);
 
             await base.OnAppearing();
         }
