@@ -147,7 +147,6 @@ namespace Backend
                     _decisions.Add((user.Login, approval, action, text));
                 }
 
-                Console.WriteLine($"[approval] {user.Login}: {approval["system"]}/{approval["id"]} -> {action["name"]} ({text})");
                 return Results.Json(true);
             });
 
@@ -214,7 +213,6 @@ namespace Backend
                     _decisions.Add((user.Login, approval, new JsonObject { ["name"] = approved ? "approve" : "decline" }, comment));
                 }
 
-                Console.WriteLine($"[bpm] {user.Login}: plan {planId} {(approved ? "approved" : "declined")} ({comment})");
                 return Results.Json(true);
             });
 

@@ -373,8 +373,12 @@ namespace Backend
                         .OrderBy(w => (string)w["submitDate"]).Select(w =>
                         {
                             var copy = w.DeepClone().AsObject();
+                            // Each file comes with its data (base64), as the work log's file list opens it.
                             foreach (var file in (copy["files"] as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
                             {
+                                var stored = TaskFiles(id).FirstOrDefault(f => (long?)f["id"] == (long?)file["id"]);
+                                file["fileData"] = stored == null ? null : stored["seeded"] != null
+                                    ? Convert.ToBase64String(Encoding.UTF8.GetBytes((string)stored["content"] ?? "")) : (string)stored["content"];
                                 file.Remove("content");
                             }
 

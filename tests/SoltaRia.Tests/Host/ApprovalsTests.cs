@@ -48,8 +48,8 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void RemedyQueue_FiltersByPriority_AndSearchesTheTeamsItems()
         {
-            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "tap 3", "until Highest",
-                "tap \"High\"", "wait 2000", "show", "type 2 VPN\\n", "until Не работает VPN из дома", "show");
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "tap 5", "until Highest",
+                "tap \"High\"", "wait 2000", "show", "type 4 VPN\\n", "until Не работает VPN из дома", "show");
 
             var high = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
             Assert.Contains("Нет доступа к почте", high);
