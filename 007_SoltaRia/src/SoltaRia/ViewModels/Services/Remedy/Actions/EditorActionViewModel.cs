@@ -505,7 +505,7 @@ namespace SoltaRia.ViewModels.Services.Remedy.Actions
         public PickerFieldViewModel? WorkPlacePickerFieldVm { get; private set; }
         public PickerMultiValueFieldViewModel? ServicesPickerFieldVm { get; private set; }
         public PickerFieldViewModel? СomplexityPickerFieldVm { get; private set; }
-        public SingleModernPickerFieldViewModel? ProductCausePickerFieldVm { get; private set; }
+        [Reactive] public SingleModernPickerFieldViewModel? ProductCausePickerFieldVm { get; private set; }
 
         [Reactive] public string? OccurrenceReason { get; set; }
 
