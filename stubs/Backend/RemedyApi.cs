@@ -425,7 +425,7 @@ namespace Backend
                     {
                         files.Add(new JsonObject
                         {
-                            ["id"] = ++_nextWorkLog, ["name"] = (string)Field(file, "Name"),
+                            ["id"] = (long)++_nextWorkLog, ["name"] = (string)Field(file, "Name"),
                             ["content"] = (string)Field(file, "FileData"),
                         });
                     }

@@ -71,15 +71,21 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void RemedyItem_TakenAndPutOnHold_ShowsInTheItemItsWorkLogAndTheQueue()
+        public void RemedyItem_TakenAndPutOnHold_WithAPickedFileInItsWorkLog_ShowsInTheItemAndTheQueue()
         {
+            var file = System.IO.Path.Combine(AppRun.NewPhone(), "supplier-letter.txt");
+            System.IO.File.WriteAllText(file, "Сертификат будет выпущен 16.12");
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "tap \"Ошибка сертификата на сайте\"",
                 "until Комментарии", "tap \"Переназначить на сотрудника\"", "until Петров Иван", "tap 3", "until Назначен: Петров Иван",
                 "tap \"Перевести в ожидание\"", "until Editor", "type 2 Ждём ответа от поставщика сертификата", "tap 3",
-                "until Задача переведена в ожидание", "tap \"Комментарии\"", "until Ждём ответа", "show", "back", "wait 1000", "back",
+                "until Задача переведена в ожидание", "tap \"Комментарии\"", "until Ждём ответа", "pick " + file, "tap 6",
+                "answer Файл с устройства", "type 7 Письмо поставщика во вложении", "tap 8", "until Письмо поставщика во вложении", "tap 7",
+                "answer Прикреплённые файлы", "answer " + System.IO.Path.GetFileName(file), "show", "back", "wait 1000", "back",
                 "wait 1000", "back", "until Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "show");
 
             Assert.Contains("Переназначено на сотрудника: Петров Иван", screen);
+            Assert.Contains("→ open file", screen);
+            Assert.Contains("supplier-letter.txt", screen);
             var queue = screen.Substring(screen.LastIndexOf("> show"));
             var item = queue.Substring(queue.IndexOf("INC000000112") - 60, 120);
             Assert.Contains("Ожидание", item);
