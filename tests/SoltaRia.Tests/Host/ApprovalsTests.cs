@@ -35,11 +35,13 @@ namespace SoltaRia.Tests.Host
         public void ApprovalAction_WithAComment_IsPosted_AndTheItemLeavesTheInbox()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap Согласования", "until Закупка ноутбуков", "tap Закупка ноутбуков",
-                "until Бюджет", "tap 5", "until Статья бюджета", "show", "back", "until Вернуть на доработку",
+                "until Бюджет", "tap 5", "until Статья бюджета", "show", "back", "until Вернуть на доработку", "tap 7", "until Счёт.xlsx",
+                "tap 3", "until temp_approval_IMS-20418", "back", "wait 1000", "back", "until Вернуть на доработку",
                 "wait 1000", "tap \"Вернуть на доработку\"", "until Что нужно доработать", "wait 1000", "type \"Введите текст\" Нужна спецификация от ИТ",
                 "tap \"Вернуть на доработку\"", "until Поиск по названию", "wait 2000", "show");
 
             Assert.Contains("ИТ-оборудование", screen);
+            Assert.Contains("temp_approval_IMS-20418_Спецификация.pdf", screen);
             var inbox = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Согласования", inbox);
             Assert.DoesNotContain("Закупка ноутбуков", inbox);
