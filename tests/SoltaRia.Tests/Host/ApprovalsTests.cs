@@ -103,19 +103,20 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void RemedyTb_FiltersMassIncidentsByRegion_AndASingleIncidentOpensItsParentWithItsComments()
+        public void RemedyTb_FiltersMassIncidentsByRegion_AndASingleIncidentOpensItsParentWithItsCommentsAndThePerformersCallLine()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Настроить\"", "until Remedy ТБ", "tap 9", "wait 500", "back",
                 "until Сервисы", "tap \"Remedy ТБ\"", "until MI000000502", "tap 2", "until Применить", "tap 10", "until Тула", "tap 4",
                 "until Москва", "tap \"Применить\"", "wait 2000", "show", "tap \"Единичные\"", "until SI000000601",
                 "tap \"SI000000601\"", "until Work details", "tap 1", "until Отказ магистрального маршрутизатора", "tap \"Детали работ\"",
-                "until Выехала бригада", "show");
+                "until Выехала бригада", "show", "back", "until Исполнитель", "tap 4", "until Service Desk Lead", "tap 3", "wait 1000", "show");
 
             var moscow = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
             Assert.Contains("MI000000501", moscow);
             Assert.DoesNotContain("MI000000502", moscow);
             var comments = screen.Substring(screen.LastIndexOf("> show"));
-            Assert.Contains("Трафик переведён на резервный маршрут", comments);
+            Assert.Contains("Трафик переведён на резервный маршрут", screen);
+            Assert.Contains("→ dialer", comments);
         }
 
         [Fact]
