@@ -35,6 +35,7 @@ namespace Host
         private readonly UiLoop _loop;
         private readonly ConditionalWeakTable<VisualElement, object> _hooked = new ConditionalWeakTable<VisualElement, object>();
         private List<Page> _shownChain = new List<Page>();
+        private readonly ConditionalWeakTable<TabbedPage, object> _shownTabbedPages = new ConditionalWeakTable<TabbedPage, object>();
         private VisualElement _focused;
 
         #endregion
@@ -134,6 +135,14 @@ namespace Host
                 page.SendDisappearing();
             foreach (var page in chain.Where(p => !old.Contains(p)))
                 page.SendAppearing();
+
+            // Android's tabbed page shows its first tab twice when it first appears (the view pager's fragment resumes again).
+            foreach (var tabbed in chain.OfType<TabbedPage>().Where(t => !_shownTabbedPages.TryGetValue(t, out _)).ToList())
+            {
+                _shownTabbedPages.Add(tabbed, null);
+                tabbed.CurrentPage?.SendDisappearing();
+                tabbed.CurrentPage?.SendAppearing();
+            }
 
             var shown = new List<Element> { chain.LastOrDefault() };
             shown.AddRange(PopupNavigation.Instance.PopupStack);

@@ -1,0 +1,29 @@
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>The tabs, the Services menu, Home's widgets, stories, search, pushes, links and easter eggs, through the real app in the headless host.</summary>
+    public class HomeTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public HomeTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        private string Run(params string[] commands) => _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(commands).ToArray());
+
+        [Fact]
+        public void Home_ShowsTheServersWidgets()
+        {
+            var screen = Run("until Попробуйте", "show");
+
+            Assert.Contains("Пора менять пароль", screen);
+            Assert.Contains("Горячая линия", screen);
+            Assert.Contains("Отчёты", screen);
+            Assert.Contains("Корпоративный университет", screen);
+        }
+    }
+}
