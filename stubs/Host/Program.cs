@@ -48,6 +48,9 @@ namespace Host
             Trace.Listeners.Add(new TextWriterTraceListener(Path.Combine(HostSettings.DataDirectory, "app.log")));
             Trace.AutoFlush = true;
 
+            // ReactiveUI's main-thread scheduler is the phone's UI looper (the Android platform registration does this).
+            ReactiveUI.RxApp.MainThreadScheduler = new System.Reactive.Concurrency.SynchronizationContextScheduler(loop);
+
             var platform = new HostPlatform(loop);
             Loop = loop;
             Platform = platform;

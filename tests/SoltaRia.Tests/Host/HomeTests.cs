@@ -25,5 +25,26 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Отчёты", screen);
             Assert.Contains("Корпоративный университет", screen);
         }
+
+        [Fact]
+        public void ServicesSettings_HidesATile_AndItStaysHiddenAfterARestart()
+        {
+            var phone = _run.SignedInPhone();
+            _run.Host(phone, AppRun.Unlock.Concat(new[] { "tab Сервисы", "until Настроить", "tap \"Настроить\"", "until видимость", "tap 6", "until Switch off", "back" }).ToArray());
+
+            var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "tab Сервисы", "until Телепорт", "show" }).ToArray());
+
+            Assert.Contains("HR-сервисы", screen);
+            Assert.DoesNotContain("Remedy ИТ", screen);
+        }
+
+        [Fact]
+        public void GlobalSearch_ShowsTheServersResultsOfTheCategory()
+        {
+            var screen = Run("tap 5", "until Сервисы", "type 1 отп", "until График", "show");
+
+            Assert.Contains("Отпуска", screen);
+            Assert.DoesNotContain("Бронирование", screen.Substring(screen.LastIndexOf("> show")));
+        }
     }
 }
