@@ -262,8 +262,7 @@ namespace Backend
                     .ToArray()));
             });
 
-            // A page with an access-list flag opens when the user's list has it on. The app's status enum names only the two
-            // answers that stop the opening (Available: the update prompt; Unavailable: the reason), so an openable page gets 2.
+            // A page with an access-list flag is available when the user's list has it on.
             api.MapGet("/mobileapplication/pages/{type}/checkavailability", (HttpRequest request, string type) =>
             {
                 var user = Api.User(request);
@@ -276,7 +275,7 @@ namespace Backend
                 var available = rule == null || user.AccessList[(string)rule["flag"]]?.GetValue<bool>() == true;
                 return Results.Json(new
                 {
-                    availabilityStatus = available ? (object)2 : "Unavailable",
+                    availabilityStatus = available ? "Available" : "Unavailable",
                     unavailabilityReason = available ? null : (string)rule["reason"],
                 });
             });

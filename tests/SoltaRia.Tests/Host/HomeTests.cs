@@ -16,14 +16,19 @@ namespace SoltaRia.Tests.Host
         private string Run(params string[] commands) => _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(commands).ToArray());
 
         [Fact]
-        public void Home_ShowsTheServersWidgets()
+        public void Home_ShowsTheServersWidgets_AndAWidgetHiddenInItsSettingsStaysHiddenAfterARestart()
         {
-            var screen = Run("until Попробуйте", "show");
+            var phone = _run.SignedInPhone();
+            var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show", "tap \"Настроить главный экран\"",
+                "until Ваши виджеты", "tap 6", "until Добавить виджеты", "tap \"Сохранить настройки\"", "until HomePage" }).ToArray());
+            var restarted = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show" }).ToArray());
 
             Assert.Contains("Пора менять пароль", screen);
             Assert.Contains("Горячая линия", screen);
             Assert.Contains("Отчёты", screen);
             Assert.Contains("Корпоративный университет", screen);
+            Assert.Contains("Горячая линия", restarted);
+            Assert.DoesNotContain("Попробуйте", restarted);
         }
 
         [Fact]
@@ -39,12 +44,51 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void GlobalSearch_ShowsTheServersResultsOfTheCategory()
+        public void GlobalSearch_AResultOpensItsPage_AndTheQueryIsRemembered()
         {
-            var screen = Run("tap 5", "until Сервисы", "type 1 отп", "until График", "show");
+            var screen = Run("tap 5", "until Сервисы", "type 1 отп", "until График", "tap 8", "until VacationsPage", "back", "back",
+                "until Попробуйте", "tap 5", "until Сервисы", "show");
 
-            Assert.Contains("Отпуска", screen);
-            Assert.DoesNotContain("Бронирование", screen.Substring(screen.LastIndexOf("> show")));
+            Assert.Contains("График и заявления на отпуск", screen);
+            Assert.Contains("VacationsPage", screen);
+            Assert.Contains("\"отп\"", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
+        public void OpenPageLinks_CheckTheServersAvailabilityFirst()
+        {
+            var screen = Run("until Попробуйте", "tap \"Отчёты\"", "until руководителям", "tap \"ToDoList\"", "until ToDoListPage", "show");
+
+            Assert.Contains("Отчёты доступны только руководителям", screen);
+            Assert.Contains("ToDoListPage", screen);
+        }
+
+        [Fact]
+        public void Stories_OpenFullScreen_AdvanceByThemselves_AndClose()
+        {
+            var screen = Run("until Новый офис", "tap \"Новый офис\"", "until Как добраться", "until Курсы декабря", "until HomePage", "show");
+
+            Assert.Contains("Новый офис на Лесной", screen);
+            Assert.Contains("HomePage", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
+        public void WelcomeEasterEgg_ShowsOnlyOnce()
+        {
+            var screen = Run("until Попробуйте", "show");
+
+            Assert.DoesNotContain("EasterEggsPage", screen);
+        }
+
+        [Fact]
+        public void NotificationSettings_ASwitchChangesTheSubscriptions_AndShowsAgainOnReopening()
+        {
+            var screen = Run("tap 4", "until Уведомления", "tap 3", "until Дни рождения", "tap 5", "until успешно", "back",
+                "until Уведомления", "tap 3", "until Дни рождения", "show");
+
+            var reopened = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("\"Remedy ИТ\"\n  [5] ▸ tap area:\n    [6] Switch off", reopened.Replace("\r", ""));
+            Assert.Contains("[10] Switch on", reopened);
         }
     }
 }

@@ -72,7 +72,7 @@ namespace SoltaRia.Definitions.Models.AppLinkStrategy
             switch (result.Status)
             {
                 case PageAvailabilityStatus.Available:
-                    return CheckVersion();
+                    break;
                 case PageAvailabilityStatus.Unavailable:
                     return ShowSnackbar(result.UnavailabilityReason);
             }
