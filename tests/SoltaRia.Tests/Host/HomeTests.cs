@@ -32,15 +32,17 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void ServicesSettings_HidesATile_AndItStaysHiddenAfterARestart()
+        public void ServicesSettings_HidesATile_ThatStaysHiddenAfterARestart_AndTheGatewayTileOpensItsSheet()
         {
             var phone = _run.SignedInPhone();
             _run.Host(phone, AppRun.Unlock.Concat(new[] { "tab Сервисы", "until Настроить", "tap \"Настроить\"", "until видимость", "tap 6", "until Switch off", "back" }).ToArray());
 
-            var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "tab Сервисы", "until Телепорт", "show" }).ToArray());
+            var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "tab Сервисы", "until Телепорт", "show", "tap \"УШ документы\"", "until Мои пакеты" }).ToArray());
 
-            Assert.Contains("HR-сервисы", screen);
-            Assert.DoesNotContain("Remedy ИТ", screen);
+            var services = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("HR-сервисы", services);
+            Assert.DoesNotContain("Remedy ИТ", services);
+            Assert.Contains("Поиск пакетов документов", screen);
         }
 
         [Fact]
@@ -55,12 +57,14 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void OpenPageLinks_CheckTheServersAvailabilityFirst()
+        public void Links_OpenPageChecksTheServersAvailability_AndALinkInAWebViewOpensItsPage()
         {
-            var screen = Run("until Попробуйте", "tap \"Отчёты\"", "until руководителям", "tap \"ToDoList\"", "until ToDoListPage", "show");
+            var screen = Run("until Попробуйте", "tap \"Отчёты\"", "until руководителям", "tap 5", "until Сервисы", "type 1 курс",
+                "until Корпоративный университет", "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until VacationsPage");
 
             Assert.Contains("Отчёты доступны только руководителям", screen);
-            Assert.Contains("ToDoListPage", screen);
+            Assert.Contains("Управление проектами", screen);
+            Assert.Contains("Мои отпуска", screen);
         }
 
         [Fact]
