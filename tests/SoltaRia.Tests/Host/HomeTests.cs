@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace SoltaRia.Tests.Host
@@ -57,14 +58,16 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void Links_OpenPageChecksTheServersAvailability_AndALinkInAWebViewOpensItsPage()
+        public void Links_APortalLinkWaitsForThePin_OpenPageChecksTheServer_AndALinkInAWebViewOpensItsPage()
         {
-            var screen = Run("until Попробуйте", "tap \"Отчёты\"", "until руководителям", "tap 5", "until Сервисы", "type 1 курс",
-                "until Корпоративный университет", "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until VacationsPage");
+            var screen = _run.Host(_run.SignedInPhone(), new[] { "until CodePage", "link https://portal.example/?open_url=https%3A%2F%2Fintranet.example%2F%3Fopen_page%3DVacations" }
+                .Concat(AppRun.Unlock.Skip(1).Take(4))
+                .Concat(new[] { "until VacationsPage", "back", "until Попробуйте", "tap \"Отчёты\"", "until руководителям", "tap 5", "until Сервисы", "type 1 курс",
+                    "until Корпоративный университет", "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until Мои отпуска" }).ToArray());
 
-            Assert.Contains("Отчёты доступны только руководителям", screen);
+            Assert.True(screen.IndexOf("VacationsPage") < screen.IndexOf("Отчёты доступны только руководителям"));
             Assert.Contains("Управление проектами", screen);
-            Assert.Contains("Мои отпуска", screen);
+            Assert.Contains("Мои отпуска", screen.Substring(screen.LastIndexOf("> tap")));
         }
 
         [Fact]
@@ -77,11 +80,28 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void WelcomeEasterEgg_ShowsOnlyOnce()
+        public void EasterEggs_TheWelcomeOneShowsOnce_AndTheShakeOneOnAShakeOnce()
         {
-            var screen = Run("until Попробуйте", "show");
+            var screen = Run("until Попробуйте", "sleep", "resume", "shake", "until You found it", "back", "until Попробуйте", "shake", "wait 3000", "show");
 
-            Assert.DoesNotContain("EasterEggsPage", screen);
+            Assert.Single(Regex.Matches(screen, @"\[analytics\] screen EasterEggsPage"));
+            Assert.Contains("Shaking works.", screen);
+            Assert.DoesNotContain("Thanks for signing in", screen);
+            Assert.DoesNotContain("EasterEggsPage", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
+        public void Pushes_JoinTheInbox_TheDetailReadsTheServersCache_AndARoutedPushOpensItsPage()
+        {
+            var screen = Run("until Новый офис",
+                "push {\"id\":\"c-101\",\"title\":\"Плановые работы\",\"body\":\"Почта будет недоступна\",\"isExpandable\":true,\"tapAction\":\"None\",\"isShow\":true}",
+                "push OpenBirthdays Дни рождения | Сегодня день рождения у коллеги",
+                "tap 4", "until Уведомления", "tap \"Плановые работы\"", "until В субботу", "back", "back", "until Новый офис",
+                "notification Дни рождения", "until BirthdaysPage");
+
+            Assert.Contains("Почта будет недоступна", screen);
+            Assert.Contains("В субботу с 10:00 до 14:00 почта будет недоступна.", screen);
+            Assert.Contains("BirthdaysPage", screen);
         }
 
         [Fact]
