@@ -115,6 +115,7 @@ namespace Host
             foreach (var gone in old)
                 _itemsView.RemoveLogicalChild(gone.View);
             Entries = entries;
+            ScrollToCurrentItem();
         }
 
         #endregion
@@ -162,6 +163,18 @@ namespace Host
         {
             if (_watched.Contains(e.PropertyName))
                 _dirty = true;
+            if (e.PropertyName == CarouselView.CurrentItemProperty.PropertyName)
+                ScrollToCurrentItem();
+        }
+
+        /// <summary>A carousel given a current item scrolls to it, as the phone's renderer does, so its position follows.</summary>
+        private void ScrollToCurrentItem()
+        {
+            if (_itemsView is not CarouselView carousel || carousel.CurrentItem == null)
+                return;
+            var index = Entries.Where(e => e.Kind == "item").Select(e => e.Item).ToList().IndexOf(carousel.CurrentItem);
+            if (index >= 0 && index != carousel.Position)
+                carousel.Position = index;
         }
 
         #endregion
