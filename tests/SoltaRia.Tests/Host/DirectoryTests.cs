@@ -1,0 +1,122 @@
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>The directory's jobs (J15–J21), through the real app in the headless host against the servers' stand-in.</summary>
+    public class DirectoryTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public DirectoryTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        /// <summary>The people's full names on a part of the screen, in their order.</summary>
+        private static string[] Names(string screen) => System.Text.RegularExpressions.Regex
+            .Matches(screen, "\"[A-Z][a-z]+ [A-Z][a-z]+ [A-Z][a-z]+(vich|vna)\"")
+            .Select(m => m.Value.Trim('"')).ToArray();
+
+        /// <summary>The unlocked phone on the Contacts tab, loaded (the tab is shown a second time, as Android does).</summary>
+        private static string[] OnContacts(params string[] more) => AppRun.Unlock
+            .Concat(new[] { "tab Контакты", "tab Главная", "tab Контакты", "until Другие компании" })
+            .Concat(more).ToArray();
+
+        [Fact]
+        public void Contacts_SearchesByName_AndWalksTheDepartmentTree()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "type 1 sokol", "until Service Desk Engineer", "show", "tap \"Отмена\"", "until Другие компании",
+                "tap \"IT Department\"", "until Service Desk", "tap \"Mobile Development\"", "until Andrey Novikov", "show"));
+
+            Assert.Contains("Yulia <b>Sokol</b>ova", screen);
+            Assert.Contains("Head of Mobile Development", screen);
+            Assert.Contains("Senior Mobile Developer", screen);
+        }
+
+        [Fact]
+        public void EmployeeCard_ShowsTheColleague_AndTheStarAddsThemToTheFavourites()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "type 1 zait", "until Logistics Specialist", "tap 4", "until vzaitseva@corp.example", "tap 1", "until ic_star.svg", "show",
+                "back", "tap \"Отмена\"", "until Zaitseva Vera Antonovna", "show"));
+
+            Assert.Contains("+7 812 200-02-04", screen);
+            Assert.Contains("2 февраля", screen);
+            Assert.Contains("Warehouse", screen);
+            Assert.Contains("Zaitseva Vera Antonovna", screen.Substring(screen.LastIndexOf("Избранные")));
+        }
+
+        [Fact]
+        public void SendContact_MailsTheColleaguesCardToTheChosenRecipient()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "type 1 kuzn", "until Head of Mobile Development", "tap 4", "until okuznetsova@corp.example", "tap 2",
+                "until Smirnov Pavel Andreevich", "tap \"Smirnov Pavel Andreevich\"", "tap \"ВЫБРАТЬ\"", "until ОТПРАВИТЬ НА ПОЧТУ",
+                "tap \"ОТПРАВИТЬ НА ПОЧТУ\"", "until Контакт отправлен"));
+
+            Assert.Contains("Контакт отправлен", screen.Substring(screen.LastIndexOf("> tap \"ОТПРАВИТЬ НА ПОЧТУ\"")));
+        }
+
+        [Fact]
+        public void Favourites_AreEditedAndSavedOnTheServer()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "tap \"Добавить коллегу\"", "until Novikov Andrey Olegovich",
+                "tap \"Kuznetsova Olga Sergeevna\"", "tap \"Novikov Andrey Olegovich\"", "tap \"Сохранить изменения\"",
+                "until Другие компании", "tap \"К списку\"", "until FavoritePage", "until Novikov Andrey Olegovich", "show",
+                "drag 2 1", "back", "until Другие компании", "show"));
+
+            var saved = screen.Substring(screen.IndexOf("> show"), screen.IndexOf("> drag") - screen.IndexOf("> show"));
+            Assert.Contains("Smirnov Pavel Andreevich", saved);
+            Assert.DoesNotContain("Kuznetsova Olga Sergeevna", saved);
+            // The first two are swapped by the drag, and the widget shows the order the server kept.
+            var before = Names(saved);
+            var widget = Names(screen.Substring(screen.LastIndexOf("Избранные"), screen.LastIndexOf("Дни рождения") - screen.LastIndexOf("Избранные")));
+            Assert.Equal(new[] { before[1], before[0] }, widget.Take(2));
+        }
+
+        [Fact]
+        public void Birthdays_OfTheTrackedColleagues_AndTheListEditedWithSuggestions()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "until Sokolova Yulia Nikolaevna", "tap \"Все\"", "until BirthdaysPage", "until Sokolova Yulia Nikolaevna", "tap 7",
+                "until Kuznetsova Olga Sergeevna", "tap \"Kuznetsova Olga Sergeevna\"", "tap \"Fedorov Konstantin Petrovich\"",
+                "tap \"Сохранить изменения\"", "until BirthdaysPage", "until Kuznetsova Olga Sergeevna", "show"));
+
+            var birthdays = screen.Substring(screen.LastIndexOf("BirthdaysPage"));
+            Assert.Contains("17 июн", birthdays);
+            Assert.Contains("Sokolova Yulia Nikolaevna", birthdays);
+            Assert.DoesNotContain("Fedorov Konstantin Petrovich", birthdays);
+        }
+
+        [Fact]
+        public void QrCard_SharesMyVCard_AndSavesAScannedColleague()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tap \"в профиль\"", "until Поделиться приложением", "tap 11", "until QR-сканер", "tap \"Поделиться\"", "until → share",
+                "tap \"QR-сканер\"", "until camera: scanning",
+                "scan BEGIN:VCARD\\nVERSION:3.0\\nN:Gromov;Sergey;;;\\nFN:Sergey Gromov\\nTEL:+7 812 200-02-03\\nEND:VCARD",
+                "until → open file", "show",
+            }).ToArray());
+
+            Assert.Contains("→ share: file", screen);
+            Assert.Contains("ipetrov.vcard", screen);
+            Assert.Contains("→ open file: \"tempVcard.vcf\"", screen);
+        }
+
+        [Fact]
+        public void CallerId_SwitchedOn_LoadsThePhoneBase_AndNamesTheRingingColleague()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tap \"в профиль\"", "until Поделиться приложением", "tap \"Настройки\"", "until Определитель", "tap 1",
+                "until Выбрать определитель", "tap 1", "until Дата последнего обновления", "ring +7 812 200-02-04",
+            }).ToArray());
+
+            Assert.Contains("→ incoming call: +7 812 200-02-04 — Vera Zaitseva, Logistics Specialist", screen);
+        }
+    }
+}
