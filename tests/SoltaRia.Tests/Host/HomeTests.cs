@@ -58,16 +58,18 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void Links_APortalLinkWaitsForThePin_OpenPageChecksTheServer_AndALinkInAWebViewOpensItsPage()
+        public void Links_APortalLinkWaitsForThePin_ALinkInAWebViewOpensItsPage_AndOpenPageChecksTheServer()
         {
             var screen = _run.Host(_run.SignedInPhone(), new[] { "until CodePage", "link https://portal.example/?open_url=https%3A%2F%2Fintranet.example%2F%3Fopen_page%3DVacations" }
                 .Concat(AppRun.Unlock.Skip(1).Take(4))
-                .Concat(new[] { "until VacationsPage", "back", "until Попробуйте", "tap \"Отчёты\"", "until руководителям", "tap 5", "until Сервисы", "type 1 курс",
-                    "until Корпоративный университет", "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until Мои отпуска" }).ToArray());
+                .Concat(new[] { "until VacationsPage", "back", "until Попробуйте", "tap 5", "until Сервисы", "type 1 курс", "until Корпоративный университет",
+                    "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until Мои отпуска" }).ToArray());
+            var sidorova = _run.Host(_run.SignedInPhone("msidorova"), AppRun.Unlock.Concat(new[] { "until Попробуйте", "tap \"ToDoList\"", "until недоступен" }).ToArray());
 
-            Assert.True(screen.IndexOf("VacationsPage") < screen.IndexOf("Отчёты доступны только руководителям"));
+            Assert.True(screen.IndexOf("VacationsPage") < screen.IndexOf("Попробуйте"));
             Assert.Contains("Управление проектами", screen);
             Assert.Contains("Мои отпуска", screen.Substring(screen.LastIndexOf("> tap")));
+            Assert.Contains("ToDoList недоступен для вашей компании", sidorova);
         }
 
         [Fact]
