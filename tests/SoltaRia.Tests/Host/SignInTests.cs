@@ -64,7 +64,7 @@ namespace SoltaRia.Tests.Host
 
             Assert.Contains("HR-сервисы", petrov);
             Assert.Contains("Service Desk", sidorova);
-            Assert.DoesNotContain("HR-сервисы", sidorova);
+            Assert.DoesNotContain("Отпуска", sidorova);
             Assert.DoesNotContain("Печать", sidorova);
         }
 

@@ -163,10 +163,9 @@ namespace SoltaRia.ViewModels.Services.HR
                         case 182653:
                             break;
                         default:
-                            // ServicesList is computed from the list, and nothing here raises a
-                            // change notification for it, so a view that has already read it may
-                            // not see the new entry.
+                            // ServicesList is computed from the list, so the view is told it changed.
                             _servicesList.Insert(0, new Tuple<ImageSource, PageType>(AppPNGImage.IcEmojiPersonRaisingHand, PageType.AskHrPage));
+                            OnPropertyChanged(nameof(ServicesList));
                             break;
                     }
                     // The state is set to Default only on success. On failure it is left to the

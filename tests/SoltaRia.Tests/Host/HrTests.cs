@@ -1,0 +1,75 @@
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>The HR services, vacations and COVID tests, through the real app in the headless host against the servers' stand-in.</summary>
+    public class HrTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public HrTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        private string Hr(string login, params string[] commands) =>
+            _run.Host(_run.SignedInPhone(login), AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap HR-сервисы", "until HRServicesPage" }).Concat(commands).ToArray());
+
+        [Fact]
+        public void HrHub_ListsTheServicesEachUsersAccessListAllows()
+        {
+            var petrov = Hr("ipetrov", "wait 2000", "show");
+            var sidorova = Hr("msidorova", "wait 2000", "show");
+
+            Assert.Contains("Расчетный лист", petrov);
+            Assert.Contains("S.H.I.E.L.D", petrov);
+            Assert.Contains("Справка 2-НДФЛ", sidorova);
+            Assert.DoesNotContain("Расчетный лист", sidorova);
+        }
+
+        [Fact]
+        public void PaySheet_OrderedForAMonth_ShowsInTheOrderHistory()
+        {
+            var screen = Hr("ipetrov", "tap Расчетный", "until сентябрь 2026", "tap \"Запросить новый\"", "tap \"Месяц\"", "until ShowAllListPage",
+                "tap 20", "until октябрь", "tap \"Заказать расчетный лист\"", "until RequestCreatedSuccessPage", "tap \"В раздел HR-cервисы\"",
+                "tap Расчетный", "until сентябрь 2026", "show");
+
+            Assert.Contains("Расчетный лист будет отправлен вам на почту", screen);
+            Assert.Contains("Расчетный лист за октябрь 2026 года", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
+        public void SickLeave_RegisteredByItsNumber_ShowsInTheHistory()
+        {
+            var screen = Hr("ipetrov", "tap \"Регистрация больничного листа\"", "until 910 214", "tap 2", "type \"Номер больничного листа\" 910 302 114 578",
+                "tap 5", "until RequestCreatedSuccessPage", "tap \"В раздел HR-cервисы\"", "tap \"Регистрация больничного листа\"",
+                "until 910 214", "show");
+
+            Assert.Contains("Больничный № 910 302 114 578", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
+        public void SickLeave_WithNoNumber_ShowsTheAppsMessage()
+        {
+            var screen = Hr("ipetrov", "tap \"Регистрация больничного листа\"", "until 910 214", "tap 2", "tap 5", "wait 500", "show");
+
+            Assert.Contains("Поле \"Номер больничного листа\" обязательно для заполнения", screen);
+            Assert.DoesNotContain("RequestCreatedSuccessPage", screen);
+        }
+
+        [Fact]
+        public void HealthInsurance_ShowsThePolicy_ClinicsFoundByCity_AndUnavailableWithoutAPolicy()
+        {
+            var petrov = Hr("ipetrov", "tap \"Информация о ДМС\"", "until 001-0457-2026-118", "tap Клиники", "until Казань",
+                "type \"Поиск по адресу, названию\" Санкт-Петербург", "until (2 items)", "show");
+            var sidorova = Hr("msidorova", "tap \"Информация о ДМС\"", "wait 2000", "tap 1", "until HealthInsuranceUnavailablePage", "show");
+
+            var clinics = petrov.Substring(petrov.LastIndexOf("> show"));
+            Assert.Contains("Москва", petrov);
+            Assert.Contains("Поликлиника «Здоровье»", clinics);
+            Assert.DoesNotContain("Дента Плюс", clinics);
+            Assert.Contains("Информация по вашему полису на данный момент недоступна", sidorova);
+        }
+    }
+}
