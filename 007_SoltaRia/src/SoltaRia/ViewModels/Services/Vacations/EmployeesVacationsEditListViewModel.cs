@@ -47,6 +47,7 @@ namespace SoltaRia.ViewModels.Services.Vacations
             : base(navigationService, dialogService, debuggerService, analyticsService)
         {
             _holidaysLogic = holidaysLogic;
+            State = PageStateType.Default;
 
             EmployeesCollection = new ObservableCollection<SelectableEmployeeItemViewModel>();
 

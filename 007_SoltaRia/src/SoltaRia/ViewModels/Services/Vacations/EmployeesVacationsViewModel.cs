@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -10,6 +11,8 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using SoltaRia.Services.Interfaces;
 using Xamarin.Forms;
+using TalvoNex.Core.Components.ViewControls.Base;
+using SoltaRia.Definitions.ViewModelLinking;
 using SoltaRia.Definitions;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Extensions;
@@ -47,6 +50,22 @@ public class EmployeesVacationsViewModel : PageVM
 
         PreviousCommand = new Command(() => ChangePosition(-1));
         NextCommand = new Command(() => ChangePosition(1));
+        // CurrentItem is computed from Position, so the month shown follows each change of it.
+        PropertyChanged += (_, e) => { if (e.PropertyName == nameof(Position)) OnPropertyChanged(nameof(CurrentItem)); };
+
+        // The colleagues' list is edited on its own page, which saves it; the months reload when this page shows again.
+        ToolbarItems = new ObservableCollection<BaseToolbarItem>
+        {
+            new BaseToolbarItem(AppSvgImage.IcEdit)
+            {
+                Command = BuildPageVmCommand(() => NavigationService.NavigateAsync(PageType.EmployeesVacationsEditListPage,
+                    new EmployeeCollectionEditVmLink(CurrentItem?.Employees?.Select(employee => employee.Login).ToArray() ?? Array.Empty<string>(), _ =>
+                    {
+                        _shouldRefreshOnAppearing = true;
+                        return Task.CompletedTask;
+                    })))
+            }
+        };
     }
 
     public override async Task OnAppearing()
