@@ -249,6 +249,8 @@ namespace Host
         {
             var cells = HostPlatform.ListCells(listView).ToList();
             Line(depth, $"list ({cells.Count(c => !c.IsHeader)} rows):" + (listView.IsRefreshing ? " (refreshing…)" : ""));
+            if (listView.Header is View header)
+                Walk(header, depth + 1);
             foreach (var (cell, group, index, isHeader) in cells)
             {
                 var tap = isHeader ? null : (Action)(() =>
@@ -278,6 +280,9 @@ namespace Host
                         break;
                 }
             }
+
+            if (listView.Footer is View footer)
+                Walk(footer, depth + 1);
         }
 
         private void DrawItems(ItemsView itemsView, int depth)

@@ -86,5 +86,21 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Иванова А. О", afterSave);
             Assert.DoesNotContain("Сидорова М. А", afterSave);
         }
+
+        [Fact]
+        public void CovidTest_RegistrationCancelled_ThenBookedInAnOfficeThroughTheProfile()
+        {
+            var screen = Hr("ipetrov", "tap \"Запись на тестирование COVID-19 (Антитела IgG)\"", "until Вы записаны", "tap \"Отменить запись\"",
+                "answer Отменить", "until Записаться на тестирование", "tap \"Записаться на тестирование\"", "until CovidProfilePage", "wait 1000",
+                "type 1 Петров Иван Сергеевич", "type 2 1985-05-20", "tap 5", "type 8 Москва, ул. Летняя, д. 3, кв. 7", "type 9 ipetrov@corp.example",
+                "type 10 +7(915)123-45-67", "tap Далее", "until Выберите город", "tap Город", "until Санкт-Петербург", "tap 3", "until Выберите офис",
+                "tap Офис", "until Ленинградский", "tap 3", "until [ 08:00 ]", "tap 6", "tap \"Подтвердить запись\"", "answer Ок",
+                "until Вы записаны", "show");
+
+            var registered = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Москва, Ленинградский пр-т, д. 39, каб. 210 будет отменена", screen);
+            Assert.Contains("по адресу Москва, ул. Примерная, д. 10, стр. 1, каб. 105", registered);
+            Assert.Contains("Отменить запись", registered);
+        }
     }
 }
