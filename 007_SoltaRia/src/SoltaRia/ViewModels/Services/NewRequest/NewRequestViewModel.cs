@@ -301,6 +301,7 @@ namespace SoltaRia.ViewModels.Services.NewRequest
 
         public ICommand OpenUrlCommand { get; }
 
+        [ReactiveUI.Fody.Helpers.Reactive]
         public NewRequestTemplateModel NewRequestTemplateModel { get; private set; }
 
         public override async Task OnAppearing()
