@@ -61,12 +61,14 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void HealthInsurance_ShowsThePolicy_ClinicsFoundByCity_AndUnavailableWithoutAPolicy()
         {
-            var petrov = Hr("ipetrov", "tap \"Информация о ДМС\"", "until 001-0457-2026-118", "tap Клиники", "until Казань",
+            var petrov = Hr("ipetrov", "tap \"Информация о ДМС\"", "until 001-0457-2026-118",
+                "tap \"Круглосуточный федеральный медцентр\"", "tap 5", "answer Позвонить", "tap Клиники", "until Казань",
                 "type \"Поиск по адресу, названию\" Санкт-Петербург", "until (2 items)", "show");
             var sidorova = Hr("msidorova", "tap \"Информация о ДМС\"", "wait 2000", "tap 1", "until HealthInsuranceUnavailablePage", "show");
 
             var clinics = petrov.Substring(petrov.LastIndexOf("> show"));
             Assert.Contains("Москва", petrov);
+            Assert.Contains("→ dialer: +7 495 956-55-55", petrov);
             Assert.Contains("Поликлиника «Здоровье»", clinics);
             Assert.DoesNotContain("Дента Плюс", clinics);
             Assert.Contains("Информация по вашему полису на данный момент недоступна", sidorova);
