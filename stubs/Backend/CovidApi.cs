@@ -288,8 +288,9 @@ namespace Backend
 
             lock (_lock)
             {
+                // A profile posted again replaces the one kept; one put must exist.
                 var existing = _profiles.FirstOrDefault(item => Is(item["login"], user.Login));
-                if (create == (existing != null))
+                if (!create && existing == null)
                 {
                     return Results.BadRequest();
                 }
