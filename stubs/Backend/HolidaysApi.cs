@@ -112,7 +112,7 @@ namespace Backend
                         {
                             ["employee"] = new JsonObject
                             {
-                                ["id"] = person?["id"]?.DeepClone(),
+                                ["id"] = person?["id"]?.DeepClone() ?? 0,
                                 ["login"] = login,
                                 ["name"] = person?["name"]?.DeepClone() ?? stored?.Name ?? login,
                                 ["job"] = person?["job"]?.DeepClone(),

@@ -78,15 +78,15 @@ namespace SoltaRia.Tests.Host
         public void TeamVacations_MonthByMonth_AndAColleagueRemoved_StaysRemoved()
         {
             var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap Отпуска", "until VacationsPage",
-                "tap \"Отпуска коллег\"", "until Иванова А.", "tap 7", "until Январь 2027", "show",
+                "tap \"Отпуска коллег\"", "until Kuznetsova O.", "tap 7", "until Январь 2027", "show",
                 "tap 2", "until Добавить сотрудника", "tap 2", "wait 500", "tap 2", "until Изменения сохранены",
-                "back", "tap \"Отпуска коллег\"", "until Иванова А.", "show" }).ToArray());
+                "back", "tap \"Отпуска коллег\"", "until Kuznetsova O.", "show" }).ToArray());
 
             var january = screen.Substring(screen.IndexOf("> show"));
             var afterSave = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("25 — 5", january);
-            Assert.Contains("Иванова А. О", afterSave);
-            Assert.DoesNotContain("Сидорова М. А", afterSave);
+            Assert.Contains("Kuznetsova O. S", afterSave);
+            Assert.DoesNotContain("Sidorova M. P", afterSave);
         }
 
         [Fact]
