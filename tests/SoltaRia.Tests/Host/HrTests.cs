@@ -19,11 +19,12 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void HrHub_ListsTheServicesEachUsersAccessListAllows()
         {
-            var petrov = Hr("ipetrov", "wait 2000", "show");
+            var petrov = Hr("ipetrov", "wait 2000", "show", "tap S.H.I.E.L.D", "until browser");
             var sidorova = Hr("msidorova", "wait 2000", "show");
 
             Assert.Contains("Расчетный лист", petrov);
             Assert.Contains("S.H.I.E.L.D", petrov);
+            Assert.Contains("→ browser: https://shield.hr.example/", petrov);
             Assert.Contains("Справка 2-НДФЛ", sidorova);
             Assert.DoesNotContain("Расчетный лист", sidorova);
         }
