@@ -17,14 +17,17 @@ namespace SoltaRia.Tests.Host
             _run.Host(_run.SignedInPhone(login), AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap HR-сервисы", "until HRServicesPage" }).Concat(commands).ToArray());
 
         [Fact]
-        public void HrHub_ListsTheServicesEachUsersAccessListAllows()
+        public void HrHub_ListsTheServicesEachUsersAccessListAllows_AndAskHrSendsItsHelpDeskForm()
         {
-            var petrov = Hr("ipetrov", "wait 2000", "show", "tap S.H.I.E.L.D", "until browser");
+            var petrov = Hr("ipetrov", "until Спроси HR", "show", "tap S.H.I.E.L.D", "until browser", "tap \"Спроси HR\"", "until Вопрос в HR", "type 5 Перенос отпуска",
+                "type 7 Можно ли перенести часть отпуска на март?", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage", "show");
             var sidorova = Hr("msidorova", "wait 2000", "show");
 
-            Assert.Contains("Расчетный лист", petrov);
-            Assert.Contains("S.H.I.E.L.D", petrov);
+            var hub = petrov.Substring(petrov.IndexOf("> show"));
+            Assert.Contains("Расчетный лист", hub);
+            Assert.Contains("S.H.I.E.L.D", hub);
             Assert.Contains("→ browser: https://shield.hr.example/", petrov);
+            Assert.Contains("Заявка успешно подана", petrov.Substring(petrov.LastIndexOf("> show")));
             Assert.Contains("Справка 2-НДФЛ", sidorova);
             Assert.DoesNotContain("Расчетный лист", sidorova);
         }
@@ -104,6 +107,21 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Москва, Ленинградский пр-т, д. 39, каб. 210 будет отменена", screen);
             Assert.Contains("по адресу Москва, ул. Примерная, д. 10, стр. 1, каб. 105", registered);
             Assert.Contains("Отменить запись", registered);
+        }
+
+        [Fact]
+        public void MyVacations_ListAndCalendar_AVacationSignedAndAnotherRevoked()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap Отпуска", "until VacationsPage",
+                "tap \"Мои отпуска\"", "until Календарь", "show", "tap Список", "until 15 — 28 февраля", "tap 3", "tap Подписать",
+                "wait 3000", "tap 2", "tap Отозвать", "tap Отозвать", "wait 3000", "back", "tap \"Мои отпуска\"", "until Календарь",
+                "tap Список", "until 15 — 28 февраля", "show" }).ToArray());
+
+            var calendar = screen.Substring(screen.IndexOf("> show"));
+            var list = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Декабрь", calendar);
+            Assert.Contains("\"Подписать приказ\"\n    \"11 — 17 января\"", list);
+            Assert.Contains("\"На согласовании\"\n    \"15 — 28 февраля\"", list);
         }
     }
 }
