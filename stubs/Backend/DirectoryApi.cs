@@ -147,7 +147,7 @@ namespace Backend
                 ("intPhone", person["intPhone"]), ("manager_Name", manager?.Name), ("manager_Login", manager?.Login),
                 ("address", person["address"]), ("birthday", person["birthday"]), ("table_Number", person["tableNumber"]),
                 ("is_Main", true), ("oebs_Id", person.Id.ToString()), ("productMember", person["productMember"]),
-                ("assistants", new JsonArray()), ("accounts", new JsonArray(person.Login)),
+                ("assistants", new JsonArray()), ("accounts", new JsonArray(person.Login)), ("departments", new JsonArray()),
                 ("manager", manager == null ? null : BaseUser(manager)));
         }
 
