@@ -404,7 +404,7 @@ namespace SoltaRia.ViewModels.Services.Remedy.Actions
                                     Id = VmLink.Data.Id,
                                     ParentId = VmLink.Data.RootRequestId,
                                     Comment = CommentText,
-                                    EndDate = HoldEndDate!.Value.Date.AddMilliseconds(HoldEndTime!.Value.TotalMilliseconds).ToUniversalTime()
+                                    EndDate = IsHoldEndDateTimePickerVisible ? HoldEndDate!.Value.Date.AddMilliseconds(HoldEndTime!.Value.TotalMilliseconds).ToUniversalTime() : default
                                 }, CancellationToken);
 
                                 await NavigationService.NavigateBackAsync(true);
@@ -505,7 +505,7 @@ namespace SoltaRia.ViewModels.Services.Remedy.Actions
         public PickerFieldViewModel? WorkPlacePickerFieldVm { get; private set; }
         public PickerMultiValueFieldViewModel? ServicesPickerFieldVm { get; private set; }
         public PickerFieldViewModel? СomplexityPickerFieldVm { get; private set; }
-        public SingleModernPickerFieldViewModel? ProductCausePickerFieldVm { get; private set; }
+        [Reactive] public SingleModernPickerFieldViewModel? ProductCausePickerFieldVm { get; private set; }
 
         [Reactive] public string? OccurrenceReason { get; set; }
 
