@@ -361,7 +361,10 @@ namespace Host
         private static string DisplayOf(Picker picker, object item)
         {
             var probe = new Label { BindingContext = item };
-            probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
+            // A binding applies to one target only, so the probe gets a copy of the picker's.
+            probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding is Binding binding
+                ? new Binding(binding.Path, binding.Mode, binding.Converter, binding.ConverterParameter, binding.StringFormat)
+                : picker.ItemDisplayBinding);
             return probe.Text;
         }
 

@@ -161,7 +161,7 @@ namespace SoltaRia.ViewControls.Base
                 return;
 
             _isUpdating = true;
-            var maximum = Math.Max(MaximumValue, MinimumValue + double.Epsilon);
+            var maximum = Math.Max(MaximumValue, MinimumValue + Math.Max(Math.Abs(MinimumValue), 1) * 1e-9);
             foreach (var slider in new[] { _lowerSlider, _upperSlider })
             {
                 // The slider refuses a minimum above its current maximum, so the order of the two depends on

@@ -1,3 +1,4 @@
+using SoltaRia.ViewModels;
 using Xamarin.Forms;
 
 namespace SoltaRia.ViewControls.Extended
@@ -10,6 +11,10 @@ namespace SoltaRia.ViewControls.Extended
         public ExtendedNavigationPage(Page root) : base(root)
         {
             SetHasNavigationBar(root, false);
+
+            // A pushed or popped page's view model hears of it (subscriptions that live while the page is in the stack).
+            Pushed += async (sender, args) => await ((args.Page?.BindingContext as PageVM)?.OnPushed() ?? System.Threading.Tasks.Task.CompletedTask);
+            Popped += async (sender, args) => await ((args.Page?.BindingContext as PageVM)?.OnPopped() ?? System.Threading.Tasks.Task.CompletedTask);
         }
     }
 }

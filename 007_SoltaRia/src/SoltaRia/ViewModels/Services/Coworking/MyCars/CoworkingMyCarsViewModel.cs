@@ -39,7 +39,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
             _coworkingLogic = coworkingLogic;
             _config = config;
 
-            AddTapCommand = new Command(() => NavigationService.NavigateAsync(PageType.CoworkingAddCarPage, Link, useModalNavigation: true));
+            AddTapCommand = new Command(() => NavigationService.NavigateAsync(PageType.CoworkingAddCarPage, Link));
             RemoveTapCommand = new AwaitableCommand<CoworkingCarItemViewModel>(async item =>
             {
                 await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
