@@ -25,6 +25,9 @@ namespace SoltaRia.Tests.Host
         /// <summary>The text the host printed after the last occurrence of the marker (a command line such as "> show").</summary>
         private static string After(string output, string marker) => output.Substring(output.LastIndexOf(marker, StringComparison.Ordinal) + marker.Length);
 
+        /// <summary>The screens the host printed for each "show", in order (index 0 is what came before the first).</summary>
+        private static string[] Shows(string output) => output.Split("> show").Select(part => part.Split("\n> ")[0]).ToArray();
+
         [Fact]
         public void J50_Coworking_ADeskFoundAndBooked_JoinsMyBookings_AndItsSlotIsNoLongerFree()
         {
@@ -90,6 +93,46 @@ namespace SoltaRia.Tests.Host
             var screen = Run(ParkingCars.Concat(new[] { "tap Добавить авто", "until Выберите марку", "type А000АА00 A123BC77", "wait 500", "show" }).ToArray());
 
             Assert.Contains("Номер авто должен соответствовать шаблону", After(screen, "> show"));
+        }
+
+        private static readonly string[] Transfer = { "tab Сервисы", "until Трансфер", "tap Трансфер", "until TR-7001" };
+
+        [Fact]
+        public void J55_Transfer_MyOrdersActiveAllSearchedAndFiltered_ACancelledOneLeavesTheActive()
+        {
+            var screen = Run(Transfer.Concat(new[]
+            {
+                "tap TR-7002", "until Отменить заказ", "tap Отменить заказ", "until Отменён", "show", "back", "wait 1000", "refresh", "wait 2000", "show",
+                "tap \"Все заказы\"", "until TR-6950", "type 1 6950", "wait 2500", "show",
+                "type 1 TR", "wait 2500", "tap 2", "until Применить", "tap Отменён", "tap Применить", "wait 2500", "show",
+            }).ToArray());
+
+            var parts = Shows(screen);
+            Assert.Contains("№ TR-7002", parts[1]);
+            Assert.Contains("Отменён", parts[1]);
+            Assert.Contains("TR-7001", parts[2]);
+            Assert.DoesNotContain("TR-7002", parts[2]);
+            Assert.Contains("TR-6950", parts[3]);
+            Assert.DoesNotContain("TR-7001", parts[3]);
+            Assert.Contains("TR-6921", parts[4]);
+            Assert.Contains("TR-7002", parts[4]);
+            Assert.DoesNotContain("TR-6950", parts[4]);
+        }
+
+        [Fact]
+        public void J56_Transfer_AnOrderRepeated_IsEstimatedCheckedAndCreated()
+        {
+            var screen = Run(Transfer.Concat(new[]
+            {
+                "tap TR-7001", "until Повторить заказ", "tap Повторить заказ", "until Пассажиров", "wait 2000", "tap Продолжить", "until Заказать", "show",
+                "tap Заказать", "until О заказе", "wait 1000", "show",
+            }).ToArray());
+
+            var parts = Shows(screen);
+            Assert.Contains("Время в пути", parts[1]);
+            Assert.Contains("Корпоративный транспорт", parts[1]);
+            Assert.Contains("№ TR-71", parts[2]);
+            Assert.Contains("Новый", parts[2]);
         }
     }
 }

@@ -413,6 +413,8 @@ namespace SoltaRia.ViewModels.Services.Transfer
                                                                             View = new ShowAllItemView()
                                                                         })),
                                                   animated: true);
+
+            State = PageStateType.Default;
         }
 
         private async Task SelectTransportationAsync()

@@ -56,6 +56,12 @@ namespace SoltaRia.ViewModels.Services.Transfer
             CreateNewOrderCommand = BuildPageVmCommand(() => NavigationService.NavigateAsync(PageType.TransferCreateOrder));
             OpenFiltersCommand = BuildPageVmCommand(OpenFiltersAsync);
 
+            // A new order is started from the toolbar whether or not there are orders already.
+            ToolbarItems = new ObservableCollection<TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem>
+            {
+                new TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem(AppSvgImage.IcAdd) { Command = CreateNewOrderCommand }
+            };
+
             this.WhenAnyValue(vm => vm.SelectedSegment)
                 .Skip(1)
                 .Subscribe(_ => RefreshCommand.Execute(null));
