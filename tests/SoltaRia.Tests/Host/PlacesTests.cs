@@ -134,5 +134,35 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("№ TR-71", parts[2]);
             Assert.Contains("Новый", parts[2]);
         }
+
+        [Fact]
+        public void J54_BusinessTrips_FilteredOpenedWithApproversAndFiles_AReportFileUploaded()
+        {
+            var receipt = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("places-").FullName, "Чек-такси.pdf");
+            System.IO.File.WriteAllText(receipt, "%PDF-1.4 receipt");
+
+            var screen = Run(new[]
+            {
+                "tab Сервисы", "until Командировки", "tap Командировки", "until Конференция", "tap 7", "until Волков", "show", "back",
+                "until Конференция", "tap 2", "until Статус заявки", "tap 5", "until Черновик", "tap 12", "tap Ок", "until Применить",
+                "tap Применить фильтры", "wait 3000", "show",
+                "tap 3", "until Прикрепленные", "tap 4", "wait 2000", "show", "back",
+                "until Конференция", "tap 5", "until Файлы для авансового", "tap Файлы для авансового отчета", "until Добавить документ",
+                $"pick {receipt}", "tap Добавить документ", "until Файл с устройства", "answer Файл с устройства", "until Чек-такси",
+                "tap Отправить файлы", "until Да, уверен", "answer Да, уверен", "until успешно", "back",
+                "until Файлы для авансового", "tap Файлы для авансового отчета", "until Добавить документ", "wait 2000", "show",
+            });
+
+            var parts = Shows(screen);
+            Assert.Contains("Не возражаю", parts[1]);
+            Assert.Contains("На согласовании", parts[1]);
+            Assert.Contains("Конференция по логистике", parts[2]);
+            Assert.DoesNotContain("Аудит склада", parts[2]);
+            Assert.Contains("Билет Москва — Санкт-Петербург.pdf", parts[3]);
+            Assert.Contains("РЖД", parts[3]);
+            Assert.Contains("Гостиница «Октябрьская»", parts[3]);
+            Assert.Contains("Чек-такси", parts[4]);
+            Assert.Contains("Авансовый отчёт", parts[4]);
+        }
     }
 }
