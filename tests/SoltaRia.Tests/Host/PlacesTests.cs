@@ -164,5 +164,18 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Чек-такси", parts[4]);
             Assert.Contains("Авансовый отчёт", parts[4]);
         }
+
+        [Fact]
+        public void J57_Teleport_OrdersFromItsOwnHost_AndAnOrdersDetails()
+        {
+            var screen = Run(new[] { "tab Сервисы", "until Телепорт", "tap Телепорт", "until ТП-5101", "show", "tap ТП-5101", "until Перевозчик", "wait 1000", "show" });
+
+            var parts = Shows(screen);
+            Assert.Contains("ТП-5077", parts[1]);
+            Assert.Contains("Доставлен", parts[1]);
+            Assert.Contains("Перевозчик: Деловые линии", parts[2]);
+            Assert.Contains("Логист: Орлова Анна", parts[2]);
+            Assert.Contains("Оборудование", parts[2]);
+        }
     }
 }
