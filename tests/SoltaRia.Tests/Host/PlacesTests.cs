@@ -177,5 +177,24 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Логист: Орлова Анна", parts[2]);
             Assert.Contains("Оборудование", parts[2]);
         }
+
+        [Fact]
+        public void J58_Canteens_SignedInThroughTheirForm_SearchedFromTwoLetters_TheLastOneReopenedFromTheTile()
+        {
+            var screen = Run(new[]
+            {
+                "tab Сервисы", "until Столовые", "tap Столовые", "until Вход в сервис", "type Логин ipetrov", "type Пароль petrov-pass", "tap Войти",
+                "until Буфет", "type 1 Т", "wait 2500", "show", "type 1 Тв", "wait 2500", "show", "tap 3", "until Меню на", "show",
+                "back", "until Столовые", "tap Столовые", "until CanteenDetailsPage", "wait 1500", "show",
+            });
+
+            var parts = Shows(screen);
+            Assert.Contains("Буфет «Ленинградский»", parts[1]);
+            Assert.Contains("Столовая «Тверская»", parts[2]);
+            Assert.DoesNotContain("Буфет «Ленинградский»", parts[2]);
+            Assert.Contains("Солянка — 190 ₽", parts[3]);
+            Assert.Contains("CanteenDetailsPage", parts[4]);
+            Assert.Contains("ул. Тверская, 7, 1 этаж", parts[4]);
+        }
     }
 }
