@@ -196,5 +196,26 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("CanteenDetailsPage", parts[4]);
             Assert.Contains("ул. Тверская, 7, 1 этаж", parts[4]);
         }
+
+        [Fact]
+        public void J53_Print_AQueuedJobDeleted_APickedFilePrintedOnThePrinterWhoseQrIsScanned()
+        {
+            var file = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("places-").FullName, "Пропуск.pdf");
+            System.IO.File.WriteAllText(file, "%PDF-1.4 pass");
+
+            var screen = Run(new[]
+            {
+                "tab Сервисы", "until Печать", "tap Печать", "until Договор", "tap 4", "until Удалить документ", "tap \"Удалить\"", "wait 2000", "show",
+                $"pick {file}", "tap Выбрать файл", "until PrintFileUploadPage", "wait 1000", "show", "tap Распечатать", "until Продолжить", "tap \"Продолжить\"",
+                "until camera: scanning", "scan talvonex://print?printer=LES-3-HP01", "until Выполнить печать", "show", "tap \"Печать\"", "until на печать", "show",
+            });
+
+            var parts = Shows(screen);
+            Assert.DoesNotContain("Договор поставки", parts[1]);
+            Assert.Contains("Отчёт за ноябрь", parts[1]);
+            Assert.Contains("Пропуск", parts[2]);
+            Assert.Contains("Принтер «LES-3-HP01»", parts[3]);
+            Assert.Contains("Документ отправлен на печать", parts[4]);
+        }
     }
 }
