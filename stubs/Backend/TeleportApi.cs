@@ -43,7 +43,25 @@ namespace Backend
             });
 
             host.MapGet("/goods", (HttpRequest request) =>
-                Api.User(request) == null ? Results.Unauthorized() : Results.Json(Locked(() => _seed["goods"].DeepClone())));
+            {
+                if (Api.User(request) == null)
+                {
+                    return Results.Unauthorized();
+                }
+
+                // Each kind's icon is an image on the service's host.
+                var icons = Api.Base(request) + "teleport/icons/";
+                return Results.Json(Locked(() => new JsonArray(_seed["goods"].AsArray().Select(good => (JsonNode)new JsonObject
+                {
+                    ["id"] = (string)good["id"],
+                    ["name"] = (string)good["name"],
+                    ["icon"] = icons + (string)good["icon"] + ".svg",
+                }).ToArray())));
+            });
+
+            Api.Root.MapGet("/teleport/icons/{name}.svg", (string name) => Results.Content(
+                $"<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"24\" height=\"24\"><rect x=\"3\" y=\"5\" width=\"18\" height=\"14\" rx=\"2\" fill=\"none\" stroke=\"#1d3a5f\"/><title>{System.Net.WebUtility.HtmlEncode(name)}</title></svg>",
+                "image/svg+xml"));
 
             host.MapGet("/orders/send-date", (HttpRequest request) =>
             {
@@ -132,7 +150,17 @@ namespace Backend
                             ["return_documents"] = parcel["return_documents"]?.DeepClone(),
                             ["goods"] = new JsonArray(parcel["goods"].AsArray().Select(good => (JsonNode)new JsonObject
                             {
-                                ["good"] = good["good"]?.DeepClone(),
+                                ["good"] = new JsonObject
+                                {
+                                    ["name"] = (string)good["good"]?["name"],
+                                    ["length"] = (double?)good["good"]?["length"],
+                                    ["width"] = (double?)good["good"]?["width"],
+                                    ["height"] = (double?)good["good"]?["height"],
+                                    ["weight"] = (double?)good["good"]?["weight"],
+                                    // Whole roubles and places.
+                                    ["price"] = (int)Math.Round((double?)good["good"]?["price"] ?? 0),
+                                    ["quantity"] = (int)Math.Round((double?)good["good"]?["quantity"] ?? 1),
+                                },
                             }).ToArray()),
                         }).ToArray()),
                     };

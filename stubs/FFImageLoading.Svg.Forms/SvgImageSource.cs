@@ -56,6 +56,14 @@ namespace FFImageLoading.Svg.Forms
             return new SvgImageSource(ImageSource.FromFile(file), 0, 0);
         }
 
+        /// <summary>
+        /// An SVG downloaded from the given address.
+        /// </summary>
+        public static new SvgImageSource FromUri(System.Uri uri)
+        {
+            return new SvgImageSource(ImageSource.FromUri(uri), 0, 0);
+        }
+
         public override string ToString() => (ImageSource as FileImageSource)?.File ?? base.ToString();
 
         #endregion

@@ -217,5 +217,25 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Принтер «LES-3-HP01»", parts[3]);
             Assert.Contains("Документ отправлен на печать", parts[4]);
         }
+
+        [Fact]
+        public void J57_Teleport_ANewOrderWithGoodsSizesAndMovers_JoinsTheOrders()
+        {
+            var screen = _run.Host(_run.SignedInPhone("msidorova"), AppRun.Unlock.Concat(new[]
+            {
+                "tab Сервисы", "until Телепорт", "tap Телепорт", "until Создать заявку", "tap Создать заявку", "until Адрес отправки",
+                "tap 1", "until Поиск адреса", "type 2 Лесная", "until ул Лесная", "tap 4", "until Адрес доставки",
+                "tap 2", "until Поиск адреса", "type 2 Тверская", "until ул Тверская", "tap 4", "until Куда",
+                "tap 6", "type 12 0.6", "type 13 0.4", "type 14 0.4", "type 15 12", "type 16 45000", "tap 19",
+                "type 29 Сидорова Мария", "type 31 +7 900 444-55-66", "type 35 Петров Иван", "type 37 +7 900 111-22-33",
+                "tap Создать заказ", "until Заказ создан", "show", "tap 1", "until Товары", "wait 1000", "show",
+            }).ToArray());
+
+            var parts = Shows(screen);
+            Assert.Contains("Новый", parts[1]);
+            Assert.Contains("г Москва, ул Тверская, д 7", parts[1]);
+            Assert.Contains("Нужны грузчики", parts[2]);
+            Assert.Contains("Оборудование", parts[2]);
+        }
     }
 }
