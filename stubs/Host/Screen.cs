@@ -272,6 +272,8 @@ namespace Host
         {
             var cells = HostPlatform.ListCells(listView).ToList();
             Line(depth, $"list ({cells.Count(c => !c.IsHeader)} rows):" + (listView.IsRefreshing ? " (refreshing…)" : ""));
+            if (listView.Header is View header)
+                Walk(header, depth + 1);
             foreach (var (cell, group, index, isHeader) in cells)
             {
                 var tap = isHeader ? null : (Action)(() =>
@@ -308,6 +310,9 @@ namespace Host
                         break;
                 }
             }
+
+            if (listView.Footer is View footer)
+                Walk(footer, depth + 1);
         }
 
         private void DrawItems(ItemsView itemsView, int depth)
@@ -391,7 +396,10 @@ namespace Host
         private static string DisplayOf(Picker picker, object item)
         {
             var probe = new Label { BindingContext = item };
-            probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
+            // A binding applies to one target only, so the probe gets a copy of the picker's.
+            probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding is Binding binding
+                ? new Binding(binding.Path, binding.Mode, binding.Converter, binding.ConverterParameter, binding.StringFormat)
+                : picker.ItemDisplayBinding);
             return probe.Text;
         }
 
