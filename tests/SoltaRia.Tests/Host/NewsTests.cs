@@ -63,7 +63,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("\"Промокод скопирован\"", screen.Substring(screen.LastIndexOf("> until")));
         }
 
-        [Fact(Skip = "the links open their pages once the home area's page-availability check is on main")]
+        [Fact]
         public void J13_ArticleLinks_OpenThePodcastsWithAnEpisode_AndTheStaticPageFromTheServer()
         {
             var screen = Host("ipetrov", NewsTab.Concat(new[]
