@@ -23,7 +23,8 @@ namespace Backend
                 }
 
                 var message = (await JsonNode.ParseAsync(request.Body))?.AsObject();
-                if (message == null || message["To"] is not JsonArray { Count: > 0 })
+                // The app's own mail (feedback, links) names no recipient: the relay sends it to the address it keeps for it.
+                if (message == null)
                 {
                     return Results.BadRequest();
                 }
@@ -33,7 +34,7 @@ namespace Backend
                     Sent.Add((user.Login, message));
                 }
 
-                System.Console.WriteLine($"[mail] {user.Login} -> {string.Join(", ", message["To"].AsArray())}: {message["Subject"]}");
+                System.Console.WriteLine($"[mail] {user.Login} -> {string.Join(", ", message["To"]?.AsArray() ?? new JsonArray())}: {message["Subject"]}, {message["Attachments"]?.AsArray().Count ?? 0} attachment(s)");
                 return Results.Json(true);
             });
         }

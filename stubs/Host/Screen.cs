@@ -217,6 +217,8 @@ namespace Host
                 case Image image:
                     if (tap != null)
                         Line(depth, Add(image.Source?.ToString(), image, tap, enabled: enabled) + $"<{Describe(image.Source)}>");
+                    else if (image.Source is UriImageSource && image.IsVisible)
+                        Line(depth, $"<{Describe(image.Source)}>");
                     return;
                 case ListView listView:
                     DrawList(listView, depth);

@@ -2,24 +2,42 @@
 using System.Threading.Tasks;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.DependencyServices.Interfaces;
+using Xamarin.Essentials;
 
 namespace Host.Platform
 {
-    /// <summary>Not supported on this machine: never enabled, and enabling is denied.</summary>
+    /// <summary>
+    /// Supported here, with the location permission granted as by a user who accepts: enabling starts the service
+    /// and stores the switch in the phone's preferences (so it stays after a restart), disabling stops it. The
+    /// service itself measures nothing here; starting and stopping it print a line.
+    /// </summary>
     public class PlatformTellaTiaService : IPlatformTellaTiaService
     {
-        public bool IsFeatureSupported => false;
+        private const string TOGGLED_KEY = "host_tellatia_service_toggled";
 
-        public Task<bool> IsEnabledAsync() => Task.FromResult(false);
+        public bool IsFeatureSupported => true;
 
-        public Task<TellaTiaEnableResultType> TryEnableAsync() => Task.FromResult(TellaTiaEnableResultType.Denied);
+        public Task<bool> IsEnabledAsync() => Task.FromResult(Preferences.Get(TOGGLED_KEY, false));
+
+        public Task<TellaTiaEnableResultType> TryEnableAsync()
+        {
+            System.Console.WriteLine("[host] network-quality service started");
+            Preferences.Set(TOGGLED_KEY, true);
+            return Task.FromResult(TellaTiaEnableResultType.Enabled);
+        }
 
         public void Disable()
         {
+            Preferences.Set(TOGGLED_KEY, false);
+            System.Console.WriteLine("[host] network-quality service stopped");
         }
 
         public void OnAppLaunched()
         {
+            if (Preferences.Get(TOGGLED_KEY, false))
+            {
+                System.Console.WriteLine("[host] network-quality service started");
+            }
         }
     }
 }

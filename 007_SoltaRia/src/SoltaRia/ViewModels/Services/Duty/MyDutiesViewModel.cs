@@ -78,6 +78,7 @@ namespace SoltaRia.ViewModels.Services.Duty
                       .GroupBy((employee) => employee.GroupName)
                       .Select(group => new Grouping<string, DutyUserItemViewModel>(group.Key, group?.OrderBy(item => item.PositionType).Select(item => new DutyUserItemViewModel(item) { EmployeeTapCommand = _employeeTapCommand })))
                       .ToObservableCollection();
+                     OnPropertyChanged(nameof(DutyGroupsCollection));
 
                      State = PageStateType.Default;
                  })
