@@ -44,6 +44,9 @@ namespace SoltaRia.Tests.Host
             Port = FreePort();
             _backend = Start(Path.Combine(RepoRoot, "stubs", "Backend", BuildPart, "Backend.dll"),
                 $"\"{Path.Combine(RepoRoot, "stubs", "Backend", "seed.json")}\" --urls http://127.0.0.1:{Port}", null);
+            // Its output is read and dropped, so that a full pipe never blocks the server's writes (its log, the mail it keeps).
+            _backend.BeginOutputReadLine();
+            _backend.BeginErrorReadLine();
             using var http = new HttpClient();
             for (var i = 0; i < 100; i++)
             {

@@ -7,7 +7,7 @@ namespace SoltaRia.Tests.Host
     /// <summary>Profile and the app: sign-out, settings and Aura, feedback, about and rating, equipment, duties, the office pass.</summary>
     public class ProfileTests : IClassFixture<AppRun>
     {
-        private static readonly string[] ToProfile = { "tap 1", "until Скидки и промокоды" };
+        private static readonly string[] ToProfile = { "tap 1", "until Настройки" };
 
         private readonly AppRun _run;
 
