@@ -1,5 +1,6 @@
 // Stand-in for the servers' mail relay: POST email (EmailLogic) keeps each message it is given; several areas send through it.
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -34,7 +35,9 @@ namespace Backend
                     Sent.Add((user.Login, message));
                 }
 
-                System.Console.WriteLine($"[mail] {user.Login} -> {string.Join(", ", message["To"]?.AsArray() ?? new JsonArray())}: {message["Subject"]}, {message["Attachments"]?.AsArray().Count ?? 0} attachment(s)");
+                // The app's serializer names the fields in camel case (to, subject, attachments).
+                JsonNode Field(string name) => message.FirstOrDefault(pair => string.Equals(pair.Key, name, System.StringComparison.OrdinalIgnoreCase)).Value;
+                System.Console.WriteLine($"[mail] {user.Login} -> {string.Join(", ", Field("To")?.AsArray() ?? new JsonArray())}: {Field("Subject")}, {Field("Attachments")?.AsArray().Count ?? 0} attachment(s)");
                 return Results.Json(true);
             });
         }

@@ -77,24 +77,30 @@ namespace SoltaRia.Tests.Host
         {
             var sidorova = Run(_run.SignedInPhone("msidorova"), ToProfile.Concat(new[] { "show" }).ToArray());
             var phone = _run.SignedInPhone();
-            var signOut = Run(phone, ToProfile.Concat(new[] { "show", "tap 12", "until Вы действительно хотите выйти", "tap Да", "until AuthPage" }).ToArray());
+            var signOut = Run(phone, ToProfile.Concat(new[] { "tap Поделиться приложением", "tap 12", "until Вы действительно хотите выйти", "tap Да", "until AuthPage" }).ToArray());
             var restarted = _run.Host(phone, "until Авторизоваться", "show");
 
             Assert.DoesNotContain("Оборудование", sidorova.Substring(sidorova.LastIndexOf("> show")));
             Assert.Contains("Оборудование", signOut);
             Assert.Contains("Дежурства", signOut);
+            Assert.Contains("→ share: https://portal.example", signOut);
             Assert.Contains("AuthPage", signOut.Substring(signOut.LastIndexOf("> until AuthPage")));
             Assert.Contains("AuthPage", restarted);
             Assert.DoesNotContain("CodePage", restarted);
         }
 
         [Fact]
-        public void Feedback_FromProfile_IsSentOnlyWithAText()
+        public void Feedback_FromProfile_WithAPickedFile_IsSentOnlyWithAText()
         {
-            var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "tap Написать нам", "until Место для ваших мыслей",
-                "tap Отправить", "wait 1000", "type \"Место для ваших мыслей\" The duty widget is very handy", "tap Отправить",
-                "wait 3000" }).ToArray());
+            var phone = _run.SignedInPhone();
+            var log = Path.Combine(phone, "widget-log.txt");
+            File.WriteAllText(log, "the duty widget shows twice");
 
+            var screen = Run(phone, ToProfile.Concat(new[] { "tap Написать нам", "until Место для ваших мыслей",
+                "tap Отправить", "wait 1000", $"pick {log}", "tap Прикрепить файл", "answer Файл с устройства", "until widget-log",
+                "type \"Место для ваших мыслей\" The duty widget is very handy", "tap Отправить", "wait 3000" }).ToArray());
+
+            Assert.Contains("TXT 27 Б", screen);
             Assert.Single(screen.Split("[toast] Спасибо за Ваше обращение!").Skip(1));
         }
 
