@@ -43,6 +43,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Монитор", screen);
             Assert.Contains("Elena Novikova", screen);
             Assert.Contains("[toast] Скопировано в буфер", screen);
+            Assert.Contains("→ clipboard: CN0D9F2H", screen);
         }
 
         [Fact]
