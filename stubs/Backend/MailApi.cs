@@ -1,6 +1,5 @@
 // Stand-in for the servers' mail relay: POST email (EmailLogic) keeps each message it is given; several areas send through it.
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -23,11 +22,16 @@ namespace Backend
                     return Results.Unauthorized();
                 }
 
-                var message = (await JsonNode.ParseAsync(request.Body))?.AsObject();
-                // The app's own mail (feedback, links) names no recipient: the relay sends it to the address it keeps for it.
+                var message = (await JsonNode.ParseAsync(request.Body, new JsonNodeOptions { PropertyNameCaseInsensitive = true }))?.AsObject();
                 if (message == null)
                 {
                     return Results.BadRequest();
+                }
+
+                // A mail with no addressee goes to the sender ("send the link to my e-mail").
+                if (message["To"] is not JsonArray { Count: > 0 })
+                {
+                    message["To"] = new JsonArray(user.Email);
                 }
 
                 lock (Sent)
@@ -35,9 +39,7 @@ namespace Backend
                     Sent.Add((user.Login, message));
                 }
 
-                // The app's serializer names the fields in camel case (to, subject, attachments).
-                JsonNode Field(string name) => message.FirstOrDefault(pair => string.Equals(pair.Key, name, System.StringComparison.OrdinalIgnoreCase)).Value;
-                System.Console.WriteLine($"[mail] {user.Login} -> {string.Join(", ", Field("To")?.AsArray() ?? new JsonArray())}: {Field("Subject")}, {Field("Attachments")?.AsArray().Count ?? 0} attachment(s)");
+                System.Console.WriteLine($"[mail] {user.Login} -> {string.Join(", ", message["To"].AsArray())}: {message["Subject"]}");
                 return Results.Json(true);
             });
         }
