@@ -106,13 +106,16 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void AboutApp_ShowsTheVersion_AndOpensThePrivacyPolicyInTheWebView()
+        public void AboutApp_ShowsTheVersion_OpensThePrivacyPolicy_AndTheRatingPageSendsARating()
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "tap О приложении", "until Версия",
-                "tap Политика приватности", "until WebViewPage", "show" }).ToArray());
+                "tap Политика приватности", "until WebViewPage", "show", "link https://intranet.example/?open_page=RateAppPage",
+                "until Комментарий (по желанию)", "tap 5", "type \"Оставить комментарий\" Handy app", "tap Отправить", "wait 3000" }).ToArray());
 
             Assert.Contains("\"Версия ", screen);
-            Assert.Contains("<web: https://app.example/privacy>", screen.Substring(screen.LastIndexOf("> show")));
+            Assert.Contains("<web: https://app.example/privacy>", screen);
+            Assert.Contains("\"Отлично\"", screen);
+            Assert.Contains("[toast] Спасибо за оценку нашего приложения!", screen);
         }
     }
 }
