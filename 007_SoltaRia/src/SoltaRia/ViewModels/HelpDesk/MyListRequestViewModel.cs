@@ -577,6 +577,12 @@ namespace SoltaRia.ViewModels.HelpDesk
             }, null, true);
         }
 
+        public override async Task OnAppearing()
+        {
+            await base.OnAppearing();
+            await GetAllRequests();
+        }
+
         private void SetToolbarItems()
         {
             // The toolbar info button raises the same appear event as OpenInfoCommand.

@@ -102,8 +102,7 @@ namespace SoltaRia.ViewModels.HelpDesk.Details
                 // Drops rows whose text equals the default DateTime in local time, so unset dates
                 // show no row.
                 requestItemCollection.RemoveAll(x => x.Text == DateTime.MinValue.ToLocalTime().ToString());
-                // Sets the field directly, so no change notification is raised here.
-                _detailsCollection = new ObservableCollection<RequestDetailsItemViewModel>(requestItemCollection);
+                DetailsCollection = new ObservableCollection<RequestDetailsItemViewModel>(requestItemCollection);
 
                 if (_detailsCollection.Any())
                 {
