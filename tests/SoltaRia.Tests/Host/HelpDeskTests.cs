@@ -3,9 +3,12 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J35–J42: HelpDesk requests, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>J35–J36: HelpDesk requests and the template catalogue, through the real app in the headless host against the servers' stand-in.</summary>
     public class HelpDeskTests : IClassFixture<AppRun>
     {
+        private static readonly string[] OpenRepairTemplate = { "tab Сервисы", "wait 1000", "tap Заявки", "until принтер", "tap Создать заявку", "until Оборудование",
+            "type Поиск ремонт", "until Ремонт оборудования", "tap Ремонт оборудования", "until Инвентарный", "type 5 Сломан монитор", "type 7 Монитор мигает и гаснет" };
+
         private readonly AppRun _run;
 
         public HelpDeskTests(AppRun run)
@@ -23,6 +26,28 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("RequestDetailPage", details);
             Assert.Contains("REQ000041003", details);
             Assert.Contains("Сломалось колесо прокрутки", details);
+        }
+
+        [Fact]
+        public void TemplateFoundBySearch_FilledAndSaved_JoinsMyOpenRequests()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(OpenRepairTemplate).Concat(new[] { "type 9 104233", "tap 10",
+                "tap Создать заявку", "until Заявка успешно подана", "tap К заявкам", "until принтер", "refresh", "until Ремонт оборудования", "show" }).ToArray());
+
+            var list = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Ремонт оборудования", list);
+            Assert.Contains("Не печатает принтер на 3 этаже", list);
+        }
+
+        [Fact]
+        public void TemplateField_NotMatchingItsPattern_IsRefusedWithTheAppsMessage()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(OpenRepairTemplate).Concat(new[] { "type 9 12AB",
+                "tap Создать заявку", "until заполнено неверно", "show" }).ToArray());
+
+            var form = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Поле Инвентарный номер заполнено неверно", form);
+            Assert.DoesNotContain("Заявка успешно подана", form);
         }
     }
 }

@@ -327,6 +327,7 @@ namespace SoltaRia.ViewModels.Services.NewRequest
                         .SetTapCommandBuilderAction(item => GetTapCommand(item));
                     
                     NewRequestTemplateModel = buildModel.Build();
+                    OnPropertyChanged(nameof(NewRequestTemplateModel));
                     
                     State = PageStateType.Default;
 
