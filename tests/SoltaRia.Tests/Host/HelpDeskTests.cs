@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J35–J36: HelpDesk requests and the template catalogue, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>J35–J36, J41: HelpDesk requests, the template catalogue and the hotline, through the real app in the headless host against the servers' stand-in.</summary>
     public class HelpDeskTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenRepairTemplate = { "tab Сервисы", "wait 1000", "tap Заявки", "until принтер", "tap Создать заявку", "until Оборудование",
@@ -48,6 +48,29 @@ namespace SoltaRia.Tests.Host
             var form = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Поле Инвентарный номер заполнено неверно", form);
             Assert.DoesNotContain("Заявка успешно подана", form);
+        }
+
+        [Fact]
+        public void Hotline_TopicAndMessage_IsSent()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tab Сервисы", "wait 1000", "tap Горячая линия", "until Отправить сообщение",
+                "tap 1", "until условий труда", "tap 4", "until Отправить сообщение", "type 2 На складе не выдают средства защиты",
+                "tap Отправить сообщение", "until Сообщение отправлено", "show" }).ToArray());
+
+            var sent = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Сообщение отправлено", sent);
+            Assert.DoesNotContain("HotlinePage", sent);
+        }
+
+        [Fact]
+        public void Hotline_WithoutATopic_IsRefusedWithTheAppsMessage()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tab Сервисы", "wait 1000", "tap Горячая линия", "until Отправить сообщение",
+                "type 2 На складе не выдают средства защиты", "tap Отправить сообщение", "until Выберите тему", "show" }).ToArray());
+
+            var form = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("HotlinePage", form);
+            Assert.Contains("Выберите тему", form);
         }
     }
 }
