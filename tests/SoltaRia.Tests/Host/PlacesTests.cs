@@ -52,7 +52,7 @@ namespace SoltaRia.Tests.Host
             {
                 "tap Парковка", "wait 1000", "show", "tap Все", "wait 500", "tap завтра", "until Смотреть", "tap Смотреть", "until CoworkingSchemePage", "wait 1000", "show",
                 "back", "until Отменить", "tap Отменить бронирование", "until Да, отменить", "tap \"Да, отменить\"", "until успешно", "show",
-                "back", "wait 1000", "tab Главная", "until Актуальное", "wait 2000", "show",
+                "back", "wait 1000", "tab Главная", "until Актуальное", "refresh", "wait 4000", "show",
             }).ToArray());
 
             var parking = After(screen.Substring(0, screen.IndexOf("> tap Все", StringComparison.Ordinal)), "> show");

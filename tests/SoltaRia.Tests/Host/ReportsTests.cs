@@ -21,7 +21,7 @@ namespace SoltaRia.Tests.Host
             {
                 "tab Сервисы", "wait 1000", "tap Отчёты", "until Создать новый", "tap Создать новый", "until Сохранить отчет",
                 "type 3 Week 50: the VPN certificates renewed.", "tap Сохранить отчет", "until К отчетам", "tap К отчетам", "until Week 50", "show",
-                "tap От сотрудников", "wait 1000", "tap 4", "until Week 49", "tap 2", "until Автор", "back", "wait 1000", "back", "wait 2000", "show",
+                "tap От сотрудников", "until Anton Kozlov", "tap 5", "until Week 49", "tap 2", "until Автор", "back", "wait 1000", "back", "wait 2000", "show",
             }).ToArray());
 
             var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
