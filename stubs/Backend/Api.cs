@@ -32,6 +32,21 @@ namespace Backend
         /// <summary>The user of the request's bearer token, or null (the area then answers 401).</summary>
         public static User User(HttpRequest request) => Oidc.BearerUser(request, Store, Jwt);
 
+        /// <summary>401 without a signed-in user; else the answer for the user's login, under the area's lock.</summary>
+        public static IResult WithUser(HttpRequest request, object gate, Func<string, IResult> answer)
+        {
+            var user = User(request);
+            if (user == null)
+            {
+                return Results.Unauthorized();
+            }
+
+            lock (gate)
+            {
+                return answer(user.Login);
+            }
+        }
+
         /// <summary>This server's own address, for the "{base}" in seeded links.</summary>
         public static string Base(HttpRequest request) => $"{request.Scheme}://{request.Host}{request.PathBase}/";
 

@@ -117,19 +117,7 @@ namespace Backend
             });
         }
 
-        private static IResult WithUser(HttpRequest request, Func<string, IResult> answer)
-        {
-            var user = Api.User(request);
-            if (user == null)
-            {
-                return Results.Unauthorized();
-            }
-
-            lock (Lock)
-            {
-                return answer(user.Login);
-            }
-        }
+        private static IResult WithUser(HttpRequest request, Func<string, IResult> answer) => Api.WithUser(request, Lock, answer);
 
         private static List<string> ContactsOf(string login) => _contacts.TryGetValue(login, out var ids) ? ids : new List<string>();
 

@@ -71,19 +71,7 @@ namespace Backend
             }));
         }
 
-        private static IResult WithUser(HttpRequest request, Func<string, IResult> answer)
-        {
-            var user = Api.User(request);
-            if (user == null)
-            {
-                return Results.Unauthorized();
-            }
-
-            lock (Lock)
-            {
-                return answer(user.Login);
-            }
-        }
+        private static IResult WithUser(HttpRequest request, Func<string, IResult> answer) => Api.WithUser(request, Lock, answer);
 
         private static HashSet<int> FavouritesOf(string login) => _favourites.TryGetValue(login, out var set) ? set : new HashSet<int>();
 

@@ -119,19 +119,7 @@ namespace Backend
 
         #region -- Private helpers --
 
-        private static IResult WithUser(HttpRequest request, Func<string, IResult> answer)
-        {
-            var user = Api.User(request);
-            if (user == null)
-            {
-                return Results.Unauthorized();
-            }
-
-            lock (Lock)
-            {
-                return answer(user.Login);
-            }
-        }
+        private static IResult WithUser(HttpRequest request, Func<string, IResult> answer) => Api.WithUser(request, Lock, answer);
 
         private static async Task<IResult> WithBody(HttpRequest request, Func<string, JsonNode, IResult> answer)
         {
