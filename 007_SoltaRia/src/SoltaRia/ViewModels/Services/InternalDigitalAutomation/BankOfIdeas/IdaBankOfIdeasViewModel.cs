@@ -346,8 +346,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas
                                                               }),
                                                                                                           this);
                                                           }
-                                                      },
-                                                      useModalNavigation: true);
+                                                      });
 
                 State = PageStateType.Default;
             });
