@@ -251,7 +251,7 @@ namespace SoltaRia.Definitions.Enums
 
         IdaCreateIdeaAttachedFilesPage = IdaAttachFilesToIdeaPage,
 
-        IdaCreateIdeaCommonForAllActivitiesPage = IdaIdeaCreatePage,
+        IdaCreateIdeaCommonForAllActivitiesPage = IdaIdeaCreateEntryPage,
 
         KarmaPollOrEditPage = KarmaPoll,
 
