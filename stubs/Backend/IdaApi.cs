@@ -233,7 +233,7 @@ namespace Backend
                 }
 
                 problem["views"] = (int)problem["views"] + 1;
-                return Results.Json(Problem(problem, user, request));
+                return Results.Json(Problem(problem, user));
             }));
 
             ida.MapPost("/stupidity-championship/problems", (HttpRequest request) => WithBody(request, (user, body) =>
@@ -257,7 +257,7 @@ namespace Backend
                 }
 
                 _ideas.Add(problem);
-                return Results.Json(Problem(problem, user, request));
+                return Results.Json(Problem(problem, user));
             }));
 
             #endregion
@@ -354,11 +354,11 @@ namespace Backend
             return item;
         }
 
-        private static JsonObject Problem(JsonObject problem, string user, HttpRequest request)
+        private static JsonObject Problem(JsonObject problem, string user)
         {
             var details = Item(problem, user);
             details["commentsItems"] = Comments(problem, user);
-            details["problemLink"] = ((string)_seed["problemLink"]).Replace("{base}", Api.Base(request)).Replace("{id}", (string)problem["id"]);
+            details["problemLink"] = ((string)_seed["problemLink"]).Replace("{id}", (string)problem["id"]);
             return details;
         }
 

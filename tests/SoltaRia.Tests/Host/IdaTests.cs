@@ -8,6 +8,13 @@ namespace SoltaRia.Tests.Host
     {
         private static readonly string[] OpenIda = { "tab Сервисы", "wait 1000", "tap iDA", "until Банк идей" };
 
+        /// <summary>The championship has no tile: its open_page link opens it; then the problem's uniqueness check with a title nothing matches.</summary>
+        private static string[] NewProblem(string title) => new[]
+        {
+            "link https://intranet.example/?open_page=StupidityChampionshipMainPage", "until Сообщить о проблеме", "tap Сообщить о проблеме",
+            "until Этап 1", $"type 1 {title}", "until Мы не нашли", "tap Далее", "until Этап 2",
+        };
+
         private readonly AppRun _run;
 
         public IdaTests(AppRun run)
@@ -63,6 +70,31 @@ namespace SoltaRia.Tests.Host
             var screen = Run("tap \"Мои идеи\"", "until Добавить идею", "tap \"Добавить идею\"", "until Paperless", "tap Далее", "wait 1000", "show");
 
             Assert.Contains("Текстовое поле не заполнено", LastShow(screen));
+        }
+
+        [Fact]
+        public void NewProblem_AfterTheUniquenessCheck_IsListedUnderItsHashtag()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(NewProblem("Taxi receipts pasted on paper")).Concat(new[]
+            {
+                "tap 2", "until #approvals", "tap 3", "until Этап 2", "type 4 Every taxi receipt is glued to a sheet and scanned",
+                "type 5 Photograph the receipt in the app", "tap 7", "tap Добавить проблему", "until Вернуться на главную", "tap Вернуться на главную",
+                "until Проблемы", "tap Проблемы", "until pallet", "tap 2", "until Хештеги", "tap 2", "until #approvals", "tap 3", "tap Ок",
+                "until Применить фильтры", "tap Применить фильтры", "until list (2 rows)", "show",
+            }).ToArray());
+
+            var problems = LastShow(screen);
+            Assert.Contains("Taxi receipts pasted on paper", problems);
+            Assert.Contains("Three signatures for one pallet", problems);
+            Assert.DoesNotContain("A weekly status meeting nobody needs", problems);
+        }
+
+        [Fact]
+        public void NewProblem_WithoutAHashtag_IsRefusedWithTheAppsMessage()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(NewProblem("Printed forms for every visitor")).Concat(new[] { "tap Добавить проблему", "wait 1000", "show" }).ToArray());
+
+            Assert.Contains("Хештег не выбран", LastShow(screen));
         }
     }
 }

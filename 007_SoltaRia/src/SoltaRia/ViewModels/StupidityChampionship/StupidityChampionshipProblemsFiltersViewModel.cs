@@ -14,6 +14,7 @@ using SoltaRia.Builders;
 using SoltaRia.ViewModels.Common;
 using Polly;
 using Polly.Registry;
+using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -108,7 +109,7 @@ namespace SoltaRia.ViewModels.StupidityChampionship
 
         public PickerFieldViewModel SortPickerFieldVm { get; private set; }
 
-        public PickerMultiValueFieldViewModel HashtagsPickerFieldVm { get; private set; }
+        [Reactive] public PickerMultiValueFieldViewModel HashtagsPickerFieldVm { get; private set; }
 
         public UserPickerFieldViewModel AuthorPickerFieldVm { get; private set; }
 
