@@ -7,6 +7,7 @@ using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Backend
 {
@@ -25,6 +26,7 @@ namespace Backend
                 builder.WebHost.UseUrls(Environment.GetEnvironmentVariable("BACKEND_URLS") ?? "http://127.0.0.1:5080");
             }
 
+            builder.Services.AddSignalR();
             var app = builder.Build();
             app.MapOidc(store, jwt);
             MapApi(app, store, jwt);

@@ -729,7 +729,9 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                         // Paging is enabled before the first load-more, which fetches history
                         // older than the current conversation. When a new conversation has just
                         // been created there are no messages, and Last throws, which is reported
-                        // by LoadMoreCommand's OnFail.
+                        // by LoadMoreCommand's OnFail. Page commands refuse to run while the
+                        // page is loading, so the loading state ends first.
+                        State = PageStateType.Default;
                         IsLoadMoreEnabled = true;
                         LoadMoreCommand.Execute(null);
                     })

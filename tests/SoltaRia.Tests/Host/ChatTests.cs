@@ -1,0 +1,31 @@
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>J37: the HelpDesk chat-bot, through the real app in the headless host against the servers' stand-in and its hub.</summary>
+    public class ChatTests : IClassFixture<AppRun>
+    {
+        private readonly AppRun _run;
+
+        public ChatTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        [Fact]
+        public void TextSentOverTheHub_TheBotsReplyFromItsWordsShows_BelowTheResumedConversationAndHistory()
+        {
+            // tap 3: the send button, beside the editor (the paperclip is 1, the editor 2).
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tab Сервисы", "tap Чат-бот", "until Как сменить пароль?", "type Сообщение Как настроить VPN дома?", "tap 3",
+                "until vpn.corp.example", "show",
+            }).ToArray());
+
+            var chat = screen.Substring(screen.LastIndexOf("> show"));
+            var reply = chat.IndexOf("Адрес шлюза: vpn.corp.example");
+            Assert.True(reply >= 0 && reply < chat.IndexOf("\"Как настроить VPN дома?\"") && chat.IndexOf("\"Как настроить VPN дома?\"") < chat.IndexOf("\"Не работает почта\""));
+        }
+    }
+}
