@@ -36,6 +36,21 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void PackageDocument_RegisteredForAVendorsContract_JoinsMyPackages_AndItsIdIsCopied()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tab Сервисы", "wait 1000", "tap УШ документы", "wait 500", "tap Мои пакеты", "until ID 120451", "tap 2", "until ИНН",
+                "type 2 7701", "until V-10021", "tap Stroymontazh LLC", "until Works contract", "tap OEBS-2026-0143", "until Номер ЗП",
+                "tap Зарегистрировать", "until Пакет зарегистрирован", "tap № 120481", "wait 500", "show",
+            }).ToArray());
+
+            var packages = LastShow(screen);
+            Assert.Contains("\"ID 120481\"", packages);
+            Assert.Contains("→ clipboard: 120481", packages);
+        }
+
+        [Fact]
         public void AdvancedSearch_WithNoCriteria_IsRefusedWithTheAppsMessage()
         {
             var screen = Run("tap 1", "wait 500", "tap Показать результаты", "wait 1000", "show");
