@@ -15,6 +15,9 @@ namespace Backend
         private static List<JsonObject> _requests;
         private static List<JsonObject> _catalog;
 
+        /// <summary>The names of the files posted for a request being made, by the request's Guid.</summary>
+        private static readonly Dictionary<string, List<string>> _files = new Dictionary<string, List<string>>();
+
         /// <summary>The HR area's request forms (Ask HR, the paper certificate), in the app's own shape.</summary>
         private static List<JsonObject> _hrTemplates;
 
@@ -67,14 +70,24 @@ namespace Backend
                         ["id"] = id, ["author"] = user.Login, ["status"] = 0, ["statusName"] = "Новая",
                         ["created"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"), ["description"] = (string)template["name"],
                         ["rDescriptionDetail"] = string.Join("; ", answers), ["remedyID"] = $"REQ0000{id}", ["type"] = 2,
+                        ["hasAttachments"] = _files.Remove((string)body["guid"] ?? ""),
                     });
                     return Results.Json(id.ToString());
                 }
             });
 
-            // The files of a request being made, tagged with its Guid; kept only as the request's attachments flag.
-            helpdesk.MapPost("/files", (HttpRequest request) =>
-                Api.User(request) == null ? Results.Unauthorized() : Results.Json(true));
+            // The files of a request being made, tagged with its Guid; the request saved with that Guid has attachments.
+            helpdesk.MapPost("/files", async (HttpRequest request) =>
+            {
+                if (Api.User(request) == null)
+                    return Results.Unauthorized();
+                var body = (await JsonNode.ParseAsync(request.Body, new JsonNodeOptions { PropertyNameCaseInsensitive = true })).AsObject();
+                lock (Lock)
+                {
+                    _files[(string)body["guid"]] = body["files"].AsArray().Select(f => (string)f["file"]["name"]).ToList();
+                    return Results.Json(true);
+                }
+            });
 
             #endregion
 
@@ -119,7 +132,7 @@ namespace Backend
                         ["Id"] = (long)f["id"], ["Order"] = ++order,
                         ["Field"] = new JsonObject
                         {
-                            ["Id"] = (long)f["id"], ["Name"] = (string)f["name"], ["IsRequired"] = (bool)f["required"], ["IsPublic"] = true, ["ValidationPattern"] = (string)f["pattern"],
+                            ["Id"] = (long)f["id"], ["Name"] = (string)f["name"], ["IsRequired"] = (bool)f["required"], ["IsPublic"] = true, ["ValidationPattern"] = (string)f["pattern"], ["Example"] = (string)f["example"],
                             ["Guid"] = $"00000000-0000-0000-0000-{(long)f["id"]:D12}", ["Type"] = new JsonObject { ["Id"] = (long)f["type"] },
                         },
                     }).ToArray()),
@@ -150,7 +163,7 @@ namespace Backend
             ["IsAuthor"] = true,
             ["Author_AdLogin"] = user.Login,
             ["Author_Name"] = $"{user.LastName} {user.FirstName}",
-            ["HasAttachments"] = false,
+            ["HasAttachments"] = (bool?)r["hasAttachments"] ?? false,
         };
 
         #endregion

@@ -31,12 +31,23 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void TemplateFoundBySearch_FilledAndSaved_JoinsMyOpenRequests()
         {
-            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(OpenRepairTemplate).Concat(new[] { "type 9 104233", "tap 10",
-                "tap Создать заявку", "until Заявка успешно подана", "tap К заявкам", "until принтер", "refresh", "until Ремонт оборудования", "show" }).ToArray());
+            var photo = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("helpdesk-").FullName, "monitor.jpg");
+            System.IO.File.WriteAllText(photo, "JPEG");
 
-            var list = screen.Substring(screen.LastIndexOf("> show"));
-            Assert.Contains("Ремонт оборудования", list);
-            Assert.Contains("Не печатает принтер на 3 этаже", list);
+            // The profile's QR scanner asks for the camera once; the form's scanner then has it.
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tap \"в профиль\"", "until Поделиться приложением", "tap 11",
+                    "until QR-сканер", "tap \"QR-сканер\"", "until camera: scanning", "back", "wait 1000", "back", "wait 1000" }).Concat(OpenRepairTemplate)
+                .Concat(new[] { "tap 13", "until Ноутбук", "tap 3", "until Инвентарный", "tap 14", "until Поиск", "type Поиск Novikov", "until anovikov", "tap 4",
+                    "until Инвентарный", $"pick {photo}", "tap Добавить документ", "until Изображение из галереи", "answer Изображение из галереи", "until JPG",
+                    "tap 16", "until camera: scanning", "scan https://inventory.example/item?Инвентарный%20номер=104233", "until 104233", "tap 10",
+                    "tap Создать заявку", "until Заявка успешно подана", "tap К заявкам", "until принтер", "refresh", "until Ремонт оборудования", "show",
+                    "tap 8", "until Подробное описание", "show" }).ToArray());
+
+            var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
+            Assert.Contains("Ремонт оборудования", shows[0]);
+            Assert.Contains("Не печатает принтер на 3 этаже", shows[0]);
+            Assert.Contains("Инвентарный номер: 104233", shows[1]);
+            Assert.Contains("Тип оборудования: Монитор; Ответственный за оборудование: anovikov; Фото неисправности: monitor.jpg", shows[1]);
         }
 
         [Fact]
