@@ -1,5 +1,6 @@
 // The servers' stand-in for the compliance portal (compliance/*): events, the video, programmes, documents mailed to the user, comics and their files, my compliance managers.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -126,7 +127,7 @@ namespace Backend
         private static DirectoryApi.Department CompanyOf(string login) =>
             DirectoryApi.Find(login) is { } person ? DirectoryApi.Company(person) : null;
 
-        private static JsonArray Users(HttpRequest request, System.Collections.Generic.IEnumerable<string> logins) =>
+        private static JsonArray Users(HttpRequest request, IEnumerable<string> logins) =>
             new JsonArray(logins.Select(DirectoryApi.Find).Where(p => p != null)
                 .Select(p => (JsonNode)DirectoryApi.BaseUser(p, ("imageUrl", $"{Api.Base(request)}api/directory/users/images/{p.Login}"))).ToArray());
 
