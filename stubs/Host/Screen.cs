@@ -274,7 +274,8 @@ namespace Host
         {
             var cells = HostPlatform.ListCells(listView).ToList();
             Line(depth, $"list ({cells.Count(c => !c.IsHeader)} rows):" + (listView.IsRefreshing ? " (refreshing…)" : ""));
-            if (listView.Header is View header)
+            // A header object with a HeaderTemplate is shown as the view the list made from the template (its HeaderElement).
+            if ((listView.Header as View ?? (listView.HeaderTemplate == null ? null : ((IListViewController)listView).HeaderElement)) is View header)
                 Walk(header, depth + 1);
             foreach (var (cell, group, index, isHeader) in cells)
             {

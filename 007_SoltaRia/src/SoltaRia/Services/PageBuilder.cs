@@ -42,15 +42,20 @@ namespace SoltaRia.Services
             return _tabbedPageStacks;
         }
 
+        /// <summary>
+        /// The view model is prepared (Prepare, then PrepareAsync) before the page binds to it, so the page's
+        /// bindings read what the preparation set.
+        /// </summary>
         public async Task<Page> BuildPageAsync(PageType pageKey, object parameter = null)
         {
-            var page = BuildPage(pageKey, parameter);
+            var (page, viewModel) = CreatePage(pageKey, parameter);
 
-            if (page.BindingContext is BaseViewModel viewModel)
+            if (viewModel is BaseViewModel baseViewModel)
             {
-                await viewModel.PrepareAsync(parameter);
+                await baseViewModel.PrepareAsync(parameter);
             }
 
+            page.BindingContext = viewModel;
             return page;
         }
 
@@ -99,6 +104,14 @@ namespace SoltaRia.Services
 
         private Page BuildPage(PageType pageKey, object parameter)
         {
+            var (page, viewModel) = CreatePage(pageKey, parameter);
+            page.BindingContext = viewModel;
+
+            return page;
+        }
+
+        private (Page Page, object ViewModel) CreatePage(PageType pageKey, object parameter)
+        {
             if (!_pageStacks.TryGetValue(pageKey, out var stack))
             {
                 throw new KeyNotFoundException($"Page {pageKey} is not configured");
@@ -113,10 +126,7 @@ namespace SoltaRia.Services
 
             (viewModel as BaseViewModel)?.Prepare(parameter);
 
-            var page = (Page)Activator.CreateInstance(stack.PageClassType);
-            page.BindingContext = viewModel;
-
-            return page;
+            return ((Page)Activator.CreateInstance(stack.PageClassType), viewModel);
         }
 
         #endregion

@@ -36,6 +36,7 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
             : base(serviceDeskLogic, navigationService, dialogService, debuggerService, analyticsService, policyRegistries, messagingCenter, essentialsWrapper, linkHandlerService, emailLogic)
         {
             _platformFileManagerService = platformFileManagerService;
+            State = PageStateType.Default;
 
             EmployeeTapCommand = BuildPageVmCommand<string>(login =>
                 NavigationService.NavigateAsync(PageType.EmployeeDetailsPage, login));
@@ -57,13 +58,18 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
                 State = PageStateType.Default;
             });
 
-            // The reply is typed on the editor page; after it is sent the request is reloaded and
-            // every page showing it is told.
+            // The reply is typed on the editor page, with the files picked there uploaded first; after
+            // it is sent the request is reloaded and every page showing it is told.
+            FullPageEditorVMLink replyLink = null;
             var sendReplyCommand = new AwaitableCommand<string>(async comment =>
             {
                 await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
                 {
-                    await ServiceDeskLogic.ManageApplicationAsync(Application.Id, Task.Id, ServiceDeskTaskActionType.Reply, comment, Enumerable.Empty<string>(), CancellationToken);
+                    var attachments = new List<string>();
+                    foreach (var picked in replyLink.GetPickedFiles())
+                        attachments.Add((await ServiceDeskLogic.UploadFileAsync(picked.File, CancellationToken)).Id);
+
+                    await ServiceDeskLogic.ManageApplicationAsync(Application.Id, Task.Id, ServiceDeskTaskActionType.Reply, comment, attachments, CancellationToken);
                     await NavigationService.NavigateBackAsync(true);
 
                     var application = await ServiceDeskLogic.GetApplicationAsync(Application.Id, CancellationToken);
@@ -72,7 +78,7 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
             });
 
             ReplyTapCommand = BuildPageVmCommand(() =>
-                NavigationService.NavigateAsync(PageType.FullPageEditorPage, new FullPageEditorVMLink("Отправить", sendReplyCommand, pageTitle: "Ответ", editorPlaceholder: "Введите ответ")));
+                NavigationService.NavigateAsync(PageType.FullPageEditorPage, replyLink = new FullPageEditorVMLink("Отправить", sendReplyCommand, pageTitle: "Ответ", editorPlaceholder: "Введите ответ", withFiles: true)));
         }
 
         #region -- Public properties --
@@ -95,20 +101,27 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
 
         /// <summary>
         /// The work log link carries the request too; it is handed to the base as a request link,
-        /// so Application is set the usual way.
+        /// so Application is set the usual way. An updated request brings the shown task's new work log.
         /// </summary>
         public override async System.Threading.Tasks.Task PrepareAsync(object parameter)
         {
             if (parameter is not ServiceDeskApplicationTaskWorkLogVmLink link)
             {
                 await base.PrepareAsync(parameter);
+                if (Task != null && Application?.ExecutionTasks?.FirstOrDefault(task => task.Id == Task.Id) is { } updatedTask)
+                    ShowTask(new ServiceDeskApplicationTaskItemViewModel(updatedTask));
                 return;
             }
 
             await base.PrepareAsync(new ServiceDeskApplicationVmLink(link.Application));
 
-            Task = link.Task;
-            WorklogCollection = link.Task.Worklog?.Select(item => new ServiceDeskApplicationWorklogItemViewModel(item)).ToList();
+            ShowTask(link.Task);
+        }
+
+        private void ShowTask(ServiceDeskApplicationTaskItemViewModel task)
+        {
+            Task = task;
+            WorklogCollection = task.Worklog?.Select(item => new ServiceDeskApplicationWorklogItemViewModel(item)).ToList();
         }
 
         #endregion

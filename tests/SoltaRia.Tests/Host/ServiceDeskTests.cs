@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace SoltaRia.Tests.Host
+{
+    /// <summary>J38–J40: the Service Desk catalogue, a blueprint's web form and my applications, through the real app in the headless host.</summary>
+    public class ServiceDeskTests : IClassFixture<AppRun>
+    {
+        private static readonly string[] OpenServiceDesk = { "tab Сервисы", "wait 1000", "tap Service Desk", "until Разделы" };
+
+        private readonly AppRun _run;
+
+        public ServiceDeskTests(AppRun run)
+        {
+            _run = run;
+        }
+
+        private string Run(params string[] commands) => _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(OpenServiceDesk).Concat(commands).ToArray());
+
+        /// <summary>The screen the host printed for the last "show".</summary>
+        private static string LastShow(string output) => output.Substring(output.LastIndexOf("> show", StringComparison.Ordinal)).Split("\n> ")[0];
+
+        [Fact]
+        public void J38_BlueprintStarredInItsService_ShowsOnTheFavouritesPage()
+        {
+            var screen = Run("type Поиск связь", "until list (1 rows)", "tap 3", "until Оборудование", "tap Оборудование", "until Принтеры и МФУ",
+                "tap Принтеры и МФУ", "until Принтер не печатает", "tap 6", "wait 1000", "back", "back", "back", "until Горячая линия",
+                "tap Service Desk", "until Разделы", "tap Избранное", "until ServiceDeskFavouritePage", "wait 500", "show");
+
+            var favourites = LastShow(screen);
+            Assert.Contains("Принтер не печатает", favourites);
+            Assert.Contains("Доступ к 1С: Бухгалтерия", favourites);
+        }
+
+        [Fact]
+        public void J40_TaskFileDownloaded_AndAReplyWithAFile_JoinsTheTasksWorkLog()
+        {
+            var file = Path.Combine(AppRun.NewPhone(), "inventory.txt");
+            File.WriteAllText(file, "Инвентарный номер 104233");
+
+            var screen = Run("tap Смотреть все", "until SD-1002", "type 1 монитор\\n", "until list (1 rows)", "tap 7", "until Replies",
+                "tap Требуется информация", "until Исполнение", "tap Исполнение", "tap Диагностика", "until instrukciya", "tap instrukciya", "wait 1000",
+                "tap Ответить", "until Введите ответ", $"pick {file}", "tap Добавить документ", "answer Файл с устройства", "until inventory",
+                "type 2 Номер 104233, кабель проверил", "tap Отправить", "until Ответ заявителя", "show");
+
+            Assert.Contains("→ open file: \"instrukciya.txt\"", screen);
+            var workLog = LastShow(screen);
+            Assert.Contains("Номер 104233, кабель проверил", workLog);
+            Assert.Contains("inventory", workLog);
+        }
+    }
+}
