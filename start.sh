@@ -17,4 +17,5 @@ BACKEND=$!
 trap 'kill $BACKEND 2>/dev/null || true' EXIT
 until curl -sf "http://127.0.0.1:$PORT/auth/realms/main/.well-known/openid-configuration" >/dev/null; do sleep 0.3; done
 export SOLTARIA_AUTHORITY="http://127.0.0.1:$PORT/auth/realms/main" SOLTARIA_API_URL="http://127.0.0.1:$PORT/api/"
+export SOLTARIA_SERVICEDESK_URL="http://127.0.0.1:$PORT/"
 dotnet run --project stubs/Host --no-build -- "$@"

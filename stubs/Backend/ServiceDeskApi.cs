@@ -1,8 +1,10 @@
-// The servers' stand-in for the Service Desk area (servicedesk/*, ServiceDeskLogic): the catalogue, starred blueprints, the applications with their tasks and files.
+// The servers' stand-in for the Service Desk area (servicedesk/*, ServiceDeskLogic): the catalogue, starred blueprints, the applications with their tasks and files,
+// and the Service Desk web host's blueprint forms (root-mobile/blueprints/{id}, where Config.ServiceDeskBlueprintBaseUrl points through SOLTARIA_SERVICEDESK_URL).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
@@ -26,6 +28,9 @@ namespace Backend
         private static List<JsonObject> _statuses;
         private static List<JsonObject> _applications;
         private static Dictionary<string, HashSet<string>> _favourites;
+
+        /// <summary>The web host's sign-in sessions (its cookie), by token: the login.</summary>
+        private static readonly Dictionary<string, string> _sessions = new Dictionary<string, string>();
 
         /// <summary>The files of the work logs and the uploaded ones, by download id.</summary>
         private static readonly Dictionary<string, (string Name, byte[] Content)> _files = new Dictionary<string, (string, byte[])>();
@@ -214,11 +219,88 @@ namespace Backend
                 }));
 
             #endregion
+
+            #region -- Blueprint web forms --
+
+            // The blueprint's form for a signed-in session, else the host's own sign-in form.
+            Api.Root.MapGet("/root-mobile/blueprints/{id}", (HttpRequest request, string id) => Locked(() =>
+                _blueprints.FirstOrDefault(b => (string)b["id"] == id) is not { } blueprint ? Results.NotFound()
+                    : _sessions.ContainsKey(request.Cookies["sd_session"] ?? string.Empty) ? Page(BlueprintForm(blueprint)) : Page(SignInForm(null))));
+
+            // The sign-in (step signin) opens a session; the form (step submit) creates the application, and the page tells the app through its bridge.
+            Api.Root.MapPost("/root-mobile/blueprints/{id}", async (HttpRequest request, string id) =>
+            {
+                var form = request.HasFormContentType ? await request.ReadFormAsync() : null;
+                return Locked(() =>
+                {
+                    var blueprint = _blueprints.FirstOrDefault(b => (string)b["id"] == id);
+                    if (blueprint == null || form == null)
+                        return Results.NotFound();
+                    if (form["step"] == "signin")
+                    {
+                        var user = Api.Store.FindUser(form["username"].ToString());
+                        if (user == null || user.Password != form["password"].ToString())
+                            return Page(SignInForm("Неверный логин или пароль"));
+                        var token = Guid.NewGuid().ToString("N");
+                        _sessions[token] = user.Login;
+                        request.HttpContext.Response.Cookies.Append("sd_session", token);
+                        return Page(BlueprintForm(blueprint));
+                    }
+
+                    if (!_sessions.TryGetValue(request.Cookies["sd_session"] ?? string.Empty, out var login))
+                        return Page(SignInForm(null));
+                    var answers = blueprint["fields"].AsArray().Select((field, i) => $"{(string)field}: {form[$"field{i}"]}").Where(a => !a.EndsWith(": "));
+                    var application = Create(blueprint, login, string.Join("; ", answers));
+                    return Page($"<h2>Заявка {application} создана</h2><p>{WebUtility.HtmlEncode((string)blueprint["name"])}</p>"
+                                + $"<script>talvonexAction('requestSuccessfullyCreated', '{application}');</script>");
+                });
+            });
+
+            #endregion
         }
 
         #endregion
 
         #region -- Helpers --
+
+        private static IResult Locked(Func<IResult> answer)
+        {
+            lock (_lock)
+            {
+                return answer();
+            }
+        }
+
+        private static IResult Page(string body) =>
+            Results.Content($"<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Service Desk</title></head><body>{body}</body></html>", "text/html; charset=utf-8");
+
+        private static string SignInForm(string error) =>
+            "<h2>Вход в Service Desk</h2>" + (error == null ? string.Empty : $"<p>{WebUtility.HtmlEncode(error)}</p>")
+            + "<form method=\"post\"><input type=\"hidden\" name=\"step\" value=\"signin\"><input name=\"username\" placeholder=\"Логин\">"
+            + "<input name=\"password\" type=\"password\" placeholder=\"Пароль\"><button type=\"submit\">Войти</button></form>";
+
+        private static string BlueprintForm(JsonObject blueprint) =>
+            $"<h2>{WebUtility.HtmlEncode((string)blueprint["name"])}</h2><form method=\"post\"><input type=\"hidden\" name=\"step\" value=\"submit\">"
+            + string.Concat(blueprint["fields"].AsArray().Select((field, i) => $"<label>{WebUtility.HtmlEncode((string)field)} <input name=\"field{i}\"></label>"))
+            + "<button type=\"submit\">Отправить заявку</button></form>";
+
+        /// <summary>A new application of the blueprint, in work, with one task; its id.</summary>
+        private static string Create(JsonObject blueprint, string login, string comment)
+        {
+            var id = $"SD-{_applications.Max(a => int.Parse(((string)a["id"])[3..])) + 1}";
+            _applications.Add(new JsonObject
+            {
+                ["id"] = id, ["name"] = (string)blueprint["name"], ["type"] = (string)blueprint["type"], ["blueprintId"] = (string)blueprint["id"],
+                ["status"] = "st-processing", ["initiator"] = login, ["receivers"] = new JsonArray(login), ["created"] = DateTime.UtcNow,
+                ["deadline"] = DateTime.UtcNow.AddDays(5), ["comment"] = comment, ["statusDescription"] = "Заявка принята в работу",
+                ["subscribers"] = new JsonArray(), ["approvement"] = new JsonArray(),
+                ["execution"] = new JsonArray(new JsonObject
+                {
+                    ["taskID"] = $"T-{id[3..]}", ["name"] = "Обработка заявки", ["requiresReply"] = false, ["worklog"] = new JsonArray(),
+                }),
+            });
+            return id;
+        }
 
         private static bool IsFavourite(string login, string blueprintId) => _favourites.TryGetValue(login, out var ids) && ids.Contains(blueprintId);
 

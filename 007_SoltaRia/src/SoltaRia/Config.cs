@@ -56,9 +56,11 @@ namespace SoltaRia
 
         /// <summary>
         /// This is chosen by authority, not by _primaryAPI, so every production-authority
-        /// environment shares one blueprint host.
+        /// environment shares one blueprint host. The SOLTARIA_SERVICEDESK_URL environment variable, when set,
+        /// is the blueprint host instead (with its trailing slash, e.g. http://127.0.0.1:5080/).
         /// </summary>
         internal static string ServiceDeskBlueprintBaseUrl =>
+            Environment.GetEnvironmentVariable("SOLTARIA_SERVICEDESK_URL") is { Length: > 0 } serviceDesk ? serviceDesk :
             Config.CodeAuthority switch
             {
                 "https://auth-dev.example/auth/realms/main" => "http://devhost02.example:8675/",

@@ -131,6 +131,7 @@ namespace SoltaRia.Tests.Host
                 info.Environment["HOME"] = dataDir;
                 info.Environment["SOLTARIA_AUTHORITY"] = $"http://127.0.0.1:{Port}/auth/realms/main";
                 info.Environment["SOLTARIA_API_URL"] = $"http://127.0.0.1:{Port}/api/";
+                info.Environment["SOLTARIA_SERVICEDESK_URL"] = $"http://127.0.0.1:{Port}/";
             }
 
             return Process.Start(info);

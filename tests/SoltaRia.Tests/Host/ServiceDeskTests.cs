@@ -35,6 +35,21 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void J39_BlueprintWebFormSubmitted_OpensTheCreatedApplication_WhichJoinsMyApplications()
+        {
+            var screen = Run("type Поиск ноутбук", "until Выдать ноутбук", "tap 5", "until Вход в Service Desk", "type Логин ipetrov", "type Пароль petrov-pass",
+                "tap Войти", "until Отправить заявку", "type Модель ThinkPad T14", "type Комментарий Для нового сотрудника", "tap Отправить заявку",
+                "until Заявка создана", "tap В заявку", "until ServiceDeskApplicationDetailPage", "tap Comment", "wait 500", "show",
+                "back", "until Разделы", "back", "until Горячая линия", "tap Service Desk", "until Разделы", "wait 1000", "show");
+
+            var shows = screen.Split("> show");
+            Assert.Contains("Выдать ноутбук", shows[1]);
+            Assert.Contains("Модель: ThinkPad T14; Комментарий: Для нового сотрудника", shows[1]);
+            Assert.Contains("ServiceDeskPage", shows[2]);
+            Assert.Contains("№ SD-1006", shows[2]);
+        }
+
+        [Fact]
         public void J40_TaskFileDownloaded_AndAReplyWithAFile_JoinsTheTasksWorkLog()
         {
             var file = Path.Combine(AppRun.NewPhone(), "inventory.txt");
