@@ -40,7 +40,7 @@ namespace SoltaRia.Tests.Host
             var screen = Run("type Поиск ноутбук", "until Выдать ноутбук", "tap 5", "until Вход в Service Desk", "type Логин ipetrov", "type Пароль petrov-pass",
                 "tap Войти", "until Отправить заявку", "type Модель ThinkPad T14", "type Комментарий Для нового сотрудника", "tap Отправить заявку",
                 "until Заявка создана", "tap В заявку", "until ServiceDeskApplicationDetailPage", "tap Comment", "wait 500", "show",
-                "back", "until Разделы", "back", "until Горячая линия", "tap Service Desk", "until Разделы", "wait 1000", "show");
+                "back", "until ServiceDeskPage", "back", "until Горячая линия", "tap Service Desk", "until Разделы", "wait 1000", "show");
 
             var shows = screen.Split("> show");
             Assert.Contains("Выдать ноутбук", shows[1]);
@@ -55,7 +55,7 @@ namespace SoltaRia.Tests.Host
             var file = Path.Combine(AppRun.NewPhone(), "inventory.txt");
             File.WriteAllText(file, "Инвентарный номер 104233");
 
-            var screen = Run("tap Смотреть все", "until SD-1002", "type 1 монитор\\n", "until list (1 rows)", "tap 7", "until Replies",
+            var screen = Run("tap Смотреть все", "until ServiceDeskAllApplicationsPage", "type 1 монитор\\n", "until list (1 rows)", "tap 7", "until Replies",
                 "tap Требуется информация", "until Исполнение", "tap Исполнение", "tap Диагностика", "until instrukciya", "tap instrukciya", "wait 1000",
                 "tap Ответить", "until Введите ответ", $"pick {file}", "tap Добавить документ", "answer Файл с устройства", "until inventory",
                 "type 2 Номер 104233, кабель проверил", "tap Отправить", "until Ответ заявителя", "show");
