@@ -1,5 +1,4 @@
-// The servers' stand-in for the Service Desk area (servicedesk/*, ServiceDeskLogic): the catalogue, starred blueprints, the applications with their tasks and files,
-// and the Service Desk web host's blueprint forms (root-mobile/blueprints/{id}, where Config.ServiceDeskBlueprintBaseUrl points through SOLTARIA_SERVICEDESK_URL).
+// The servers' stand-in for the Service Desk area (servicedesk/*, ServiceDeskLogic: catalogue, stars, applications, files) and its web host's blueprint forms (root-mobile/blueprints/{id}).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -222,7 +221,7 @@ namespace Backend
 
             #region -- Blueprint web forms --
 
-            // The blueprint's form for a signed-in session, else the host's own sign-in form.
+            // Config.ServiceDeskBlueprintBaseUrl points here (SOLTARIA_SERVICEDESK_URL): the blueprint's form for a signed-in session, else the host's own sign-in form.
             Api.Root.MapGet("/root-mobile/blueprints/{id}", (HttpRequest request, string id) => Locked(() =>
                 _blueprints.FirstOrDefault(b => (string)b["id"] == id) is not { } blueprint ? Results.NotFound()
                     : _sessions.ContainsKey(request.Cookies["sd_session"] ?? string.Empty) ? Page(BlueprintForm(blueprint)) : Page(SignInForm(null))));
