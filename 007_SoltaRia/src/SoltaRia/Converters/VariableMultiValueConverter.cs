@@ -8,8 +8,7 @@ namespace SoltaRia.Converters
 {
     /// <summary>
     /// Counts the true inputs of a multi-binding: All - every input is true, Any - at least one, None - none,
-    /// Exact / GreaterThan / LessThan - the number of true inputs compared with Count. An input that is not a bool
-    /// (a binding whose source is not found, such as the file picker's list above a picker used on its own) is not counted.
+    /// Exact / GreaterThan / LessThan - the number of true inputs compared with Count.
     /// </summary>
     public class VariableMultiValueConverter : IMultiValueConverter, IMarkupExtension
     {
@@ -22,12 +21,11 @@ namespace SoltaRia.Converters
             if (values is null || values.Length == 0)
                 return false;
 
-            var inputs = values.OfType<bool>().ToList();
-            var trueCount = inputs.Count(flag => flag);
+            var trueCount = values.Count(value => value is bool flag && flag);
 
             return ConditionType switch
             {
-                MultiBindingCondition.All => trueCount == inputs.Count,
+                MultiBindingCondition.All => trueCount == values.Length,
                 MultiBindingCondition.Any => trueCount > 0,
                 MultiBindingCondition.Exact => trueCount == Count,
                 MultiBindingCondition.GreaterThan => trueCount > Count,
