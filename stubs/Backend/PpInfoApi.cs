@@ -40,7 +40,7 @@ namespace Backend
 
                 var details = Description(product, login);
                 details["code"] = code;
-                foreach (var key in new[] { "status", "type" })
+                foreach (var key in new[] { "status", "type", "oracleCode", "productId" })
                 {
                     details[key] = new JsonObject { ["value"] = (string)product[key], ["description"] = (string)product[key] };
                 }

@@ -23,6 +23,7 @@ namespace SoltaRia.Tests.Host
             }).ToArray());
 
             var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
+            Assert.Contains("\"SDP02\"", screen);
             Assert.Contains("Corporate mobile app", shows[0]);
             Assert.DoesNotContain("Service desk portal", shows[0]);
             Assert.Contains("Payroll reports", shows[1]);
