@@ -37,6 +37,7 @@ namespace Host
         private List<Page> _shownChain = new List<Page>();
         private readonly ConditionalWeakTable<TabbedPage, object> _shownTabbedPages = new ConditionalWeakTable<TabbedPage, object>();
         private VisualElement _focused;
+        private Page _tabLeft;
 
         #endregion
 
@@ -140,6 +141,8 @@ namespace Host
             foreach (var tabbed in chain.OfType<TabbedPage>().Where(t => !_shownTabbedPages.TryGetValue(t, out _)).ToList())
             {
                 _shownTabbedPages.Add(tabbed, null);
+                tabbed.PropertyChanging += OnTabChanging;
+                tabbed.PropertyChanged += OnTabChanged;
                 tabbed.CurrentPage?.SendDisappearing();
                 tabbed.CurrentPage?.SendAppearing();
             }
@@ -228,6 +231,25 @@ namespace Host
         }
 
         #endregion
+
+        /// <summary>
+        /// The tab renderer's OnPageSelected: the view pager selects the new tab while CurrentPage is being set, so
+        /// the left tab's Disappearing and the new tab's Appearing come before the page's OnCurrentPageChanged.
+        /// </summary>
+        private void OnTabChanging(object sender, Xamarin.Forms.PropertyChangingEventArgs e)
+        {
+            if (e.PropertyName == nameof(TabbedPage.CurrentPage))
+                _tabLeft = ((TabbedPage)sender).CurrentPage;
+        }
+
+        private void OnTabChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != nameof(TabbedPage.CurrentPage) || !_shownChain.Contains((Page)sender))
+                return;
+
+            _tabLeft?.SendDisappearing();
+            ((TabbedPage)sender).CurrentPage?.SendAppearing();
+        }
 
         private void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs e)
         {

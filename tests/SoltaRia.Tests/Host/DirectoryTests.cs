@@ -18,9 +18,9 @@ namespace SoltaRia.Tests.Host
             .Matches(screen, "\"[A-Z][a-z]+ [A-Z][a-z]+ [A-Z][a-z]+(vich|vna)\"")
             .Select(m => m.Value.Trim('"')).ToArray();
 
-        /// <summary>The unlocked phone on the Contacts tab, loaded (the tab is shown a second time, as Android does).</summary>
+        /// <summary>The unlocked phone on the Contacts tab, loaded.</summary>
         private static string[] OnContacts(params string[] more) => AppRun.Unlock
-            .Concat(new[] { "tab Контакты", "tab Главная", "tab Контакты", "until Другие компании" })
+            .Concat(new[] { "tab Контакты", "until Другие компании" })
             .Concat(more).ToArray();
 
         [Fact]

@@ -13,8 +13,8 @@ namespace SoltaRia.Tests.Host
             _run = run;
         }
 
-        /// <summary>The News tab, opened as a user opens it (it loads on its second showing, as on Android).</summary>
-        private static readonly string[] NewsTab = { "tab Новости", "tab Главная", "tab Новости", "until Company" };
+        /// <summary>The News tab, opened as a user opens it.</summary>
+        private static readonly string[] NewsTab = { "tab Новости", "until Company" };
 
         private string Host(string login, params string[] commands) =>
             _run.Host(_run.SignedInPhone(login), AppRun.Unlock.Concat(commands).ToArray());
