@@ -360,10 +360,10 @@ namespace Host
                         Line(depth + 1, Add(part.Text, webView, null, (s, done) => page.Type(part, s, done)) + $"{(part.Kind == "select" ? "select" : "input")} \"{part.Text}\": {value}{options}");
                         break;
                     case "button":
-                        Line(depth + 1, Add(part.Text, webView, () => page.Submit(part)) + $"[ {part.Text} ]");
+                        Line(depth + 1, Add(part.Text, webView, () => { if (part.Script != null) page.InvokeScript(part); else page.Submit(part); }) + $"[ {part.Text} ]");
                         break;
                     case "link":
-                        Line(depth + 1, Add(part.Text, webView, () => page.Follow(part)) + $"link \"{part.Text}\"");
+                        Line(depth + 1, Add(part.Text, webView, () => { if (part.Script != null) page.InvokeScript(part); else page.Follow(part); }) + $"link \"{part.Text}\"");
                         break;
                 }
             }

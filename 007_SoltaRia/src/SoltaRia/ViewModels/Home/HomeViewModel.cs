@@ -91,7 +91,7 @@ namespace SoltaRia.ViewModels.Home
             StoryCardTapCommand = new AwaitableCommand<StoryCardItemViewModel>(card =>
                 Stories is null || card is null
                     ? Task.CompletedTask
-                    : NavigationService.NavigateModalAsync(PageType.Stories, new StoriesVmLink(Stories, Stories.IndexOf(card))));
+                    : NavigationService.NavigateAsync(PageType.Stories, new StoriesVmLink(Stories, Stories.IndexOf(card))));
 
             // After saving, the settings page calls back so the list follows the new order.
             OpenHomeSettingsCommand = new AwaitableCommand(() =>
