@@ -1,5 +1,4 @@
 // Stand-in for the Xam.Plugin.LatestVersion package (not served here): there is no app store to ask on this machine.
-using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
 
@@ -19,12 +18,13 @@ namespace Plugin.LatestVersion
         #region -- Public methods --
 
         /// <summary>
-        /// The latest version is known only to the app store, which cannot be reached from here, so
-        /// this fails rather than guess.
+        /// The app store cannot be reached from here, so no newer version is known: the installed one counts as the latest.
         /// </summary>
         public Task<bool> IsUsingLatestVersion()
-            => Task.FromException<bool>(new InvalidOperationException(
-                $"The app store (country '{CountryCode}') cannot be reached from this device, so the latest version is unknown."));
+        {
+            Trace.WriteLine($"IsUsingLatestVersion country={CountryCode}: the store cannot be reached", "Plugin.LatestVersion");
+            return Task.FromResult(true);
+        }
 
         /// <summary>
         /// There is no store app here: the request is logged.

@@ -17,19 +17,22 @@ namespace SoltaRia.Tests.Host
         private string Run(params string[] commands) => _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(commands).ToArray());
 
         [Fact]
-        public void Home_ShowsTheServersWidgets_AndAWidgetHiddenInItsSettingsStaysHiddenAfterARestart()
+        public void Home_ShowsTheServersWidgets_AndWidgetsReorderedAndHiddenInItsSettingsStaySoAfterARestart()
         {
             var phone = _run.SignedInPhone();
             var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show", "tap \"Настроить главный экран\"",
-                "until Ваши виджеты", "tap 6", "until Добавить виджеты", "tap \"Сохранить настройки\"", "until HomePage" }).ToArray());
+                "until Ваши виджеты", "drag 1 2", "tap 6", "until Добавить виджеты", "tap \"Сохранить настройки\"", "until HomePage" }).ToArray());
             var restarted = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show" }).ToArray());
 
             Assert.Contains("Пора менять пароль", screen);
             Assert.Contains("Горячая линия", screen);
             Assert.Contains("Отчёты", screen);
             Assert.Contains("Корпоративный университет", screen);
-            Assert.Contains("Горячая линия", restarted);
-            Assert.DoesNotContain("Попробуйте", restarted);
+            Assert.True(screen.IndexOf("\"Требует внимания\"") < screen.IndexOf("\"Актуальное\""));
+            var home = restarted.Substring(restarted.LastIndexOf("> show"));
+            Assert.Contains("Горячая линия", home);
+            Assert.DoesNotContain("Попробуйте", home);
+            Assert.True(home.IndexOf("\"Актуальное\"") < home.IndexOf("\"Требует внимания\""));
         }
 
         [Fact]
@@ -58,27 +61,32 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void Links_APortalLinkWaitsForThePin_ALinkInAWebViewOpensItsPage_AndOpenPageChecksTheServer()
+        public void Links_APortalLinkWaitsForThePin_ALinkInAWebViewOpensItsPage_OpenPageChecksTheServer_AndAnUnknownLinkShowsThePrompt()
         {
             var screen = _run.Host(_run.SignedInPhone(), new[] { "until CodePage", "link https://portal.example/?open_url=https%3A%2F%2Fintranet.example%2F%3Fopen_page%3DVacations" }
                 .Concat(AppRun.Unlock.Skip(1).Take(4))
                 .Concat(new[] { "until VacationsPage", "back", "until Попробуйте", "tap 5", "until Сервисы", "type 1 курс", "until Корпоративный университет",
-                    "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until Мои отпуска" }).ToArray());
+                    "tap 8", "until Спланировать", "tap \"Спланировать отпуск с учётом курсов\"", "until Мои отпуска",
+                    "link https://portal.example/news/unknown-section", "until Попробуйте найти сервис вручную" }).ToArray());
             var sidorova = _run.Host(_run.SignedInPhone("msidorova"), AppRun.Unlock.Concat(new[] { "until Попробуйте", "tap \"ToDoList\"", "until недоступен" }).ToArray());
 
             Assert.True(screen.IndexOf("VacationsPage") < screen.IndexOf("Попробуйте"));
             Assert.Contains("Управление проектами", screen);
             Assert.Contains("Мои отпуска", screen.Substring(screen.LastIndexOf("> tap")));
+            Assert.Contains("alert: Не удалось открыть ссылку", screen.Substring(screen.LastIndexOf("> until")));
             Assert.Contains("ToDoList недоступен для вашей компании", sidorova);
         }
 
         [Fact]
-        public void Stories_OpenFullScreen_AdvanceByThemselves_AndClose()
+        public void Stories_OpenFullScreen_AdvanceByThemselves_AndAStorysButtonOpensItsLinkInsteadOfTheStory()
         {
-            var screen = Run("until Новый офис", "tap \"Новый офис\"", "until Как добраться", "until Курсы декабря", "until HomePage", "show");
+            var screen = Run("until Новый офис", "tap \"Новый офис\"", "until Как добраться", "until Курсы декабря", "tap \"Подробнее\"",
+                "until Деловая переписка", "wait 16000", "show");
 
             Assert.Contains("Новый офис на Лесной", screen);
-            Assert.Contains("HomePage", screen.Substring(screen.LastIndexOf("> show")));
+            var page = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("WebViewPage", page);
+            Assert.Contains("Управление проектами: 14–18 декабря.", page);
         }
 
         [Fact]
