@@ -49,6 +49,19 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void EmployeeCard_TheAddressOpensTheMapsAppAtThePlaceThePhonesGeocoderFinds()
+        {
+            var phone = _run.SignedInPhone();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(phone, "geocoding.json"),
+                "{ \"Saint Petersburg, 5 Portovaya St., warehouse 1\": { \"latitude\": 59.8762, \"longitude\": 30.2141 } }");
+            var screen = _run.Host(phone, OnContacts(
+                "type 1 zait", "until Logistics Specialist", "tap 4", "until vzaitseva@corp.example",
+                "tap \"Saint Petersburg, 5 Portovaya St., warehouse 1\"", "answer Показать на карте", "until → maps"));
+
+            Assert.Contains("→ maps: 59.8762,30.2141 \"Saint Petersburg, 5 Portovaya St., warehouse 1\"", screen);
+        }
+
+        [Fact]
         public void SendContact_MailsTheColleaguesCardToTheChosenRecipient()
         {
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(

@@ -239,6 +239,11 @@ namespace SoltaRia.ViewModels.Directory.EmployeeDetails
 
             const string copy = "Скопировать адрес";
             const string map = "Показать на карте";
+            // The phone's geocoder finds the address's location once; without one only the copy is offered.
+            if (SelectedAccount.AddressLocation == null)
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
+                        SelectedAccount.AddressLocation = (await Geocoding.GetLocationsAsync(address))?.FirstOrDefault())
+                    .IfChangePageState(false).IfShowSnackbar(false), this);
             var location = SelectedAccount.AddressLocation;
             // The map is offered only when the address has a known location.
             var choice = location == null
