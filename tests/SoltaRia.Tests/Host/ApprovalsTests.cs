@@ -94,6 +94,23 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void RemedyIncident_SolvedWithTheClassifierAndProductCause_ShowsTheSolutionInItsWorkLog()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "type 4 VPN\\n",
+                "until Не работает VPN из дома", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Решить\"", "until Тип сервиса",
+                "tap \"Тип РМ\"", "until Удалённо", "tap 4", "until Тип сервиса", "tap \"Тип сервиса\"", "until Применить", "tap 8",
+                "tap \"Применить\"", "until Сложность", "tap \"Сложность\"", "until Средняя", "tap 4", "until Причина инцидента",
+                "tap \"Неграмотные действия пользователя\"", "answer Нет", "tap \"Причина состояния\"", "answer Решено удалённо",
+                "type \"Опишите решение инцидента\" Переустановлен клиент VPN", "type \"Причина возникновения\" Обновление клиента",
+                "tap \"Решить\"", "until RemedyPage", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Комментарии\"",
+                "until Переустановлен клиент VPN", "show");
+
+            Assert.Contains("Инцидент INC000000101 решен", screen);
+            var log = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Переустановлен клиент VPN; Решено удалённо; Нет; Удалённый доступ; Удалённый доступ (VPN)", log);
+        }
+
+        [Fact]
         public void RemedyAction_WithAnEmptyComment_ShowsTheAppsMessage()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000111", "tap \"Установка Visio\"",

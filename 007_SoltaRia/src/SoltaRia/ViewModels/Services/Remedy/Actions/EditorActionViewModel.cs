@@ -502,9 +502,9 @@ namespace SoltaRia.ViewModels.Services.Remedy.Actions
 
         public ExtendedRemedyModel? RemedyEntityData { get; private set; }
         public RemedyEditorActionVMLink? VmLink { get; private set; }
-        public PickerFieldViewModel? WorkPlacePickerFieldVm { get; private set; }
-        public PickerMultiValueFieldViewModel? ServicesPickerFieldVm { get; private set; }
-        public PickerFieldViewModel? СomplexityPickerFieldVm { get; private set; }
+        [Reactive] public PickerFieldViewModel? WorkPlacePickerFieldVm { get; private set; }
+        [Reactive] public PickerMultiValueFieldViewModel? ServicesPickerFieldVm { get; private set; }
+        [Reactive] public PickerFieldViewModel? СomplexityPickerFieldVm { get; private set; }
         [Reactive] public SingleModernPickerFieldViewModel? ProductCausePickerFieldVm { get; private set; }
 
         [Reactive] public string? OccurrenceReason { get; set; }
