@@ -33,6 +33,16 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void AuraReadme_OpensFromTheWelcomeEasterEggsLink()
+        {
+            var screen = _run.Host(AppRun.NewPhone(), "until Авторизоваться", "tap Авторизоваться", "until Username", "type Username ipetrov",
+                "type Password petrov-pass\\n", "until Задайте", "tap \"1\"", "tap \"2\"", "tap \"3\"", "tap \"4\"", "wait 1500",
+                "tap \"1\"", "tap \"2\"", "tap \"3\"", "tap \"4\"", "until Помогите улучшить", "tap Подробнее", "until AuraReadmePage", "show");
+
+            Assert.Contains("Сбор данных в приложении Наш PELTEMEX", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
         public void MyEquipment_ListsWhatIUseAndOwn_AndTheDetailsCopyAFieldAndShowTheOwner()
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "tap Оборудование", "until Cisco IP Phone 8841",
