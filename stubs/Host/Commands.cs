@@ -22,7 +22,8 @@ namespace Host
   answer <text>           answer the open alert/action sheet/picker with a button, or a prompt with text
   back                    the hardware back button
   tab <name|n>            switch the tab of the TabbedPage on screen
-  refresh                 pull to refresh the first RefreshView/ListView on screen
+  refresh                 pull to refresh the first RefreshView/ListView (or list with its own RefreshCommand) on screen
+  scroll                  scroll the first list that loads more to its end (its RemainingItemsThresholdReached)
   wait <ms>               let the app run for a while, then show the screen
   until <text>            let the app run until the screen shows the text (at most 60 s), then show it
   sleep | resume          send the app to the background / bring it back
@@ -181,14 +182,28 @@ namespace Host
                     break;
                 case "refresh":
                     var refreshable = _platform.ShownChain.LastOrDefault() is Page page
-                        ? HostPlatform.Descendants(page).FirstOrDefault(e => e is RefreshView || e is ListView list && list.IsPullToRefreshEnabled)
+                        ? HostPlatform.Descendants(page).FirstOrDefault(e => e is RefreshView || e is ListView list && list.IsPullToRefreshEnabled
+                            || e is ItemsView && e.GetType().GetProperty("RefreshCommand") != null)
                         : null;
                     if (refreshable is RefreshView refreshView)
                         refreshView.IsRefreshing = true;
                     else if (refreshable is ListView listView)
                         listView.BeginRefresh();
+                    else if (refreshable is ItemsView pulled)
+                    {
+                        // A list with a pull to refresh of its own: its renderer shows it refreshing and runs its command.
+                        pulled.GetType().GetProperty("IsRefreshing")?.SetValue(pulled, true);
+                        (pulled.GetType().GetProperty("RefreshCommand")?.GetValue(pulled) as System.Windows.Input.ICommand)?.Execute(null);
+                    }
                     else
                         throw new CommandException("nothing to refresh on screen");
+                    break;
+                case "scroll":
+                    // The finger scrolls the list to its end: near the end a CollectionView asks for more items.
+                    var scrolled = (_platform.ShownChain.LastOrDefault() is Page shown ? HostPlatform.Descendants(shown) : Enumerable.Empty<Element>())
+                        .OfType<ItemsView>().FirstOrDefault(v => v.RemainingItemsThreshold >= 0)
+                        ?? throw new CommandException("no list that loads more on screen");
+                    scrolled.SendRemainingItemsThresholdReached();
                     break;
                 case "sleep":
                     _platform.Sleep();

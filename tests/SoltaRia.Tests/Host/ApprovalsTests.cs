@@ -63,6 +63,21 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void RemedyQueue_LoadsMoreAtItsEnd_AndAPullRefreshesItsFirstPage()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "show", "scroll", "until INC000000101",
+                "show", "refresh", "wait 2000", "show");
+
+            var shows = screen.Split("\n> show").Skip(1).Select(block => block.Split("\n> ")[0]).ToArray();
+            Assert.Contains("ExtendedCollectionView (20 items)", shows[0]);
+            Assert.DoesNotContain("INC000000101", shows[0]);
+            Assert.Contains("ExtendedCollectionView (22 items)", shows[1]);
+            Assert.Contains("INC000000101", shows[1]);
+            Assert.Contains("ExtendedCollectionView (20 items)", shows[2]);
+            Assert.DoesNotContain("INC000000101", shows[2]);
+        }
+
+        [Fact]
         public void RemedyTile_StaysHiddenForAUserWithNoTeam()
         {
             var screen = Run("msidorova", "tab Сервисы", "until Согласования", "wait 3000", "show");
