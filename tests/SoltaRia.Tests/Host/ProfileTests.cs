@@ -96,6 +96,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Дежурства", signOut);
             Assert.Contains("→ share: https://portal.example", signOut);
             Assert.Contains("AuthPage", signOut.Substring(signOut.LastIndexOf("> until AuthPage")));
+            Assert.DoesNotContain("unhandled exception", signOut);
             Assert.Contains("AuthPage", restarted);
             Assert.DoesNotContain("CodePage", restarted);
         }

@@ -229,7 +229,9 @@ namespace SoltaRia.Services
                         changeIsBusy()?.Invoke(false);
                     }
 
-                    await PopupNavigation.Instance.PopAsync();
+                    // An action may have closed the dialog already (signing out clears the popups).
+                    if (PopupNavigation.Instance.PopupStack.Any())
+                        await PopupNavigation.Instance.PopAsync();
                     result.TrySetResult(label);
                 }
                 catch (Exception ex)
