@@ -63,6 +63,21 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void RemedyQueue_LoadsMoreAtItsEnd_AndAPullRefreshesItsFirstPage()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "show", "scroll", "until INC000000101",
+                "show", "refresh", "wait 2000", "show");
+
+            var shows = screen.Split("\n> show").Skip(1).Select(block => block.Split("\n> ")[0]).ToArray();
+            Assert.Contains("ExtendedCollectionView (20 items)", shows[0]);
+            Assert.DoesNotContain("INC000000101", shows[0]);
+            Assert.Contains("ExtendedCollectionView (22 items)", shows[1]);
+            Assert.Contains("INC000000101", shows[1]);
+            Assert.Contains("ExtendedCollectionView (20 items)", shows[2]);
+            Assert.DoesNotContain("INC000000101", shows[2]);
+        }
+
+        [Fact]
         public void RemedyTile_StaysHiddenForAUserWithNoTeam()
         {
             var screen = Run("msidorova", "tab Сервисы", "until Согласования", "wait 3000", "show");
@@ -91,6 +106,23 @@ namespace SoltaRia.Tests.Host
             var queue = screen.Substring(screen.LastIndexOf("> show"));
             var item = queue.Substring(queue.IndexOf("INC000000112") - 60, 120);
             Assert.Contains("Ожидание", item);
+        }
+
+        [Fact]
+        public void RemedyIncident_SolvedWithTheClassifierAndProductCause_ShowsTheSolutionInItsWorkLog()
+        {
+            var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "type 4 VPN\\n",
+                "until Не работает VPN из дома", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Решить\"", "until Тип сервиса",
+                "tap \"Тип РМ\"", "until Удалённо", "tap 4", "until Тип сервиса", "tap \"Тип сервиса\"", "until Применить", "tap 8",
+                "tap \"Применить\"", "until Сложность", "tap \"Сложность\"", "until Средняя", "tap 4", "until Причина инцидента",
+                "tap \"Неграмотные действия пользователя\"", "answer Нет", "tap \"Причина состояния\"", "answer Решено удалённо",
+                "type \"Опишите решение инцидента\" Переустановлен клиент VPN", "type \"Причина возникновения\" Обновление клиента",
+                "tap \"Решить\"", "until RemedyPage", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Комментарии\"",
+                "until Переустановлен клиент VPN", "show");
+
+            Assert.Contains("Инцидент INC000000101 решен", screen);
+            var log = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Переустановлен клиент VPN; Решено удалённо; Нет; Удалённый доступ; Удалённый доступ (VPN)", log);
         }
 
         [Fact]
