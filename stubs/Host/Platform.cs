@@ -1,6 +1,7 @@
 // Host for the shared app on this machine: the headless Xamarin.Forms platform (Forms.Init, pages, dialogs, back).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Rg.Plugins.Popup.Pages;
@@ -151,11 +152,7 @@ namespace Host
                 if (element is VisualElement visual)
                 {
                     visual.IsPlatformEnabled = true;
-                    if (!_hooked.TryGetValue(visual, out _))
-                    {
-                        _hooked.Add(visual, null);
-                        visual.FocusChangeRequested += OnFocusChangeRequested;
-                    }
+                    Hook(visual);
                 }
 
                 if (element is ItemsView itemsView)
@@ -229,10 +226,35 @@ namespace Host
 
         #endregion
 
+        private void Hook(VisualElement visual)
+        {
+            if (_hooked.TryGetValue(visual, out _))
+                return;
+
+            _hooked.Add(visual, null);
+            visual.FocusChangeRequested += OnFocusChangeRequested;
+            // A view added later takes focus requests at once (the app adds a hidden picker and focuses it).
+            if (visual is Page page)
+                page.DescendantAdded += (sender, e) => { if (e.Element is VisualElement added) Hook(added); };
+        }
+
         private void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs e)
         {
             SetFocus(e.Focus ? (VisualElement)sender : _focused == sender ? null : _focused);
             e.Result = true;
+
+            // A time picker the app focuses (a hidden one too) opens the phone's time dialog; OK or cancel unfocuses it.
+            if (e.Focus && sender is TimePicker picker)
+                Dialogs.Add(new OpenDialog
+                {
+                    Kind = "prompt", Title = "time (hh:mm)", Text = picker.Time.ToString(@"hh\:mm"), Buttons = { "OK", "Cancel" }, Cancel = "Cancel",
+                    Answer = text =>
+                    {
+                        if (TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var time))
+                            picker.Time = time;
+                        SetFocus(null);
+                    },
+                });
         }
 
         #region -- Tree --

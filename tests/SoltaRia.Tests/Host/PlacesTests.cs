@@ -120,11 +120,14 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J56_Transfer_AnOrderRepeated_IsEstimatedCheckedAndCreated()
+        public void J56_Transfer_ANewOrderWithItsTypeDateTimeAndASavedRoute_IsEstimatedCheckedAndCreated()
         {
+            // The order goes on the 20th of next month (the calendar's next-month arrow), at the time set in the phone's time dialog.
             var screen = Run(Transfer.Concat(new[]
             {
-                "tap TR-7001", "until Повторить заказ", "tap Повторить заказ", "until Пассажиров", "wait 2000", "tap Продолжить", "until Заказать", "show",
+                "tap 8", "until Тип перевозки", "wait 1000", "tap 1", "until Легковой", "tap 3", "until Тип перевозки", "wait 1000",
+                "tap Дата", "until CalendarDialogPage", "tap 3", "wait 500", "tap \"20\"", "wait 1000", "tap Время", "until time (hh:mm)", "answer 14:30",
+                "wait 500", "tap Маршрут", "until Офис — Тверская", "tap 7", "until Тип перевозки", "wait 1000", "tap Продолжить", "until Заказать", "show",
                 "tap Заказать", "until О заказе", "wait 1000", "show",
             }).ToArray());
 
@@ -133,6 +136,8 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Корпоративный транспорт", parts[1]);
             Assert.Contains("№ TR-71", parts[2]);
             Assert.Contains("Новый", parts[2]);
+            Assert.Contains("\"14:30\"", parts[2]);
+            Assert.Contains("г Москва, ул Тверская, д 7", parts[2]);
         }
 
         [Fact]
