@@ -161,6 +161,28 @@ namespace Sharpnado.CollectionView.RenderedViews
 
         #endregion
 
+        #region -- Public methods --
+
+        /// <summary>
+        /// What a finished drag does where EnableDragAndDrop allows it (a host without touch calls it): the item
+        /// at fromIndex of the ItemsSource list moves to toIndex, between the two commands.
+        /// </summary>
+        public void MoveItem(int fromIndex, int toIndex)
+        {
+            if (!EnableDragAndDrop || !(ItemsSource is IList items))
+                return;
+
+            DragAndDropStartedCommand?.Execute(null);
+
+            var item = items[fromIndex];
+            items.RemoveAt(fromIndex);
+            items.Insert(toIndex, item);
+
+            DragAndDropEndedCommand?.Execute(null);
+        }
+
+        #endregion
+
         #region -- Private helpers --
 
         private void UpdateOrientation()

@@ -13,6 +13,9 @@ namespace SoltaRia.Tests.Host
             _run = run;
         }
 
+        /// <summary>The screens the host printed for each "show", in order (index 0 is what came before the first).</summary>
+        private static string[] Shows(string output) => output.Split("> show").Select(part => part.Split("\n> ")[0]).ToArray();
+
         private string Hr(string login, params string[] commands) =>
             _run.Host(_run.SignedInPhone(login), AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap HR-сервисы", "until HRServicesPage" }).Concat(commands).ToArray());
 
@@ -33,14 +36,20 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void PaySheet_OrderedForAMonth_ShowsInTheOrderHistory()
+        public void PaySheet_OrderedForAMonth_ShowsInTheOrderHistory_And2NdflAndCertificateOrdered()
         {
             var screen = Hr("ipetrov", "tap Расчетный", "until сентябрь 2026", "tap \"Запросить новый\"", "tap \"Месяц\"", "until ShowAllListPage",
                 "tap 20", "until октябрь", "tap \"Заказать расчетный лист\"", "until RequestCreatedSuccessPage", "tap \"В раздел HR-cервисы\"",
-                "tap Расчетный", "until сентябрь 2026", "show");
+                "tap Расчетный", "until сентябрь 2026", "show", "back",
+                "until HRServicesPage", "tap \"Справка 2-НДФЛ\"", "until Формат документа", "tap Год", "until 2018", "tap 4", "until Формат документа",
+                "tap Формат документа", "until Excel", "tap 4", "until Формат документа", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage",
+                "tap \"В раздел HR-cервисы\"", "until HRServicesPage", "tap \"Справка с места работы\"", "until Включить данные по окладу", "wait 1000",
+                "tap 5", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage");
 
             Assert.Contains("Расчетный лист будет отправлен вам на почту", screen);
             Assert.Contains("Расчетный лист за октябрь 2026 года", screen.Substring(screen.LastIndexOf("> show")));
+            Assert.Contains("Справка 2-НДФЛ будет отправлена вам на почту", screen);
+            Assert.Contains("Справка с места работы будет отправлена вам на почту", screen);
         }
 
         [Fact]
@@ -65,31 +74,39 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void HealthInsurance_ShowsThePolicy_ClinicsFoundByCity_AndUnavailableWithoutAPolicy()
         {
-            var petrov = Hr("ipetrov", "tap \"Информация о ДМС\"", "until 001-0457-2026-118",
+            // The phone's geocoder knows the address of one clinic.
+            var phone = _run.SignedInPhone();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(phone, "geocoding.json"), "{ \"Санкт-Петербург, Невский пр-т, 88\": [ 59.9317, 30.3553 ] }");
+            var petrov = _run.Host(phone, AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap HR-сервисы", "until HRServicesPage",
+                "tap \"Информация о ДМС\"", "until 001-0457-2026-118",
                 "tap \"Круглосуточный федеральный медцентр\"", "tap 5", "answer Позвонить", "tap Клиники", "until Казань",
-                "type \"Поиск по адресу, названию\" Санкт-Петербург", "until (2 items)", "show");
+                "type \"Поиск по адресу, названию\" Санкт-Петербург", "until (2 items)", "show",
+                "tap \"Поликлиника «Здоровье»\"", "until Показать на карте", "answer Показать на карте", "until → maps" }).ToArray());
             var sidorova = Hr("msidorova", "tap \"Информация о ДМС\"", "wait 2000", "tap 1", "until HealthInsuranceUnavailablePage", "show");
 
-            var clinics = petrov.Substring(petrov.LastIndexOf("> show"));
+            var clinics = Shows(petrov)[1];
             Assert.Contains("Москва", petrov);
             Assert.Contains("→ dialer: +7 495 956-55-55", petrov);
             Assert.Contains("Поликлиника «Здоровье»", clinics);
             Assert.DoesNotContain("Дента Плюс", clinics);
+            Assert.Contains("→ maps: 59.9317,30.3553 \"Поликлиника «Здоровье»\"", petrov);
             Assert.Contains("Информация по вашему полису на данный момент недоступна", sidorova);
         }
 
         [Fact]
-        public void TeamVacations_MonthByMonth_AndAColleagueRemoved_StaysRemoved()
+        public void TeamVacations_MonthByMonth_AColleagueAddedDraggedFirstAndAnotherRemoved_KeptByTheServer()
         {
             var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tab Сервисы", "tap Отпуска", "until VacationsPage",
                 "tap \"Отпуска коллег\"", "until Kuznetsova O.", "tap 7", "until Январь 2027", "show",
-                "tap 2", "until Добавить сотрудника", "tap 2", "wait 500", "tap 2", "until Изменения сохранены",
+                "tap 2", "until Добавить сотрудника", "tap Добавить сотрудника", "until Поиск сотрудника", "type \"Поиск сотрудника\" Smirnov",
+                "until Service Desk Lead", "tap 4", "until Smirnov Pavel", "drag 3 1", "tap 4", "wait 500", "tap 2", "until Изменения сохранены",
                 "back", "tap \"Отпуска коллег\"", "until Kuznetsova O.", "show" }).ToArray());
 
-            var january = screen.Substring(screen.IndexOf("> show"));
-            var afterSave = screen.Substring(screen.LastIndexOf("> show"));
+            var january = Shows(screen)[1];
+            var afterSave = Shows(screen)[2];
             Assert.Contains("25 — 5", january);
-            Assert.Contains("Kuznetsova O. S", afterSave);
+            Assert.Contains("Smirnov P. A", afterSave);
+            Assert.True(afterSave.IndexOf("Smirnov P. A") < afterSave.IndexOf("Kuznetsova O. S"));
             Assert.DoesNotContain("Sidorova M. P", afterSave);
         }
 
