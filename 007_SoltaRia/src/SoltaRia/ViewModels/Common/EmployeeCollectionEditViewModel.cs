@@ -99,9 +99,9 @@ namespace SoltaRia.ViewModels.Common
 				}
 				else
 				{
-					_selectedCollectionGroup.Add(new SelectableEmployeeItemViewModel(employee.Login) { IsSelected = true });
 					if (!Groups.Contains(_selectedCollectionGroup))
 						Groups.Insert(0, _selectedCollectionGroup);
+					_selectedCollectionGroup.Add(new SelectableEmployeeItemViewModel(employee.Login) { IsSelected = true });
 				}
 
 				SearchText = null;
