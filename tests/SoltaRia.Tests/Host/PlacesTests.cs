@@ -29,20 +29,24 @@ namespace SoltaRia.Tests.Host
         private static string[] Shows(string output) => output.Split("> show").Select(part => part.Split("\n> ")[0]).ToArray();
 
         [Fact]
-        public void J50_Coworking_ADeskFoundAndBooked_JoinsMyBookings_AndItsSlotIsNoLongerFree()
+        public void J50_Coworking_ADeskFoundAndBookedWithAnAttendee_JoinsMyBookings_AndItsSlotIsNoLongerFree()
         {
             var screen = Run(Coworking.Concat(new[]
             {
                 "tap Поиск", "wait 1000", "tap Локация", "until Коворкинг Лесная", "tap 3", "until Показать 2 варианта",
+                "tap Добавить сотрудника", "until Поиск сотрудников", "type \"Поиск сотрудников\" Sidorova", "until Sales Manager", "tap 1",
+                "until Сбросить (1)", "tap \"Добавить\"", "until Показать 2 варианта",
                 "tap Показать", "until Место 201", "tap 3", "until Подтвердить", "tap Подтвердить бронирование", "until Мои брони", "wait 2000", "show",
+                "tap сегодня", "until Приглашенные", "show", "back", "until Мои брони",
                 "tap Поиск", "wait 1000", "tap Локация", "until Коворкинг Лесная", "tap 3", "wait 3000", "show",
             }).ToArray());
 
-            var bookings = After(screen.Substring(0, screen.LastIndexOf("> tap Поиск", StringComparison.Ordinal)), "> show");
-            Assert.Contains("CoworkingPage", bookings);
-            Assert.Contains("\"Место 102\"", bookings);
-            Assert.Contains("сегодня", bookings);
-            Assert.Contains("Показать 1 вариант", After(screen, "> show"));
+            var parts = Shows(screen);
+            Assert.Contains("CoworkingPage", parts[1]);
+            Assert.Contains("\"Место 102\"", parts[1]);
+            Assert.Contains("сегодня", parts[1]);
+            Assert.Contains("Sidorova Maria Pavlovna", parts[2].Substring(parts[2].IndexOf("Приглашенные", StringComparison.Ordinal)));
+            Assert.Contains("Показать 1 вариант", parts[3]);
         }
 
         [Fact]
@@ -213,6 +217,9 @@ namespace SoltaRia.Tests.Host
                 "tab Сервисы", "until Печать", "tap Печать", "until Договор", "tap 4", "until Удалить документ", "tap \"Удалить\"", "wait 2000", "show",
                 $"pick {file}", "tap Выбрать файл", "until PrintFileUploadPage", "wait 1000", "show", "tap Распечатать", "until Продолжить", "tap \"Продолжить\"",
                 "until camera: scanning", "scan talvonex://print?printer=LES-3-HP01", "until Выполнить печать", "show", "tap \"Печать\"", "until на печать", "show",
+                // The help page (reached by its link) sends the instruction to the user's own mail.
+                "tap Завершить", "wait 1000", "link https://intranet.example/?open_page=PrintHelp", "until PrintHelpPage", "wait 1000", "tap Подробная инструкция", "until Да, отправить",
+                "tap Да, отправить", "until Ссылка отправлена",
             });
 
             var parts = Shows(screen);
@@ -221,6 +228,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Пропуск", parts[2]);
             Assert.Contains("Принтер «LES-3-HP01»", parts[3]);
             Assert.Contains("Документ отправлен на печать", parts[4]);
+            Assert.Contains("  \"Ссылка отправлена\"\n", After(screen, "> until Ссылка отправлена"));
         }
 
         [Fact]
