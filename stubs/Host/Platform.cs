@@ -1,6 +1,7 @@
 // Host for the shared app on this machine: the headless Xamarin.Forms platform (Forms.Init, pages, dialogs, back).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Rg.Plugins.Popup.Pages;
@@ -37,6 +38,7 @@ namespace Host
         private List<Page> _shownChain = new List<Page>();
         private readonly ConditionalWeakTable<TabbedPage, object> _shownTabbedPages = new ConditionalWeakTable<TabbedPage, object>();
         private VisualElement _focused;
+        private Page _tabLeft;
 
         #endregion
 
@@ -140,6 +142,8 @@ namespace Host
             foreach (var tabbed in chain.OfType<TabbedPage>().Where(t => !_shownTabbedPages.TryGetValue(t, out _)).ToList())
             {
                 _shownTabbedPages.Add(tabbed, null);
+                tabbed.PropertyChanging += OnTabChanging;
+                tabbed.PropertyChanged += OnTabChanged;
                 tabbed.CurrentPage?.SendDisappearing();
                 tabbed.CurrentPage?.SendAppearing();
             }
@@ -151,11 +155,7 @@ namespace Host
                 if (element is VisualElement visual)
                 {
                     visual.IsPlatformEnabled = true;
-                    if (!_hooked.TryGetValue(visual, out _))
-                    {
-                        _hooked.Add(visual, null);
-                        visual.FocusChangeRequested += OnFocusChangeRequested;
-                    }
+                    Hook(visual);
                 }
 
                 if (element is ItemsView itemsView)
@@ -229,10 +229,54 @@ namespace Host
 
         #endregion
 
+        /// <summary>
+        /// The tab renderer's OnPageSelected: the view pager selects the new tab while CurrentPage is being set, so
+        /// the left tab's Disappearing and the new tab's Appearing come before the page's OnCurrentPageChanged.
+        /// </summary>
+        private void OnTabChanging(object sender, Xamarin.Forms.PropertyChangingEventArgs e)
+        {
+            if (e.PropertyName == nameof(TabbedPage.CurrentPage))
+                _tabLeft = ((TabbedPage)sender).CurrentPage;
+        }
+
+        private void OnTabChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != nameof(TabbedPage.CurrentPage) || !_shownChain.Contains((Page)sender))
+                return;
+
+            _tabLeft?.SendDisappearing();
+            ((TabbedPage)sender).CurrentPage?.SendAppearing();
+        }
+
+        private void Hook(VisualElement visual)
+        {
+            if (_hooked.TryGetValue(visual, out _))
+                return;
+
+            _hooked.Add(visual, null);
+            visual.FocusChangeRequested += OnFocusChangeRequested;
+            // A view added later takes focus requests at once (the app adds a hidden picker and focuses it).
+            if (visual is Page page)
+                page.DescendantAdded += (sender, e) => { if (e.Element is VisualElement added) Hook(added); };
+        }
+
         private void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs e)
         {
             SetFocus(e.Focus ? (VisualElement)sender : _focused == sender ? null : _focused);
             e.Result = true;
+
+            // A time picker the app focuses (a hidden one too) opens the phone's time dialog; OK or cancel unfocuses it.
+            if (e.Focus && sender is TimePicker picker)
+                Dialogs.Add(new OpenDialog
+                {
+                    Kind = "prompt", Title = "time (hh:mm)", Text = picker.Time.ToString(@"hh\:mm"), Buttons = { "OK", "Cancel" }, Cancel = "Cancel",
+                    Answer = text =>
+                    {
+                        if (TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out var time))
+                            picker.Time = time;
+                        SetFocus(null);
+                    },
+                });
         }
 
         #region -- Tree --

@@ -274,7 +274,8 @@ namespace Host
         {
             var cells = HostPlatform.ListCells(listView).ToList();
             Line(depth, $"list ({cells.Count(c => !c.IsHeader)} rows):" + (listView.IsRefreshing ? " (refreshing…)" : ""));
-            if (listView.Header is View header)
+            // A header object with a HeaderTemplate is shown as the view the list made from the template (its HeaderElement).
+            if ((listView.Header as View ?? (listView.HeaderTemplate == null ? null : ((IListViewController)listView).HeaderElement)) is View header)
                 Walk(header, depth + 1);
             foreach (var (cell, group, index, isHeader) in cells)
             {
@@ -360,10 +361,10 @@ namespace Host
                         Line(depth + 1, Add(part.Text, webView, null, (s, done) => page.Type(part, s, done)) + $"{(part.Kind == "select" ? "select" : "input")} \"{part.Text}\": {value}{options}");
                         break;
                     case "button":
-                        Line(depth + 1, Add(part.Text, webView, () => page.Submit(part)) + $"[ {part.Text} ]");
+                        Line(depth + 1, Add(part.Text, webView, () => { if (part.Script != null) page.InvokeScript(part); else page.Submit(part); }) + $"[ {part.Text} ]");
                         break;
                     case "link":
-                        Line(depth + 1, Add(part.Text, webView, () => page.Follow(part)) + $"link \"{part.Text}\"");
+                        Line(depth + 1, Add(part.Text, webView, () => { if (part.Script != null) page.InvokeScript(part); else page.Follow(part); }) + $"link \"{part.Text}\"");
                         break;
                 }
             }

@@ -18,9 +18,9 @@ namespace SoltaRia.Tests.Host
             .Matches(screen, "\"[A-Z][a-z]+ [A-Z][a-z]+ [A-Z][a-z]+(vich|vna)\"")
             .Select(m => m.Value.Trim('"')).ToArray();
 
-        /// <summary>The unlocked phone on the Contacts tab, loaded (the tab is shown a second time, as Android does).</summary>
+        /// <summary>The unlocked phone on the Contacts tab, loaded.</summary>
         private static string[] OnContacts(params string[] more) => AppRun.Unlock
-            .Concat(new[] { "tab Контакты", "tab Главная", "tab Контакты", "until Другие компании" })
+            .Concat(new[] { "tab Контакты", "until Другие компании" })
             .Concat(more).ToArray();
 
         [Fact]
@@ -46,6 +46,19 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("2 февраля", screen);
             Assert.Contains("Warehouse", screen);
             Assert.Contains("Zaitseva Vera Antonovna", screen.Substring(screen.LastIndexOf("Избранные")));
+        }
+
+        [Fact]
+        public void EmployeeCard_TheAddressOpensTheMapsAppAtThePlaceThePhonesGeocoderFinds()
+        {
+            var phone = _run.SignedInPhone();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(phone, "geocoding.json"),
+                "{ \"Saint Petersburg, 5 Portovaya St., warehouse 1\": { \"latitude\": 59.8762, \"longitude\": 30.2141 } }");
+            var screen = _run.Host(phone, OnContacts(
+                "type 1 zait", "until Logistics Specialist", "tap 4", "until vzaitseva@corp.example",
+                "tap \"Saint Petersburg, 5 Portovaya St., warehouse 1\"", "answer Показать на карте", "until → maps"));
+
+            Assert.Contains("→ maps: 59.8762,30.2141 \"Saint Petersburg, 5 Portovaya St., warehouse 1\"", screen);
         }
 
         [Fact]
