@@ -129,7 +129,8 @@ namespace SoltaRia.Tests.Host
             // The order goes on the 20th of next month (the calendar's next-month arrow), at the time set in the phone's time dialog.
             var screen = Run(Transfer.Concat(new[]
             {
-                "tap 8", "until Тип перевозки", "wait 1000", "tap 1", "until Легковой", "tap 3", "until Тип перевозки", "wait 1000",
+                // The new order's button (the bar's last tap area) is numbered after all orders, whose count the other tests keep.
+                "tap \"Все заказы\"", "until TR-6921", "tap 10", "until Тип перевозки", "wait 1000", "tap 1", "until Легковой", "tap 3", "until Тип перевозки", "wait 1000",
                 "tap Дата", "until CalendarDialogPage", "tap 3", "wait 500", "tap \"20\"", "wait 1000", "tap Время", "until time (hh:mm)", "answer 14:30",
                 "wait 500", "tap Маршрут", "until Офис — Тверская", "tap 7", "until Тип перевозки", "wait 1000", "tap Продолжить", "until Заказать", "show",
                 "tap Заказать", "until О заказе", "wait 1000", "show",
