@@ -40,7 +40,7 @@ namespace SoltaRia.Tests.Host
                 .Concat(new[] { "tap 13", "until Ноутбук", "tap 3", "until Инвентарный", "tap 14", "until Поиск", "type Поиск Novikov", "until anovikov", "tap 4",
                     "until Инвентарный", $"pick {photo}", "tap Добавить документ", "until Изображение из галереи", "answer Изображение из галереи", "until JPG",
                     "tap 16", "until camera: scanning", "scan https://inventory.example/item?Инвентарный%20номер=104233", "until 104233", "tap 10",
-                    "tap Создать заявку", "until Заявка успешно подана", "tap К заявкам", "until принтер", "refresh", "until Ремонт оборудования", "until [3] (•) Открытые", "show",
+                    "tap Создать заявку", "until Заявка успешно подана", "tap К заявкам", "until принтер", "back", "wait 1000", "tap Заявки", "until Ремонт оборудования", "until [3] (•) Открытые", "show",
                     "tap 8", "until Подробное описание", "show" }).ToArray());
 
             var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
