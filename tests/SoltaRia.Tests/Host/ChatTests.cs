@@ -20,11 +20,14 @@ namespace SoltaRia.Tests.Host
             var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
             {
                 "tab Сервисы", "tap Чат-бот", "until Как сменить пароль?", "type Сообщение Как настроить VPN дома?", "tap 3",
+                "type Сообщение Ещё вопрос", "tap 3",
                 "until vpn.corp.example", "show",
             }).ToArray());
 
             var chat = screen.Substring(screen.LastIndexOf("> show"));
             var reply = chat.IndexOf("Адрес шлюза: vpn.corp.example");
+            Assert.Contains("Пожалуйста, дождитесь ответа от чат-бота", screen);
+            Assert.DoesNotContain("\"Ещё вопрос\"", chat);
             Assert.True(reply >= 0 && reply < chat.IndexOf("\"Как настроить VPN дома?\"") && chat.IndexOf("\"Как настроить VPN дома?\"") < chat.IndexOf("\"Не работает почта\""));
         }
     }

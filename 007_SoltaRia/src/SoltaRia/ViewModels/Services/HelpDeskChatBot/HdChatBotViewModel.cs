@@ -393,7 +393,7 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                                     message = "Вложения";
                                 }
 
-                                var lastMessage = _messages?.LastOrDefault(x => x.ChatMessageType == ChatMessageType.Message) as HdChatMessageViewModel;
+                                var lastMessage = _messages?.FirstOrDefault(x => x.ChatMessageType == ChatMessageType.Message) as HdChatMessageViewModel;
                                 // A user may not send again while their own last message is less
                                 // than a minute old and unanswered. Once the bot replies, or a
                                 // minute passes, sending is allowed. When there is no previous
