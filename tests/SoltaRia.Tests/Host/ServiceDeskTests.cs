@@ -55,11 +55,14 @@ namespace SoltaRia.Tests.Host
             var file = Path.Combine(AppRun.NewPhone(), "inventory.txt");
             File.WriteAllText(file, "Инвентарный номер 104233");
 
-            var screen = Run("tap Смотреть все", "until ServiceDeskAllApplicationsPage", "type 1 монитор\\n", "until list (1 rows)", "tap 7", "until Replies",
+            var screen = Run("tap Смотреть все", "until ServiceDeskAllApplicationsPage", "tap Архивные", "until SD-0985", "tap 4", "until С вложением",
+                "tap С вложением", "tap Применить", "until list (1 rows)", "show", "tap Активные", "until SD-1002", "type 3 монитор\\n", "until list (1 rows)", "tap 9", "until Replies",
                 "tap Требуется информация", "until Исполнение", "tap Исполнение", "tap Диагностика", "until instrukciya", "tap instrukciya", "wait 1000",
                 "tap Ответить", "until Введите ответ", $"pick {file}", "tap Добавить документ", "answer Файл с устройства", "until inventory",
                 "type 2 Номер 104233, кабель проверил", "tap Отправить", "until Ответ заявителя", "show");
 
+            var archive = screen.Split("> show")[1].Split("\n> ")[0];
+            Assert.True(archive.Contains("№ SD-0990") && !archive.Contains("№ SD-0985"));
             Assert.Contains("→ open file: \"instrukciya.txt\"", screen);
             var workLog = LastShow(screen);
             Assert.Contains("Номер 104233, кабель проверил", workLog);
