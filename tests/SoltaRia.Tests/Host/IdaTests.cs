@@ -51,17 +51,18 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void NewIdea_ThroughItsSteps_IsSubmitted_AndMyIdeasListsIt()
         {
-            var created = Run("tap \"Мои идеи\"", "until Добавить идею", "tap \"Добавить идею\"", "until Paperless",
+            var screen = Run("tap \"Мои идеи\"", "until Добавить идею", "tap \"Добавить идею\"", "until Paperless",
                 "type 1 Printer paper ordered automatically", "until не найдено", "tap Далее", "until Продукт", "tap Далее",
                 "until 1. Описание проблемы", "type 1 Paper runs out and nobody orders it in time", "tap Далее",
                 "until 2. Предложение", "type 1 The printer reports low paper to the supply system", "tap Далее",
                 "until 3. Описание эффекта", "type 1 No idle printers", "tap Далее",
-                "until 4. Процесс AS IS", "tap Далее", "until 5. Процесс TO BE", "tap \"Сохранить и отправить\"", "until Спасибо за идею!", "show");
-            var mine = Run("tap \"Мои идеи\"", "until Добавить идею", "wait 1000", "show");
+                "until 4. Процесс AS IS", "tap Далее", "until 5. Процесс TO BE", "tap \"Сохранить и отправить\"", "until Спасибо за идею!",
+                "tap \"К моим идеям\"", "until Добавить идею", "wait 1000", "show");
 
-            Assert.Contains("Спасибо за идею!", LastShow(created));
-            Assert.Contains("Printer paper ordered automatically", LastShow(mine));
-            Assert.Contains("Подано идей: 2", LastShow(mine));
+            var mine = LastShow(screen);
+            Assert.Contains("IdaMyIdeasPage", mine);
+            Assert.Contains("Printer paper ordered automatically", mine);
+            Assert.Contains("Подано идей: 2", mine);
         }
 
         [Fact]

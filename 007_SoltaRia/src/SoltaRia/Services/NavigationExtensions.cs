@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Services.Interfaces;
 using SoltaRia.ViewModels;
@@ -33,13 +35,16 @@ namespace SoltaRia.Services
 
         /// <summary>
         /// Removes the pages between the last page of the given type and the current page, so going back from the
-        /// current page returns to it. A tabbed page counts as the page of each of its tabs. Nothing is removed when
-        /// no such page is in the stack.
+        /// current page returns to it. Above modal pages the stack is the main page's with the modal pages on top: the
+        /// modal ones above the given page go too, and the current page is pushed back above it. A tabbed page counts
+        /// as the page of each of its tabs. Nothing is removed when no such page is in the stack.
         /// </summary>
-        public void RemovePreviousPagesTillSpecificPage(PageType pageType)
+        public async Task RemovePreviousPagesTillSpecificPage(PageType pageType)
         {
             var navigation = _navigationService.GetCurrentPage()?.Navigation;
-            var pages = navigation?.NavigationStack?.ToList();
+            var modals = navigation?.ModalStack?.ToList() ?? new List<Page>();
+            var stack = modals.Count > 0 ? Application.Current.MainPage.Navigation : navigation;
+            var pages = stack?.NavigationStack?.Concat(modals).ToList();
 
             if (pages == null || pages.Count < 3)
                 return;
@@ -49,10 +54,18 @@ namespace SoltaRia.Services
             if (targetIndex < 0)
                 return;
 
-            foreach (var page in pages.Skip(targetIndex + 1).Take(pages.Count - targetIndex - 2))
+            for (var i = pages.Count - 1; i > targetIndex; i--)
             {
-                navigation.RemovePage(page);
+                if (i >= pages.Count - modals.Count)
+                    await stack.PopModalAsync(false);
+                else if (modals.Count > 0 && i == pages.Count - modals.Count - 1)
+                    await stack.PopAsync(false);
+                else if (i < pages.Count - 1)
+                    stack.RemovePage(pages[i]);
             }
+
+            if (modals.Count > 0)
+                await stack.PushModalAsync(modals.Last(), false);
         }
 
         #endregion

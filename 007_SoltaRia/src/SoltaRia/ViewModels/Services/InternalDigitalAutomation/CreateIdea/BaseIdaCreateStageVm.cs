@@ -46,7 +46,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.CreateIdea
                     // After the modal success page is pushed, the wizard pages below it are
                     // removed up to the idea list, so going back from the success page lands on
                     // that list.
-                    navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.IdaMyIdeasPage);
+                    await navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.IdaMyIdeasPage);
                 }).IfChangePageState(false).IfShowSnackbar());
 
                 State = PageStateType.Default;
@@ -76,7 +76,7 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.CreateIdea
                                 SuccessTitle = "Спасибо за идею!",
                                 SuccessDescription = "Следи за обновлением статуса на портале iDA в разделе Мои идеи и в почте."
                             }, addToBackStack: true, useModalNavigation: true);
-                        navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.IdaMyIdeasPage);
+                        await navigationExtensions.RemovePreviousPagesTillSpecificPage(PageType.IdaMyIdeasPage);
                     }
                     else
                     {
