@@ -27,7 +27,7 @@ namespace Backend
                 Results.Json(_products.Where(p => IsOwner(p, login) || FavouritesOf(login).Contains((int)p["code"])).Select(p => Description(p, login)).ToArray())));
 
             ppinfo.MapGet("/product/search", (HttpRequest request, string search) => WithUser(request, login =>
-                Results.Json(_products.Where(p => ((string)p["productName"]).Contains(search ?? "", StringComparison.OrdinalIgnoreCase) || p["code"].ToString() == search)
+                Results.Json(_products.Where(p => new[] { "productName", "productOwnerName", "productId", "oracleCode" }.Any(key => ((string)p[key]).Contains(search ?? "", StringComparison.OrdinalIgnoreCase)) || p["code"].ToString() == search)
                     .Select(p => Description(p, login)).ToArray())));
 
             ppinfo.MapGet("/product/{code:int}", (HttpRequest request, int code) => WithUser(request, login =>
@@ -79,7 +79,7 @@ namespace Backend
 
         private static JsonObject Description(JsonObject product, string login) => new JsonObject
         {
-            ["code"] = product["code"].ToString(), ["productName"] = (string)product["productName"], ["productOwner"] = (string)product["productOwner"],
+            ["code"] = product["code"].ToString(), ["productName"] = (string)product["productName"], ["productOwner"] = (string)product["productOwnerName"],
             ["type"] = new JsonObject { ["value"] = (string)product["type"], ["description"] = (string)product["type"] },
             ["shareLink"] = $"https://share.hub.example/products/{product["code"]}",
             ["isOwner"] = IsOwner(product, login), ["isArchive"] = (bool?)product["isArchive"] ?? false,

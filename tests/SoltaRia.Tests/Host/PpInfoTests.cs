@@ -19,7 +19,7 @@ namespace SoltaRia.Tests.Host
             var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
             {
                 "tab Сервисы", "wait 1000", "tap Альфа Product", "until Service desk portal", "tap 6", "until Requests to IT", "tap 2", "wait 1000",
-                "back", "wait 2000", "show", "type 2 Payroll\\n", "until Payroll reports", "show",
+                "back", "wait 2000", "show", "type 2 PAY03\\n", "until Payroll reports", "show",
             }).ToArray());
 
             var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
@@ -27,6 +27,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Corporate mobile app", shows[0]);
             Assert.DoesNotContain("Service desk portal", shows[0]);
             Assert.Contains("Payroll reports", shows[1]);
+            Assert.Contains("Elena Novikova", shows[1]);
         }
     }
 }
