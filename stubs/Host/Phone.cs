@@ -11,8 +11,6 @@ using GoogleVisionBarCodeScanner;
 using Newtonsoft.Json;
 using SoltaRia.Containers;
 using SoltaRia.DependencyServices.Interfaces;
-using SoltaRia.Definitions.DalModels;
-using SoltaRia.Services.DataProvider.Interfaces;
 using SoltaRia.Services.Interfaces;
 using Xamarin.Forms;
 
@@ -122,21 +120,7 @@ namespace Host
         public async Task PushAsync(string text)
         {
             var data = Parse(text);
-            data.Id = string.IsNullOrEmpty(data.Id) ? Guid.NewGuid().ToString("N") : data.Id;
-            var json = JsonConvert.SerializeObject(data, SoltaRia.App.JsonSettings);
-            await IocInitializer.Resolve<IPushNotificationsLogDataProvider>().SaveNotificationAsync(new PushNotificationDalModel
-            {
-                Id = data.Id,
-                Title = data.Title,
-                Body = data.Body,
-                SourceBody = data.Body,
-                ExpandedTitle = data.ExpandedTitle,
-                ExpandedBody = data.ExpandedBody,
-                Topic = data.Topic,
-                IsExpandable = data.IsExpandable,
-                Created = DateTimeOffset.Now,
-                NotificationData = json,
-            });
+            await IocInitializer.Resolve<IPushNotificationsLogService>().SaveNotificationAsync(data);
             IocInitializer.Resolve<IPlatformPushNotificationService>().ShowNotification(data);
         }
 

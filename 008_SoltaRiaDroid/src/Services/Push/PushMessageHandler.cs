@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using Autofac;
 using SoltaRia.Containers;
 using SoltaRia.DependencyServices.Interfaces;
+using SoltaRia.Services.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 
 namespace SoltaRia.Droid.Services.Push
 {
     /// <summary>
-    /// What the Firebase and HMS push services do with a message: read it and show it as a
-    /// notification. A push can start the process, so the container is made first if need be.
+    /// What the Firebase and HMS push services do with a message: read it, keep it in the
+    /// notifications log and show it as a notification. A push can start the process, so the
+    /// container is made first if need be.
     /// </summary>
     public static class PushMessageHandler
     {
@@ -21,6 +23,7 @@ namespace SoltaRia.Droid.Services.Push
                 var notificationData = PushNotificationDataReader.Read(data, title, body);
                 if (notificationData != null)
                 {
+                    IocInitializer.Container.Resolve<IPushNotificationsLogService>().SaveNotificationAsync(notificationData).GetAwaiter().GetResult();
                     IocInitializer.Container.Resolve<IPlatformPushNotificationService>().ShowNotification(notificationData);
                 }
             }

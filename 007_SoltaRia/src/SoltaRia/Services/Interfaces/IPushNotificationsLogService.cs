@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using DataModel.Push;
 
 namespace SoltaRia.Services.Interfaces
 {
@@ -7,6 +8,11 @@ namespace SoltaRia.Services.Interfaces
     /// </summary>
     public interface IPushNotificationsLogService
     {
+        /// <summary>
+        /// Keeps a received push in the log, under a new id when it has none (set on the data too).
+        /// </summary>
+        Task SaveNotificationAsync(PushNotificationData data);
+
         Task UpdateExpandedNotificationAsync(string notificationId, string expandedTitle, string expandedBody);
     }
 }
