@@ -41,6 +41,12 @@ namespace SoltaRia.Droid;
 
 [IntentFilter(new[] { Intent.ActionView }, DataScheme = "https", DataHost = "portal.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
 [IntentFilter(new[] { Intent.ActionView }, DataScheme = "http", DataHost = "portal.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
+[IntentFilter(new[] { Intent.ActionView }, DataScheme = "https", DataHost = "links.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
+[IntentFilter(new[] { Intent.ActionView }, DataScheme = "http", DataHost = "links.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
+[IntentFilter(new[] { Intent.ActionView }, DataScheme = "https", DataHost = "intranet.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
+[IntentFilter(new[] { Intent.ActionView }, DataScheme = "http", DataHost = "intranet.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
+[IntentFilter(new[] { Intent.ActionView }, DataScheme = "https", DataHost = "corp-portal.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
+[IntentFilter(new[] { Intent.ActionView }, DataScheme = "http", DataHost = "corp-portal.example", AutoVerify = true, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable })]
 [IntentFilter(new[] { Intent.ActionSend }, Label = "Печать", DataMimeTypes = new[] { "application/pdf", "application/msword", "application/vnd.openxmlformats-officedocument.wordprocessingml.document", "application/vnd.ms-excel", "application/msexcel",
                   "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", "application/vnd.ms-powerpoint", "application/vnd.openxmlformats-officedocument.presentationml.presentation", "text/plain", "image/png", "image/jpg", "image/jpeg" }, Categories = new[] { Intent.CategoryDefault })]
 [IntentFilter(new[] { Intent.ActionSendMultiple }, Label = "Печать", DataMimeTypes = new[] { "application/pdf", "application/msword", "application/vnd.openxmlformats-officedocument.wordprocessingml.document", "application/vnd.ms-excel", "application/msexcel",
