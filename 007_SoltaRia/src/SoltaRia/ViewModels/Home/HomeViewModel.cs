@@ -107,6 +107,7 @@ namespace SoltaRia.ViewModels.Home
                     {
                         await _emergencyNewsDataProvider.RemoveAsync(item);
                         ItemsCollectionEmergencyNews?.Remove(item);
+                        OnPropertyChanged(nameof(ItemsCollectionEmergencyNews));
                         ForceUpdateSizeCommand?.Execute(null);
                     })
                     .IfChangePageState(false)
