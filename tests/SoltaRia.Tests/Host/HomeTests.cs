@@ -22,7 +22,7 @@ namespace SoltaRia.Tests.Host
             var phone = _run.SignedInPhone();
             var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show", "tap \"Настроить главный экран\"",
                 "until Ваши виджеты", "drag 1 2", "tap 6", "until Добавить виджеты", "tap \"Сохранить настройки\"", "until HomePage" }).ToArray());
-            var restarted = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show" }).ToArray());
+            var restarted = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "tap \"Важная информация\"", "until Heating", "tap 10", "show" }).ToArray());
 
             Assert.Contains("Пора менять пароль", screen);
             Assert.Contains("Горячая линия", screen);
@@ -31,6 +31,7 @@ namespace SoltaRia.Tests.Host
             Assert.True(screen.IndexOf("\"Требует внимания\"") < screen.IndexOf("\"Актуальное\""));
             var home = restarted.Substring(restarted.LastIndexOf("> show"));
             Assert.Contains("Горячая линия", home);
+            Assert.DoesNotContain("Важная информация", home);
             Assert.DoesNotContain("Попробуйте", home);
             Assert.True(home.IndexOf("\"Актуальное\"") < home.IndexOf("\"Требует внимания\""));
         }
@@ -106,23 +107,29 @@ namespace SoltaRia.Tests.Host
             var screen = Run("until Новый офис",
                 "push {\"id\":\"c-101\",\"title\":\"Плановые работы\",\"body\":\"Почта будет недоступна\",\"isExpandable\":true,\"tapAction\":\"None\",\"isShow\":true}",
                 "push OpenBirthdays Дни рождения | Сегодня день рождения у коллеги",
+                "push {\"title\":\"Тихое\",\"body\":\"Без показа\",\"tapAction\":\"None\",\"isShow\":false}", "push None Совещание | В 15:00",
                 "tap 4", "until Уведомления", "tap \"Плановые работы\"", "until В субботу", "back", "back", "until Новый офис",
-                "notification Дни рождения", "until BirthdaysPage");
+                "notification Дни рождения", "until BirthdaysPage", "notification Совещание", "until PushNotificationDetailsPage");
 
             Assert.Contains("Почта будет недоступна", screen);
             Assert.Contains("В субботу с 10:00 до 14:00 почта будет недоступна.", screen);
             Assert.Contains("BirthdaysPage", screen);
+            Assert.Contains(" \"Тихое\"", screen);
+            Assert.DoesNotContain("notification: Тихое", screen);
+            Assert.Contains("\"В 15:00\"", screen.Substring(screen.LastIndexOf("> notification")));
         }
 
         [Fact]
         public void NotificationSettings_ASwitchChangesTheSubscriptions_AndShowsAgainOnReopening()
         {
             var screen = Run("tap 4", "until Уведомления", "tap 3", "until Дни рождения", "tap 5", "until успешно", "back",
-                "until Уведомления", "tap 3", "until Дни рождения", "show");
+                "until Уведомления", "tap 3", "until Дни рождения", "show", "tap 3", "wait 1500", "tap 3", "until Сохранить", "tap Сохранить", "wait 1500", "back", "wait 1000");
 
             var reopened = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("\"Remedy ИТ\"\n  [5] ▸ tap area:\n    [6] Switch off", reopened.Replace("\r", ""));
             Assert.Contains("[10] Switch on", reopened);
+            Assert.Contains("[2] [x]", screen.Substring(screen.LastIndexOf("> tap Сохранить")));
+            Assert.Contains("\"ToDoList\"\n    [4] ▸ tap area:\n      [5] Switch on", screen.Substring(screen.LastIndexOf("> back")).Replace("\r", ""));
         }
     }
 }
