@@ -124,7 +124,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J56_Transfer_ANewOrderWithItsTypeDateTimeAndASavedRoute_IsEstimatedCheckedAndCreated()
+        public void J56_Transfer_ANewOrderWithItsTypeDateTimeAndANewRouteOfChosenAddresses_IsEstimatedCheckedAndCreated()
         {
             // The order goes on the 20th of next month (the calendar's next-month arrow), at the time set in the phone's time dialog.
             var screen = Run(Transfer.Concat(new[]
@@ -132,7 +132,9 @@ namespace SoltaRia.Tests.Host
                 // The new order's button (the bar's last tap area) is numbered after all orders, whose count the other tests keep.
                 "tap \"Все заказы\"", "until TR-6921", "tap 10", "until Тип перевозки", "wait 1000", "tap 1", "until Легковой", "tap 3", "until Тип перевозки", "wait 1000",
                 "tap Дата", "until CalendarDialogPage", "tap 3", "wait 500", "tap \"20\"", "wait 1000", "tap Время", "until time (hh:mm)", "answer 14:30",
-                "wait 500", "tap Маршрут", "until Офис — Тверская", "tap 7", "until Тип перевозки", "wait 1000", "tap Продолжить", "until Заказать", "show",
+                "wait 500", "tap Выбрать адрес", "until Поиск адреса", "type \"Поиск адреса\" Лесная", "until ул Лесная", "tap 4", "until Тип перевозки", "wait 1000",
+                "tap Выбрать адрес", "until Поиск адреса", "type \"Поиск адреса\" Тверская", "until ул Тверская", "tap 4", "until Тип перевозки", "wait 1000",
+                "tap Продолжить", "until Заказать", "show",
                 "tap Заказать", "until О заказе", "wait 1000", "show",
             }).ToArray());
 
@@ -142,6 +144,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("№ TR-71", parts[2]);
             Assert.Contains("Новый", parts[2]);
             Assert.Contains("\"14:30\"", parts[2]);
+            Assert.Contains("г Москва, ул Лесная, д 5", parts[2]);
             Assert.Contains("г Москва, ул Тверская, д 7", parts[2]);
         }
 
