@@ -534,11 +534,11 @@ namespace Backend
 
         private static string Text(JsonNode search) => ((string)search?["search"] ?? (string)search?["Search"] ?? "").Trim();
 
-        /// <summary>Whether a department lies under the searched one (-1 or none: the whole directory).</summary>
+        /// <summary>Whether a department lies under the searched one (0 or less, or none: the whole directory).</summary>
         private static Func<int, bool> Under(JsonNode search)
         {
             var root = (int?)search?["departmentId"] ?? (int?)search?["DepartmentId"] ?? -1;
-            return id => root < 0 || Tree(id).Any(d => d.Id == root);
+            return id => root <= 0 || Tree(id).Any(d => d.Id == root);
         }
 
         /// <summary>People whose name, login, e-mail or phones hold every word of the search.</summary>

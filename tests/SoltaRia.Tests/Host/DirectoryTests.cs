@@ -66,9 +66,11 @@ namespace SoltaRia.Tests.Host
         {
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(
                 "type 1 kuzn", "until Head of Mobile Development", "tap 4", "until okuznetsova@corp.example", "tap 2",
-                "until Smirnov Pavel Andreevich", "tap \"Smirnov Pavel Andreevich\"", "tap \"ВЫБРАТЬ\"", "until ОТПРАВИТЬ НА ПОЧТУ",
+                "until Smirnov Pavel Andreevich", "type 1 sokol", "until Service Desk Engineer", "tap 4", "tap \"ВЫБРАТЬ\"", "until ОТПРАВИТЬ НА ПОЧТУ",
                 "tap \"ОТПРАВИТЬ НА ПОЧТУ\"", "until Контакт отправлен"));
 
+            Assert.Contains("(disabled) [ ВЫБРАТЬ ]", screen);
+            Assert.Contains("Sokolova Yulia Nikolaevna", screen.Substring(screen.LastIndexOf("> tap \"ВЫБРАТЬ\"")));
             Assert.Contains("Контакт отправлен", screen.Substring(screen.LastIndexOf("> tap \"ОТПРАВИТЬ НА ПОЧТУ\"")));
         }
 

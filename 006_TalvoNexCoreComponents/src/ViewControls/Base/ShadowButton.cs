@@ -19,6 +19,7 @@ namespace TalvoNex.Core.Components.ViewControls.Base
             button.SetBinding(Button.CommandParameterProperty, new Binding(nameof(CommandParameter), source: this));
             button.SetBinding(Button.TextColorProperty, new Binding(nameof(ButtonTextColor), source: this));
             button.SetBinding(BackgroundColorProperty, new Binding(nameof(ButtonBackgroundColor), source: this));
+            button.SetBinding(IsEnabledProperty, new Binding(nameof(IsEnabled), source: this));
             Content = button;
         }
 
