@@ -46,12 +46,13 @@ namespace SoltaRia.Tests.Host
         public void MyEquipment_ListsWhatIUseAndOwn_AndTheDetailsCopyAFieldAndShowTheOwner()
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "tap Оборудование", "until Cisco IP Phone 8841",
-                "tap 4", "until Материально ответственное лицо", "tap CN0D9F2H", "show" }).ToArray());
+                "tap 4", "until Материально ответственное лицо", "tap CN0D9F2H", "show", "tap Konstantin Fedorov", "until kfedorov@corp.example" }).ToArray());
 
             Assert.Contains("Lenovo ThinkPad T14 Gen 3", screen);
             Assert.DoesNotContain("HP t640 Thin Client", screen);
             Assert.Contains("Монитор", screen);
-            Assert.Contains("Elena Novikova", screen);
+            Assert.Contains("Konstantin Fedorov", screen);
+            Assert.Contains("\"IT Director\"", screen.Substring(screen.LastIndexOf("> until kfedorov@corp.example")));
             Assert.Contains("[toast] Скопировано в буфер", screen);
             Assert.Contains("→ clipboard: CN0D9F2H", screen);
         }
