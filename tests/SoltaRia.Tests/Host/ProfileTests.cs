@@ -61,13 +61,14 @@ namespace SoltaRia.Tests.Host
         public void MyDuties_FromHomesWidget_ShowMyShiftsWithTheCoDutyColleagues()
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "back", "until Ваша очередь", "tap Дежурство",
-                "until Alexey Kozlov", "show" }).ToArray());
+                "until Anton Kozlov", "show" }).ToArray());
 
             var duties = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Network on-call", duties);
             Assert.Contains("Service desk weekend", duties);
             Assert.Contains("Maria Sidorova", duties);
-            Assert.DoesNotContain("Elena Novikova", duties);
+            Assert.Contains("Резервный дежурный", duties);
+            Assert.DoesNotContain("Konstantin Fedorov", duties);
         }
 
         [Fact]

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace DataModel.Enums.Duty
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace DataModel.Enums.Duty
     /// </summary>
     public enum DutyPositionType
     {
+        [Description("Основной дежурный")]
+        Main,
+
+        [Description("Резервный дежурный")]
+        Reserve,
     }
 }
