@@ -126,7 +126,8 @@ namespace SoltaRia.Tests.Host
                 "until Комментарий (по желанию)", "tap 5", "type \"Оставить комментарий\" Handy app", "tap Отправить", "wait 3000" }).ToArray());
 
             Assert.Contains("\"Версия ", screen);
-            Assert.Contains("<web: https://app.example/privacy>", screen);
+            Assert.Contains("<web: https://portal.example/privacy>", screen);
+            Assert.DoesNotContain("→ browser", screen);
             Assert.Contains("\"Отлично\"", screen);
             Assert.Contains("[toast] Спасибо за оценку нашего приложения!", screen);
         }

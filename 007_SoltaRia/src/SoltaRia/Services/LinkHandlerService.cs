@@ -163,7 +163,7 @@ namespace SoltaRia.Services
         {
             // These two urls always stay in the web view, even if they would match the checks
             // below. Equals with a null config value is simply false.
-            if (navArgs.Url.Equals("https://portal.corp.example/privacy", StringComparison.OrdinalIgnoreCase) ||
+            if (navArgs.Url.Equals(Definitions.Constants.BrowserLinks.TALVONEX_PRIVACY_POLICY, StringComparison.OrdinalIgnoreCase) ||
                 navArgs.Url.Equals(_mobileApplicationConfigService?.Configuration?.StaticLinks?.NordavoBookingUrl))
                 return false;
 

@@ -48,7 +48,7 @@ namespace SoltaRia.ViewModels.AboutApp
             // leave the page state as it is.
             PrivacyCommand = new AwaitableCommand(() =>
                     ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(() => NavigationService.NavigateAsync(PageType.WebViewPage,
-                                                                new WebViewVMLink(new UrlWebViewSource { Url = "https://app.example/privacy" }, false),
+                                                                new WebViewVMLink(new UrlWebViewSource { Url = Definitions.Constants.BrowserLinks.TALVONEX_PRIVACY_POLICY }, false),
                                                                 true, true))
                                                               .IfChangePageState(false)
                                                               .IfShowSnackbar(false),
