@@ -46,12 +46,13 @@ namespace SoltaRia.Tests.Host
         public void MyEquipment_ListsWhatIUseAndOwn_AndTheDetailsCopyAFieldAndShowTheOwner()
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "tap Оборудование", "until Cisco IP Phone 8841",
-                "tap 4", "until Материально ответственное лицо", "tap CN0D9F2H", "show" }).ToArray());
+                "tap 4", "until Материально ответственное лицо", "tap CN0D9F2H", "show", "tap Konstantin Fedorov", "until kfedorov@corp.example" }).ToArray());
 
             Assert.Contains("Lenovo ThinkPad T14 Gen 3", screen);
             Assert.DoesNotContain("HP t640 Thin Client", screen);
             Assert.Contains("Монитор", screen);
-            Assert.Contains("Elena Novikova", screen);
+            Assert.Contains("Konstantin Fedorov", screen);
+            Assert.Contains("\"IT Director\"", screen.Substring(screen.LastIndexOf("> until kfedorov@corp.example")));
             Assert.Contains("[toast] Скопировано в буфер", screen);
             Assert.Contains("→ clipboard: CN0D9F2H", screen);
         }
@@ -60,13 +61,14 @@ namespace SoltaRia.Tests.Host
         public void MyDuties_FromHomesWidget_ShowMyShiftsWithTheCoDutyColleagues()
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "back", "until Ваша очередь", "tap Дежурство",
-                "until Alexey Kozlov", "show" }).ToArray());
+                "until Anton Kozlov", "show" }).ToArray());
 
             var duties = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Network on-call", duties);
             Assert.Contains("Service desk weekend", duties);
             Assert.Contains("Maria Sidorova", duties);
-            Assert.DoesNotContain("Elena Novikova", duties);
+            Assert.Contains("Резервный дежурный", duties);
+            Assert.DoesNotContain("Konstantin Fedorov", duties);
         }
 
         [Fact]
@@ -124,7 +126,8 @@ namespace SoltaRia.Tests.Host
                 "until Комментарий (по желанию)", "tap 5", "type \"Оставить комментарий\" Handy app", "tap Отправить", "wait 3000" }).ToArray());
 
             Assert.Contains("\"Версия ", screen);
-            Assert.Contains("<web: https://app.example/privacy>", screen);
+            Assert.Contains("<web: https://portal.example/privacy>", screen);
+            Assert.DoesNotContain("→ browser", screen);
             Assert.Contains("\"Отлично\"", screen);
             Assert.Contains("[toast] Спасибо за оценку нашего приложения!", screen);
         }
