@@ -134,7 +134,7 @@ namespace SoltaRia.Tests.Host
                 "tap Дата", "until CalendarDialogPage", "tap 3", "wait 500", "tap \"20\"", "wait 1000", "tap Время", "until time (hh:mm)", "answer 14:30",
                 "wait 500", "tap Выбрать адрес", "until Поиск адреса", "type \"Поиск адреса\" Лесная", "until ул Лесная", "tap 4", "until Тип перевозки", "wait 1000",
                 "tap Выбрать адрес", "until Поиск адреса", "type \"Поиск адреса\" Тверская", "until ул Тверская", "tap 4", "until Тип перевозки", "wait 1000",
-                "tap Продолжить", "until Заказать", "show",
+                "tap \"Туда и обратно\"", "wait 1000", "tap Продолжить", "until Заказать", "show",
                 "tap Заказать", "until О заказе", "wait 1000", "show",
             }).ToArray());
 
