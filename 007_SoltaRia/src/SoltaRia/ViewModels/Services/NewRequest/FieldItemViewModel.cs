@@ -158,11 +158,11 @@ namespace SoltaRia.ViewModels.Services.NewRequest
         }
 
         /// <summary>
-        /// False only when a value is entered that does not match the field's validation pattern.
+        /// False when a required field has no value (a checkbox is sent ticked or not), or a value is entered that does not match the field's validation pattern.
         /// </summary>
         public bool IsCorrect =>
+            string.IsNullOrEmpty(FieldValue) ? Field?.Field?.IsRequired != true || FieldType == NewRequestFieldType.Checkbox :
             string.IsNullOrEmpty(Field?.Field?.ValidationPattern) ||
-            string.IsNullOrEmpty(FieldValue) ||
             Regex.IsMatch(FieldValue, Field.Field.ValidationPattern);
 
         #endregion
