@@ -57,7 +57,7 @@ namespace Backend
                 {
                     var hrTemplate = _hrTemplates.FirstOrDefault(t => (long)t["id"] == (long)body["template"]["id"]);
                     var template = _catalog.FirstOrDefault(c => (long)c["id"] == (long)body["template"]["id"])
-                        ?? (hrTemplate == null ? null : new JsonObject { ["name"] = (string)hrTemplate["name"], ["fields"] = new JsonArray() });
+                        ?? (hrTemplate == null ? null : new JsonObject { ["name"] = (string)hrTemplate["name"], ["fields"] = new JsonArray(hrTemplate["templateFields"].AsArray().Select(f => f["field"].DeepClone()).ToArray()) });
                     if (template == null)
                         return Results.NotFound();
                     var answers = body["fieldValues"].AsArray()
