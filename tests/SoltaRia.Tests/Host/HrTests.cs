@@ -22,14 +22,15 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void HrHub_ListsTheServicesEachUsersAccessListAllows_AndAskHrSendsItsHelpDeskForm()
         {
-            var petrov = Hr("ipetrov", "until Спроси HR", "show", "tap S.H.I.E.L.D", "until browser", "tap \"Спроси HR\"", "until Вопрос в HR", "type 5 Перенос отпуска",
-                "type 7 Можно ли перенести часть отпуска на март?", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage", "show");
+            var petrov = Hr("ipetrov", "until Спроси HR", "show", "tap S.H.I.E.L.D", "until browser", "tap \"Спроси HR\"", "until Вопрос в HR", "tap \"Создать заявку\"", "until заполнено неверно",
+                "type 5 Перенос отпуска", "type 7 Можно ли перенести часть отпуска на март?", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage", "show");
             var sidorova = Hr("msidorova", "wait 2000", "show");
 
             var hub = petrov.Substring(petrov.IndexOf("> show"));
             Assert.Contains("Расчетный лист", hub);
             Assert.Contains("S.H.I.E.L.D", hub);
             Assert.Contains("→ browser: https://shield.hr.example/", petrov);
+            Assert.Contains("Поле Тема заполнено неверно", petrov);
             Assert.Contains("Заявка успешно подана", petrov.Substring(petrov.LastIndexOf("> show")));
             Assert.Contains("Справка 2-НДФЛ", sidorova);
             Assert.DoesNotContain("Расчетный лист", sidorova);
@@ -55,7 +56,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void SickLeave_RegisteredByItsNumber_ShowsInTheHistory()
         {
-            var screen = Hr("ipetrov", "tap \"Регистрация больничного листа\"", "until 910 214", "tap 2", "type \"Номер больничного листа\" 910 302 114 578",
+            var screen = Hr("ipetrov", "tap \"Регистрация больничного листа\"", "until 910 214", "tap 2", "type \"Номер больничного листа\" 910302114578",
                 "tap 5", "until RequestCreatedSuccessPage", "tap \"В раздел HR-cервисы\"", "tap \"Регистрация больничного листа\"",
                 "until 910 214", "show");
 
