@@ -126,7 +126,9 @@ namespace SoltaRia.Services
 
             (viewModel as BaseViewModel)?.Prepare(parameter);
 
-            return ((Page)Activator.CreateInstance(stack.PageClassType), viewModel);
+            // A page with a constructor that takes its view model is made with it.
+            var constructor = stack.PageClassType.GetConstructor(new[] { viewModel.GetType() });
+            return ((Page)(constructor?.Invoke(new[] { viewModel }) ?? Activator.CreateInstance(stack.PageClassType)), viewModel);
         }
 
         #endregion
