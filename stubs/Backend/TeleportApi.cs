@@ -122,7 +122,7 @@ namespace Backend
                                                                                    || string.IsNullOrWhiteSpace((string)parcel["geo_point_from"]?["raw_address"])
                                                                                    || string.IsNullOrWhiteSpace((string)parcel["geo_point_to"]?["raw_address"])))
                 {
-                    return Results.BadRequest();
+                    return Results.BadRequest("Укажите адреса отправки и доставки и добавьте груз");
                 }
 
                 lock (_lock)
@@ -139,6 +139,8 @@ namespace Backend
                         ["number"] = $"ТП-{number}",
                         ["createdAt"] = DateTime.Now.ToString(DateFormat),
                         ["orderStatus"] = "Новый",
+                        ["needMovers"] = (bool?)body["need_movers"] ?? false,
+                        ["needSpecialTransport"] = (bool?)body["need_special_transport"] ?? false,
                         ["comments"] = (string)body["comments"],
                         ["parcels"] = new JsonArray(parcels.Select((parcel, index) => (JsonNode)new JsonObject
                         {
