@@ -131,7 +131,7 @@ namespace Backend
                 {
                     if (!IsPrinter(printer))
                     {
-                        return Results.BadRequest();
+                        return Results.BadRequest("Принтер не найден");
                     }
 
                     // With no ids given, everything in the user's queue is printed.

@@ -186,6 +186,8 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Перевозчик: Деловые линии", parts[2]);
             Assert.Contains("Логист: Орлова Анна", parts[2]);
             Assert.Contains("Оборудование", parts[2]);
+            Assert.Matches(@"Отправление \d\d\.\d\d\.\d{4}", parts[2]);
+            Assert.Contains("Сидорова Мария", parts[2]);
         }
 
         [Fact]
@@ -216,6 +218,9 @@ namespace SoltaRia.Tests.Host
             var screen = Run(new[]
             {
                 "tab Сервисы", "until Печать", "tap Печать", "until Договор", "tap 4", "until Удалить документ", "tap \"Удалить\"", "wait 2000", "show",
+                // A printer the server doesn't know: the dialog closes with the server's message.
+                "tap Распечатать", "until Продолжить", "tap \"Продолжить\"", "until camera: scanning", "scan talvonex://print?printer=NOPE-9",
+                "until Выполнить печать", "tap \"Печать\"", "until Принтер не найден", "show", "back", "until Выбрать файл",
                 $"pick {file}", "tap Выбрать файл", "until PrintFileUploadPage", "wait 1000", "show", "tap Распечатать", "until Продолжить", "tap \"Продолжить\"",
                 "until camera: scanning", "scan talvonex://print?printer=LES-3-HP01", "until Выполнить печать", "show", "tap \"Печать\"", "until на печать", "show",
                 // The help page (reached by its link) sends the instruction to the user's own mail.
@@ -226,9 +231,11 @@ namespace SoltaRia.Tests.Host
             var parts = Shows(screen);
             Assert.DoesNotContain("Договор поставки", parts[1]);
             Assert.Contains("Отчёт за ноябрь", parts[1]);
-            Assert.Contains("Пропуск", parts[2]);
-            Assert.Contains("Принтер «LES-3-HP01»", parts[3]);
-            Assert.Contains("Документ отправлен на печать", parts[4]);
+            Assert.Contains("\"Принтер не найден\"", parts[2]);
+            Assert.DoesNotContain("ImagedDialogPage", parts[2]);
+            Assert.Contains("Пропуск", parts[3]);
+            Assert.Contains("Принтер «LES-3-HP01»", parts[4]);
+            Assert.Contains("Документ отправлен на печать", parts[5]);
             Assert.Contains("  \"Ссылка отправлена\"\n", After(screen, "> until Ссылка отправлена"));
         }
 
@@ -238,6 +245,7 @@ namespace SoltaRia.Tests.Host
             var screen = _run.Host(_run.SignedInPhone("msidorova"), AppRun.Unlock.Concat(new[]
             {
                 "tab Сервисы", "until Телепорт", "tap Телепорт", "until Создать заявку", "tap Создать заявку", "until Адрес отправки",
+                "tap Создать заказ", "until Укажите адреса",
                 "tap 1", "until Поиск адреса", "type 2 Лесная", "until ул Лесная", "tap 4", "until Адрес доставки",
                 "tap 2", "until Поиск адреса", "type 2 Тверская", "until ул Тверская", "tap 4", "until Куда",
                 "tap 6", "type 12 0.6", "type 13 0.4", "type 14 0.4", "type 15 12", "type 16 45000", "tap 19",
@@ -246,9 +254,11 @@ namespace SoltaRia.Tests.Host
             }).ToArray());
 
             var parts = Shows(screen);
+            Assert.Contains("\"Укажите адреса отправки и доставки и добавьте груз\"", screen);
             Assert.Contains("Новый", parts[1]);
             Assert.Contains("г Москва, ул Тверская, д 7", parts[1]);
             Assert.Contains("Нужны грузчики", parts[2]);
+            Assert.DoesNotContain("Нужен специальный транспорт", parts[2]);
             Assert.Contains("Оборудование", parts[2]);
         }
     }

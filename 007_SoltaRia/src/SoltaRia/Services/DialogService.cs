@@ -237,6 +237,9 @@ namespace SoltaRia.Services
                 catch (Exception ex)
                 {
                     changeIsBusy()?.Invoke(false);
+                    // The dialog closes when its action fails too.
+                    if (PopupNavigation.Instance.PopupStack.Any())
+                        await PopupNavigation.Instance.PopAsync();
                     result.TrySetException(ex);
                 }
             });
