@@ -100,10 +100,12 @@ namespace Backend
                         }
 
                         var dates = new JsonArray();
-                        for (var day = from.Date; day <= to.Date; day = day.AddDays(1))
+                        // A period that ends at midnight (24:00) ends on the day before: its days end at 24:00.
+                        var dayEnd = to.TimeOfDay == TimeSpan.Zero && to > from ? TimeSpan.FromDays(1) : to.TimeOfDay;
+                        for (var day = from.Date; day + dayEnd <= to; day = day.AddDays(1))
                         {
                             var start = day + from.TimeOfDay;
-                            var end = day + to.TimeOfDay;
+                            var end = day + dayEnd;
                             var slots = new JsonArray();
 
                             for (var slot = start; slot + duration <= end; slot += step)

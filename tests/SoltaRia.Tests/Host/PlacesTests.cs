@@ -16,8 +16,11 @@ namespace SoltaRia.Tests.Host
 
         private static readonly string[] Coworking = { "tab Сервисы", "until Бронирование", "tap Бронирование", "until Байкал" };
 
+        /// <summary>The search's date: the 20th of next month (the calendar's next-month arrow), so that the day's hours are all ahead whenever the tests run.</summary>
+        private static readonly string[] NextMonth20 = { "wait 1000", "tap Дата", "until CalendarDialogPage", "tap 3", "wait 500", "tap \"20\"", "wait 3000" };
+
         private static readonly string[] ParkingCars =
-            Coworking.Concat(new[] { "tap Поиск", "wait 1000", "tap Локация", "until Паркинг Лесная", "tap 5", "until Показать",
+            Coworking.Concat(new[] { "tap Поиск", "wait 1000", "tap Локация", "until Паркинг Лесная", "tap 5" }).Concat(NextMonth20).Concat(new[] { "until Показать",
                 "tap Показать", "until Машиноместо", "tap 3", "until Добавить авто" }).ToArray();
 
         private string Run(params string[] commands) => _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(commands).ToArray());
@@ -33,20 +36,20 @@ namespace SoltaRia.Tests.Host
         {
             var screen = Run(Coworking.Concat(new[]
             {
-                "tap Поиск", "wait 1000", "tap Локация", "until Коворкинг Лесная", "tap 3", "until Показать 2 варианта",
+                "tap Поиск", "wait 1000", "tap Локация", "until Коворкинг Лесная", "tap 3" }).Concat(NextMonth20).Concat(new[] { "until Показать 3 варианта",
                 "tap Добавить сотрудника", "until Поиск сотрудников", "type \"Поиск сотрудников\" Sidorova", "until Sales Manager", "tap 1",
-                "until Сбросить (1)", "tap \"Добавить\"", "until Показать 2 варианта",
+                "until Сбросить (1)", "tap \"Добавить\"", "until Показать 3 варианта",
                 "tap Показать", "until Место 201", "tap 3", "until Подтвердить", "tap Подтвердить бронирование", "until Мои брони", "wait 2000", "show",
-                "tap сегодня", "until Приглашенные", "show", "back", "until Мои брони",
-                "tap Поиск", "wait 1000", "tap Локация", "until Коворкинг Лесная", "tap 3", "wait 3000", "show",
+                "tap \"0:00 — 2:00\"", "until Приглашенные", "show", "back", "until Мои брони",
+                "tap Поиск", "wait 1000", "tap Локация", "until Коворкинг Лесная", "tap 3" }).Concat(NextMonth20).Concat(new[] { "show",
             }).ToArray());
 
             var parts = Shows(screen);
             Assert.Contains("CoworkingPage", parts[1]);
             Assert.Contains("\"Место 102\"", parts[1]);
-            Assert.Contains("сегодня", parts[1]);
+            Assert.Contains("0:00 — 2:00", parts[1]);
             Assert.Contains("Sidorova Maria Pavlovna", parts[2].Substring(parts[2].IndexOf("Приглашенные", StringComparison.Ordinal)));
-            Assert.Contains("Показать 1 вариант", parts[3]);
+            Assert.Contains("Показать 2 варианта", parts[3]);
         }
 
         [Fact]
@@ -88,7 +91,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Kia Rio", cars);
             Assert.DoesNotContain("А123ВС77", cars);
             var parking = After(screen, "> show");
-            Assert.Contains("сегодня", parking);
+            Assert.Contains("0:00 — 4:00", parking);
         }
 
         [Fact]
