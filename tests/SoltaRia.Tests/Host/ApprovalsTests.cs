@@ -139,13 +139,17 @@ namespace SoltaRia.Tests.Host
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Настроить\"", "until Remedy ТБ", "tap 9", "wait 500", "back",
                 "until Сервисы", "tap \"Remedy ТБ\"", "until MI000000502", "tap 2", "until Применить", "tap 10", "until Тула", "tap 4",
-                "until Москва", "tap \"Применить\"", "wait 2000", "show", "tap \"Единичные\"", "until SI000000601",
-                "tap \"SI000000601\"", "until Work details", "tap 1", "until Отказ магистрального маршрутизатора", "tap \"Детали работ\"",
-                "until Выехала бригада", "show", "back", "until Исполнитель", "tap 4", "until Service Desk Lead", "tap 3", "wait 1000", "show");
+                "until Москва", "tap \"Применить\"", "wait 2000", "show", "tap \"Единичные\"", "until SI000000601", "tap 2",
+                "until Дата создания инцидента", "tap \"В работе\"", "tap \"Применить\"", "wait 1500", "tap \"SI000000601\"",
+                "until Work details", "tap 1", "until Отказ магистрального маршрутизатора", "tap \"Детали работ\"", "until Выехала бригада", "show", "back",
+                "until Исполнитель", "tap 4", "until Service Desk Lead", "tap 3", "wait 1000", "show");
 
             var moscow = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
             Assert.Contains("MI000000501", moscow);
             Assert.DoesNotContain("MI000000502", moscow);
+            Assert.Contains("Тип клиента", screen);
+            var single = screen.Substring(screen.IndexOf("> wait 1500"), screen.IndexOf("> tap \"SI000000601\"") - screen.IndexOf("> wait 1500"));
+            Assert.DoesNotContain("SI000000602", single);
             var comments = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Трафик переведён на резервный маршрут", screen);
             Assert.Contains("→ dialer", comments);
