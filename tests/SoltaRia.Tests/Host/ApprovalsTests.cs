@@ -112,7 +112,8 @@ namespace SoltaRia.Tests.Host
         public void RemedyIncident_SolvedWithTheClassifierAndProductCause_ShowsTheSolutionInItsWorkLog()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "type 4 VPN\\n",
-                "until Не работает VPN из дома", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Решить\"", "until Тип сервиса",
+                "until Не работает VPN из дома", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Связанные инциденты (2)\"",
+                "until RemedyEntitiesListPage", "back", "until Комментарии", "tap \"Решить\"", "until Тип сервиса",
                 "tap \"Тип РМ\"", "until Удалённо", "tap 4", "until Тип сервиса", "tap \"Тип сервиса\"", "until Применить", "tap 8",
                 "tap \"Применить\"", "until Сложность", "tap \"Сложность\"", "until Средняя", "tap 4", "until Причина инцидента",
                 "tap \"Неграмотные действия пользователя\"", "answer Нет", "tap \"Причина состояния\"", "answer Решено удалённо",
@@ -121,6 +122,7 @@ namespace SoltaRia.Tests.Host
                 "until Переустановлен клиент VPN", "show");
 
             Assert.Contains("Инцидент INC000000101 решен", screen);
+            Assert.Contains("› RemedyEntitiesListPage", screen);
             var log = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Переустановлен клиент VPN; Решено удалённо; Нет; Удалённый доступ; Удалённый доступ (VPN)", log);
         }

@@ -27,7 +27,7 @@ namespace SoltaRia.ViewControls.Base
             control.navBar.TitleViewSvgImageSource = newValue as global::FFImageLoading.Svg.Forms.SvgImageSource;
         });
         
-        public static readonly global::Xamarin.Forms.BindableProperty TitleViewTextProperty = global::Xamarin.Forms.BindableProperty.Create(propertyName: "TitleViewText", returnType: typeof(string), declaringType: typeof(BasePageContent), defaultValue: default(string), defaultBindingMode: global::Xamarin.Forms.BindingMode.TwoWay, propertyChanged: (sender, oldValue, newValue) =>
+        public static readonly global::Xamarin.Forms.BindableProperty TitleViewTextProperty = global::Xamarin.Forms.BindableProperty.Create(propertyName: "TitleViewText", returnType: typeof(string), declaringType: typeof(BasePageContent), defaultValue: default(string), defaultBindingMode: global::Xamarin.Forms.BindingMode.OneWay, propertyChanged: (sender, oldValue, newValue) =>
         {
             var control = sender as BasePageContent;
             if (control == null) return;
