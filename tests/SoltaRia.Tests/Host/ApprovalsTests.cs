@@ -161,12 +161,13 @@ namespace SoltaRia.Tests.Host
         public void BpmVacationPlan_ShownInTheCalendar_IsApprovedWithAComment_AndLeavesTheInbox()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap Согласования", "until Договор аренды склада",
-                "tap \"Утверждение плана отпусков: Сидорова Мария\"", "until План отпусков сотрудника", "tap \"План отпусков сотрудника\"",
+                "tap \"Утверждение плана отпусков: Сидорова Мария\"", "until Sales Manager", "tap \"План отпусков сотрудника\"",
                 "until Февраль", "show", "back", "until Утвердить", "tap \"Утвердить\"", "until Editor",
                 "type \"Введите текст\" Согласовано, пересечений нет", "tap \"Ок\"", "until Поиск по названию", "wait 2000", "show");
 
             var calendar = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
             Assert.Contains("Сидорова Мария", calendar);
+            Assert.Contains("Maria Sidorova", screen);
             Assert.Contains("2027", calendar);
             var inbox = screen.Substring(screen.LastIndexOf("> show"));
             Assert.DoesNotContain("Утверждение плана отпусков: Сидорова Мария", inbox);

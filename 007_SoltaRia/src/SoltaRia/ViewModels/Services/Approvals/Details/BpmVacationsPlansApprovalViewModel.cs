@@ -198,6 +198,7 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
                     Builders.PolicyContextBuilder.GetDirectoryLogicUserDetailsContext(Approval.Initiator_Login));
 
                 Initiator = response;
+                OnPropertyChanged(nameof(Initiator));
 
                 State = PageStateType.Default;
             }), this);
