@@ -112,7 +112,8 @@ namespace SoltaRia.Tests.Host
         public void RemedyIncident_SolvedWithTheClassifierAndProductCause_ShowsTheSolutionInItsWorkLog()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Remedy ИТ\"", "until INC000000112", "type 4 VPN\\n",
-                "until Не работает VPN из дома", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Решить\"", "until Тип сервиса",
+                "until Не работает VPN из дома", "tap \"Не работает VPN из дома\"", "until Комментарии", "tap \"Связанные инциденты (2)\"",
+                "until RemedyEntitiesListPage", "back", "until Комментарии", "tap \"Решить\"", "until Тип сервиса",
                 "tap \"Тип РМ\"", "until Удалённо", "tap 4", "until Тип сервиса", "tap \"Тип сервиса\"", "until Применить", "tap 8",
                 "tap \"Применить\"", "until Сложность", "tap \"Сложность\"", "until Средняя", "tap 4", "until Причина инцидента",
                 "tap \"Неграмотные действия пользователя\"", "answer Нет", "tap \"Причина состояния\"", "answer Решено удалённо",
@@ -121,6 +122,7 @@ namespace SoltaRia.Tests.Host
                 "until Переустановлен клиент VPN", "show");
 
             Assert.Contains("Инцидент INC000000101 решен", screen);
+            Assert.Contains("› RemedyEntitiesListPage", screen);
             var log = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Переустановлен клиент VPN; Решено удалённо; Нет; Удалённый доступ; Удалённый доступ (VPN)", log);
         }
@@ -139,13 +141,17 @@ namespace SoltaRia.Tests.Host
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap \"Настроить\"", "until Remedy ТБ", "tap 9", "wait 500", "back",
                 "until Сервисы", "tap \"Remedy ТБ\"", "until MI000000502", "tap 2", "until Применить", "tap 10", "until Тула", "tap 4",
-                "until Москва", "tap \"Применить\"", "wait 2000", "show", "tap \"Единичные\"", "until SI000000601",
-                "tap \"SI000000601\"", "until Work details", "tap 1", "until Отказ магистрального маршрутизатора", "tap \"Детали работ\"",
-                "until Выехала бригада", "show", "back", "until Исполнитель", "tap 4", "until Service Desk Lead", "tap 3", "wait 1000", "show");
+                "until Москва", "tap \"Применить\"", "wait 2000", "show", "tap \"Единичные\"", "until SI000000601", "tap 2",
+                "until Дата создания инцидента", "tap \"В работе\"", "tap \"Применить\"", "wait 1500", "tap \"SI000000601\"",
+                "until Work details", "tap 1", "until Отказ магистрального маршрутизатора", "tap \"Детали работ\"", "until Выехала бригада", "show", "back",
+                "until Исполнитель", "tap 4", "until Service Desk Lead", "tap 3", "wait 1000", "show");
 
             var moscow = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
             Assert.Contains("MI000000501", moscow);
             Assert.DoesNotContain("MI000000502", moscow);
+            Assert.Contains("Тип клиента", screen);
+            var single = screen.Substring(screen.IndexOf("> wait 1500"), screen.IndexOf("> tap \"SI000000601\"") - screen.IndexOf("> wait 1500"));
+            Assert.DoesNotContain("SI000000602", single);
             var comments = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("Трафик переведён на резервный маршрут", screen);
             Assert.Contains("→ dialer", comments);
@@ -155,12 +161,13 @@ namespace SoltaRia.Tests.Host
         public void BpmVacationPlan_ShownInTheCalendar_IsApprovedWithAComment_AndLeavesTheInbox()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap Согласования", "until Договор аренды склада",
-                "tap \"Утверждение плана отпусков: Сидорова Мария\"", "until План отпусков сотрудника", "tap \"План отпусков сотрудника\"",
+                "tap \"Утверждение плана отпусков: Сидорова Мария\"", "until Sales Manager", "tap \"План отпусков сотрудника\"",
                 "until Февраль", "show", "back", "until Утвердить", "tap \"Утвердить\"", "until Editor",
                 "type \"Введите текст\" Согласовано, пересечений нет", "tap \"Ок\"", "until Поиск по названию", "wait 2000", "show");
 
             var calendar = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
             Assert.Contains("Сидорова Мария", calendar);
+            Assert.Contains("Maria Sidorova", screen);
             Assert.Contains("2027", calendar);
             var inbox = screen.Substring(screen.LastIndexOf("> show"));
             Assert.DoesNotContain("Утверждение плана отпусков: Сидорова Мария", inbox);
