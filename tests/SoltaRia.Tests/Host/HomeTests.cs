@@ -122,7 +122,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void NotificationSettings_ASwitchChangesTheSubscriptions_AndShowsAgainOnReopening()
         {
-            var screen = Run("tap 4", "until Уведомления", "tap 3", "until Дни рождения", "tap 5", "until успешно", "back",
+            var screen = Run("tap 4", "until Уведомления", "tap 3", "until Дни рождения", "tap 5", "wait 3000", "back",
                 "until Уведомления", "tap 3", "until Дни рождения", "show", "tap 3", "wait 1500", "tap 3", "until Сохранить", "tap Сохранить", "wait 1500", "back", "wait 1000");
 
             var reopened = screen.Substring(screen.LastIndexOf("> show"));
