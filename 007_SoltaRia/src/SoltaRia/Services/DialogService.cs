@@ -220,6 +220,7 @@ namespace SoltaRia.Services
                 if (result.Task.IsCompleted)
                     return;
 
+                Exception failure = null;
                 try
                 {
                     if (action != null)
@@ -228,20 +229,21 @@ namespace SoltaRia.Services
                         await action();
                         changeIsBusy()?.Invoke(false);
                     }
-
-                    // An action may have closed the dialog already (signing out clears the popups).
-                    if (PopupNavigation.Instance.PopupStack.Any())
-                        await PopupNavigation.Instance.PopAsync();
-                    result.TrySetResult(label);
                 }
                 catch (Exception ex)
                 {
                     changeIsBusy()?.Invoke(false);
-                    // The dialog closes when its action fails too.
-                    if (PopupNavigation.Instance.PopupStack.Any())
-                        await PopupNavigation.Instance.PopAsync();
-                    result.TrySetException(ex);
+                    failure = ex;
                 }
+
+                // The dialog closes whether its action ran or failed; an action may have closed it already (signing
+                // out clears the popups).
+                if (PopupNavigation.Instance.PopupStack.Any())
+                    await PopupNavigation.Instance.PopAsync();
+                if (failure == null)
+                    result.TrySetResult(label);
+                else
+                    result.TrySetException(failure);
             });
 
             link.AcceptCommand = BuildCommand(link.Accept, acceptAction, () => link.ChangeIsAcceptButtonBusy);
