@@ -172,13 +172,13 @@ namespace Backend
                 if (fields == null || !fields.TryGetValue("rating", out var ratingNode) || ratingNode is not JsonValue ratingValue ||
                     !ratingValue.TryGetValue<int>(out var rating) || rating < 1 || rating > 5)
                 {
-                    return Results.BadRequest();
+                    return Results.BadRequest("Поставьте оценку от 1 до 5 звёзд");
                 }
 
                 var comment = fields.TryGetValue("comment", out var commentNode) ? (string)commentNode : null;
                 if (comment?.Length > 500)
                 {
-                    return Results.BadRequest();
+                    return Results.BadRequest("Комментарий длиннее 500 символов");
                 }
 
                 lock (_lock)

@@ -70,6 +70,8 @@ namespace SoltaRia.Tests.Host
                 "tap \"ОТПРАВИТЬ НА ПОЧТУ\"", "until Контакт отправлен"));
 
             Assert.Contains("(disabled) [ ВЫБРАТЬ ]", screen);
+            // A row's check box is ticked through the row's tap, never on its own.
+            Assert.DoesNotContain("] [ ]", screen);
             Assert.Contains("Sokolova Yulia Nikolaevna", screen.Substring(screen.LastIndexOf("> tap \"ВЫБРАТЬ\"")));
             Assert.Contains("Контакт отправлен", screen.Substring(screen.LastIndexOf("> tap \"ОТПРАВИТЬ НА ПОЧТУ\"")));
         }
