@@ -71,13 +71,7 @@ namespace Backend
                 }
 
                 // Orders made before 15:00 go the next working day, later ones the day after.
-                var date = DateTime.Today.AddDays(DateTime.Now.Hour < 15 ? 1 : 2);
-                while (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday)
-                {
-                    date = date.AddDays(1);
-                }
-
-                return Results.Json(new JsonObject { ["date"] = date.ToString(DateFormat) });
+                return Results.Json(new JsonObject { ["date"] = WorkingDay(DateTime.Today.AddDays(DateTime.Now.Hour < 15 ? 1 : 2)).ToString(DateFormat) });
             });
 
             host.MapGet("/orders", (HttpRequest request) =>
@@ -146,7 +140,8 @@ namespace Backend
                         {
                             ["parcelId"] = $"tp-{number}-{index + 1}",
                             ["participantFrom"] = Participant(parcel["participant_from"]),
-                            ["participantTo"] = Participant(parcel["participant_to"]),
+                            // The form asks no delivery day: unless one is sent, the parcel arrives the working day after it is sent.
+                            ["participantTo"] = Participant(parcel["participant_to"], WorkingDay(((DateTime?)parcel["participant_from"]?["date"] ?? DateTime.Today).Date.AddDays(1))),
                             ["geoPointFrom"] = new JsonObject { ["formattedAddress"] = (string)parcel["geo_point_from"]["raw_address"] },
                             ["geoPointTo"] = new JsonObject { ["formattedAddress"] = (string)parcel["geo_point_to"]["raw_address"] },
                             ["return_documents"] = parcel["return_documents"]?.DeepClone(),
@@ -220,7 +215,7 @@ namespace Backend
                         {
                             ["parcelId"] = $"{item["id"]}-1",
                             ["participantFrom"] = Person(item["sender"], (int)item["sendDay"]),
-                            ["participantTo"] = Person(item["recipient"], null),
+                            ["participantTo"] = Person(item["recipient"], (int)item["deliveryDay"]),
                             ["geoPointFrom"] = new JsonObject { ["formattedAddress"] = (string)item["from"] },
                             ["geoPointTo"] = new JsonObject { ["formattedAddress"] = (string)item["to"] },
                             ["goods"] = new JsonArray(item["goods"].AsArray().Select(good => (JsonNode)new JsonObject { ["good"] = good.DeepClone() }).ToArray()),
@@ -231,15 +226,26 @@ namespace Backend
             }
         }
 
-        private static JsonObject Participant(JsonNode request) => new JsonObject
+        private static JsonObject Participant(JsonNode request, DateTime? planned = null) => new JsonObject
         {
-            ["date"] = (string)request?["date"],
+            ["date"] = (string)request?["date"] ?? planned?.ToString(DateFormat),
             ["name"] = (string)request?["name"],
             ["phone"] = (string)request?["phone"],
             ["dopAddPhone"] = (string)request?["dop_phone"],
             ["email"] = (string)request?["email"],
             ["companyName"] = (string)request?["company"],
         };
+
+        /// <summary>The day itself or, on a weekend, the Monday after.</summary>
+        private static DateTime WorkingDay(DateTime date)
+        {
+            while (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday)
+            {
+                date = date.AddDays(1);
+            }
+
+            return date;
+        }
 
         private static JsonObject Summary(JsonObject order) => new JsonObject
         {

@@ -193,6 +193,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Логист: Орлова Анна", parts[2]);
             Assert.Contains("Оборудование", parts[2]);
             Assert.Matches(@"Отправление \d\d\.\d\d\.\d{4}", parts[2]);
+            Assert.Matches(@"Доставка \d\d\.\d\d\.\d{4}", parts[2]);
             Assert.Contains("Сидорова Мария", parts[2]);
         }
 
@@ -266,6 +267,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Нужны грузчики", parts[2]);
             Assert.DoesNotContain("Нужен специальный транспорт", parts[2]);
             Assert.Contains("Оборудование", parts[2]);
+            Assert.Matches(@"Доставка \d\d\.\d\d\.\d{4}", parts[2]);
         }
     }
 }
