@@ -161,17 +161,21 @@ namespace SoltaRia.Tests.Host
         public void BpmVacationPlan_ShownInTheCalendar_IsApprovedWithAComment_AndLeavesTheInbox()
         {
             var screen = Run("ipetrov", "tab Сервисы", "tap Согласования", "until Договор аренды склада",
-                "tap \"Утверждение плана отпусков: Сидорова Мария\"", "until Sales Manager", "tap \"План отпусков сотрудника\"",
+                "tap \"Утверждение плана отпусков: Sidorova Maria Pavlovna\"", "until Sales Manager", "tap \"План отпусков сотрудника\"",
                 "until Февраль", "show", "back", "until Утвердить", "tap \"Утвердить\"", "until Editor",
-                "type \"Введите текст\" Согласовано, пересечений нет", "tap \"Ок\"", "until Поиск по названию", "wait 2000", "show");
+                "type \"Введите текст\" Согласовано, пересечений нет", "tap \"Ок\"", "until Поиск по названию", "wait 2000", "show",
+                "tap \"Утверждение плана отпусков: Kuznetsova Olga Sergeevna\"", "until Head of Mobile Development", "tap 1", "until okuznetsova@corp.example");
 
             var calendar = screen.Substring(screen.IndexOf("> show"), screen.LastIndexOf("> show") - screen.IndexOf("> show"));
-            Assert.Contains("Сидорова Мария", calendar);
+            Assert.Contains("Sidorova Maria Pavlovna", calendar);
             Assert.Contains("Maria Sidorova", screen);
             Assert.Contains("2027", calendar);
-            var inbox = screen.Substring(screen.LastIndexOf("> show"));
-            Assert.DoesNotContain("Утверждение плана отпусков: Сидорова Мария", inbox);
-            Assert.Contains("Утверждение плана отпусков: Кузнецов Олег", inbox);
+            var inbox = screen.Substring(screen.LastIndexOf("> show"), screen.IndexOf("> tap \"Утверждение плана отпусков: Kuznetsova") - screen.LastIndexOf("> show"));
+            Assert.DoesNotContain("Утверждение плана отпусков: Sidorova Maria Pavlovna", inbox);
+            Assert.Contains("Утверждение плана отпусков: Kuznetsova Olga Sergeevna", inbox);
+            var initiator = screen.Substring(screen.IndexOf("> until Head of Mobile Development"));
+            Assert.Contains("Olga Kuznetsova", initiator);
+            Assert.Contains("ExtendedNavigationPage › Kuznetsova Olga Sergeevna", initiator);
         }
     }
 }
