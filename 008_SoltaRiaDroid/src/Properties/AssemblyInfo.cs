@@ -11,6 +11,7 @@ using Xamarin.Forms;
 
 [assembly: ExportRenderer(typeof(SoltaRia.ViewControls.Extended.ExtendedWebView), typeof(ExtendedWebViewRenderer))]
 [assembly: ExportRenderer(typeof(SoltaRia.ViewControls.Extended.LoadingWebView), typeof(LoadingWebViewRenderer))]
+[assembly: ExportRenderer(typeof(SoltaRia.ViewControls.Extended.AutoPlayWebView), typeof(AutoPlayWebViewRenderer))]
 [assembly: ExportRenderer(typeof(SoltaRia.ViewControls.Extended.ServiceDeskWebView), typeof(ServiceDeskWebViewRenderer))]
 [assembly: ExportRenderer(typeof(SoltaRia.ViewControls.Extended.ExtendedSegmentedControl), typeof(ExtendedSegmentedControlRenderer))]
 [assembly: ExportRenderer(typeof(SoltaRia.ViewControls.Extended.InnerScrollView), typeof(InnerScrollViewRenderer))]

@@ -31,6 +31,8 @@ namespace Android.Webkit
 
         public abstract bool LoadWithOverviewMode { get; set; }
 
+        public abstract bool MediaPlaybackRequiresUserGesture { get; set; }
+
         public abstract bool UseWideViewPort { get; set; }
 
         public abstract void SetAppCacheEnabled(bool flag);
