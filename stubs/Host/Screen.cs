@@ -156,7 +156,7 @@ namespace Host
             var view = element as View;
             var taps = view?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() ?? new List<TapGestureRecognizer>();
             Action tap = taps.Count == 0 ? null : () => taps.ForEach(t => t.SendTapped(view));
-            var enabled = (element as VisualElement)?.IsEnabled != false;
+            var enabled = (element as VisualElement)?.IsEnabled != false && !PassesTaps(element);
 
             switch (element)
             {
@@ -196,7 +196,7 @@ namespace Host
                     for (var i = 0; i < (segmented.Children?.Count ?? 0); i++)
                     {
                         var index = i;
-                        Line(depth, Add(segmented.Children[i].Text, segmented, () => segmented.SelectedSegment = index, enabled: enabled && !segmented.InputTransparent)
+                        Line(depth, Add(segmented.Children[i].Text, segmented, () => segmented.SelectedSegment = index, enabled: enabled)
                             + $"({(segmented.SelectedSegment == i ? "•" : " ")}) {segmented.Children[i].Text}");
                     }
 
@@ -294,7 +294,7 @@ namespace Host
                 }
 
                 var mark = Equals(listView.SelectedItem, cell.BindingContext) && !isHeader ? "* " : "- ";
-                var number = isHeader || !cell.IsEnabled ? "" : Add(CellText(cell), cell, tap);
+                var number = isHeader || !cell.IsEnabled || PassesTaps(listView) ? "" : Add(CellText(cell), cell, tap);
                 switch (cell)
                 {
                     case ViewCell viewCell:
@@ -333,7 +333,7 @@ namespace Host
                 }
 
                 var selected = selectable != null && (Equals(selectable.SelectedItem, entry.Item) || selectable.SelectedItems?.Contains(entry.Item) == true);
-                var number = selectable == null || selectable.SelectionMode == SelectionMode.None ? "" : Add(string.Join(" ", HostPlatform.Descendants(entry.View).OfType<Label>().Select(l => l.Text)), entry.View, () => Select(selectable, entry.Item));
+                var number = selectable == null || selectable.SelectionMode == SelectionMode.None || PassesTaps(itemsView) ? "" : Add(string.Join(" ", HostPlatform.Descendants(entry.View).OfType<Label>().Select(l => l.Text)), entry.View, () => Select(selectable, entry.Item));
                 Line(depth + 1, number + (selected ? "* item:" : "- item:"));
                 Walk(entry.View, depth + 2);
             }
@@ -416,6 +416,23 @@ namespace Host
                 case null: return "image";
                 default: return source.GetType().Name;
             }
+        }
+
+        /// <summary>
+        /// Whether a tap goes through the element to what lies under it, as on the phone: it is InputTransparent, or it is
+        /// inside a layout that is and cascades that to its children (Layout.CascadeInputTransparent, true by default).
+        /// </summary>
+        private static bool PassesTaps(Element element)
+        {
+            if ((element as VisualElement)?.InputTransparent == true)
+                return true;
+            for (var parent = element.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is Layout layout && layout.InputTransparent && layout.CascadeInputTransparent)
+                    return true;
+            }
+
+            return false;
         }
 
         private static string Focused(VisualElement element) => element.IsFocused ? "  ‹focused›" : "";

@@ -51,11 +51,12 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void AdvancedSearch_WithNoCriteria_IsRefusedWithTheAppsMessage()
+        public void AdvancedSearch_WithNoCriteria_CannotBeRun()
         {
             var screen = Run("tap 1", "wait 500", "tap Показать результаты", "wait 1000", "show");
 
-            Assert.Contains("Недостаточно критериев для поиска", LastShow(screen));
+            Assert.Contains("nothing on screen matches \"Показать результаты\"", screen);
+            Assert.Contains("(disabled) [ Показать результаты ]", LastShow(screen));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace SoltaRia.Tests.Host
     public class HelpDeskTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenRepairTemplate = { "tab Сервисы", "wait 1000", "tap Заявки", "until принтер", "tap Создать заявку", "until Оборудование",
-            "type Поиск ремонт", "until Ремонт оборудования", "tap Ремонт оборудования", "until Инвентарный", "type 5 Сломан монитор", "type 7 Монитор мигает и гаснет" };
+            "type Поиск ремонт", "until Ремонт оборудования", "tap Ремонт оборудования", "until Инвентарный", "type 3 Сломан монитор", "type 5 Монитор мигает и гаснет" };
 
         private readonly AppRun _run;
 
@@ -37,9 +37,9 @@ namespace SoltaRia.Tests.Host
             // The profile's QR scanner asks for the camera once; the form's scanner then has it.
             var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tap \"в профиль\"", "until Поделиться приложением", "tap 11",
                     "until QR-сканер", "tap \"QR-сканер\"", "until camera: scanning", "back", "wait 1000", "back", "wait 1000" }).Concat(OpenRepairTemplate)
-                .Concat(new[] { "tap 13", "until Ноутбук", "tap 3", "until Инвентарный", "tap 14", "until Поиск", "type Поиск Novikov", "until anovikov", "tap 4",
+                .Concat(new[] { "tap 11", "until Ноутбук", "tap 3", "until Инвентарный", "tap 12", "until Поиск", "type Поиск Novikov", "until anovikov", "tap 4",
                     "until Инвентарный", $"pick {photo}", "tap Добавить документ", "until Изображение из галереи", "answer Изображение из галереи", "until JPG",
-                    "tap 16", "until camera: scanning", "scan https://inventory.example/item?Инвентарный%20номер=104233", "until 104233", "tap 10",
+                    "tap 14", "until camera: scanning", "scan https://inventory.example/item?Инвентарный%20номер=104233", "until 104233", "tap 8",
                     "tap Создать заявку", "until Заявка успешно подана", "tap К заявкам", "until принтер", "back", "wait 1000", "tap Заявки", "until Ремонт оборудования", "until [3] (•) Открытые", "show",
                     "tap 8", "until Подробное описание", "show" }).ToArray());
 
@@ -53,7 +53,7 @@ namespace SoltaRia.Tests.Host
         [Fact]
         public void TemplateField_NotMatchingItsPattern_IsRefusedWithTheAppsMessage()
         {
-            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(OpenRepairTemplate).Concat(new[] { "type 9 12AB",
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(OpenRepairTemplate).Concat(new[] { "type 7 12AB",
                 "tap Создать заявку", "until заполнено неверно", "show" }).ToArray());
 
             var form = screen.Substring(screen.LastIndexOf("> show"));
@@ -74,14 +74,15 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void Hotline_WithoutATopic_IsRefusedWithTheAppsMessage()
+        public void Hotline_WithoutATopic_CannotBeSent()
         {
             var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[] { "tab Сервисы", "wait 1000", "tap Горячая линия", "until Отправить сообщение",
-                "type 2 На складе не выдают средства защиты", "tap Отправить сообщение", "until Выберите тему", "show" }).ToArray());
+                "type 2 На складе не выдают средства защиты", "tap Отправить сообщение", "wait 1000", "show" }).ToArray());
 
             var form = screen.Substring(screen.LastIndexOf("> show"));
             Assert.Contains("HotlinePage", form);
-            Assert.Contains("Выберите тему", form);
+            Assert.Contains("nothing on screen matches \"Отправить сообщение\"", screen);
+            Assert.Contains("(disabled) [ Отправить сообщение ]", form);
         }
     }
 }

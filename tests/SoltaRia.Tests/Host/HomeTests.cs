@@ -22,7 +22,7 @@ namespace SoltaRia.Tests.Host
             var phone = _run.SignedInPhone();
             var screen = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "show", "tap \"Настроить главный экран\"",
                 "until Ваши виджеты", "drag 1 2", "tap 6", "until Добавить виджеты", "tap \"Сохранить настройки\"", "until HomePage" }).ToArray());
-            var restarted = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "tap \"Важная информация\"", "until Heating", "tap 10", "show" }).ToArray());
+            var restarted = _run.Host(phone, AppRun.Unlock.Concat(new[] { "until Настроить главный экран", "tap \"Важная информация\"", "until Heating", "tap 9", "show" }).ToArray());
 
             Assert.Contains("Пора менять пароль", screen);
             Assert.Contains("Горячая линия", screen);

@@ -23,7 +23,7 @@ namespace SoltaRia.Tests.Host
         public void HrHub_ListsTheServicesEachUsersAccessListAllows_AndAskHrSendsItsHelpDeskForm()
         {
             var petrov = Hr("ipetrov", "until Спроси HR", "show", "tap S.H.I.E.L.D", "until browser", "tap \"Спроси HR\"", "until Вопрос в HR", "tap \"Создать заявку\"", "until заполнено неверно",
-                "type 5 Перенос отпуска", "type 7 Можно ли перенести часть отпуска на март?", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage", "show");
+                "type 3 Перенос отпуска", "type 5 Можно ли перенести часть отпуска на март?", "tap \"Создать заявку\"", "until RequestCreatedSuccessPage", "show");
             var sidorova = Hr("msidorova", "wait 2000", "show");
 
             var hub = petrov.Substring(petrov.IndexOf("> show"));

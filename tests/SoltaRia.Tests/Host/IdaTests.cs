@@ -41,11 +41,12 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void AskFaq_WithoutAQuestion_ShowsTheAppsMessage()
+        public void AskFaq_WithoutAQuestion_CannotBeSent()
         {
             var screen = Run("tap \"Вопросы и ответы\"", "until What is iDA", "tap \"Задать вопрос\"", "until IdaAskFaqPage", "tap Отправить", "wait 1000", "show");
 
-            Assert.Contains("Введите вопрос", LastShow(screen));
+            Assert.Contains("nothing on screen matches \"Отправить\"", screen);
+            Assert.Contains("(disabled) [ Отправить ]", LastShow(screen));
         }
 
         [Fact]
@@ -66,11 +67,12 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void NewIdea_WithoutATitle_IsRefusedWithTheAppsMessage()
+        public void NewIdea_WithoutATitle_CannotGoOn()
         {
             var screen = Run("tap \"Мои идеи\"", "until Добавить идею", "tap \"Добавить идею\"", "until Paperless", "tap Далее", "wait 1000", "show");
 
-            Assert.Contains("Текстовое поле не заполнено", LastShow(screen));
+            Assert.Contains("nothing on screen matches \"Далее\"", screen);
+            Assert.Contains("(disabled) [ Далее ]", LastShow(screen));
         }
 
         [Fact]
