@@ -123,12 +123,13 @@ namespace SoltaRia.Tests.Host
         {
             var screen = Run(_run.SignedInPhone(), ToProfile.Concat(new[] { "tap О приложении", "until Версия",
                 "tap Политика приватности", "until WebViewPage", "show", "link https://intranet.example/?open_page=RateAppPage",
-                "until Комментарий (по желанию)", "tap Отправить", "until Поставьте оценку", "tap 5", "type \"Оставить комментарий\" Handy app", "tap Отправить", "wait 3000" }).ToArray());
+                "until Комментарий (по желанию)", "tap 5", "type \"Оставить комментарий\" Handy app", "tap Отправить", "wait 3000" }).ToArray());
 
             Assert.Contains("\"Версия ", screen);
             Assert.Contains("<web: https://portal.example/privacy>", screen);
             Assert.DoesNotContain("→ browser", screen);
-            Assert.Contains("\"Поставьте оценку от 1 до 5 звёзд\"", screen);
+            // With no star the button lets taps through, so nothing is sent.
+            Assert.Contains("(disabled) [ Отправить ]", screen.Substring(0, screen.IndexOf("> tap 5")));
             Assert.Contains("\"Отлично\"", screen);
             Assert.Contains("[toast] Спасибо за оценку нашего приложения!", screen);
         }
