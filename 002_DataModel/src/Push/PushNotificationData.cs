@@ -132,6 +132,7 @@ namespace DataModel.Push
         /// Звуковое сопровождение, проигрываемое при получении уведомления.
         /// </summary>
         [JsonProperty(PropertyName = "sound", DefaultValueHandling = DefaultValueHandling.Populate)]
+        [System.ComponentModel.DefaultValue("default")]
         public string Sound { get; set; } = "default";
 
         #endregion
