@@ -19,7 +19,7 @@ namespace DataModel.Responses.Geo
 						  string?                 settlement = null,
 						  string?                 region = null,
 						  string?                 street = null,
-						  string?                 house = null)
+						  [JsonProperty("house_number")] string? house = null)
 		{
 			// Rejects null, empty or whitespace-only address text.
 			// Rejects null, empty and whitespace-only values, so an address deserialized through
