@@ -92,10 +92,9 @@ namespace TalvoNex.Core.Services
                         return await AddEvent(calendarEvent);
                     case ADD_REMINDER:
                         return await AddReminder(calendarEvent);
-                    // Cancelling or dismissing the sheet returns true, so callers cannot tell a
-                    // cancel apart from a success.
+                    // Cancelling or dismissing the sheet returns false, as nothing was added.
                     default:
-                        return true;
+                        return false;
                 }
             }
             else
