@@ -82,7 +82,7 @@ namespace SoltaRia
             MoonRaker50 = Color.FromHex("#7FBCC3D0");
             Persimmon = Color.FromHex("#EB4A13");
             Saffron = Color.FromHex("#FAC031");
-            DashedViewColor = Color.FromHex("#25265E1A");
+            DashedViewColor = Color.FromHex("#1A25265E");
             VeryLightGray = Color.FromHex("#E0E0E0");
             GrayishBlue = Color.FromHex("#202D3D");
             Lavender = Color.FromHex("#E9E9EF");
