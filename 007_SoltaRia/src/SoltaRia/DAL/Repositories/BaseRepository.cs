@@ -108,7 +108,11 @@ namespace SoltaRia.Dal.Repositories
                 }
                 else
                 {
-                    db.Remove(entity);
+                    var storedEntity = db.Find<TEntity>(entity.Id);
+                    if (storedEntity != null)
+                    {
+                        db.Remove(storedEntity);
+                    }
                 }
             });
         }
