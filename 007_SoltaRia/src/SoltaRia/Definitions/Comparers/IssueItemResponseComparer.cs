@@ -29,7 +29,7 @@ namespace SoltaRia.Definitions.Comparers
 
 		public int GetHashCode(IssueItemResponse obj)
 		{
-			return string.Format("{0}{1}{2}{3}{4}{5}", obj?.Title, obj?.Description, obj?.IsPrivate, obj?.Deadline, obj?.CreatedAt, obj?.ClosedAt).GetHashCode();
+			return string.Format("{0}{1}{2}{3}{4}", obj?.Title, obj?.Description, obj?.IsPrivate, obj?.Deadline?.Date, obj?.CreatedAt).GetHashCode();
 		}
 	}
 }
