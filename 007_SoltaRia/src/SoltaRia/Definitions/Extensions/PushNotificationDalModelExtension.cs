@@ -18,9 +18,8 @@ namespace SoltaRia.Definitions.Extensions
         /// <returns>Дата в текстовом формате.</returns>
         public static string DisplayDate(this PushNotificationDalModel model, IDateTimeService dateTimeService)
         {
-            // The stored offset is dropped and the clock time is treated as local or unspecified
-            // before converting, so the result depends on the Kind of that DateTime.
-            var date = model.Created.DateTime.ToLocalTime();
+            // The stored offset is taken into account when converting to the local time zone.
+            var date = model.Created.LocalDateTime;
             // A non-null description, such as a relative day name, switches to the "<description>
             // в H:mm" format; otherwise the day and the short month name are shown.
             var subtemplateDate = date.GetDateDescription(dateTimeService.Now, true);
