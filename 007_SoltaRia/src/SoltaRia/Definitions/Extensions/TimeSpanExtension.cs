@@ -16,9 +16,9 @@ namespace SoltaRia.Definitions.Extensions
         /// <returns>minimal/maximal значение.</returns>
         public static TimeSpan Clamp(this TimeSpan value, TimeSpan? min, TimeSpan? max)
         {
-            // If either bound is null, Max or Min returns null and the value comes back unchanged.
+            // A null bound is skipped; the other bound still applies.
             // For example, 5 min with bounds 1 and 3 min gives 3 min.
-            return Min(max, Max(value, min)) ?? value;
+            return ((TimeSpan?)value).Clamp(min, max).Value;
         }
 
         /// <summary>
@@ -36,8 +36,9 @@ namespace SoltaRia.Definitions.Extensions
                 return null;
             }
 
-            // Unlike the non-nullable overload, a null bound here makes the whole result null.
-            return Min(max, Max(value, min));
+            // A null bound is skipped; the other bound still applies.
+            var clamped = min != null ? Max(value, min) : value;
+            return max != null ? Min(clamped, max) : clamped;
         }
 
         /// <summary>
