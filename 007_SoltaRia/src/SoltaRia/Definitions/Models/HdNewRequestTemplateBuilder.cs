@@ -165,7 +165,7 @@ namespace SoltaRia.Definitions.Models
                     {
                         await Task.Run(() =>
                         {
-                            _instance.FieldsCollection?
+                            _allFieldsCollection?
                                 .Where(fieldItemVm => fieldItemVm.Field?.Rule?.ParentFieldId == parentRuleItemVm.Field.Field?.Guid)
                                 .ForEach(ruledFieldItemVm =>
                                 {
@@ -240,8 +240,10 @@ namespace SoltaRia.Definitions.Models
                         parentRuleItemVm.IsVisible &&
                         parentRuleItemVm.FieldValue != parentRuleItemVm.EmptyFieldPlaceholder)
                     {
-                        await Task.Run(() =>
+                        await Task.Run(async () =>
                         {
+                            await _semaphoreSlim.WaitAsync();
+
                             // Visibility is worked out on a copy off the UI thread, and the result
                             // is then applied to the real collection as a diff.
                             List<FieldItemViewModel> futureCollectionOfFields = _instance.FieldsCollection?.ToList();
@@ -320,10 +322,8 @@ namespace SoltaRia.Definitions.Models
                             // The shown collection is bound to the UI, so changes to it run on the
                             // main thread. The semaphore keeps two rule changes from interleaving
                             // their diff-and-apply passes.
-                            _xamarinEssentialsWrapper.BeginInvokeOnMainThread(async () =>
+                            _xamarinEssentialsWrapper.BeginInvokeOnMainThread(() =>
                             {
-                                await _semaphoreSlim.WaitAsync();
-
                                 var currentFieldsCollection = _instance.FieldsCollection?.ToList() ?? new();
 
                                 // The list is iterated over a snapshot because fields are removed
