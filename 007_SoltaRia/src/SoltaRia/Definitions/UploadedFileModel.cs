@@ -59,6 +59,7 @@ namespace SoltaRia.Definitions
                 {
                     var memoryStream = new MemoryStream();
                     FileStream.CopyTo(memoryStream);
+                    memoryStream.Position = 0;
                     FileStream.Dispose();
                     FileStream = memoryStream;
                 }
