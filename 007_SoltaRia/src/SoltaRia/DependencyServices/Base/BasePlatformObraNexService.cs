@@ -65,6 +65,7 @@ namespace SoltaRia.DependencyServices.Base
         private CancellationTokenSource _cancellationTokenSource;
         private Uri _qrCodeUri;
         private string _currentCode;
+        private volatile bool _isStartRequested;
 
         #endregion
 
@@ -141,6 +142,8 @@ namespace SoltaRia.DependencyServices.Base
 
         public async Task StartAsync(Action onCancelled, Action onError)
         {
+            _isStartRequested = true;
+
             // A second caller waits for the running start to finish and returns without starting
             // again. It releases the slot straight away so the slot stays free.
             if (_startLocker.CurrentCount == 0)
@@ -153,7 +156,15 @@ namespace SoltaRia.DependencyServices.Base
 
             await _startLocker.WaitAsync();
             
-            await TurnOnBluetoothAsync(onCancelled);
+            try
+            {
+                await TurnOnBluetoothAsync(onCancelled);
+            }
+            catch
+            {
+                _startLocker.Release();
+                throw;
+            }
 
             try
             {
@@ -161,7 +172,8 @@ namespace SoltaRia.DependencyServices.Base
                 await _policyRegistries.Get<IAsyncPolicy>("WaitAndRetry3TimesExp")
                     .ExecuteAsync(_ => PredatorLoginAsync(_userContext.AccessToken), CancellationToken.None);
                 
-                StartBackgroundUpdate();
+                if (_isStartRequested)
+                    StartBackgroundUpdate();
             }
             catch (Exception exception)
             {
@@ -179,6 +191,7 @@ namespace SoltaRia.DependencyServices.Base
         {
             // The loop is cancelled before the QR is cleared, so a fetch cannot show a code again
             // after the stop.
+            _isStartRequested = false;
             StopBackgroundUpdate();
             ChangeQrCodeUrl(null, null);
             await PredatorStopScanAsync();
@@ -253,6 +266,7 @@ namespace SoltaRia.DependencyServices.Base
 
         private async Task<TimeSpan> FetchNewValuesAsync()
         {
+            var source = _cancellationTokenSource;
             var rawData = await PredatorGetCodeAsync();
 
             // A blank code clears the shown QR and polls again after 3 s.
@@ -270,6 +284,8 @@ namespace SoltaRia.DependencyServices.Base
             // The image is downloaded before QrCodeUri changes. If the load throws, the old QR and
             // code stay in place.
             var newUri = await LoadQrAsync(rawData);
+            if (source == null || source.IsCancellationRequested)
+                return OkDelay;
             ChangeQrCodeUrl(newUri, rawData);
             _platformHapticService.PerformFeedback();
             return OkDelay;
@@ -293,7 +309,7 @@ namespace SoltaRia.DependencyServices.Base
                 _config.Configuration?.StaticLinks?.QrCodeGeneratorUrl ?? QR_CODE_URL,
                 QR_CODE_WIDTH,
                 QR_CODE_HEIGHT,
-                value);
+                Uri.EscapeDataString(value));
 
             // Downloads only, with up to 3 retries 2000 ms apart, so the image is loaded before
             // the URI is published.
