@@ -75,6 +75,8 @@ namespace SoltaRia.Services
             // thread.
             _xamarinEssentialsWrapper.BeginInvokeOnMainThread(async () =>
             {
+              try
+              {
                 var currentPageType = _navigationService.GetCurrentPage()?.GetType();
                 // Skips when the user is not fully signed in, when no page is shown, or when the
                 // Easter eggs page is already open, to avoid opening it on top of itself.
@@ -92,6 +94,11 @@ namespace SoltaRia.Services
                 {
                     await _navigationService.NavigateAsync(PageType.EasterEggsPage, new EasterEggsVmLink(easterEggDalModels), true, true);
                 }
+              }
+              catch (Exception exception)
+              {
+                  _debuggerService.Log(exception);
+              }
             });
         }
     }
