@@ -124,9 +124,8 @@ namespace SoltaRia.Services
                 throw new AuthenticationException($"Ошибка аутентификации: {result.ErrorDescription}");
             }
             
-            // First throws InvalidOperationException when claims exist but none is "username"; the
-            // null checks only cover a missing user or claims list.
-            var login = result.User?.Claims?.First((x) => x.Type == "username")?.Value;
+            // Login is null when the user, the claims list or a "username" claim is missing.
+            var login = result.User?.Claims?.FirstOrDefault((x) => x.Type == "username")?.Value;
 
             _trackingService.TrackEvent(
                 TrackEventNameType.Login, 
