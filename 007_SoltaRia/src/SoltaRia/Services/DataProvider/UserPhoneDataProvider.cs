@@ -92,12 +92,12 @@ namespace SoltaRia.Services.DataProvider
         /// </summary>
         public void UpdateConstants(UserPhoneDbConfig config)
         {
-            if (config?.ExpireDataPeriodInMinutes != default)
+            if ((config?.ExpireDataPeriodInMinutes ?? 0) != 0)
                 _dataExpire = TimeSpan.FromMinutes((int)config.ExpireDataPeriodInMinutes);
 
-            if (config?.IncrementUpdatePeriodInMinutes != default)
+            if ((config?.IncrementUpdatePeriodInMinutes ?? 0) != 0)
                 IUserPhoneDataProvider.IncrementUpdateExpire = TimeSpan.FromMinutes((int)config.IncrementUpdatePeriodInMinutes);
-            if (config?.FullUpdatePeriodInMinutes != default)
+            if ((config?.FullUpdatePeriodInMinutes ?? 0) != 0)
                 IUserPhoneDataProvider.FullUpdateExpire = TimeSpan.FromMinutes((int)config.FullUpdatePeriodInMinutes);
         }
 
@@ -161,9 +161,9 @@ namespace SoltaRia.Services.DataProvider
                 return Task.FromResult(false);
             return _exceptionHandler.PerformCatchableTaskOutOfVmContextAsync(new PerformableAction(async () =>
             {
+                await _semaphore.WaitAsync(token).ConfigureAwait(false);
                 try
                 {
-                    await _semaphore.WaitAsync(token).ConfigureAwait(false);
                     IsDataUpdating = true;
                     OnUpdateStatusChanged?.Invoke(IsDataUpdating);
                     var updateDateTime = _dateTimeService.Now;
@@ -218,8 +218,8 @@ namespace SoltaRia.Services.DataProvider
                 }
                 finally
                 {
-                    // This also runs when the wait was cancelled. In that case the semaphore is
-                    // released without having been taken.
+                    // This runs only after the semaphore was taken, so it is released exactly
+                    // once.
                     IsDataUpdating = false;
                     OnUpdateStatusChanged?.Invoke(IsDataUpdating);
                     _semaphore.Release();
