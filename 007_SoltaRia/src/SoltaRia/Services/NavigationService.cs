@@ -237,9 +237,14 @@ namespace SoltaRia.Services
         {
             var page = Application.Current.MainPage;
             // Needs a BaseTabbedPage reachable from the main page through NavigationPages.
-            // Otherwise GetCurrentNavigationPage returns the same page and the loop never ends.
+            // Otherwise the loop stops once unwrapping no longer changes the page, and that page is returned.
             while (!(page is BaseTabbedPage))
-                page = GetCurrentNavigationPage(page);
+            {
+                var nextPage = GetCurrentNavigationPage(page);
+                if (nextPage == page)
+                    break;
+                page = nextPage;
+            }
             return page;
         }
 
