@@ -84,7 +84,7 @@ namespace SoltaRia.Services
                             // Enum names go over the wire as their EnumMember values.
                             return _trackingLogic.TrackEventAsync(
                                 eventName.GetAttribute<EnumMemberAttribute>().Value,
-                                eventType.GetAttribute<EnumMemberAttribute>().Value,
+                                eventType?.GetAttribute<EnumMemberAttribute>().Value,
                                 message,
                                 request);
                         },
