@@ -14,6 +14,9 @@ namespace SoltaRia.Services
         private readonly IDebuggerService _debuggerService;
         private readonly IPlatformExceptionReportService _exceptionReportService;
 
+        [ThreadStatic]
+        private static bool _inFirstChanceHandler;
+
         public UnhandledExceptionsService(IDebuggerService debuggerService, IPlatformExceptionReportService exceptionReportService)
         {
             _debuggerService = debuggerService;
@@ -28,7 +31,17 @@ namespace SoltaRia.Services
             // so handled exceptions are reported too.
             AppDomain.CurrentDomain.FirstChanceException += (s, e) =>
             {
-                HandleException(e.Exception);
+                if (_inFirstChanceHandler)
+                    return;
+                _inFirstChanceHandler = true;
+                try
+                {
+                    HandleException(e.Exception);
+                }
+                finally
+                {
+                    _inFirstChanceHandler = false;
+                }
             };
 
             TaskScheduler.UnobservedTaskException += (s, e) =>
