@@ -30,6 +30,7 @@ namespace SoltaRia.Services
 
             return new BrowserResult
             {
+                ResultType = BrowserResultType.Success,
                 Response = await _navigationService.AlertAsync<string>(PageType.WebAuthenticationPage,new Definitions.ViewModelLinking.WebAuthenticationVmLink(options.StartUrl, "talvonex://callback"), true, true)
             };
         }
