@@ -34,7 +34,7 @@ namespace SoltaRia.ViewControls.Base
             control.navBar.TitleViewText = newValue as string;
         });
         
-        public static readonly global::Xamarin.Forms.BindableProperty ToolbarItemsProperty = global::Xamarin.Forms.BindableProperty.Create(propertyName: "ToolbarItems", returnType: typeof(global::System.Collections.ObjectModel.ObservableCollection<global::TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem>), declaringType: typeof(BasePageContent), defaultValue: new global::System.Collections.ObjectModel.ObservableCollection<global::TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem>(), defaultBindingMode: global::Xamarin.Forms.BindingMode.TwoWay, propertyChanged: (sender, oldValue, newValue) =>
+        public static readonly global::Xamarin.Forms.BindableProperty ToolbarItemsProperty = global::Xamarin.Forms.BindableProperty.Create(propertyName: "ToolbarItems", returnType: typeof(global::System.Collections.ObjectModel.ObservableCollection<global::TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem>), declaringType: typeof(BasePageContent), defaultValueCreator: bindable => new global::System.Collections.ObjectModel.ObservableCollection<global::TalvoNex.Core.Components.ViewControls.Base.BaseToolbarItem>(), defaultBindingMode: global::Xamarin.Forms.BindingMode.TwoWay, propertyChanged: (sender, oldValue, newValue) =>
         {
             var control = sender as BasePageContent;
             if (control == null) return;
