@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Linq;
 using FFImageLoading.Svg.Forms;
 using TalvoNex.Core.Components.ViewControls.Base;
@@ -41,24 +42,32 @@ namespace SoltaRia.ViewControls.Headers
             var rippleEffectColor = DeviceInfo.Platform == DevicePlatform.Android ? AppColor.RippleEffectBlack : AppColor.RippleEffectWhite;
             
             var app = (App) Application.Current;
-            void ApplyAppTheme()
+            void ApplyAppTheme(BaseNavigationBar bar)
             {
-                backArrow.SetTintColor(app.AppTheme == AppTheme.Dark ? AppColor.White : AppColor.Navy);
-                 XamEffects.TouchEffect.SetColor(backIconBlockContent, app.AppTheme == AppTheme.Dark ? rippleEffectColor : Color.Default);
+                bar.backArrow.SetTintColor(app.AppTheme == AppTheme.Dark ? AppColor.White : AppColor.Navy);
+                 XamEffects.TouchEffect.SetColor(bar.backIconBlockContent, app.AppTheme == AppTheme.Dark ? rippleEffectColor : Color.Default);
             }
             
             // The tint and ripple follow later theme switches; changes to other app properties are
             // ignored.
-            app.PropertyChanged += (sender, args) =>
+            var weakBar = new WeakReference<BaseNavigationBar>(this);
+            PropertyChangedEventHandler onAppPropertyChanged = null;
+            onAppPropertyChanged = (sender, args) =>
             {
+                if (!weakBar.TryGetTarget(out var bar))
+                {
+                    app.PropertyChanged -= onAppPropertyChanged;
+                    return;
+                }
                 if(args.PropertyName != nameof(app.AppTheme)) return;
                 
-                ApplyAppTheme();
+                ApplyAppTheme(bar);
             };
+            app.PropertyChanged += onAppPropertyChanged;
             
             // This applies the current theme once, because the handler only reacts to later
             // changes.
-            ApplyAppTheme();
+            ApplyAppTheme(this);
         }
 
         public View TitleView
@@ -133,7 +142,7 @@ namespace SoltaRia.ViewControls.Headers
 
         public static readonly BindableProperty ToolbarItemsProperty =
             BindableProperty.Create(nameof(ToolbarItems), typeof(ObservableCollection<BaseToolbarItem>), typeof(BaseNavigationBar),
-                new ObservableCollection<BaseToolbarItem>(), BindingMode.OneWay, null,
+                null, BindingMode.OneWay, null,
                 (sender, oldValue, newValue) =>
                 {
                     if (!(sender is BaseNavigationBar view)) return;
@@ -156,6 +165,21 @@ namespace SoltaRia.ViewControls.Headers
                     // is drawn, and it replaces the back button.
                     var headToolbarItem = toolbarItemsList?.Where(x => x.Priority < 0).LastOrDefault();
                     DrawHeadToolbarItem(view, headToolbarItem);
+                },
+                defaultValueCreator: bindable =>
+                {
+                    // Each bar gets its own list, and items added to it later are drawn as they arrive.
+                    var items = new ObservableCollection<BaseToolbarItem>();
+                    items.CollectionChanged += (s, e) =>
+                    {
+                        if (!(bindable is BaseNavigationBar view)) return;
+                        ResetToolbarItemsViews(view);
+                        var tailItems = CollectTailToolbarItems(items.Where(x => x.Priority >= 0).ToList());
+                        if (tailItems.Count > 0)
+                            DrawTailToolbarItems(view, tailItems);
+                        DrawHeadToolbarItem(view, items.Where(x => x.Priority < 0).LastOrDefault());
+                    };
+                    return items;
                 });
 
         private static void ResetToolbarItemsViews(BaseNavigationBar view)
