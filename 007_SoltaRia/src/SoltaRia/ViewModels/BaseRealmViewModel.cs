@@ -1,4 +1,5 @@
 using Realms;
+using System;
 using System.ComponentModel;
 
 namespace SoltaRia.ViewModels
@@ -11,20 +12,35 @@ namespace SoltaRia.ViewModels
     {
         private readonly TModel _source;
 
+        private readonly PropertyChangedEventHandler _sourceHandler;
+
         public BaseRealmViewModel(TModel source)
         {
             _source = source;
 
-            _source.PropertyChanged += RealmObjectPropertyChanged;
+            _sourceHandler = CreateWeakHandler(new WeakReference<BaseRealmViewModel<TModel>>(this));
+            _source.PropertyChanged += _sourceHandler;
+        }
+
+        private static PropertyChangedEventHandler CreateWeakHandler(WeakReference<BaseRealmViewModel<TModel>> weakSelf)
+        {
+            return (sender, args) =>
+            {
+                BaseRealmViewModel<TModel> self;
+                if (weakSelf.TryGetTarget(out self))
+                {
+                    self.RealmObjectPropertyChanged(sender, args);
+                }
+            };
         }
 
         /// <summary>
-        /// The handler is removed only at finalization; while the record holds the handler, this
-        /// view model stays reachable from it.
+        /// The handler is removed only at finalization; the record's handler refers to this view
+        /// model only weakly, so it does not keep this view model reachable.
         /// </summary>
         ~BaseRealmViewModel()
         {
-            _source.PropertyChanged -= RealmObjectPropertyChanged;
+            _source.PropertyChanged -= _sourceHandler;
         }
 
         protected TModel Source => _source;
