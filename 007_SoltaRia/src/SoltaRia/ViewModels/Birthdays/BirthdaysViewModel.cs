@@ -294,6 +294,9 @@ namespace SoltaRia.ViewModels.Birthdays
 
                 foreach (var birthday in _birthdays ?? Enumerable.Empty<BirthdayResponse>())
                 {
+                    if (birthday.Day > DateTime.DaysInMonth(year, birthday.Month))
+                        continue;
+
                     yearViewModel.Months.SelectMany(month => month.Weeks)
                                         .SelectMany(week => week.Days)
                                         .Where(day => day.DayModel.Date == new DateTimeOffset(new DateTime(year, birthday.Month, birthday.Day, 0, 0, 0, DateTimeKind.Utc)))
