@@ -239,6 +239,7 @@ namespace SoltaRia.ViewModels.BusinessTrips
                 pageVm: this);
             
             State = GetDefaultState();
+            OnPropertyChanged(nameof(NoDataTitle));
         }
 
         private PageStateType GetDefaultState()
