@@ -252,7 +252,7 @@ namespace SoltaRia.ViewModels.Common.Calendar
             lastYear = lastYear <= MaxDate.Year ? lastYear : currentDate.Year;
 
             if (MonthsCollection.Any(month => month.Year == lastYear) && MonthsCollection.Any(month => month.Year == year) ||
-                TryAddYear(currentDate.Year, _selectedMonth?.Year))
+                currentDate.Year + 1 == _selectedMonth?.Year || currentDate.Year - 1 == _selectedMonth?.Year)
             {
                 SetSelectedMonth(currentDate);
                 return;
