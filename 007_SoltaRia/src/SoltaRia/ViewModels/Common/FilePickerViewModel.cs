@@ -73,6 +73,7 @@ namespace SoltaRia.ViewModels.Common
 				OnPropertyChanged(nameof(DocName));
 				OnPropertyChanged(nameof(DocNameWithoutExtension));
 				OnPropertyChanged(nameof(DocExtSize));
+				(OpenFileCommand as Command)?.ChangeCanExecute();
 			}
 		}
 
@@ -133,6 +134,7 @@ namespace SoltaRia.ViewModels.Common
 			{
 				_isViewable = value;
 				OnPropertyChanged(nameof(IsViewable));
+				(OpenFileCommand as Command)?.ChangeCanExecute();
 			}
 		}
 
