@@ -82,12 +82,13 @@ namespace SoltaRia.ViewModels.Common
                 await PerformCatchableTask(
                     async () =>
                     {
-                        ItemsCollection.AddRange(await _loadDataAction(_page, _perPage));
+                        var loadedItems = (await _loadDataAction(_page, _perPage)).ToList();
+                        ItemsCollection.AddRange(loadedItems);
                         // _page always holds the next page to request, and it advances only after
                         // a successful append. With Page = 1, the first load fetches page 1 and
                         // leaves _page at 2.
                         _page++;
-                        IsLoadMoreEnabled = true;
+                        IsLoadMoreEnabled = loadedItems.Count >= _perPage;
                     }, null, null, null, false, false);
 
                 IsLoadingMore = false;
@@ -432,11 +433,18 @@ namespace SoltaRia.ViewModels.Common
 
                 if (_searchDataAction != null)
                 {
-                    SearchCollection = new ObservableCollection<BaseViewModel>(
-                        await _searchDataAction(
+                    var searchResults = await _searchDataAction(
                             searchText,
                             _itemsCollection?.ToList(),
-                            token));
+                            token);
+
+                    if (_searchCancellationTokenSource.IsCancellationRequested ||
+                        token.GetHashCode() != _searchCancellationTokenSource.GetHashCode())
+                    {
+                        throw new TaskCanceledException();
+                    }
+
+                    SearchCollection = new ObservableCollection<BaseViewModel>(searchResults);
 
                     CustomNoDataStateIsVisible = SearchCollection.Count <= 0;
                 }
