@@ -362,7 +362,7 @@ namespace SoltaRia.ViewModels.Directory
                 SearchResultsCollection = await _backgroundService.PerformInBackgroundAsync(async () =>
                 {
                     var departments = await DirectoryLogic.SearchAsync(
-                        new SearchModel { Search = searchText, DepartmentId = departmentId }, CancellationToken);
+                        new SearchModel { Search = searchText, DepartmentId = departmentId }, token);
 
                     // Departments and users are merged and sorted by Order, the same field used as
                     // the paging key in SearchMoreAsync. A null response gives an empty
