@@ -199,7 +199,7 @@ namespace SoltaRia.ViewModels.Directory
                 List<UserModelLite> response = (await DirectoryLogic.SearchUsers(new SearchModel
                 {
                     Search = searchText, DepartmentId = departmentId
-                }, CancellationToken))?.ToList();
+                }, token))?.ToList();
 
                 // A null response yields an empty list, so the search collection is never null
                 // after a successful search.
