@@ -384,12 +384,12 @@ namespace SoltaRia.ViewModels.GlobalSearch
                 .Skip(1)
                 .Throttle(TimeSpan.FromMilliseconds(400), scheduler)
                 .Where(value => !string.IsNullOrWhiteSpace(value) || !(_oldSearch ?? string.Empty)
-                                    .Equals(value?.Trim(), StringComparison.OrdinalIgnoreCase))
+                                    .Equals(value?.Trim() ?? string.Empty, StringComparison.OrdinalIgnoreCase))
                 .Subscribe(a =>
                 {
                     // The trimmed text is remembered so that clearing an already empty search does
                     // not pass the filter again.
-                    _oldSearch = SearchText.Trim();
+                    _oldSearch = SearchText?.Trim() ?? string.Empty;
                     _loadAction.PerformAsync();
                 });
         }
