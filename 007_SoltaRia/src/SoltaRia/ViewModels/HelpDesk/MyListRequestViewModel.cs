@@ -482,15 +482,14 @@ namespace SoltaRia.ViewModels.HelpDesk
                         {
                             var requestCollection = await this._helpDeskLogic.GetMyRequestsAsync(0);
 
+                            OpenedRequestCollection = requestCollection;
+
                             // An empty server reply is turned into NoContent, so the catch handler
-                            // below shows the no-data state. The cache is not overwritten with an
-                            // empty list.
+                            // below shows the no-data state. The cache is emptied as well.
                             if (requestCollection.Any() == false)
                             {
                                 throw new LogicException(LogicExceptionType.NoContent);
                             }
-
-                            OpenedRequestCollection = requestCollection;
                         }
 
                         OpenedViewModel.RequestCollection = new ObservableCollection<RequestListItemViewModel>(OpenedRequestCollection?.Select(item => new RequestListItemViewModel(item, true)
@@ -503,12 +502,12 @@ namespace SoltaRia.ViewModels.HelpDesk
                         {
                             var requestCollection = await this._helpDeskLogic.GetMyRequestsAsync(1);
 
+                            ClosedRequestCollection = requestCollection;
+
                             if (requestCollection.Any() == false)
                             {
                                 throw new LogicException(LogicExceptionType.NoContent);
                             }
-
-                            ClosedRequestCollection = requestCollection;
                         }
 
                         OpenedViewModel.RequestCollection = new ObservableCollection<RequestListItemViewModel>(ClosedRequestCollection?.Select(item => new RequestListItemViewModel(item, true)
@@ -521,12 +520,12 @@ namespace SoltaRia.ViewModels.HelpDesk
                         {
                             var requestCollection = await this._helpDeskLogic.GetMyRequestsAsync(3);
 
+                            ArchiveRequestCollection = requestCollection;
+
                             if (requestCollection.Any() == false)
                             {
                                 throw new LogicException(LogicExceptionType.NoContent);
                             }
-
-                            ArchiveRequestCollection = requestCollection;
                         }
 
                         OpenedViewModel.RequestCollection = new ObservableCollection<RequestListItemViewModel>(ArchiveRequestCollection?.Select(item => new RequestListItemViewModel(item, false)
@@ -541,7 +540,7 @@ namespace SoltaRia.ViewModels.HelpDesk
                 this.State = PageStateType.Default;
             }, null, async (ex) =>
             {
-                // Logic errors set only the list's state and leave the page state as it is. Any
+                // Logic errors set the list's state and return the page state to Default. Any
                 // other exception puts both the list and the page into AppError.
                 switch (ex)
                 {
@@ -568,6 +567,7 @@ namespace SoltaRia.ViewModels.HelpDesk
                                 OpenedViewModel.BaseState = PageStateType.AppError;
                                 break;
                         }
+                        this.State = PageStateType.Default;
                         break;
                     default:
                         OpenedViewModel.BaseState = PageStateType.AppError;
