@@ -257,6 +257,9 @@ namespace SoltaRia.ViewModels.Home
 
                                                                                                                                                                                await Task.WhenAll(loadIncidents, loadTasks);
 
+                                                                                                                                                                               incidents ??= Array.Empty<RemedyResponse>();
+                                                                                                                                                                               tasks     ??= Array.Empty<RemedyResponse>();
+
                                                                                                                                                                                var totalCount = (incidents?.Length ?? 0) + (tasks?.Length ?? 0);
 
                                                                                                                                                                                var singleEntity = totalCount == 1
