@@ -32,6 +32,7 @@ namespace SoltaRia.ViewModels.Karma
 				this
 					.WhenAnyValue(vm => vm.Comment)
 					.Throttle(TimeSpan.FromMilliseconds(700))
+					.ObserveOn(RxApp.MainThreadScheduler)
 					.Subscribe(_ => OnPropertyChanged(nameof(CommentError)));
 			}
 		}
