@@ -222,6 +222,13 @@ namespace SoltaRia.ViewModels.Karma
                 // and the custom entry view model.
                 _propertiesStorageService.SetProperty(new AppBoolPropertyTypeModel(AppBoolPropertyType.KarmaAlternativePolls), value);
                 UpdateFeedback();
+
+                // The new custom entry view model needs its own comment and hashtag listeners.
+                _customFeedbackViewModel?.WhenAnyValue(vm => vm.Comment)
+                    .Subscribe(_ => RaisePollChangePropertyChanged());
+
+                _customFeedbackViewModel?.WhenAnyValue(vm => vm.Hashtag)
+                    .Subscribe(_ => RaisePollChangePropertyChanged());
             });
         }
 
