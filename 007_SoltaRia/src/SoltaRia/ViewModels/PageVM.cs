@@ -140,6 +140,8 @@ namespace SoltaRia.ViewModels
             set => SetProperty(ref _state, value, onChanged: () =>
             {
                 IsLoading = IsBusy = value == PageStateType.Loading || value == PageStateType.MinorLoading;
+                OnPropertyChanged(nameof(ErrorStateTitle));
+                OnPropertyChanged(nameof(ErrorStateImage));
             });
         }
 
