@@ -36,26 +36,21 @@ namespace SoltaRia.ViewModels.Profile
             _userPhoneDataProvider = userPhoneDataProvider;
             _incomingCallService = incomingCallService;
 
-            // Returns true at once and runs the toggle on a background task, so the command
-            // finishes before the service change and database check do. State goes back to Default
-            // only when that task ends.
-            CallIdentifierSwitchCommand = BuildPageVmCommand(() =>
+            // Awaits the toggle, so the command finishes only after the service change and
+            // database check do. State goes back to Default when the toggle ends.
+            CallIdentifierSwitchCommand = BuildPageVmCommand(async () =>
             {
                 // The switch is created after this command because it takes the command as its
                 // ToggledCommand, so the command can run before the switch exists.
                 if (CallIdentifierSwitchVm is null)
-                    return Task.FromResult(true);
+                    return;
                 State = PageStateType.MinorLoading;
-                _ = Task.Run(async () =>
-                {
-                    // This handler sets State itself around the call, and IfChangePageState(false)
-                    // is passed to the wrapper.
-                    await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(CallIdentifierSwitchVm_EventCommand)
-                        .IfChangePageState(false)
-                        .IfShowSnackbar(true), this);
-                    State = PageStateType.Default;
-                });
-                return Task.FromResult(true);
+                // This handler sets State itself around the call, and IfChangePageState(false)
+                // is passed to the wrapper.
+                await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(CallIdentifierSwitchVm_EventCommand)
+                    .IfChangePageState(false)
+                    .IfShowSnackbar(true), this);
+                State = PageStateType.Default;
             });
             GoToSettingsCommand = BuildPageVmCommand(async () =>
             {
