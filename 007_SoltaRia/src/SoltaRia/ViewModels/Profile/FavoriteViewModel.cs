@@ -104,7 +104,7 @@ namespace SoltaRia.ViewModels.Profile
                                 // A null or empty result shows the empty state.
                                 State = EmployeesCollection.IsNullOrEmpty() ? PageStateType.Empty : PageStateType.Default;
                             },
-                            TaskScheduler.Current);
+                            TaskScheduler.FromCurrentSynchronizationContext());
                 }).IfChangePageState(true), this);
             }
 
