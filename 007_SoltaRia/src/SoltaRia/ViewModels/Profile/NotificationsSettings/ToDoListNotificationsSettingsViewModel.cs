@@ -126,10 +126,12 @@ namespace SoltaRia.ViewModels.Profile.NotificationsSettings
                         _onSuccessChange(requests);
                     }
                     
-                    // Loading is reset only inside the action. If the save fails, State is not set
-                    // back here.
+                    // Loading is reset here and again after the action, so a failed save also
+                    // returns State to default.
                     State = PageStateType.Default;
                 }), this);
+
+                State = PageStateType.Default;
             });
         }
 
