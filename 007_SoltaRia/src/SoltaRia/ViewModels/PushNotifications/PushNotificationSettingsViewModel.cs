@@ -260,22 +260,31 @@ namespace SoltaRia.ViewModels.PushNotifications
                 var requests = new List<NotificationSubscriptionRequest>();
 
                 // News is not a switch here: its state comes from the cached subscriptions, so a
-                // save from any other switch keeps the news push subscription instead of dropping
-                // it.
-                if (HasNewsPushNotifications)
-                {
-                    requests.Add(new NotificationSubscriptionRequest("News", "Push"));
-                }
+                // save from any other switch keeps the news subscriptions on every channel instead
+                // of dropping them.
+                requests.AddRange(_subscriptions.Where(x => x.Topic == "News")
+                                                .Select(x => new NotificationSubscriptionRequest(x.Topic, x.Channel)));
 
                 if (_allToDoListNotificationsSwitchVm.IsToggled)
                 {
-                    requests.AddRange(new List<NotificationSubscriptionRequest>
-                        {
-                            new("ToDoListNewIssueFromManager", "Push"),
-                            new("ToDoListNewReportFromSubordinate", "Push"),
-                            new("ToDoListReportNewManagerComment", "Push")
-                        }
-                    );
+                    var keptToDoListRequests = _subscriptions.Where(x => x.Topic is "ToDoListNewIssueFromManager" or "ToDoListNewReportFromSubordinate" or "ToDoListReportNewManagerComment")
+                                                             .Select(x => new NotificationSubscriptionRequest(x.Topic, x.Channel))
+                                                             .ToList();
+
+                    if (keptToDoListRequests.Any())
+                    {
+                        requests.AddRange(keptToDoListRequests);
+                    }
+                    else
+                    {
+                        requests.AddRange(new List<NotificationSubscriptionRequest>
+                            {
+                                new("ToDoListNewIssueFromManager", "Push"),
+                                new("ToDoListNewReportFromSubordinate", "Push"),
+                                new("ToDoListReportNewManagerComment", "Push")
+                            }
+                        );
+                    }
                 }
 
                 if (_remedyNotificationsSwitchVm.IsToggled)
@@ -311,8 +320,8 @@ namespace SoltaRia.ViewModels.PushNotifications
 
                 DialogService.ShowPlatformShortAlert(SUCCESS_NOTIFICATIONS_SETTINGS_CHANGED_MESSAGE);
                 // The cache is replaced by the set just sent, mapped back to responses, so it
-                // mirrors exactly what the server was told. Any topic not built above, such as a
-                // news channel other than Push, leaves the cache here.
+                // mirrors exactly what the server was told. Any topic not built above leaves the
+                // cache here.
                 _subscriptions.Clear();
                 _subscriptions.AddRange(_mapper.Map<IEnumerable<NotificationSubscriptionResponse>>(requests));
             })

@@ -60,15 +60,11 @@ namespace SoltaRia.ViewModels.Profile.NotificationsSettings
                 {
                     List<NotificationSubscriptionRequest> requests = new List<NotificationSubscriptionRequest>();
 
-                    // The request set replaces the whole subscription list. An existing news push
-                    // subscription is added again so that saving here does not drop it.
-                    if (_subscriptions.FirstOrDefault(x => x.Topic == NotificationTopicType.News.ToString() &&
-                                                           x.Channel == NotificationChannelType.Push.ToString()) !=
-                        null)
-                    {
-                        requests.Add(new NotificationSubscriptionRequest(NotificationTopicType.News.ToString(),
-                            NotificationChannelType.Push.ToString()));
-                    }
+                    // The request set replaces the whole subscription list. Existing news
+                    // subscriptions are added again on every channel so that saving here does not
+                    // drop them.
+                    requests.AddRange(_subscriptions.Where(x => x.Topic == NotificationTopicType.News.ToString())
+                        .Select(x => new NotificationSubscriptionRequest(x.Topic, x.Channel)));
                     
                     IEnumerable<NotificationTopicType> todolistTopics =
                         new List<NotificationTopicType>
