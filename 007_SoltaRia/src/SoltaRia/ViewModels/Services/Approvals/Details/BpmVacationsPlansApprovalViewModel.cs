@@ -116,7 +116,8 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details
             ApprovalUserTapCommand = BuildPageVmCommand(async () =>
             {
                 State = PageStateType.MinorLoading;
-                await NavigationService.NavigateAsync(PageType.EmployeeDetailsPage, Initiator.Login, true, true);
+                if (Initiator != null)
+                    await NavigationService.NavigateAsync(PageType.EmployeeDetailsPage, Initiator.Login, true, true);
 
                 State = PageStateType.Default;
             });
