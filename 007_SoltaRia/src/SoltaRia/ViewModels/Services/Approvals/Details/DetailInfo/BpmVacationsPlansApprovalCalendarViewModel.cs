@@ -32,19 +32,17 @@ namespace SoltaRia.ViewModels.Services.Approvals.Details.DetailInfo
             {
                 var monthDays = month.Weeks.SelectMany(x => x.Days).ToList();
 
-                // Ranges are matched to this month by month number only, so a range touching the
-                // same month of another year also passes this filter; the day lookup below then
-                // drops dates not on this grid.
-                foreach (var dr in dateRanges.Where(x => x.StartDate.Month == month.MonthModel.Date.Month
-                                                         || x.EndDate.Month == month.MonthModel.Date.Month).ToList())
+                // Only ranges overlapping this month's dates pass this filter; the day lookup
+                // below then drops dates not on this grid.
+                foreach (var dr in dateRanges.Where(x => x.StartDate.Date <= month.MonthModel.Date.LastMonthDate().Date
+                                                         && x.EndDate.Date >= month.MonthModel.Date.FirstMonthDate().Date).ToList())
                 {
                     // A range that started in an earlier month is clipped to this month's first
-                    // day, and one ending later is clipped to its last day, so a range spanning
-                    // three months marks nothing in the middle month.
-                    var firstDateInMonth = dr.StartDate.Month == month.MonthModel.Date.Month
+                    // day, and one ending later is clipped to its last day.
+                    var firstDateInMonth = dr.StartDate.Date >= month.MonthModel.Date.FirstMonthDate().Date
                                                ? new DateTimeOffset(dr.StartDate)
                                                : month.MonthModel.Date.FirstMonthDate();
-                    var lastDateInMonth = dr.EndDate.Month == month.MonthModel.Date.Month
+                    var lastDateInMonth = dr.EndDate.Date <= month.MonthModel.Date.LastMonthDate().Date
                                               ? new DateTimeOffset(dr.EndDate)
                                               : month.MonthModel.Date.LastMonthDate();
 
