@@ -256,7 +256,7 @@ namespace SoltaRia.ViewModels.News.Details
             {
                 // Only http and https URLs are taken over and opened through the link handler.
                 // Other schemes and unparsable URLs are left to the web view.
-                if (!Uri.TryCreate(args.Url, UriKind.RelativeOrAbsolute, out var uri) ||
+                if (!Uri.TryCreate(args.Url, UriKind.RelativeOrAbsolute, out var uri) || !uri.IsAbsoluteUri ||
                     uri.Scheme?.StartsWith("http", StringComparison.OrdinalIgnoreCase) != true)
                 {
                     return Task.CompletedTask;

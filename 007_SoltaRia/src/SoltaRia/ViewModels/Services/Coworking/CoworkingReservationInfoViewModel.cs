@@ -34,7 +34,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
             {
                 // Only http and https schemes are taken over; any other or unparsable URL stays in
                 // the web view.
-                if (!Uri.TryCreate(args.Url, UriKind.RelativeOrAbsolute, out var url) || url.Scheme?.StartsWith("http", StringComparison.OrdinalIgnoreCase) != true)
+                if (!Uri.TryCreate(args.Url, UriKind.RelativeOrAbsolute, out var url) || !url.IsAbsoluteUri || url.Scheme?.StartsWith("http", StringComparison.OrdinalIgnoreCase) != true)
                     return;
 
                 // Cancelling first keeps the web view from loading the page itself while it opens
