@@ -200,7 +200,7 @@ namespace SoltaRia.ViewModels.Services.Coworking
                         // The page state changes only for a forced load that is not a
                         // pull-to-refresh and only on the first segment.
                         if (force && !IsRefreshing && SelectedSegment == 0)
-                            State = (_reservations?.Any() ?? false) ? PageStateType.Error : PageStateType.Loading;
+                            State = (_reservations?.Any() ?? false) ? PageStateType.Success : PageStateType.Loading;
 
                         // Without force, the held list is only filtered again and nothing is
                         // fetched.
