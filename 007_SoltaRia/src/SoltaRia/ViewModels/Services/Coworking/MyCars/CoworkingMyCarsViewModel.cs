@@ -99,7 +99,7 @@ namespace SoltaRia.ViewModels.Services.Coworking.MyCars
                 // RelativeOrAbsolute accepts relative urls, but those have no scheme, so only
                 // absolute http and https links are intercepted.
                 var urlIsValid = Uri.TryCreate(args.Url, UriKind.RelativeOrAbsolute, out var uri);
-                var isHttp = uri?.Scheme?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true;
+                var isHttp = uri?.IsAbsoluteUri == true && uri.Scheme.StartsWith("http", StringComparison.OrdinalIgnoreCase);
                 var shouldInterceptLink = urlIsValid && isHttp;
 
                 if (!shouldInterceptLink)
