@@ -291,7 +291,7 @@ namespace SoltaRia.ViewModels.Services.HR.Covid
             // AvailableDateItemViewModel for each day; for example, five slots spread over two
             // days give two items.
             var availableDates = _availableRegistrations?.AvailableDates?.FirstOrDefault(r => r.OfficeId == _officeId)?.Dates
-                ?.GroupBy(r => r.Day);
+                ?.GroupBy(r => r.Date);
 
             // No registrations, no matching office or no date list all produce a null value here
             // and show the no-dates message.
