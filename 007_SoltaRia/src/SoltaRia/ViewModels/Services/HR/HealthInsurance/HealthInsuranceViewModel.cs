@@ -433,6 +433,7 @@ namespace SoltaRia.ViewModels.Services.HR.HealthInsurance
             this.WhenAnyValue(vm => vm.SearchText)
                 .Skip(1)
                 .Throttle(TimeSpan.FromMilliseconds(400))
+                .ObserveOn(RxApp.MainThreadScheduler)
                 .Subscribe(async _ =>
                 {
                     // CanPerformSearch is computed and has no setter, so the view only learns of
