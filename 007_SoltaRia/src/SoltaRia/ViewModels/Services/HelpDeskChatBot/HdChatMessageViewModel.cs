@@ -70,10 +70,10 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
         public override string Text => base.Text?.Replace("©", "; ");
 
         /// <summary>
-        /// Strips anything shaped like a tag, e.g. "&lt;b&gt;Hi&lt;/b&gt;" becomes "Hi". Text must
-        /// not be null here, since Regex.Replace throws on null input.
+        /// Strips anything shaped like a tag, e.g. "&lt;b&gt;Hi&lt;/b&gt;" becomes "Hi". A null
+        /// Text gives an empty string.
         /// </summary>
-        public string ClearText => Regex.Replace(Text, "<.*?>", string.Empty, RegexOptions.Compiled);
+        public string ClearText => Regex.Replace(Text ?? string.Empty, "<.*?>", string.Empty, RegexOptions.Compiled);
 
         public ICommand DownloadAudioCommand { get; set; }
 
