@@ -100,9 +100,8 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas
                 // The page is closed before the submit action runs, so the action applies the
                 // filters on the previous screen.
                 await NavigationService.NavigateBackAsync();
-                // With no action set, the null-conditional yields a null task, and awaiting it
-                // throws.
-                await _submitFiltersAction?.Invoke(_currentFilters);
+                // With no action set, a completed task is awaited instead.
+                await (_submitFiltersAction?.Invoke(_currentFilters) ?? Task.CompletedTask);
                 State = PageStateType.Default;
             });
 
@@ -111,8 +110,8 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.BankOfIdeas
                 State = PageStateType.MinorLoading;
                 // Navigation happens before the reset action, in the same order as submit.
                 await NavigationService.NavigateBackAsync();
-                // With no action set, this likewise awaits a null task.
-                await _resetFiltersAction?.Invoke();
+                // With no action set, this likewise awaits a completed task.
+                await (_resetFiltersAction?.Invoke() ?? Task.CompletedTask);
                 State = PageStateType.Default;
             });
         }
