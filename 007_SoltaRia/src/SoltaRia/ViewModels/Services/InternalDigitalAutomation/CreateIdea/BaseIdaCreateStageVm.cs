@@ -207,8 +207,17 @@ namespace SoltaRia.ViewModels.Services.InternalDigitalAutomation.CreateIdea
                 // non-draft status; in every other case it is set to null, so the update leaves
                 // the stored status as it is. Saving an existing draft as a draft therefore sends
                 // null.
+                var originalStatus = IdaIdea.Status;
                 IdaIdea.Status = IdaIdea.Status == IdaIdeaStatusType.Draft && ideaStatus != IdaIdeaStatusType.Draft ? ideaStatus : null;
-                await IdaLogic.UpdateIdeaAsync(Id, IdaIdea, CancellationToken);
+                try
+                {
+                    await IdaLogic.UpdateIdeaAsync(Id, IdaIdea, CancellationToken);
+                }
+                catch
+                {
+                    IdaIdea.Status = originalStatus;
+                    throw;
+                }
             }
         }
         
