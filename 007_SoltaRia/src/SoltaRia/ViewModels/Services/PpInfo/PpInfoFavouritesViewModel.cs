@@ -212,7 +212,9 @@ namespace SoltaRia.ViewModels.Services.PpInfo
         [Reactive]
         public String SearchText { get; set; }
 
+        [Reactive]
         public ObservableCollection<PpInfoProductDescriptionEntityViewModel> SearchCollection  { get; set; }
+        [Reactive]
         public ObservableCollection<PpInfoFavouritesGroupViewModel>          ProductCollection { get; set; }
 
         public ICommand RefreshCommand         { get; }
