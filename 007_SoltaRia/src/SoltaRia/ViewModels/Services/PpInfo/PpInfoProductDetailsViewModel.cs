@@ -200,10 +200,10 @@ namespace SoltaRia.ViewModels.Services.PpInfo
                 this.UpdateAttributes();
 
                 // A product with no name is replaced by the search match with the same code,
-                // ignoring case. If nothing matches, Product becomes null.
+                // ignoring case. If nothing matches, Product is kept as it is.
                 if (this.Product.ProductName.IsNullOrEmpty())
                 {
-                    this.Product = (await this._policyRegistries.Get<Polly.IAsyncPolicy>("WaitAndRetry3TimesExp").ExecuteAsync(cancel => this._ppInfoLogic.SearchProductsAsync(this.Product.Code, cancel), this.CancellationToken)).FirstOrDefault(product => product.Code?.Equals(this.Product.Code, StringComparison.OrdinalIgnoreCase) ?? false);
+                    this.Product = (await this._policyRegistries.Get<Polly.IAsyncPolicy>("WaitAndRetry3TimesExp").ExecuteAsync(cancel => this._ppInfoLogic.SearchProductsAsync(this.Product.Code, cancel), this.CancellationToken)).FirstOrDefault(product => product.Code?.Equals(this.Product.Code, StringComparison.OrdinalIgnoreCase) ?? false) ?? this.Product;
                 }
             }).IfChangePageState(false).IfShowSnackbar(true), this);
 
