@@ -301,7 +301,19 @@ namespace SoltaRia.ViewModels.Services.Print
 
         private async Task PrintJobsAsync(string printerName, Action onCompleted)
         {
-            var result = await _printLogic.StartPrintAsync(printerName, _link.JobIds, CancellationToken);
+            PrintStartResponse result;
+
+            try
+            {
+                result = await _printLogic.StartPrintAsync(printerName, _link.JobIds, CancellationToken);
+            }
+            catch
+            {
+                // The caller's handler shows the error; scanning is switched back on here.
+                onCompleted();
+
+                throw;
+            }
 
             // A null or empty Jobs list means nothing was started for this user.
             if (result.Jobs.IsNullOrEmpty())
