@@ -274,7 +274,7 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
                             // An empty or whitespace query returns every region; otherwise a
                             // case-insensitive substring match is used. The search returns the
                             // whole result, not a page.
-                            var regions = _possibleRegions
+                            var regions = (_possibleRegions ?? Enumerable.Empty<string>())
                                 .Where(region =>
                                     string.IsNullOrWhiteSpace(query) ||
                                     region.Contains(query, StringComparison.OrdinalIgnoreCase))
@@ -287,7 +287,7 @@ namespace SoltaRia.ViewModels.Services.RemedyTb
                         {
                             // Pages are numbered from 1: page 2 with perPage 20 skips 20 and takes
                             // the next 20.
-                            var regions = _possibleRegions
+                            var regions = (_possibleRegions ?? Enumerable.Empty<string>())
                                 .Skip((page - 1) * perPage)
                                 .Take(perPage)
                                 .Select(region => new ShowAllItemViewModel(region, tapCommand));
