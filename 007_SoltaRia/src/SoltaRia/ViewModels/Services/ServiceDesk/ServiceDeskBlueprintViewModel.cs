@@ -171,7 +171,7 @@ namespace SoltaRia.ViewModels.Services.ServiceDesk
                                                                            // server-supplied name, so "a/b/report.pdf" becomes
                                                                            // "service_desk_temp_file_report.pdf". Downloading
                                                                            // the same name twice reuses one path.
-                                                                           fileName = $"service_desk_temp_file_{Path.GetFileName(originalFileName)}";
+                                                                           fileName = $"service_desk_temp_file_{Path.GetFileName(originalFileName.Trim('"'))}";
                                                                            filePath = Path.Combine(_platformFileManagerService.ExternalDownloadsDirectory, fileName);
 
                                                                            return _platformFileManagerService.OpenFileStream(filePath);
