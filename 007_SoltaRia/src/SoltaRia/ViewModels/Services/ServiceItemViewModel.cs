@@ -29,7 +29,7 @@ namespace SoltaRia.ViewModels.Services
         public int GetHashCode(ServiceItemViewModel obj)
         {
             // A null tile or a null model hashes to 0.
-            return obj?.AppServiceModel?.GetHashCode() ?? default;
+            return ((object)obj?.AppServiceModel?.AppServiceType)?.GetHashCode() ?? default;
         }
     }
 }
