@@ -155,7 +155,8 @@ namespace SoltaRia.ViewModels.Services.ToDoList.Details
                         !await DialogService.DisplayAlert("Внимание", "Данное действие повлечет удаление всех подзадач", "Удалить", "Отмена"))
                         return;
                     
-                    SubIssuesCollection?.Clear();
+                    if (item.BaseUserModel?.Login != AssignedTo?.Login)
+                        SubIssuesCollection?.Clear();
 
                     State = PageStateType.MinorLoading;
 
