@@ -85,11 +85,11 @@ namespace SoltaRia.ViewModels.Services.Transfer.Items
                 .Subscribe(route => UpdateRouteMetricsAsync(route));
             
             this.WhenAnyValue(vm => vm.SelectedTariff)
-                .Where(selectedTariff => selectedTariff != null)
+                .Where(selectedTariff => selectedTariff != null || _routes.ContainsKey(-1))
                 .Subscribe(selectedTariff =>
                 {
-                    // A non-null tariff was grouped under its own Id, so this key exists.
-                    Routes = _routes[selectedTariff.Id];
+                    // A non-null tariff was grouped under its own Id and a null one under -1, so this key exists.
+                    Routes = _routes[selectedTariff?.Id ?? -1];
                     
                     // After a tariff switch, the first route is checked if none is. Setting
                     // IsChecked also fires the group subscription.
