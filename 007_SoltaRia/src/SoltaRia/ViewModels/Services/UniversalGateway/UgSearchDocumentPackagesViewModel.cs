@@ -161,10 +161,11 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway
 
             SearchForDocumentPackagesCommand = BuildPageVmCommand(async () =>
             {
-                // This guard ignores the scan dates, unlike IsPossibleToSearch, so a date-only
-                // advanced search stops here with the alert even when the button is enabled.
+                // This guard checks the same filters as IsPossibleToSearch, including the scan
+                // dates, so a date-only advanced search goes ahead.
                 if (AdvancedSearchSwitchVm.IsToggled && _contract == null && _vendor == null
-                    && string.IsNullOrEmpty(_ucmPackageId) && _responsible == null)
+                    && string.IsNullOrEmpty(_ucmPackageId) && _responsible == null
+                    && !_scannedFrom.HasValue && !_scannedTill.HasValue)
                 {
                     await DialogService.DisplayAlert(string.Empty,
                         "Недостаточно критериев для поиска. Выберите дополнительные параметры.", "Ок");
