@@ -58,9 +58,10 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway
                         {
                             // Refresh restarts at page 1; otherwise the next page is requested, 20
                             // items each, filtered by the search text and the chosen vendor.
-                            _pageCount = forceRefresh ? 1 : _pageCount + 1;
+                            var page = forceRefresh ? 1 : _pageCount + 1;
                             var results = await policies.Get<IAsyncPolicy>("WaitAndRetry3TimesExp")
-                                .ExecuteAsync(token => universalGatewayLogic.GetContractsAsync(_pageCount, 20, token, SearchText, _createPackageLink?.Vendor?.Id), cancel);
+                                .ExecuteAsync(token => universalGatewayLogic.GetContractsAsync(page, 20, token, SearchText, _createPackageLink?.Vendor?.Id), cancel);
+                            _pageCount = page;
 
                             var newItems = results.Select(order => new UgContractItemViewModel(order)).ToArray();
 
