@@ -119,6 +119,9 @@ namespace SoltaRia.ViewModels.Services.UniversalGateway
                             if (!shouldChangeState)
                                 State = GetDefaultState();
 
+                            if (!forceRefresh)
+                                _pageCount--;
+
                             // Re-enabled after a failure so the user can retry loading more.
                             IsLoadMoreEnabled = true;
 
