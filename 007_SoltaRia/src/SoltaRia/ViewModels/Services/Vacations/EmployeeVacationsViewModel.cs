@@ -17,7 +17,7 @@ public class EmployeeVacationsViewModel : SelectableEmployeeItemViewModel
 
     /// <summary>
     /// Builds "Family I. P." from the first three space-separated parts of Name; missing parts
-    /// leave trailing dots and spaces, which the trims strip.
+    /// leave empty " ." pieces, which are removed along with any trailing space.
     /// </summary>
-    public string ShortName => string.Format("{0} {1}. {2}.", Name?.Split(' ').ElementAtOrDefault(0), Name?.Split(' ').ElementAtOrDefault(1)?.FirstOrDefault(), Name?.Split(' ').ElementAtOrDefault(2)?.FirstOrDefault()).TrimEnd('.').TrimEnd(' ');
+    public string ShortName => string.Format("{0} {1}. {2}.", Name?.Split(' ').ElementAtOrDefault(0), Name?.Split(' ').ElementAtOrDefault(1)?.FirstOrDefault(), Name?.Split(' ').ElementAtOrDefault(2)?.FirstOrDefault()).Replace(" .", string.Empty).TrimEnd(' ');
 }
