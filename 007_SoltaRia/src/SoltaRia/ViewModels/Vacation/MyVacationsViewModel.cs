@@ -288,6 +288,7 @@ namespace SoltaRia.ViewModels.Vacation
                         {
                             VacationSignedCallback = newVacations =>
                             {
+                                _vacationsToSign = newVacations;
                                 MyVacationsCollection = ConvertVacationsResponseToViewModels(newVacations).ToObservableCollection();
                                 MarkVacationsOnCalendar();
                             }, DateOfMonthToScrollTo = month.MonthModel.Date
