@@ -54,9 +54,10 @@ namespace SoltaRia.Views.Services.Coworking
             CollectionViewHeadingBadges.SetDynamicBind(vm,
                (x => x.HeadingBadges));
 
-            GridDateSingle.SetDynamicBind(vm,
-                (x => x.IsPeriod),
-                VisualElement.IsVisibleProperty);
+            GridDateSingle.SetBinding(VisualElement.IsVisibleProperty,
+                new Binding(nameof(CoworkingReservationViewModel.IsPeriod),
+                    converter: new InverseBoolConverter(),
+                    source: vm));
 
             TextBlockDate.SetDynamicBind(vm,
                 (x => x.Date),
@@ -204,6 +205,15 @@ namespace SoltaRia.Views.Services.Coworking
             GridActions.SetDynamicBind(vm,
                 (x => x.IsInitiator),
                 Grid.IsVisibleProperty);
+        }
+
+        private sealed class InverseBoolConverter : IValueConverter
+        {
+            public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+                => !(value is bool b && b);
+
+            public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+                => !(value is bool b && b);
         }
 
         protected override void OnBindingContextChanged ()
