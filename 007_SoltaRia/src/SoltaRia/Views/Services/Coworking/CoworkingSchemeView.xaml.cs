@@ -58,6 +58,10 @@ namespace SoltaRia.Views.Services.Coworking
                 var self = (CoworkingSchemeView) bindable;
 
                 self.UpdateAsync();
+
+                // A cached scheme does not reload the page, so the selection is run again here.
+                if (self.IsPageLoaded)
+                    self.SelectObjectAsync();
             }
         );
 
