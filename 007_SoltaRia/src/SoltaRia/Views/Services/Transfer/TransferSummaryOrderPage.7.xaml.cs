@@ -116,7 +116,7 @@ namespace SoltaRia.Views.Services.Transfer
                 var pickerItems =
                     pointViewModels.Select(x => x as TransferEstimatedRoutePointViewModel);
 
-                if (ViewModel.DestinationPointViewModels.Count > 0)
+                if (pointViewModels.Count > 0)
                 {
                     CurrentDestinationPoints.ItemsSource = new List<TransferEstimatedRoutePointViewModel>(pickerItems);
 
