@@ -99,27 +99,31 @@ namespace TalvoNex.Core.Logic.Methods
                     // when it is passed in.
                     writeTo = await streamFactory(httpResponse);
 
-                    if (writeTo.CanSeek)
+                    // A null stream from the factory means the caller takes no body (e.g. storage
+                    // permission refused), so nothing is written and no error is raised.
+                    if (writeTo != null)
                     {
-                        // Writing starts at position 0, so a reused seekable stream is overwritten
-                        // from the start.
-                        writeTo.Seek(0, SeekOrigin.Begin);
+                        if (writeTo.CanSeek)
+                        {
+                            // Writing starts at position 0, so a reused seekable stream is overwritten
+                            // from the start.
+                            writeTo.Seek(0, SeekOrigin.Begin);
+                        }
+
+
+                        await responseStream.CopyToAsync(writeTo, token);
+
+                        // An empty target is treated as a failure even when the HTTP call succeeded.
+                        if (writeTo.Length == 0)
+                        {
+                            throw new Exception("Result stream is empty after request successfully completed");
+                        }
                     }
-
-
-                    await responseStream.CopyToAsync(writeTo, token);
-
-                    // An empty target is treated as a failure even when the HTTP call succeeded.
-                    if (writeTo.Length == 0)
-                    {
-                        throw new Exception("Result stream is empty after request successfully completed");
-                    }
-
                 }
-                catch (Exception e)
+                catch (Exception e) when (e is not OperationCanceledException)
                 {
                     // Failures are not thrown here; they go into ErrorException so ThrowOnError
-                    // classifies them like any other response.
+                    // classifies them like any other response. A cancellation is rethrown as it is.
                     exception = e;
                 }
                 finally
@@ -141,7 +145,7 @@ namespace TalvoNex.Core.Logic.Methods
                     Version = httpResponse?.RequestMessage?.Version,
                     ContentLength = httpResponse?.Content?.Headers?.ContentLength,
                     ContentType = httpResponse?.Content?.Headers?.ContentType?.MediaType,
-                    ResponseStatus = httpResponse?.IsSuccessStatusCode == true ? ResponseStatus.Completed : ResponseStatus.Error,
+                    ResponseStatus = exception == null && httpResponse?.IsSuccessStatusCode == true ? ResponseStatus.Completed : ResponseStatus.Error,
                     ErrorException = exception,
                     ResponseUri = httpResponse?.RequestMessage?.RequestUri,
                     Server = httpResponse?.Headers?.Server?.ToString(),
