@@ -8,6 +8,7 @@ using TalvoNex.Core.Services.Interfaces;
 using DataModel.Responses.HR;
 using DataModel.Requests.HR;
 using System.Threading;
+using System.Text.Json;
 
 namespace TalvoNex.Core.Logic.Methods
 {
@@ -62,7 +63,7 @@ namespace TalvoNex.Core.Logic.Methods
         {
             var request = new RestRequest("hr/eln", Method.Post);
             // The ELN number goes as a bare JSON string body.
-            request.AddJsonBody(elnNumber);
+            request.AddJsonBody(JsonSerializer.Serialize(elnNumber));
             return ExecuteAsync(request, default);
         }
 
