@@ -5,6 +5,7 @@ using TalvoNex.Core.Logic.Interfaces;
 using TalvoNex.Core.Services.Interfaces;
 using RestSharp;
 using System.Collections.Generic;
+using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -24,7 +25,7 @@ namespace TalvoNex.Core.Logic.Methods
             // The comment string itself is the JSON body, so it is sent as a JSON string literal
             // and not wrapped in an object.
             var request = new RestRequest($"{_baseUrl}/reports/{reportId}/comments", Method.Post)
-                .AddJsonBody(comment);
+                .AddStringBody(JsonSerializer.Serialize(comment), DataFormat.Json);
             return ExecuteAsync(request, token);
         }
 
