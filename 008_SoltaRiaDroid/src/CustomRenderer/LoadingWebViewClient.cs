@@ -37,6 +37,10 @@ namespace SoltaRia.Droid.CustomRenderer
         public override void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error)
         {
             base.OnReceivedError(view, request, error);
+            if (request != null && !request.IsForMainFrame)
+            {
+                return;
+            }
             // Without an error object the callback receives -1 cast to ClientError.
             _loadingFailsAction?.Invoke(error?.ErrorCode ?? (ClientError) (-1));
         }

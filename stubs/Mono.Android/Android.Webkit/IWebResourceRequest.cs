@@ -8,5 +8,6 @@ namespace Android.Webkit
     [Register("android/webkit/WebResourceRequest", "", "Android.Webkit.IWebResourceRequestInvoker")]
     public interface IWebResourceRequest : IJavaObject, IJavaPeerable
     {
+        bool IsForMainFrame { get; }
     }
 }
