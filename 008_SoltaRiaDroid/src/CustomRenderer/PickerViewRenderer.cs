@@ -109,9 +109,10 @@ namespace SoltaRia.Droid.CustomRenderer
             // items give 0.
             Control.MaxValue = Math.Max((Element.Items?.Count ?? 0) - 1, 0);
 
-            // Display values are updated after MaxValue; null items show as null strings and a
-            // null list shows none.
-            Control.SetDisplayedValues(Element.Items?.Select(item => item?.ToString()).ToArray() ?? Array.Empty<string>());
+            // Display values are updated after MaxValue; null items show as null strings and an
+            // empty or null list shows one blank entry to match the single-value range.
+            var displayedValues = Element.Items?.Select(item => item?.ToString()).ToArray() ?? Array.Empty<string>();
+            Control.SetDisplayedValues(displayedValues.Length > 0 ? displayedValues : new[] { string.Empty });
 
             // Items changing can invalidate the selected index, so selection is revalidated.
             UpdateSelection();
