@@ -41,9 +41,9 @@ namespace SoltaRia.Droid.CustomRenderer
             if (v is EditText && e.Action == MotionEventActions.Up)
             {
                 var editText = (EditText)v;
-                // A lift counts as a tap on the icon only when the raw X lies within the icon's
+                // A lift counts as a tap on the icon only when the view-relative X lies within the icon's
                 // width of the right edge. Index 2 is the right-side drawable.
-                if (e.RawX >= editText.Right - editText.GetCompoundDrawables()[2].Bounds.Width())
+                if (e.GetX() >= editText.Width - editText.GetCompoundDrawables()[2].Bounds.Width())
                 {
                     // A null transformation method means the text is shown. Each branch flips the
                     // mode and sets the icon for the new state.
