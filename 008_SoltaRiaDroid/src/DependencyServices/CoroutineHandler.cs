@@ -30,9 +30,10 @@ namespace SoltaRia.Droid.DependencyServices
 
         public void ResumeWith(Object result)
         {
-            if (result is TResult resultTyped)
+            // A null result is a suspend call's null value, e.g. no code yet.
+            if (result is null or TResult)
             {
-                tcs.TrySetResult(resultTyped);
+                tcs.TrySetResult((TResult) result);
             }
             else
             {
@@ -54,8 +55,6 @@ namespace SoltaRia.Droid.DependencyServices
                 }
                 else
                 {
-                    // A null result reaches this branch and throws NullReferenceException here
-                    // instead of setting the exception.
                     tcs.TrySetException(new ArgumentException(
                         $"Coroutine result type `{result.GetType().Name}` doesn't match this handler result type `{typeof(TResult).Name}`"));
                 }
