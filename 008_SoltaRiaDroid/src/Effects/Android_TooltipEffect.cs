@@ -52,13 +52,13 @@ namespace SoltaRia.Droid.Effects
                 _toolTipsManager = new ToolTipsManager(new TipListener(() => Element?.Effects?.Remove(effect)));
                 var control = Control ?? Container;
                 var rootView = control.RootView as ViewGroup;
-                // Positions not listed here fall back to 1.
+                // Positions not listed here fall back to 0.
                 var position = effect.Position switch
                 {
-                    TooltipPosition.Bottom => 0,
+                    TooltipPosition.Bottom => 1,
                     TooltipPosition.Left => 3,
                     TooltipPosition.Right => 4,
-                    _ => 1
+                    _ => 0
                 };
                 var tooltip = new ToolTip.Builder(control.Context, control, rootView, effect.Text, position)
                     .SetAlign(1)
