@@ -15,7 +15,7 @@ namespace SoltaRia.Droid.Effects
     /// </summary>
     public class TapGesturePlatformEffect : Xamarin.Forms.Platform.Android.PlatformEffect
     {
-        private readonly ExtendedGestureDetector _tapDetector;
+        private ExtendedGestureDetector _tapDetector;
         private GestureDetectorCompat _gestureRecognizer;
         private bool _longPressRunning;
         private bool _scrollingRunning;
@@ -87,6 +87,8 @@ namespace SoltaRia.Droid.Effects
             _tapDetector.Scrolled -= TapDetectorOnScrolled;
             _tapDetector.Swiped -= TapDetectorOnSwiped;
             _tapDetector.Dispose();
+            _tapDetector = new ExtendedGestureDetector();
+            _gestureRecognizer = null;
         }
 
         private void ControlOnTouch(object sender, View.TouchEventArgs e)
@@ -97,8 +99,8 @@ namespace SoltaRia.Droid.Effects
 
             var eventAction = e?.Event?.Action;
             // The detector reports no end for a long press or a scroll, so their end commands fire
-            // when the finger lifts. A long press takes priority over a scroll.
-            if (eventAction != null && eventAction == MotionEventActions.Up)
+            // when the finger lifts or the touch is cancelled. A long press takes priority over a scroll.
+            if (eventAction != null && (eventAction == MotionEventActions.Up || eventAction == MotionEventActions.Cancel))
             {
                 if (_longPressRunning)
                 {
@@ -131,6 +133,8 @@ namespace SoltaRia.Droid.Effects
 
         private void TapDetectorOnScrolled(object sender, Xamarin.Forms.Internals.EventArg<MotionEvent> e)
         {
+            if (_scrollingRunning)
+                return;
             _scrollingRunning = true;
             _scrollBeganCommand?.Execute(GetPointFromMotionEvent(e.Data));
         }
