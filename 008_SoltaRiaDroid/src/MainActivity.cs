@@ -76,7 +76,7 @@ public class MainActivity : FormsAppCompatActivity
         if (requestCode == 9002)
         {
             // An empty or null result array (the dialog was interrupted) counts as denied.
-            _incomingCallService.PermissionsGranted = grantResults?.FirstOrDefault() == Permission.Granted;
+            _incomingCallService.PermissionsGranted = grantResults?.Length > 0 && grantResults[0] == Permission.Granted;
             if (_incomingCallService.PermissionsGranted)
             {
                 IncomingCallForegroundService.TryStartService();
