@@ -24,5 +24,11 @@ namespace Android.Content
         {
             throw JavaVm.Missing();
         }
+
+        public ComponentName(Android.Content.Context pkg, Java.Lang.Class cls)
+            : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            throw JavaVm.Missing();
+        }
     }
 }

@@ -30,9 +30,9 @@ namespace SoltaRia.Droid.Services.Firebase
         {
             try
             {
-                // Redirects the intent to the push service component by name and starts it under a
+                // Redirects the intent to the push service component by its class and starts it under a
                 // wake lock, so the device stays awake while the service handles the message.
-                var comp = new ComponentName(context.PackageName, "FirebasePushNotificationService");
+                var comp = new ComponentName(context, Java.Lang.Class.FromType(typeof(FirebasePushNotificationService)));
                 StartWakefulService(context, intent.SetComponent(comp));
                 SetResult(Result.Ok, ResultData, intent.Extras);
             }
