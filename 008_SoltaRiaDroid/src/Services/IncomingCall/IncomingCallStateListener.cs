@@ -27,6 +27,7 @@ namespace SoltaRia.Droid.Services.IncomingCall
         // Static list of calls seen so far, shared by every listener instance, in ring order.
         private static readonly IList<UserCallInfo> CurrentUsersInfoList = new List<UserCallInfo>();
         private static IncomingCallStateListener _currentListener;
+        private static CallState _lastCallState;
         private readonly IUserPhoneDataProvider _userPhoneDataProvider;
         private readonly IIncomingCallService _incomingCallService;
 
@@ -44,6 +45,7 @@ namespace SoltaRia.Droid.Services.IncomingCall
         public override async void OnCallStateChanged(CallState state, string incomingNumber)
         {
             base.OnCallStateChanged(state, incomingNumber);
+            _lastCallState = state;
 
             // Stops when the feature is off or data is unavailable; an empty number only ends
             // processing for Ringing.
@@ -85,7 +87,8 @@ namespace SoltaRia.Droid.Services.IncomingCall
                     // The 1.5 s wait lets the system incoming-call screen appear first so the card
                     // opens on top of it.
                     await Task.Delay(1500);
-                    Application.Context.StartActivity(messageIntent);
+                    if (_lastCallState == CallState.Ringing)
+                        Application.Context.StartActivity(messageIntent);
                     break;
                 }
 
@@ -93,10 +96,14 @@ namespace SoltaRia.Droid.Services.IncomingCall
                 {
                     CurrentActivity?.Finish();
 
-                    // Marks the oldest unanswered call as answered; First throws if every entry is
+                    // Marks the oldest unanswered call as answered; nothing changes if every entry is
                     // already answered.
                     if (CurrentUsersInfoList?.Any() == true)
-                        CurrentUsersInfoList.First(x => !x.IsAnswered).IsAnswered = true;
+                    {
+                        var unanswered = CurrentUsersInfoList.FirstOrDefault(x => !x.IsAnswered);
+                        if (unanswered != null)
+                            unanswered.IsAnswered = true;
+                    }
 
                     break;
                 }
