@@ -76,12 +76,13 @@ namespace SoltaRia.Tests.Host
         {
             var phone = _run.SignedInPhone();
             File.WriteAllText(Path.Combine(phone, "obranex.json"),
-                "{ \"offices\": [ { \"name\": \"Main office\", \"address\": \"12 Lesnaya St\" } ], \"codes\": [ \"PASS-7001\", \"PASS-7002\" ] }");
+                "{ \"offices\": [ { \"name\": \"Main office\", \"address\": \"12 Lesnaya St\" } ], \"codes\": [ \"PASS-7001\", \"PASS-7002\", \"PASS+7003\" ] }");
 
-            var screen = Run(phone, "tap Пропуск", "until data=PASS-7001", "until data=PASS-7002", "tap 2", "until Где работает пропуск", "show");
+            var screen = Run(phone, "tap Пропуск", "until data=PASS-7001", "until data=PASS-7002", "until data=PASS%2B7003", "tap 2", "until Где работает пропуск", "show");
 
             Assert.Contains("Поднесите QR-код к считывателю", screen);
             Assert.Contains("/api/qr?size=300x300&data=PASS-7002", screen);
+            Assert.Contains("/api/qr?size=300x300&data=PASS%2B7003", screen);
             Assert.Contains("12 Lesnaya St", screen.Substring(screen.LastIndexOf("> show")));
         }
 
