@@ -130,6 +130,12 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("[10] Switch on", reopened);
             Assert.Contains("[2] [x]", screen.Substring(screen.LastIndexOf("> tap Сохранить")));
             Assert.Contains("\"ToDoList\"\n    [4] ▸ tap area:\n      [5] Switch on", screen.Substring(screen.LastIndexOf("> back")).Replace("\r", ""));
+
+            // A to-do topic turned off on its own page stays off when another switch saves the set.
+            var kept = Run("tap 4", "until Уведомления", "tap 3", "until Дни рождения", "tap 3", "until Сохранить", "tap 2", "tap Сохранить", "wait 1500",
+                "back", "until Дни рождения", "tap 6", "wait 1500", "back", "until Уведомления", "tap 3", "until Дни рождения", "tap 3", "until Сохранить", "show");
+            Assert.Contains("[7] Switch on", kept.Substring(kept.LastIndexOf("> tap 6")));
+            Assert.Contains("\"Push-уведомления\"\n    [2] [ ]", kept.Substring(kept.LastIndexOf("> show")).Replace("\r", ""));
         }
     }
 }
