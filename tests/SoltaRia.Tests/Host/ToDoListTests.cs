@@ -35,12 +35,15 @@ namespace SoltaRia.Tests.Host
             string[] openAntonsReport = { "tap Сотрудники", "until Anton Kozlov", "tap 6", "until Update the switch", "tap Отчеты", "until 05 December", "tap 5", "until Комментарий" };
 
             var screen = Run(openAntonsReport.Concat(new[] { "tap 3", "tap 11", "until Комментарий руководителя", "back", "until Сотрудник", "back", "until Прямые подчиненные", "wait 1000", "show",
-                "back", "until Настроить", "tap ToDoList", "until Renew the VPN" }).Concat(openAntonsReport).Append("show").ToArray());
+                "back", "until Настроить", "tap ToDoList", "until Renew the VPN" }).Concat(openAntonsReport)
+                .Concat(new[] { "show", "tap 2", "type 10 \"Молодец\", так держать", "tap 11", "wait 1500", "show" }).ToArray());
 
             var shows = screen.Split("\n> ").Where(block => block.StartsWith("show")).ToArray();
             Assert.Contains("Anton Kozlov", shows[0]);
             Assert.DoesNotContain("\"+1\"", shows[0]);
             Assert.Contains("\"👍\"", shows[1]);
+            // A comment in quotes goes to the server as a JSON string too.
+            Assert.Contains("\"\"Молодец\", так держать\"", shows[2]);
         }
 
         [Fact]
