@@ -240,6 +240,7 @@ namespace SoltaRia.Tests.Host
             Assert.Contains("Отчёт за ноябрь", parts[1]);
             Assert.Contains("\"Принтер не найден\"", parts[2]);
             Assert.DoesNotContain("ImagedDialogPage", parts[2]);
+            Assert.Contains("camera: scanning", parts[2]);
             Assert.Contains("Пропуск", parts[3]);
             Assert.Contains("Принтер «LES-3-HP01»", parts[4]);
             Assert.Contains("Документ отправлен на печать", parts[5]);
