@@ -47,6 +47,15 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void NewIssue_TheSameAssigneePickedAgain_KeepsItsSubtasks()
+        {
+            var screen = Run("tap Добавить задачу", "until Сохранить", "tap Добавить подзадачу", "until Название подзадачи", "type 2 Unpack the boxes", "tap 4",
+                "until Unpack the boxes", "tap Исполнитель", "until Anton Kozlov", "tap 3", "until Создание задачи", "wait 1000", "show");
+
+            Assert.Contains("Unpack the boxes", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
         public void NewIssue_WithoutATitle_IsRefusedWithTheAppsMessage()
         {
             var screen = Run("tap Добавить задачу", "until Сохранить", "tap Сохранить", "wait 1000", "show");
