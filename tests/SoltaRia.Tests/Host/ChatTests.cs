@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J37: the HelpDesk chat-bot, through the real app in the headless host against the servers' stand-in and its hub.</summary>
+    /// <summary>The HelpDesk chat-bot, through the real app in the headless host against the servers' stand-in and its hub.</summary>
     public class ChatTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

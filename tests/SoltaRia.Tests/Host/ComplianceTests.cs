@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J42: the compliance portal, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>The compliance portal, through the real app in the headless host against the servers' stand-in.</summary>
     public class ComplianceTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

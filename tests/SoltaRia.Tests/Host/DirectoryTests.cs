@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>The directory's jobs (J15–J21), through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>The directory: contacts, employee cards, favourites, birthdays, QR cards and caller ID, through the real app in the headless host against the servers' stand-in.</summary>
     public class DirectoryTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

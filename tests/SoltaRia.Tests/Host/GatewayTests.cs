@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J60–J61: the Universal Gateway's document packages, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>The Universal Gateway's document packages, through the real app in the headless host against the servers' stand-in.</summary>
     public class GatewayTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenSearch = { "tab Сервисы", "wait 1000", "tap УШ документы", "wait 500", "tap Поиск пакетов документов", "until Показать результаты" };

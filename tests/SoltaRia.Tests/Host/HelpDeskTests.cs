@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J35–J36, J41: HelpDesk requests, the template catalogue and the hotline, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>HelpDesk requests, the template catalogue and the hotline, through the real app in the headless host against the servers' stand-in.</summary>
     public class HelpDeskTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenRepairTemplate = { "tab Сервисы", "wait 1000", "tap Заявки", "until принтер", "tap Создать заявку", "until Оборудование",

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J62–J64: iDA (bank of ideas, FAQ, my ideas) and the stupidity championship, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>iDA (bank of ideas, FAQ, my ideas) and the stupidity championship, through the real app in the headless host against the servers' stand-in.</summary>
     public class IdaTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenIda = { "tab Сервисы", "wait 1000", "tap iDA", "until Банк идей" };

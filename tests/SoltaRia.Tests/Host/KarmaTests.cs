@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J65: karma, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>Karma, through the real app in the headless host against the servers' stand-in.</summary>
     public class KarmaTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

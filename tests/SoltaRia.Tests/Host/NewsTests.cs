@@ -20,7 +20,7 @@ namespace SoltaRia.Tests.Host
             _run.Host(_run.SignedInPhone(login), AppRun.Unlock.Concat(commands).ToArray());
 
         [Fact]
-        public void J10_NewsTab_LoadsMoreOfTheCategory_AndSwitchesCategory()
+        public void NewsTab_LoadsMoreOfTheCategory_AndSwitchesCategory()
         {
             var screen = Host("ipetrov", NewsTab.Concat(new[]
             {
@@ -35,7 +35,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J11_NewsItem_LikeAndComment_ShowInItsCounterAndComments()
+        public void NewsItem_LikeAndComment_ShowInItsCounterAndComments()
         {
             var screen = Host("ipetrov", NewsTab.Concat(new[]
             {
@@ -51,7 +51,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J12_Discounts_FilterByCategory_AndCopyAPromoCode()
+        public void Discounts_FilterByCategory_AndCopyAPromoCode()
         {
             var screen = Host("ipetrov", "tap 1", "until ProfilePage", "tap \"Скидки\"", "until FitLine", "tap \"Travel\"",
                 "until BaseCollectionView (1 items)", "show", "tap \"Промокоды\"", "until 15% off online orders", "tap \"Copy the code\"",
@@ -64,7 +64,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J13_ArticleLinks_OpenThePodcastsWithAnEpisode_AndTheStaticPageFromTheServer()
+        public void ArticleLinks_OpenThePodcastsWithAnEpisode_AndTheStaticPageFromTheServer()
         {
             var screen = Host("ipetrov", NewsTab.Concat(new[]
             {

@@ -32,7 +32,7 @@ namespace SoltaRia.Tests.Host
         private static string[] Shows(string output) => output.Split("> show").Select(part => part.Split("\n> ")[0]).ToArray();
 
         [Fact]
-        public void J50_Coworking_ADeskFoundAndBookedWithAnAttendee_JoinsMyBookings_AndItsSlotIsNoLongerFree()
+        public void Coworking_ADeskFoundAndBookedWithAnAttendee_JoinsMyBookings_AndItsSlotIsNoLongerFree()
         {
             var screen = Run(Coworking.Concat(new[]
             {
@@ -53,7 +53,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J51_Coworking_MyBookingsFilteredOpenedWithTheirScheme_ACancelledOneLeavesTheListAndHome()
+        public void Coworking_MyBookingsFilteredOpenedWithTheirScheme_ACancelledOneLeavesTheListAndHome()
         {
             var screen = Run(Coworking.Concat(new[]
             {
@@ -76,7 +76,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J52_Coworking_ACarDeletedAndAnotherAdded_IsPickedForAParkingBooking()
+        public void Coworking_ACarDeletedAndAnotherAdded_IsPickedForAParkingBooking()
         {
             var screen = Run(ParkingCars.Concat(new[]
             {
@@ -95,7 +95,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J52_Coworking_AWrongPlate_ShowsItsMessage()
+        public void Coworking_AWrongPlate_ShowsItsMessage()
         {
             var screen = Run(ParkingCars.Concat(new[] { "tap Добавить авто", "until Выберите марку", "type А000АА00 A123BC77", "wait 500", "show" }).ToArray());
 
@@ -105,7 +105,7 @@ namespace SoltaRia.Tests.Host
         private static readonly string[] Transfer = { "tab Сервисы", "until Трансфер", "tap Трансфер", "until TR-7001" };
 
         [Fact]
-        public void J55_Transfer_MyOrdersActiveAllSearchedAndFiltered_ACancelledOneLeavesTheActive()
+        public void Transfer_MyOrdersActiveAllSearchedAndFiltered_ACancelledOneLeavesTheActive()
         {
             var screen = Run(Transfer.Concat(new[]
             {
@@ -127,7 +127,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J56_Transfer_ANewOrderWithItsTypeDateTimeAndANewRouteOfChosenAddresses_IsEstimatedCheckedAndCreated()
+        public void Transfer_ANewOrderWithItsTypeDateTimeAndANewRouteOfChosenAddresses_IsEstimatedCheckedAndCreated()
         {
             // The order goes on the 20th of next month (the calendar's next-month arrow), at the time set in the phone's time dialog.
             var screen = Run(Transfer.Concat(new[]
@@ -152,7 +152,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J54_BusinessTrips_FilteredOpenedWithApproversAndFiles_AReportFileUploaded()
+        public void BusinessTrips_FilteredOpenedWithApproversAndFiles_AReportFileUploaded()
         {
             var receipt = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("places-").FullName, "Чек-такси.pdf");
             System.IO.File.WriteAllText(receipt, "%PDF-1.4 receipt");
@@ -182,7 +182,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J57_Teleport_OrdersFromItsOwnHost_AndAnOrdersDetails()
+        public void Teleport_OrdersFromItsOwnHost_AndAnOrdersDetails()
         {
             var screen = Run(new[] { "tab Сервисы", "until Телепорт", "tap Телепорт", "until ТП-5101", "show", "tap ТП-5101", "until Перевозчик", "wait 1000", "show" });
 
@@ -198,7 +198,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J58_Canteens_SignedInThroughTheirForm_SearchedFromTwoLetters_TheLastOneReopenedFromTheTile()
+        public void Canteens_SignedInThroughTheirForm_SearchedFromTwoLetters_TheLastOneReopenedFromTheTile()
         {
             var screen = Run(new[]
             {
@@ -217,7 +217,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J53_Print_AQueuedJobDeleted_APickedFilePrintedOnThePrinterWhoseQrIsScanned()
+        public void Print_AQueuedJobDeleted_APickedFilePrintedOnThePrinterWhoseQrIsScanned()
         {
             var file = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("places-").FullName, "Пропуск.pdf");
             System.IO.File.WriteAllText(file, "%PDF-1.4 pass");
@@ -248,7 +248,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J57_Teleport_ANewOrderWithGoodsSizesAndMovers_JoinsTheOrders()
+        public void Teleport_ANewOrderWithGoodsSizesAndMovers_JoinsTheOrders()
         {
             var screen = _run.Host(_run.SignedInPhone("msidorova"), AppRun.Unlock.Concat(new[]
             {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J59: the product catalogue on its own host, through the real app in the headless host.</summary>
+    /// <summary>The product catalogue on its own host, through the real app in the headless host.</summary>
     public class PpInfoTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J66: reports to the manager, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>Reports to the manager, through the real app in the headless host against the servers' stand-in.</summary>
     public class ReportsTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J38–J40: the Service Desk catalogue, a blueprint's web form and my applications, through the real app in the headless host.</summary>
+    /// <summary>The Service Desk catalogue, a blueprint's web form and my applications, through the real app in the headless host.</summary>
     public class ServiceDeskTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenServiceDesk = { "tab Сервисы", "wait 1000", "tap Service Desk", "until Разделы" };
@@ -23,7 +23,7 @@ namespace SoltaRia.Tests.Host
         private static string LastShow(string output) => output.Substring(output.LastIndexOf("> show", StringComparison.Ordinal)).Split("\n> ")[0];
 
         [Fact]
-        public void J38_BlueprintStarredInItsService_ShowsOnTheFavouritesPage()
+        public void BlueprintStarredInItsService_ShowsOnTheFavouritesPage()
         {
             var screen = Run("type Поиск связь", "until list (1 rows)", "tap 3", "until Оборудование", "tap Оборудование", "until Принтеры и МФУ",
                 "tap Принтеры и МФУ", "until Принтер не печатает", "tap 6", "wait 1000", "back", "back", "back", "until Горячая линия",
@@ -35,7 +35,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J39_BlueprintWebFormSubmitted_OpensTheCreatedApplication_WhichJoinsMyApplications()
+        public void BlueprintWebFormSubmitted_OpensTheCreatedApplication_WhichJoinsMyApplications()
         {
             var screen = Run("type Поиск ноутбук", "until Выдать ноутбук", "tap 5", "until Вход в Service Desk", "type Логин ipetrov", "type Пароль petrov-pass",
                 "tap Войти", "until Отправить заявку", "type Модель ThinkPad T14", "type Комментарий Для нового сотрудника", "tap Отправить заявку",
@@ -50,7 +50,7 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void J40_TaskFileDownloaded_AndAReplyWithAFile_JoinsTheTasksWorkLog()
+        public void TaskFileDownloaded_AndAReplyWithAFile_JoinsTheTasksWorkLog()
         {
             var file = Path.Combine(AppRun.NewPhone(), "inventory.txt");
             File.WriteAllText(file, "Инвентарный номер 104233");

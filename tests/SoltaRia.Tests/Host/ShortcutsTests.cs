@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J69: the Services tiles that open outside addresses, through the real app in the headless host.</summary>
+    /// <summary>The Services tiles that open outside addresses, through the real app in the headless host.</summary>
     public class ShortcutsTests : IClassFixture<AppRun>
     {
         private readonly AppRun _run;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SoltaRia.Tests.Host
 {
-    /// <summary>J67–J68: the to-do list and its reports, through the real app in the headless host against the servers' stand-in.</summary>
+    /// <summary>The to-do list and its reports, through the real app in the headless host against the servers' stand-in.</summary>
     public class ToDoListTests : IClassFixture<AppRun>
     {
         private static readonly string[] OpenToDoList = { "tab Сервисы", "wait 1000", "tap ToDoList", "until Renew the VPN" };
