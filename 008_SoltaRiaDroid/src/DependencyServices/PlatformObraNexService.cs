@@ -58,7 +58,7 @@ namespace SoltaRia.Droid.DependencyServices
             return Task.CompletedTask;
         }
 
-        protected override async Task<bool> PredatorIsEnabledForAsyncAsync(string accessToken)
+        protected override async Task<bool> PredatorIsEnabledForUserAsync(string accessToken)
         {
             var isEnabled = await new CoroutineHandler<Java.Lang.Boolean>(
                 continuation => _gateway.Value.IsEnabledForUser(accessToken, continuation)).WaitForResultAsync();

@@ -39,7 +39,7 @@ namespace Host.Platform
 
         protected override Task TurnOnBluetoothAsync(Action userCancelled) => Task.CompletedTask;
 
-        protected override Task<bool> PredatorIsEnabledForAsyncAsync(string accessToken) => Task.FromResult(true);
+        protected override Task<bool> PredatorIsEnabledForUserAsync(string accessToken) => Task.FromResult(true);
 
         protected override Task PredatorLoginAsync(string accessToken) => Task.CompletedTask;
 

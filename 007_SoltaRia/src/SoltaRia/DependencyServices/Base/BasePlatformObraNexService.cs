@@ -135,7 +135,7 @@ namespace SoltaRia.DependencyServices.Base
             return getOfficesPolicy.ExecuteAsync(
                 (_, combine) => _config?.AccessList?.ObraNexEnabled != true
                     ? Task.FromResult(false)
-                    : PredatorIsEnabledForAsyncAsync(_userContext.AccessToken),
+                    : PredatorIsEnabledForUserAsync(_userContext.AccessToken),
                 PolicyContextBuilder.GetOfficesAsyncContext(_userContext.Login),
                 cancellationToken: CancellationToken.None);
         }
@@ -204,7 +204,7 @@ namespace SoltaRia.DependencyServices.Base
 
         protected abstract Task TurnOnBluetoothAsync(Action userCancelled);
 
-        protected abstract Task<bool> PredatorIsEnabledForAsyncAsync(string accessToken);
+        protected abstract Task<bool> PredatorIsEnabledForUserAsync(string accessToken);
 
         protected abstract Task PredatorLoginAsync(string accessToken);
 
