@@ -115,24 +115,24 @@ namespace SoltaRia.DependencyServices.Base
         {
             // Retry is the outer policy and the cache the inner one, so a cached result returns
             // without any retry.
-            IAsyncPolicy getCheckIsEnabledForUserPolicy = Policy.WrapAsync(
+            IAsyncPolicy getOfficesPolicy = Policy.WrapAsync(
                 _policyRegistries.Get<IAsyncPolicy>("WaitAndRetry3TimesExp"),
                 _policyRegistries.Get<IAsyncPolicy>("Cache10Min"));
 
-            return getCheckIsEnabledForUserPolicy.ExecuteAsync((_, combine) => PredatorGetOfficesAsync(),
+            return getOfficesPolicy.ExecuteAsync((_, combine) => PredatorGetOfficesAsync(),
                 PolicyContextBuilder.GetCheckIsEnabledForUserAsyncContext(_userContext.Login),
                 cancellationToken: CancellationToken.None);
         }
 
         public Task<bool> CheckIsEnabledForUserAsync()
         {
-            IAsyncPolicy getOfficesPolicy = Policy.WrapAsync(
+            IAsyncPolicy getCheckIsEnabledForUserPolicy = Policy.WrapAsync(
                 _policyRegistries.Get<IAsyncPolicy>("WaitAndRetry3TimesExp"),
                 _policyRegistries.Get<IAsyncPolicy>("Cache10Min"));
 
             // Without config or with the flag not true, this returns false and never calls the
             // platform check.
-            return getOfficesPolicy.ExecuteAsync(
+            return getCheckIsEnabledForUserPolicy.ExecuteAsync(
                 (_, combine) => _config?.AccessList?.ObraNexEnabled != true
                     ? Task.FromResult(false)
                     : PredatorIsEnabledForUserAsync(_userContext.AccessToken),
