@@ -120,7 +120,7 @@ namespace SoltaRia.DependencyServices.Base
                 _policyRegistries.Get<IAsyncPolicy>("Cache10Min"));
 
             return getOfficesPolicy.ExecuteAsync((_, combine) => PredatorGetOfficesAsync(),
-                PolicyContextBuilder.GetCheckIsEnabledForUserAsyncContext(_userContext.Login),
+                PolicyContextBuilder.GetOfficesAsyncContext(_userContext.Login),
                 cancellationToken: CancellationToken.None);
         }
 
@@ -136,7 +136,7 @@ namespace SoltaRia.DependencyServices.Base
                 (_, combine) => _config?.AccessList?.ObraNexEnabled != true
                     ? Task.FromResult(false)
                     : PredatorIsEnabledForUserAsync(_userContext.AccessToken),
-                PolicyContextBuilder.GetOfficesAsyncContext(_userContext.Login),
+                PolicyContextBuilder.GetCheckIsEnabledForUserAsyncContext(_userContext.Login),
                 cancellationToken: CancellationToken.None);
         }
 
