@@ -97,8 +97,7 @@ namespace SoltaRia.Definitions.Extensions
 
         public static TimeSpan GetUtcOffset(DateTime utcNow)
         {
-            var deviceTimeZoneOffset = TimeZoneInfo.Local.GetUtcOffset(utcNow);
-            return deviceTimeZoneOffset;
+            return TimeZoneInfo.Local.GetUtcOffset(utcNow);
         }
 
         /// <summary>
