@@ -36,8 +36,7 @@ namespace SoltaRia.Definitions.Extensions
                     // Other texts are matched against each member's description; no match returns
                     // default(IdaIdeaStatusType), the zero-valued member.
                     var statuses = Enum.GetValues(typeof(IdaIdeaStatusType)).Cast<IdaIdeaStatusType>();
-                    var tmpStatus = statuses.FirstOrDefault(x => x.GetEnumDescription() == status);
-                    return tmpStatus;
+                    return statuses.FirstOrDefault(x => x.GetEnumDescription() == status);
             }
         }
 
