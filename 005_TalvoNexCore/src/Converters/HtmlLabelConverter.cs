@@ -33,9 +33,7 @@ namespace TalvoNex.Core.Converters
                 throw new NotSupportedException();
             }
 
-            var updatedLabel = regex.Replace(htmlLabel, "<a href=\"$1\">$1</a>");
-
-            return updatedLabel;
+            return regex.Replace(htmlLabel, "<a href=\"$1\">$1</a>");
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
