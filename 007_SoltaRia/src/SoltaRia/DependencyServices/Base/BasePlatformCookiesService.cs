@@ -40,9 +40,7 @@ namespace SoltaRia.DependencyServices.Base
             var cookiesStringJson =
                 await SecureStorageService.GetPropertyValue(new AppSecurePropertyTypeModel(CookiesPropertyType));
             // Returns null when nothing is stored, because of the null-conditional call.
-            var result = cookiesStringJson?.DeserializeOrDefault<IEnumerable<Cookie>>();
-
-            return result;
+            return cookiesStringJson?.DeserializeOrDefault<IEnumerable<Cookie>>();
         }
 
         public Task StoreCookiesAsync(IEnumerable<Cookie> cookies)
