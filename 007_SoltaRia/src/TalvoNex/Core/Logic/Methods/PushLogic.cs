@@ -58,24 +58,21 @@ namespace TalvoNex.Core.Logic.Methods
         public async Task<List<string>> GetSubs()
         {
             var request = new RestRequest("push/getsubs");
-            var answer = await ExecuteAsync<List<string>>(request);
-            return answer;
+            return await ExecuteAsync<List<string>>(request);
         }
 
         public async Task<bool> Subscribe(string topic)
         {
             var request = new RestRequest("push/subscribe", Method.Post);
             request.AddParameter("topic", topic);
-            var answer = await ExecuteAsync(request);
-            return answer;
+            return await ExecuteAsync(request);
         }
 
         public async Task<bool> Unsubscribe(string topic)
         {
             var request = new RestRequest("push/unsubscribe", Method.Post);
             request.AddParameter("topic", topic);
-            var answer = await ExecuteAsync(request);
-            return answer;
+            return await ExecuteAsync(request);
         }
 
         /// <summary>
