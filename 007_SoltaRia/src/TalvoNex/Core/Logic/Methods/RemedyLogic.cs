@@ -47,8 +47,7 @@ namespace TalvoNex.Core.Logic.Methods
     public async Task<RemedyResponse> GetItemAsync(RemedyEntityType type, string id)
     {
       var request = new RestRequest($"remedy/{type}/{id}", Method.Get);
-      var answer = await ExecuteAsync<RemedyResponse>(request);
-      return answer;
+      return await ExecuteAsync<RemedyResponse>(request);
     }
 
     public Task<IEnumerable<RemedyResponse>> SearchAsync(RemedyEntityType type, RemedySearchRequest searchRequest, CancellationToken cancellationToken = default)
@@ -67,8 +66,7 @@ namespace TalvoNex.Core.Logic.Methods
       var request = new RestRequest("remedy/task/files");
       request.AddParameter("id", id);
       request.AddParameter("parentId", parentId);
-      var answer = await ExecuteAsync<List<WorkDetailFile>>(request);
-      return answer;
+      return await ExecuteAsync<List<WorkDetailFile>>(request);
     }
 
     /// <summary>
@@ -112,8 +110,7 @@ namespace TalvoNex.Core.Logic.Methods
     {
       var request = new RestRequest($"remedy/{type}/reject", Method.Post);
       request.AddJsonBody(data);
-      var answer = await ExecuteAsync(request);
-      return answer;
+      return await ExecuteAsync(request);
     }
 
     /// <summary>
@@ -124,16 +121,14 @@ namespace TalvoNex.Core.Logic.Methods
     {
       var request = new RestRequest($"remedy/{type}/remap", Method.Post);
       request.AddJsonBody(data);
-      var answer = await ExecuteAsync(request, token);
-      return answer;
+      return await ExecuteAsync(request, token);
     }
 
     public async Task<bool> TakeAsync(RemedyEntityType type, RemapRequest data)
     {
       var request = new RestRequest($"remedy/{type}/take", Method.Post);
       request.AddJsonBody(data);
-      var answer = await ExecuteAsync(request);
-      return answer;
+      return await ExecuteAsync(request);
     }
 
     public Task<bool> ReturnAsync(RemedyEntityType type, ChangeStateToReturnRequest data, CancellationToken token = default)
@@ -148,8 +143,7 @@ namespace TalvoNex.Core.Logic.Methods
     {
       var request = new RestRequest($"remedy/{type}/solve", Method.Post);
       request.AddJsonBody(data);
-      var answer = await ExecuteAsync(request);
-      return answer;
+      return await ExecuteAsync(request);
     }
 
     public async Task<List<RemedyUser>> GetUsersInGroupAsync(string teamId, CancellationToken token = default)
@@ -174,8 +168,7 @@ namespace TalvoNex.Core.Logic.Methods
       var request = new RestRequest("remedy/task/file");
       request.AddParameter("id", id);
       request.AddParameter("fileId", fileId);
-      var answer = await ExecuteAsync<WorkDetailFile>(request);
-      return answer;
+      return await ExecuteAsync<WorkDetailFile>(request);
     }
 
     /// <summary>
