@@ -90,7 +90,7 @@ namespace SoltaRia.ViewModels.StaticPages
                         _staticPagesType = type;
                     });
             });
-            parameter.IfTypeOf<StaticPagesType>(p => _staticPagesType = (StaticPagesType)p);
+            parameter.IfTypeOf<StaticPagesType>(p => _staticPagesType = p);
             // Only OauthLoginWarning is accepted. Any other type, including one never set, throws
             // PageParameterNotMatchException.
             if (_staticPagesType == StaticPagesType.OauthLoginWarning)
