@@ -24,7 +24,7 @@ namespace SoltaRia.Definitions.Extensions
             {
                 // Type values outside the listed cases, including ones with no EquipmentType
                 // member, fall through to the generic icon.
-                switch ((EquipmentType)equipment.Type)
+                switch (equipment.Type)
                 {
                     case EquipmentType.ThinClient:
                         return AppSvgImage.IcEquipmentClient;
