@@ -101,7 +101,7 @@ namespace TalvoNex.Core.Components.ViewControls.Extended
 
         private bool IsLastItem(object item)
         {
-            var items = ItemsSource as IEnumerable;
+            var items = ItemsSource;
             if (items == null)
             {
                 return false;
