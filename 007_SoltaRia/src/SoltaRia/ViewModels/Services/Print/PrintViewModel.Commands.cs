@@ -22,7 +22,7 @@ namespace SoltaRia.ViewModels.Services.Print
             {
                 // 20971520 bytes = 20 MiB, matching MaxFileLength shown to the user.
                 var uploadedFile = await fileUploadService.UploadFile(FilePickType.File, 
-                        false, 20971520L,
+                        false, Config.Print.MAX_FILE_LENGTH,
                         Config.Print.SUPPORTED_FILE_EXTENSIONS);
 
                 // A null result means no file. Nothing is opened then.

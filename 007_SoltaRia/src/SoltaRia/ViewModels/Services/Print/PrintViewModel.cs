@@ -121,7 +121,7 @@ namespace SoltaRia.ViewModels.Services.Print
         /// <summary>
         /// 20971520 bytes = 20 × 1024 × 1024, the same limit AddFileCommand passes to the upload.
         /// </summary>
-        public string MaxFileLength => FilePickerViewModel.DisplayBytes(20971520L);
+        public string MaxFileLength => FilePickerViewModel.DisplayBytes(Config.Print.MAX_FILE_LENGTH);
         #endregion
 
         #region helper methods
