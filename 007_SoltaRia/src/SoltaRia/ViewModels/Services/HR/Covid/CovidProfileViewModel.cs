@@ -49,9 +49,9 @@ namespace SoltaRia.ViewModels.Services.HR.Covid
                 {
                     State = PageStateType.MinorLoading;
 
-                    // Removes every non-digit character, so "+7(123)456-78-90" becomes
-                    // "71234567890". The server gets bare digits, not the masked form that Phone
-                    // validation expects.
+                    // Removes the leading symbols with the country code, then every other
+                    // non-digit character, so "+7(123)456-78-90" becomes "1234567890": the ten
+                    // digits that the requests' Phone validation expects.
                     var phoneMask = new Regex("^[^\\d]*(\\d+)|[\\D]");
                     switch (CovidStrategy.SiteType)
                     {
