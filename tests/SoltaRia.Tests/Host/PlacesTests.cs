@@ -46,7 +46,7 @@ namespace SoltaRia.Tests.Host
 
             var parts = Shows(screen);
             Assert.Contains("CoworkingPage", parts[1]);
-            Assert.Contains("\"Место 102\"", parts[1]);
+            Assert.Contains("\"Место 101\"", parts[1]);
             Assert.Contains("0:00 — 2:00", parts[1]);
             Assert.Contains("Sidorova Maria Pavlovna", parts[2].Substring(parts[2].IndexOf("Приглашенные", StringComparison.Ordinal)));
             Assert.Contains("Показать 2 варианта", parts[3]);
