@@ -540,8 +540,9 @@ namespace SoltaRia.ViewModels.HelpDesk
                 this.State = PageStateType.Default;
             }, null, async (ex) =>
             {
-                // Logic errors set the list's state and return the page state to Default. Any
-                // other exception puts both the list and the page into AppError.
+                // Logic errors set the list's state and the page state to Default; the page's
+                // logic-error handler then sets the page state for the error type. Any other
+                // exception puts both the list and the page into AppError.
                 switch (ex)
                 {
                     case LogicException le:
