@@ -67,7 +67,8 @@ namespace SoltaRia.Droid.Effects
             _tapDetector.Scrolled += TapDetectorOnScrolled;
             _tapDetector.Swiped += TapDetectorOnSwiped;
 
-            // The existing detector is reused if OnAttached runs again.
+            // OnDetached drops the detector, so attaching again builds a new one around the new
+            // tap detector.
             if (_gestureRecognizer == null)
             {
                 _gestureRecognizer =
