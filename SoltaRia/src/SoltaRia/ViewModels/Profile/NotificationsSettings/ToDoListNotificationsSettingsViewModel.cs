@@ -98,7 +98,7 @@ namespace SoltaRia.ViewModels.Profile.NotificationsSettings
                     }
 
                     // Unchecked boxes produce no request. If nothing is checked, only the news
-                    // entry is sent, or an empty list.
+                    // entries are sent, or an empty list.
                     var result = await _notificationLogic.Subscribe(requests, CancellationToken);
 
                     if (!result)
