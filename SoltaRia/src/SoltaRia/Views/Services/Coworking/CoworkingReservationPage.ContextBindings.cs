@@ -56,7 +56,7 @@ namespace SoltaRia.Views.Services.Coworking
 
             GridDateSingle.SetBinding(VisualElement.IsVisibleProperty,
                 new Binding(nameof(CoworkingReservationViewModel.IsPeriod),
-                    converter: new InverseBoolConverter(),
+                    converter: new SoltaRia.Converters.BoolToNegativeConverter(),
                     source: vm));
 
             TextBlockDate.SetDynamicBind(vm,
@@ -205,15 +205,6 @@ namespace SoltaRia.Views.Services.Coworking
             GridActions.SetDynamicBind(vm,
                 (x => x.IsInitiator),
                 Grid.IsVisibleProperty);
-        }
-
-        private sealed class InverseBoolConverter : IValueConverter
-        {
-            public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
-                => !(value is bool b && b);
-
-            public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
-                => !(value is bool b && b);
         }
 
         protected override void OnBindingContextChanged ()
