@@ -143,44 +143,38 @@ namespace SoltaRia.ViewControls.Headers
         public static readonly BindableProperty ToolbarItemsProperty =
             BindableProperty.Create(nameof(ToolbarItems), typeof(ObservableCollection<BaseToolbarItem>), typeof(BaseNavigationBar),
                 null, BindingMode.OneWay, null,
-                (sender, oldValue, newValue) =>
-                {
-                    if (!(sender is BaseNavigationBar view)) return;
-                    
-                    // Each time the list is replaced, the views built from the previous list are
-                    // cleared first. A null or empty list therefore leaves the bar with only the
-                    // back button.
-                    ResetToolbarItemsViews(view);
-                    
-                    if (!(newValue is ObservableCollection<BaseToolbarItem> toolbarItemsList) || toolbarItemsList.Count <= 0) return;
-
-                    // Items with Priority >= 0 go to the trailing side. Negative priorities are
-                    // handled as the single leading item below.
-                    var tailToolbarItemsList = CollectTailToolbarItems(toolbarItemsList?.Where(x => x.Priority >= 0).ToList());
-
-                    if (tailToolbarItemsList?.Count > 0) 
-                        DrawTailToolbarItems(view, tailToolbarItemsList);
-
-                    // When several items have a negative priority, only the last one in list order
-                    // is drawn, and it replaces the back button.
-                    var headToolbarItem = toolbarItemsList?.Where(x => x.Priority < 0).LastOrDefault();
-                    DrawHeadToolbarItem(view, headToolbarItem);
-                },
+                (sender, oldValue, newValue) => DrawToolbarItems(sender as BaseNavigationBar, newValue as ObservableCollection<BaseToolbarItem>),
                 defaultValueCreator: bindable =>
                 {
                     // Each bar gets its own list, and items added to it later are drawn as they arrive.
                     var items = new ObservableCollection<BaseToolbarItem>();
-                    items.CollectionChanged += (s, e) =>
-                    {
-                        if (!(bindable is BaseNavigationBar view)) return;
-                        ResetToolbarItemsViews(view);
-                        var tailItems = CollectTailToolbarItems(items.Where(x => x.Priority >= 0).ToList());
-                        if (tailItems.Count > 0)
-                            DrawTailToolbarItems(view, tailItems);
-                        DrawHeadToolbarItem(view, items.Where(x => x.Priority < 0).LastOrDefault());
-                    };
+                    items.CollectionChanged += (s, e) => DrawToolbarItems(bindable as BaseNavigationBar, items);
                     return items;
                 });
+
+        private static void DrawToolbarItems(BaseNavigationBar view, ObservableCollection<BaseToolbarItem> toolbarItemsList)
+        {
+            if (view == null) return;
+
+            // Each time the list is replaced or changes, the views built from the previous list are
+            // cleared first. A null or empty list therefore leaves the bar with only the
+            // back button.
+            ResetToolbarItemsViews(view);
+
+            if (toolbarItemsList == null || toolbarItemsList.Count <= 0) return;
+
+            // Items with Priority >= 0 go to the trailing side. Negative priorities are
+            // handled as the single leading item below.
+            var tailToolbarItemsList = CollectTailToolbarItems(toolbarItemsList?.Where(x => x.Priority >= 0).ToList());
+
+            if (tailToolbarItemsList?.Count > 0) 
+                DrawTailToolbarItems(view, tailToolbarItemsList);
+
+            // When several items have a negative priority, only the last one in list order
+            // is drawn, and it replaces the back button.
+            var headToolbarItem = toolbarItemsList?.Where(x => x.Priority < 0).LastOrDefault();
+            DrawHeadToolbarItem(view, headToolbarItem);
+        }
 
         private static void ResetToolbarItemsViews(BaseNavigationBar view)
         {
