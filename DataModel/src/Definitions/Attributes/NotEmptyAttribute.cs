@@ -1,4 +1,5 @@
-using System.Collections.Generic;
+using System.Collections;
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using TalvoNex.Extensions;
 
@@ -7,17 +8,14 @@ namespace DataModel.Definitions.Attributes
     public class NotEmptyAttribute : ValidationAttribute
     {
         /// <summary>
-        /// Valid only for a non-empty sequence of reference-type items. Null, strings and
-        /// value-type lists like List&lt;int&gt; fail because they are not
-        /// IEnumerable&lt;object&gt;.
+        /// Valid only for a non-empty sequence, of reference-type or value-type items; null and
+        /// values that are no sequence fail.
         /// </summary>
         public override bool IsValid(object value)
         {
-            // A null value, or a sequence of value types such as IEnumerable<int>, fails the
-            // pattern and is reported invalid even when it has items.
-            if (value is not IEnumerable<object> enumerable) return false;
+            if (value is not IEnumerable enumerable) return false;
 
-            return !enumerable.IsNullOrEmpty();
+            return !enumerable.Cast<object>().IsNullOrEmpty();
         }
     }
 }
