@@ -31,7 +31,7 @@ namespace SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions
                                                      Func<string, bool> canPerformSearch = null,
                                                      DataTemplate itemTemplate = null,
                                                      IScheduler scheduler = null)
-            : base(title, onItemChanged ?? ((item, items) => { }), scheduler, itemTemplate)
+            : base(title, onItemChanged ?? ((item, items) => { }), scheduler ?? RxApp.MainThreadScheduler, itemTemplate)
         {
             var exceptionHandler = Locator.Current.GetService<IExceptionHandler>();
 

@@ -1,5 +1,6 @@
 using SoltaRia.Definitions.Enums;
 using SoltaRia.Definitions.Interfaces;
+using ReactiveUI;
 using System;
 using System.Collections.ObjectModel;
 using System.Reactive.Concurrency;
@@ -17,7 +18,7 @@ namespace SoltaRia.ViewModels.Common.ModernPicker.ModernPickerOptions
                                                  ObservableCollection<IChecked> items,
                                                  DataTemplate itemTemplate = null,
                                                  IScheduler scheduler = null)
-            : base(title, onItemChanged, scheduler, itemTemplate)
+            : base(title, onItemChanged, scheduler ?? RxApp.MainThreadScheduler, itemTemplate)
         {
             // The given collection is kept as is, so later changes to it show in the picker.
             Items = items;
