@@ -171,7 +171,7 @@ namespace Backend
                 }
 
                 conversation.Add(mine);
-                reply = BotMessage(login, Answer(text, attachments), now.AddSeconds(2), false);
+                reply = BotMessage(login, Answer(text, attachments), now.AddSeconds(2), false, ServiceLink(text));
                 conversation.Add(reply);
             }
 
@@ -205,10 +205,15 @@ namespace Backend
                 : ((string)_seed["unknown"]).Replace("{text}", text).Replace("{topics}", string.Join(", ", answers.Select(a => (string)a["topic"])));
         }
 
-        /// <summary>A message of the bot in the app's shape: its text as a text part; the greeting offers the topics as buttons.</summary>
-        private static JsonObject BotMessage(string login, string text, DateTime sentAt, bool topics) => new JsonObject
+        /// <summary>The service link of the first answer whose words the text holds and that has one; null when none has.</summary>
+        private static string ServiceLink(string text) => _seed["answers"].AsArray()
+            .Where(a => a["words"].AsArray().Any(word => text?.Contains((string)word, StringComparison.OrdinalIgnoreCase) == true))
+            .Select(a => (string)a["serviceLink"]).FirstOrDefault(link => link != null);
+
+        /// <summary>A message of the bot in the app's shape: its text as a text part; the greeting offers the topics as buttons; an answer's service link, which the app opens.</summary>
+        private static JsonObject BotMessage(string login, string text, DateTime sentAt, bool topics, string serviceLink = null) => new JsonObject
         {
-            ["id"] = Guid.NewGuid().ToString("N"), ["from"] = _bot, ["to"] = login, ["sentAt"] = sentAt, ["text"] = text,
+            ["id"] = Guid.NewGuid().ToString("N"), ["from"] = _bot, ["to"] = login, ["sentAt"] = sentAt, ["text"] = text, ["serviceLink"] = serviceLink,
             ["textsCollection"] = new JsonArray(new JsonObject { ["text"] = text, ["order"] = 0 }),
             ["chatItems"] = topics
                 ? new JsonArray(_seed["answers"].AsArray().Select(a => (JsonNode)new JsonObject { ["text"] = a["topic"]?.DeepClone(), ["data"] = a["topic"]?.DeepClone(), ["type"] = 0 }).ToArray())
@@ -221,7 +226,7 @@ namespace Backend
                 var sentAt = now.AddMinutes(-(int)m["minutesAgo"]);
                 var topic = _seed["answers"].AsArray().FirstOrDefault(a => (string)a["topic"] == (string)m["topic"]);
                 return (string)m["from"] == "bot"
-                    ? BotMessage((string)conversation["login"], (bool?)m["greeting"] == true ? (string)_seed["greeting"] : (string)topic?["text"], sentAt, (bool?)m["greeting"] == true)
+                    ? BotMessage((string)conversation["login"], (bool?)m["greeting"] == true ? (string)_seed["greeting"] : (string)topic?["text"], sentAt, (bool?)m["greeting"] == true, (string)topic?["serviceLink"])
                     : new JsonObject { ["id"] = Guid.NewGuid().ToString("N"), ["from"] = m["from"]?.DeepClone(), ["to"] = _bot, ["sentAt"] = sentAt, ["text"] = m["text"]?.DeepClone() };
             }).ToList();
 

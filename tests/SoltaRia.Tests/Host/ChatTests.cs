@@ -30,5 +30,21 @@ namespace SoltaRia.Tests.Host
             Assert.DoesNotContain("\"Ещё вопрос\"", chat);
             Assert.True(reply >= 0 && reply < chat.IndexOf("\"Как настроить VPN дома?\"") && chat.IndexOf("\"Как настроить VPN дома?\"") < chat.IndexOf("\"Не работает почта\""));
         }
+
+        [Fact]
+        public void ServiceLinkOfTheResumedConversation_IsNotOpenedOnLoad_ButTheLinkOfALiveReplyIs()
+        {
+            // The seeded mail answer in the current conversation carries the Outlook setup link; the bot's live mail answer carries it too.
+            var screen = _run.Host(_run.SignedInPhone(), AppRun.Unlock.Concat(new[]
+            {
+                "tab Сервисы", "tap Чат-бот", "until Как сменить пароль?", "wait 1500", "show",
+                "type Сообщение Outlook не подключается", "tap 3", "wait 4000", "show",
+            }).ToArray());
+
+            var send = screen.IndexOf("> type Сообщение Outlook не подключается");
+            Assert.True(send >= 0);
+            Assert.DoesNotContain("→ browser: https://stm-service.corp.example:9451/webapifiles/outlook-setup.pdf", screen.Substring(0, send));
+            Assert.Contains("→ browser: https://stm-service.corp.example:9451/webapifiles/outlook-setup.pdf", screen.Substring(send));
+        }
     }
 }

@@ -860,9 +860,10 @@ namespace SoltaRia.ViewModels.Services.HelpDeskChatBot
                                     await RemoveTypingAsync();
                                 }
 
-                                // A message with a ServiceLink opens that link on arrival, with no
-                                // tap needed.
-                                if (!string.IsNullOrEmpty(newMessage.ServiceLink))
+                                // A message with a ServiceLink opens that link when it arrives
+                                // through the hub (throwOnError), with no tap needed. Messages of
+                                // the conversation loaded on first appearance do not open theirs.
+                                if (throwOnError && !string.IsNullOrEmpty(newMessage.ServiceLink))
                                 {
                                     State = PageStateType.MinorLoading;
                                     await ExceptionHandler.PerformCatchableTask(
