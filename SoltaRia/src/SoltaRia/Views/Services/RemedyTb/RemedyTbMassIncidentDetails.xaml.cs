@@ -260,7 +260,7 @@ namespace SoltaRia.Views.Services.RemedyTb
             var expanded = new Label
             {
                 MaxLines = int.MaxValue,
-                LineBreakMode = LineBreakMode.NoWrap,
+                LineBreakMode = LineBreakMode.WordWrap,
                 TextColor = AppColor.Navy,
                 LineHeight = AppTextLineHeight.Body,
                 FontSize = AppFontSize.BodySecondary
@@ -507,7 +507,7 @@ namespace SoltaRia.Views.Services.RemedyTb
             // three.
             var commentCollapsedLabel = new Label { MaxLines = CommentMinLines };
             commentCollapsedLabel.SetBinding(Label.TextProperty, new Binding("LatestComment.Description", BindingMode.TwoWay));
-            commentCollapsedLabel.SetBinding(VisualElement.IsEnabledProperty, new Binding("IsLatestCommentExpanded", BindingMode.TwoWay));
+            commentCollapsedLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsLatestCommentExpanded", BindingMode.TwoWay, new InvertedBoolConverter()));
 
             // Shows up to CommentMaxLines (7) and is visible only while IsLatestCommentExpanded is
             // true. Text longer than 7 lines is still cut off here.
