@@ -154,9 +154,10 @@ namespace SoltaRia.Views.Services.Coworking
             CollectionViewParking.SetDynamicBind(vm,
                (x => x.ParkingDetailsCollection));
 
-            GridParticipants.SetDynamicBind(vm,
-                (x => x.IsParking),
-                Grid.IsVisibleProperty);
+            GridParticipants.SetBinding(Grid.IsVisibleProperty,
+                new Binding(nameof(CoworkingReservationViewModel.IsParking),
+                    converter: new SoltaRia.Converters.BoolToNegativeConverter(),
+                    source: vm));
 
             // A count of 0 gives empty text, so no "(0)" appears. A count of 3 gives "(3)".
             TextBlockParticipantsCount.SetDynamicBind(vm,
