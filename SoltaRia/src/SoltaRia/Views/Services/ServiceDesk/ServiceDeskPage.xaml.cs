@@ -119,8 +119,7 @@ namespace SoltaRia.Views.Services.ServiceDesk
 
             listView.SetValue(ListView.HeaderTemplateProperty, new DataTemplate(new ListHeaderTemplateLoader { root = this }.LoadDataTemplate));
 
-            var scrollView = new ScrollView { Content = listView };
-            refreshView.SetValue(ContentView.ContentProperty, scrollView);
+            refreshView.SetValue(ContentView.ContentProperty, listView);
             searchStateContainer.Conditions.Add(new StateCondition { PageState = PageStateType.Default, Content = refreshView });
 
             var noResultsView = new PageStateView();
