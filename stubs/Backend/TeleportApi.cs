@@ -218,7 +218,7 @@ namespace Backend
                             ["participantTo"] = Person(item["recipient"], (int)item["deliveryDay"]),
                             ["geoPointFrom"] = new JsonObject { ["formattedAddress"] = (string)item["from"] },
                             ["geoPointTo"] = new JsonObject { ["formattedAddress"] = (string)item["to"] },
-                            ["goods"] = new JsonArray(item["goods"].AsArray().Select(good => (JsonNode)new JsonObject { ["good"] = good.DeepClone() }).ToArray()),
+                            ["goods"] = new JsonArray(item["goods"].AsArray().Select(good => (JsonNode)new JsonObject { ["good"] = good.DeepClone(), ["needPacking"] = good["needPacking"]?.DeepClone() }).ToArray()),
                         }),
                     };
                     return ((string)item["owner"], order);

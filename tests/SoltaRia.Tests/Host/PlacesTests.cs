@@ -198,6 +198,14 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void Teleport_AnOrderAskingForPacking_ShowsNoInfoSection()
+        {
+            var screen = Run(new[] { "tab Сервисы", "until Телепорт", "tap Телепорт", "until ТП-5077", "tap ТП-5077", "until Нужна упаковка", "wait 1000", "show" });
+
+            Assert.DoesNotContain("Перевозчик: СДЭК", Shows(screen)[1]);
+        }
+
+        [Fact]
         public void Canteens_SignedInThroughTheirForm_SearchedFromTwoLetters_TheLastOneReopenedFromTheTile()
         {
             var screen = Run(new[]

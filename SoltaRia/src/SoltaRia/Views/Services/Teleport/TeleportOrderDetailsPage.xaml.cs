@@ -6,6 +6,8 @@ using Xamarin.Essentials;
 using SoltaRia.Views;
 using SoltaRia.ViewControls;
 using SoltaRia.ViewModels;
+using Xamarin.CommunityToolkit.Converters;
+using Xamarin.CommunityToolkit.Helpers;
 
 namespace SoltaRia.Views.Services.Teleport
 {
@@ -27,8 +29,11 @@ namespace SoltaRia.Views.Services.Teleport
             ViewModel = order;
             InitializeComponent();
 
-            OrderInfo.SetBinding(IsVisibleProperty, new Binding("Order.NeedPacking", converter: InverseFalseBoolConverter.Instance));
-            OrderInfo.SetBinding(IsVisibleProperty, new Binding("Order.ReturnDocuments", converter: InverseFalseBoolConverter.Instance));
+            // The info section shows while the order asks neither for packing nor for its documents back.
+            var orderInfoVisibility = new MultiBinding { Converter = new VariableMultiValueConverter { ConditionType = MultiBindingCondition.None } };
+            orderInfoVisibility.Bindings.Add(new Binding("Order.NeedPacking"));
+            orderInfoVisibility.Bindings.Add(new Binding("Order.ReturnDocuments"));
+            OrderInfo.SetBinding(IsVisibleProperty, orderInfoVisibility);
 
             // The parcel section's own bindings resolve against the order object, not the view
             // model.
