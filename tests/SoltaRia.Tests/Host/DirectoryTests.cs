@@ -36,6 +36,20 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void Department_ThatFailsToLoad_LeavesNoEmptyStepToGoBackTo()
+        {
+            // Data Analytics has no head, so the servers answer its manager with 404 and its load fails.
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "tap \"IT Department\"", "until Service Desk", "tap \"Data Analytics\"", "wait 2000",
+                "tap \"Mobile Development\"", "until Andrey Novikov", "back", "wait 1500", "show"));
+
+            var back = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("\"IT Department\"", back);
+            Assert.Contains("Konstantin Fedorov", back);
+            Assert.Contains("Service Desk", back);
+        }
+
+        [Fact]
         public void EmployeeCard_ShowsTheColleague_AndTheStarAddsThemToTheFavourites()
         {
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(

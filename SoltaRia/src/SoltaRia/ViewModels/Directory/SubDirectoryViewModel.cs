@@ -394,15 +394,14 @@ namespace SoltaRia.ViewModels.Directory
 
 
         /// <summary>
-        /// Pushes an empty snapshot before any request and fills it only after all five loads
-        /// finish. FillViewModelWithData then reads that same top entry. Every call adds one level
-        /// to the back history, so reloading the same department also adds a level.
+        /// Pushes the snapshot only after all four loads finish, so a failed load leaves the back
+        /// history as it was. FillViewModelWithData then reads that same top entry. Every
+        /// successful call adds one level to the back history, so reloading the same department
+        /// also adds a level.
         /// </summary>
         private async Task LoadData()
         {
             var subDirectoryPageInfo = new SubDirectoryPageInfoStack();
-
-            _subDirectoryPageInfoStack.Push(subDirectoryPageInfo);
 
            ManagerModel directorModel = await DirectoryLogic.DepartmentManagerAsync(_department.Id, CancellationToken);
             var departments = await DirectoryLogic.DepartmentsInDepartmentAsync(CancellationToken,_department.Id);
@@ -441,6 +440,8 @@ namespace SoltaRia.ViewModels.Directory
             subDirectoryPageInfo.DepartmentModels = departmentModels;
             subDirectoryPageInfo.DirectorModel = directorModel;
             subDirectoryPageInfo.EmployerModels = employerModels;
+
+            _subDirectoryPageInfoStack.Push(subDirectoryPageInfo);
 
             FillViewModelWithData();
         }
