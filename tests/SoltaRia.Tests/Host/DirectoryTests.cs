@@ -50,6 +50,17 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void Department_ShownAgainByABackStep_ScopesTheSearchToItself()
+        {
+            var screen = _run.Host(_run.SignedInPhone(), OnContacts(
+                "tap \"IT Department\"", "until Service Desk", "tap \"Mobile Development\"", "until Andrey Novikov",
+                "back", "until Service Desk", "type 2 sokol", "until Service Desk Engineer", "show"));
+
+            // Yulia Sokolova works in Service Desk, under IT Department but not under Mobile Development.
+            Assert.Contains("Yulia Sokolova", screen.Substring(screen.LastIndexOf("> show")));
+        }
+
+        [Fact]
         public void EmployeeCard_ShowsTheColleague_AndTheStarAddsThemToTheFavourites()
         {
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(

@@ -176,8 +176,7 @@ namespace SoltaRia.ViewModels.Directory
                 State = PageStateType.MinorLoading;
 
                 Department = item.DepartmentItem;
-                // Drilling down also moves the search scope to the tapped department. A tree tap
-                // below keeps the previous scope.
+                // Drilling down also moves the search scope to the tapped department.
                 SearchDepartment = item.DepartmentItem.Id; 
 
                 await ExceptionHandler.PerformCatchableTask(new ViewModelPerformableAction(async () =>
@@ -455,6 +454,9 @@ namespace SoltaRia.ViewModels.Directory
                 return;
 
             Department = lastPageInfo.Department;
+            // Searches are scoped to the department shown, however it was reached (a drill, a
+            // tree pick or a back step).
+            SearchDepartment = lastPageInfo.Department.Id;
 
             // A director row is built only when the manager has a non-empty name. Otherwise
             // Director is null and IsDirectorEnable turns false.
