@@ -50,14 +50,14 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
-        public void Department_ShownAgainByABackStep_ScopesTheSearchToItself()
+        public void Department_PickedInTheOrgStructureSheet_ScopesTheSearchToItself()
         {
             var screen = _run.Host(_run.SignedInPhone(), OnContacts(
-                "tap \"IT Department\"", "until Service Desk", "tap \"Mobile Development\"", "until Andrey Novikov",
-                "back", "until Service Desk", "type 2 sokol", "until Service Desk Engineer", "show"));
+                "tap \"IT Department\"", "until Service Desk", "tap \"Показать в оргструктуре\"", "until Оргструктура",
+                "tap \"SoltaRia\"", "until Chief Executive Officer", "type 2 moroz", "until Chief Accountant", "show"));
 
-            // Yulia Sokolova works in Service Desk, under IT Department but not under Mobile Development.
-            Assert.Contains("Yulia Sokolova", screen.Substring(screen.LastIndexOf("> show")));
+            // Natalia Morozova works in Accounting, under SoltaRia but not under IT Department.
+            Assert.Contains("Natalia Morozova", screen.Substring(screen.LastIndexOf("> show")));
         }
 
         [Fact]

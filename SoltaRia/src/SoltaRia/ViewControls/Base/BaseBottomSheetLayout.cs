@@ -14,6 +14,7 @@ namespace SoltaRia.ViewControls.Base
     /// sheet dims the page behind it, and tapping the dimmed page closes the sheet when
     /// IsDismissableOnBackgroundTap is set.
     /// </summary>
+    [ContentProperty(nameof(PageContent))]
     public class BaseBottomSheetLayout : ContentView
     {
         private readonly Grid _root;
