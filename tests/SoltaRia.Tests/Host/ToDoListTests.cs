@@ -47,6 +47,17 @@ namespace SoltaRia.Tests.Host
         }
 
         [Fact]
+        public void ClosedIssue_StaysInTheDoneGroup_AfterSwitchingToAssignedByMeAndBack()
+        {
+            var screen = Run("tap 10", "until перенесена в закрытые", "wait 1000", "tap Назначенные мной", "until Check the backup", "tap Мои задачи",
+                "until Renew the VPN", "wait 1000", "show");
+
+            var back = screen.Substring(screen.LastIndexOf("> show"));
+            Assert.Contains("Выполнено", back);
+            Assert.DoesNotContain("Потом", back);
+        }
+
+        [Fact]
         public void NewIssue_TheSameAssigneePickedAgain_KeepsItsSubtasks()
         {
             var screen = Run("tap Добавить задачу", "until Сохранить", "tap Добавить подзадачу", "until Название подзадачи", "type 2 Unpack the boxes", "tap 4",

@@ -368,9 +368,11 @@ namespace SoltaRia.ViewModels.Services.ToDoList
 
                     // Both lists are rebuilt from _allIssues, because toggling the state moves the
                     // item between time groups. This drops any active filter from the shown lists,
-                    // and the cached copies are not rebuilt here.
+                    // and the cached copies that ResetIssuesFilters restores are taken again.
                     MyGroupedIssuesCollection = new ObservableCollection<ToDoListIssuesGroupItemViewModel>(AssembleAssignedToMeIssues(_allIssues.Where(x => x.IsAssignedToMe))?.ToList() ?? new List<ToDoListIssuesGroupItemViewModel>());
                     AssignedByMeIssuesCollection = new ObservableCollection<IssueItemViewModel>(OrderAssignedByMeIssues(_allIssues.Where(x => x.IsAssignedByMe)) ?? new List<IssueItemViewModel>());
+                    _cachedGroupedIssuesCollection = _myGroupedIssuesCollection.ToList();
+                    _cachedAssignedByMeIssuesCollection = _assignedByMeIssuesCollection.ToList();
                     
                     var message = item.IsIssueActive ? "текущие" : "закрытые";
 
