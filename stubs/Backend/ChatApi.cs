@@ -192,9 +192,7 @@ namespace Backend
         /// <summary>The answers whose words the text holds, the files named; with neither, what the bot can talk about.</summary>
         private static string Answer(string text, IReadOnlyCollection<JsonObject> attachments)
         {
-            var answers = _seed["answers"].AsArray().Select(a => a.AsObject()).ToArray();
-            var parts = answers.Where(a => a["words"].AsArray().Any(word => text?.Contains((string)word, StringComparison.OrdinalIgnoreCase) == true))
-                .Select(a => (string)a["text"]).ToList();
+            var parts = Matching(text).Select(a => (string)a["text"]).ToList();
             if (attachments.Count > 0)
             {
                 parts.Add(((string)_seed["files"]).Replace("{files}", string.Join(", ", attachments.Select(a => (string)a["name"]))));
@@ -202,13 +200,15 @@ namespace Backend
 
             return parts.Count > 0
                 ? string.Join("\n", parts)
-                : ((string)_seed["unknown"]).Replace("{text}", text).Replace("{topics}", string.Join(", ", answers.Select(a => (string)a["topic"])));
+                : ((string)_seed["unknown"]).Replace("{text}", text).Replace("{topics}", string.Join(", ", _seed["answers"].AsArray().Select(a => (string)a["topic"])));
         }
 
         /// <summary>The service link of the first answer whose words the text holds and that has one; null when none has.</summary>
-        private static string ServiceLink(string text) => _seed["answers"].AsArray()
-            .Where(a => a["words"].AsArray().Any(word => text?.Contains((string)word, StringComparison.OrdinalIgnoreCase) == true))
-            .Select(a => (string)a["serviceLink"]).FirstOrDefault(link => link != null);
+        private static string ServiceLink(string text) => Matching(text).Select(a => (string)a["serviceLink"]).FirstOrDefault(link => link != null);
+
+        /// <summary>The answers whose words the text holds.</summary>
+        private static IEnumerable<JsonObject> Matching(string text) => _seed["answers"].AsArray().Select(a => a.AsObject())
+            .Where(a => a["words"].AsArray().Any(word => text?.Contains((string)word, StringComparison.OrdinalIgnoreCase) == true));
 
         /// <summary>A message of the bot in the app's shape: its text as a text part; the greeting offers the topics as buttons; an answer's service link, which the app opens.</summary>
         private static JsonObject BotMessage(string login, string text, DateTime sentAt, bool topics, string serviceLink = null) => new JsonObject
